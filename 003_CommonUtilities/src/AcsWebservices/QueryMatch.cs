@@ -1,0 +1,17 @@
+namespace CommonUtilities.AcsWebservices {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/ns1.xsd")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34283")]
+    [System.SerializableAttribute()]
+    public enum QueryMatch {
+        
+        /// <remarks/>
+        QryIsNot,
+        
+        /// <remarks/>
+        QryIs,
+    }
+}

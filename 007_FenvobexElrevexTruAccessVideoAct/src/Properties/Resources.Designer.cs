@@ -1,0 +1,585 @@
+namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.Properties
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), global::System.Diagnostics.DebuggerNonUserCodeAttribute(), global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources()
+        {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Fenvobex.Elrevex.TruAccess.VideoActivexControl.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string CAMERA_ERROR
+        {
+            get
+            {
+                return ResourceManager.GetString("CAMERA_ERROR", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_CODE_90001
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_CODE_90001", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_CODE_90002
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_CODE_90002", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_CODE_90003
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_CODE_90003", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_CODE_90004
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_CODE_90004", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_CODE_90005
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_CODE_90005", resourceCulture);
+            }
+        }
+
+        internal static string ERROR_ON_CONNECTION
+        {
+            get
+            {
+                return ResourceManager.GetString("ERROR_ON_CONNECTION", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_LIVE_PLAYBACK_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_LIVE_PLAYBACK_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_LIVE_VIDEO_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_LIVE_VIDEO_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_CANCEL_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_CANCEL_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_DATETIME_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_DATETIME_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_OK_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_OK_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_SELECT_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_SELECT_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_TRACKBAR_HOUR_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_TRACKBAR_HOUR_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_TRACKBAR_HOURS_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_TRACKBAR_HOURS_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_TRACKBAR_MINUTE_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_TRACKBAR_MINUTE_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_TRACKBAR_MINUTES_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_TRACKBAR_MINUTES_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_TRACKBAR_SECONDS_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_TRACKBAR_SECONDS_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_PLAYBACK_VIDEO_DWND
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_PLAYBACK_VIDEO_DWND", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_VIDEO_CLIP_DWND_SUCCESS
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_VIDEO_CLIP_DWND_SUCCESS", resourceCulture);
+            }
+        }
+
+        internal static string EXPORT_VIDEO_ERROR_MSG
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORT_VIDEO_ERROR_MSG", resourceCulture);
+            }
+        }
+
+        internal static string EXPORTED_AT
+        {
+            get
+            {
+                return ResourceManager.GetString("EXPORTED_AT", resourceCulture);
+            }
+        }
+
+        internal static string FROM_DATE
+        {
+            get
+            {
+                return ResourceManager.GetString("FROM_DATE", resourceCulture);
+            }
+        }
+
+        internal static string GENERAL_ERROR
+        {
+            get
+            {
+                return ResourceManager.GetString("GENERAL_ERROR", resourceCulture);
+            }
+        }
+
+        internal static string INVALID_PARAMETERS
+        {
+            get
+            {
+                return ResourceManager.GetString("INVALID_PARAMETERS", resourceCulture);
+            }
+        }
+
+        internal static string LOCAL_DATETIME_FORMAT
+        {
+            get
+            {
+                return ResourceManager.GetString("LOCAL_DATETIME_FORMAT", resourceCulture);
+            }
+        }
+
+        internal static string NEW_CONNECTION
+        {
+            get
+            {
+                return ResourceManager.GetString("NEW_CONNECTION", resourceCulture);
+            }
+        }
+
+        internal static string NO_ACTIVE_VIDEO
+        {
+            get
+            {
+                return ResourceManager.GetString("NO_ACTIVE_VIDEO", resourceCulture);
+            }
+        }
+
+        internal static string NO_EXPORT_DEVICE_NOT_SUPPORT
+        {
+            get
+            {
+                return ResourceManager.GetString("NO_EXPORT_DEVICE_NOT_SUPPORT", resourceCulture);
+            }
+        }
+
+        internal static string NO_EXPORT_VIDEO__OPEN
+        {
+            get
+            {
+                return ResourceManager.GetString("NO_EXPORT_VIDEO _OPEN", resourceCulture);
+            }
+        }
+
+        internal static System.Drawing.Bitmap ProgressbarIndicator
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("ProgressbarIndicator", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static string REQUEST_VIDEO
+        {
+            get
+            {
+                return ResourceManager.GetString("REQUEST_VIDEO", resourceCulture);
+            }
+        }
+
+        internal static string TO_DATE
+        {
+            get
+            {
+                return ResourceManager.GetString("TO_DATE", resourceCulture);
+            }
+        }
+
+        internal static string TRY_RECONNECT
+        {
+            get
+            {
+                return ResourceManager.GetString("TRY_RECONNECT", resourceCulture);
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_aperture_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_aperture_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_download_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video-player-download-14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_focus_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_focus_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_forward_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_forward_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_forward_playback_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_forward_playback_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_go_to_live_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_go_to_live_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_live_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_live_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_live_freeze_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_live_freeze_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_minus_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_minus_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_next_frame_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_next_frame_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_pause_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_pause_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_pause_playback_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_pause_playback_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_play_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_play_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_playback_menu_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_playback_menu_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_plus_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_plus_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_preset_menu_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_preset_menu_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_previous_frame_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_previous_frame_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_e_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_e_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_enable_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_enable_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_n_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_n_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_ne_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_ne_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_nw_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_nw_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_s_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_s_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_se_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_se_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_sw_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_sw_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_ptz_w_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_ptz_w_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_recording_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video-player-recording-14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_reverse_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_reverse_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_reverse_playback_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_reverse_playback_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap video_player_zoom_14
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("video_player_zoom_14", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    }
+}

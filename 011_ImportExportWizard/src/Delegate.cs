@@ -1,0 +1,4 @@
+namespace ImportExportWizard
+{
+    public delegate void CompletedEventHandler();
+}

@@ -1,0 +1,34 @@
+namespace FenvoBex.Hal
+{
+    partial class SchedulerUI
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // SchedulerUI
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "SchedulerUI";
+            this.Size = new System.Drawing.Size(427, 275);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

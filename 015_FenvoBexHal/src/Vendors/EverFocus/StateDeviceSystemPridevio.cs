@@ -1,0 +1,23 @@
+namespace FenvoBex.Hal.Vendors.EverFocus
+{
+    /// <summary>
+    /// Protocol plus eight per-channel enable flags; any channel may be null.
+    /// </summary>
+    public class StateDeviceSystemPridevio
+    {
+        public int? PridevioProtocol;
+        public Channel channel1;
+        public Channel channel2;
+        public Channel channel3;
+        public Channel channel4;
+        public Channel channel5;
+        public Channel channel6;
+        public Channel channel7;
+        public Channel channel8;
+
+        public class Channel
+        {
+            public int? PridevioEnable;
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System.Windows.Forms;
+using System;
+
+namespace FenvoBex.Hal.Vendors.Visiowave
+{
+    public class DataGridViewNumbericUpDownCell : DataGridViewTextBoxCell
+    {
+        #region Variables
+
+        private DataGridViewNumbericUpDownEditingControl _editControl;
+
+        #endregion
+
+        #region Constructor
+
+        public DataGridViewNumbericUpDownCell()
+            : base()
+        {
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // The grid creates its editing control from EditType, so this cast matches that type.
+            _editControl = DataGridView.EditingControl as DataGridViewNumbericUpDownEditingControl;
+            
+            // The formatted value must parse as a decimal, for example "42" to 42. Any other text
+            // throws FormatException.
+            _editControl.Value = decimal.Parse(initialFormattedValue.ToString());
+        }
+
+        public override object Clone()
+        {
+            // A fresh cell is returned, so no base cell properties are carried over.
+            return new DataGridViewNumbericUpDownCell();
+        }
+
+        #endregion
+
+        #region Public Properties
+
+        public override Type EditType
+        {
+            get
+            {
+                return typeof(DataGridViewNumbericUpDownEditingControl);
+            }
+        }
+
+        public override Type ValueType
+        {
+            get
+            {
+                return typeof(decimal);
+            }
+        }
+
+        public override object DefaultNewRowValue
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        public string Text
+        {
+            get
+            {
+                // _editControl is only set once editing has started, so this needs at least one
+                // edit first.
+                return _editControl.Text;
+            }
+        }
+
+        public decimal NumericValue
+        {
+            get
+            {
+                // Before the first edit, the stored Value is parsed. After that, the live editing
+                // control's value is returned instead.
+                if (_editControl == null)
+                {
+                    return decimal.Parse(Value.ToString());
+                }
+                else
+                {
+                    return _editControl.Value;
+                }
+            }
+        }
+
+        #endregion
+    }
+}
