@@ -222,7 +222,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
                         Directory.CreateDirectory(outputFolder);
                     }
 
-                    string[] files = Directory.GetFiles(picturesFolder);
+                    string[] files = Directory.GetFiles(Path.GetFullPath(picturesFolder));
                     foreach (string s in files)
                     {
                         File.Copy(s, Path.Combine(outputFolder, Path.GetFileName(s)), true);
@@ -417,7 +417,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
         }
 
         /// <summary>
-        /// Reads the template from the working directory, not the output folder, and replaces
+        /// Reads the template from the program's folder, not the output folder, and replaces
         /// tokens {UDF1} to {UDF11} with the extracted names.
         /// </summary>
         private bool CreateTemplateFile()
@@ -426,7 +426,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
             
             try
             {
-                templateFileContents = File.ReadAllText(Constants.IMPORT_EXPORT_TEMPLATE_FILENAME);
+                templateFileContents = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.IMPORT_EXPORT_TEMPLATE_FILENAME));
             }
             catch (Exception exception)
             {
@@ -702,7 +702,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
 
         public bool VerifyTemplateFile()
         {
-            bool foundFile = File.Exists(Constants.IMPORT_EXPORT_TEMPLATE_FILENAME);
+            bool foundFile = File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.IMPORT_EXPORT_TEMPLATE_FILENAME));
 
             if (!foundFile)
             {
