@@ -178,9 +178,9 @@ namespace InstallationWizard
                             _filterByPanelType = (Constants.FILTER_BY_PANEL_TYPE)Convert.ToInt32(arg[1]);
                             // Out-of-range numbers fall back to TruPortalOnly. This check relies
                             // on the enum values running from TruPortalOnly to go_Entry.
-                            if (_filterByPanelType < Constants.FILTER_BY_PANEL_TYPE.TruPortalOnly || _filterByPanelType > Constants.FILTER_BY_PANEL_TYPE.go_Entry)
+                            if (_filterByPanelType < Constants.FILTER_BY_PANEL_TYPE.TRUPORTAL || _filterByPanelType > Constants.FILTER_BY_PANEL_TYPE.GOENTRY)
                             {
-                                _filterByPanelType = Constants.FILTER_BY_PANEL_TYPE.TruPortalOnly;
+                                _filterByPanelType = Constants.FILTER_BY_PANEL_TYPE.TRUPORTAL;
                             }
                         }
                         else

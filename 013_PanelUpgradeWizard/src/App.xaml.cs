@@ -15,7 +15,6 @@ namespace PanelUpgradeWizard
     using System.Linq;
     using System.Windows;
     using System.Windows.Resources;
-    using CommonUtilities.Views;
 
     #endregion
 

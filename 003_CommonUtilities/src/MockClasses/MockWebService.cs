@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CommonUtilities.AcsWebservices;
 using CommonUtilities.Data;
 using System.Net.NetworkInformation;
-using CommonUtilities.WebservicesProxy;
 
 namespace CommonUtilities.MockClasses
 {
@@ -450,7 +449,7 @@ namespace CommonUtilities.MockClasses
 
         public Constants.PERMISSION GetPermissionLevel(string username, string password, Constants.PERMISSION_OBJECT permissionObject)
         {
-            return Constants.PERMISSION.ALL_FLAGS;
+            return Constants.PERMISSION.READ | Constants.PERMISSION.CUD | Constants.PERMISSION.EXECUTE;
         }
 
         public string EndPointAddress { get { return "https://10.113.25.11"; } }

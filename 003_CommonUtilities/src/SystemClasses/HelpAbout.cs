@@ -55,7 +55,7 @@ namespace CommonUtilities.SystemClasses {
             object[] attributes;
 
             // This runs for every message the window receives, not only the About command.
-            WebServiceVersion = Resources.WebServiceVersion;
+            WebServiceVersion = Properties.Resources.WebServiceVersion;
 
             if (msg == WM_SYSCOMMAND) {
 

@@ -11,6 +11,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Xml;
 using CommonUtilities.AcsWebservices;
+using TimeSpan = System.TimeSpan;
 using CommonUtilities.Data;
 using CommonUtilities.Diagnostics;
 using CommonUtilities.Interfaces;

@@ -8,6 +8,7 @@ using log4net;
 using CommonUtilities.Data;
 using CommonUtilities.Diagnostics;
 using CommonUtilities.General;
+using CommonUtilities.ProgressImage;
 using InstallationWizard.Presenter;
 using CommonUtilities.Interfaces;
 using InstallationWizard.Factories;
@@ -281,7 +282,7 @@ namespace InstallationWizard.Views
         {
             // Only this message code offers a Yes/No/Cancel choice. Yes launches the bundled setup
             // program with "/qr" and closes the wizard, and the other answers just continue.
-            if (results.MessageCode ==  1000)
+            if ((int)results.MessageCode ==  1000)
             {
                 MessageBoxResult result = MessageBox.Show(results.Message, MainFramePage.GetTitle(), MessageBoxButton.YesNoCancel);
                 if (result == MessageBoxResult.Yes)
@@ -414,7 +415,7 @@ namespace InstallationWizard.Views
                         else
                         {
                             item.UpdatePingStatus(panel.PingResults, StringResources.PingFailed, panel.SelectedIPAddress);
-                            item.UpdateWSState(EthernetPort.WebserviceStatus.FAILURE, panel.SelectedIPAddress);
+                            item.UpdateWSState(EthernetPort.WebserviceStatus.Ping_Failed, panel.SelectedIPAddress);
                             _diag.Info(string.Format("Ping status for ({0}) {1} is {2}", panel.MacAddress, panel.SelectedIPAddress, StringResources.PingFailed));
                             _hardwareListView.Items.Refresh();
                         }

@@ -1,4 +1,3 @@
-using CommonUtilities.Model;
 using CommonUtilities.Resources;
 using PanelUpgradeWizard.Model;
 using PanelUpgradeWizard.Resources;

@@ -12,7 +12,6 @@ using System.Net;
 using System.IO;
 using PanelUpgradeWizard.Resources;
 using System.Threading;
-using PanelUpgradeWizard.View;
 using System.Diagnostics;
 
 namespace PanelUpgradeWizard.Model
@@ -387,11 +386,11 @@ namespace PanelUpgradeWizard.Model
             switch ((HardwareNode.DEVICE_TYPE)deviceType)
             {
                 // Unnamed LNL-1300/TruPortal
-                case HardwareNode.DEVICE_TYPE.SUBDEVICE_LNL_1300:
+                case HardwareNode.DEVICE_TYPE.DEVICE_TYPE_SP14:
                     deviceName = string.Format(StringResources.ControllerNameTemplate, id);
                     break;
                 // Unnamed IOBoard
-                case HardwareNode.DEVICE_TYPE.SUBDEVICE_IOBOARD:
+                case HardwareNode.DEVICE_TYPE.DEVICE_TYPE_SP14IOBOARD:
                     deviceName = string.Format(StringResources.IOBoardNameTemplate, id);
                     break;
                 default:
@@ -426,7 +425,7 @@ namespace PanelUpgradeWizard.Model
                     {
 
                         //Controllers and 300 use device ids. 850s use serial numbers in definintions
-                        if (parentDevice.device.devType == (int)HardwareNode.DEVICE_TYPE.SUBDEVICE_LNL_1300)
+                        if (parentDevice.device.devType == (int)HardwareNode.DEVICE_TYPE.DEVICE_TYPE_SP14)
                         {
                             if (string.IsNullOrEmpty(parentDevice.device.devName))
                             {
@@ -480,7 +479,7 @@ namespace PanelUpgradeWizard.Model
                 // Backup creation on the panel can take up to 15 minutes, so the call timeout is
                 // raised and put back in the finally block whether or not the call fails.
                 _elrevexClient.OperationTimeout = INITBACKUPTIMEOUT;
-                _elrevexClient.InitBackup(_currentPanel.Username, _currentPanel.Password, EXTENDED_BACKUP, out backupFilename);
+                _elrevexClient.InitBackup(_currentPanel.Username, _currentPanel.Password, EXTENDED_BACKUP, ref backupFilename);
             }
             catch (Exception exception)
             {
@@ -619,7 +618,7 @@ namespace PanelUpgradeWizard.Model
                 int offset = 0; // bytes written
                 int bread = 0;
 
-                UploadState state = UploadState.STARTING;
+                UploadState state = UploadState.BeginFileWrite;
 
                 try
                 {
@@ -632,13 +631,13 @@ namespace PanelUpgradeWizard.Model
                         // The first chunk is always sent as STARTING, even when it is also the
                         // last; later chunks are CONTINUING while full and FINISHING once short.
                         if (offset > 0)
-                            state = (bread == CHUNK_SIZE) ? UploadState.CONTINUING : UploadState.FINISHING;
+                            state = (bread == CHUNK_SIZE) ? UploadState.ContinueFileWrite : UploadState.FinishFileWrite;
                         // The buffer is shrunk to the bytes actually read so a short final chunk
                         // does not send stale bytes; once shrunk it never grows again, which is
                         // safe only because the loop then ends.
                         if (bread < CHUNK_SIZE)
                             Array.Resize(ref buffer, bread);
-                        _elrevexClient.WriteMultipartFile(_currentPanel.Username, _currentPanel.Password, sessionKey, Path.GetFileName(fileName), type, ChecksumTypes.None,
+                        _elrevexClient.WriteMultipartFile(_currentPanel.Username, _currentPanel.Password, sessionKey, Path.GetFileName(fileName), type, ChecksumTypes.NO_CHECKSUM,
                             (uint)fileSize, (uint)bread, buffer, state);
                         offset += bread;
                     } while (bread == CHUNK_SIZE);
@@ -647,8 +646,8 @@ namespace PanelUpgradeWizard.Model
                     // zero-length FINISHING call closes the upload; files of CHUNK_SIZE or more
                     // already ended on a FINISHING chunk.
                     if (offset < CHUNK_SIZE)
-                        _elrevexClient.WriteMultipartFile(_currentPanel.Username, _currentPanel.Password, sessionKey, Path.GetFileName(fileName), type, ChecksumTypes.None,
-                            (uint)fileSize, 0, buffer, UploadState.FINISHING);
+                        _elrevexClient.WriteMultipartFile(_currentPanel.Username, _currentPanel.Password, sessionKey, Path.GetFileName(fileName), type, ChecksumTypes.NO_CHECKSUM,
+                            (uint)fileSize, 0, buffer, UploadState.FinishFileWrite);
 
                 }
                 catch (Exception exception)
@@ -672,7 +671,7 @@ namespace PanelUpgradeWizard.Model
         public void SendFileToRestore(ref Results results, FileStream fs, long fileSize)
         {
             BinaryReader br = new BinaryReader(fs);
-            SendFile(ref results, br, fs.Name, fileSize, FileTypes.restore);
+            SendFile(ref results, br, fs.Name, fileSize, FileTypes.BACKUP_FILE_TYPE);
         }
 
         private void RestoreRequest(ref Results results)
@@ -821,19 +820,19 @@ namespace PanelUpgradeWizard.Model
                 if (currentPanel.IsSSLEnabled == true)
                 {
 
-                    currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.HTTPS, currentPanel.SelectedIPAddress);
+                    currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.WS_Https, currentPanel.SelectedIPAddress);
                     currentPanel.UpdateWSStatus("HTTPS", currentPanel.SelectedIPAddress);
                 }
                 else
                 {
                     currentPanel.UpdateWSStatus("HTTP", currentPanel.SelectedIPAddress);
-                    currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.QUERY, currentPanel.SelectedIPAddress);
+                    currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.WS_Http, currentPanel.SelectedIPAddress);
                 }
             }
             else
             {
                 currentPanel.UpdateWSStatus("Ping Failed.", currentPanel.SelectedIPAddress);
-                currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.COULDNOTINIT,
+                currentPanel.UpdateWSState(EthernetPort.WebserviceStatus.Ping_Failed,
                                            currentPanel.SelectedIPAddress);
 
             }
@@ -943,10 +942,10 @@ namespace PanelUpgradeWizard.Model
             try
             {
 
-                uploadPermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.UPLOAD_FILES);
+                uploadPermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.FIRMWARE_UPDATE);
                 // Permission levels are flags, so CONFIGURE must be fully set within the returned
                 // level.
-                if ((uploadPermission & Constants.PERMISSION.CONFIGURE) == Constants.PERMISSION.CONFIGURE)
+                if ((uploadPermission & Constants.PERMISSION.EXECUTE) == Constants.PERMISSION.EXECUTE)
                     hasUploadFilesPermission = true;
             }
             catch (Exception ex)
@@ -957,8 +956,8 @@ namespace PanelUpgradeWizard.Model
             try
             {
 
-                restorePermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.RESTORE_PANEL);
-                if ((restorePermission & Constants.PERMISSION.CONFIGURE) == Constants.PERMISSION.CONFIGURE)
+                restorePermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.RESTORE_DATABASE);
+                if ((restorePermission & Constants.PERMISSION.EXECUTE) == Constants.PERMISSION.EXECUTE)
                     hasRestorePermission = true;
             }
             catch (Exception ex)
@@ -968,8 +967,8 @@ namespace PanelUpgradeWizard.Model
 
             try
             {
-                backupPermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.BACKUP_PANEL);
-                if ((backupPermission & Constants.PERMISSION.CONFIGURE) == Constants.PERMISSION.CONFIGURE)
+                backupPermission = _elrevexClient.GetPermissionLevel(_currentPanel.Username, _currentPanel.Password, Constants.PERMISSION_OBJECT.BACKUP_DATABASE);
+                if ((backupPermission & Constants.PERMISSION.EXECUTE) == Constants.PERMISSION.EXECUTE)
                     hasBackupPermission = true;
             }
             catch (Exception ex)

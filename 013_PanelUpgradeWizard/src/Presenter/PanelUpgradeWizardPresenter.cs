@@ -269,7 +269,7 @@ namespace PanelUpgradeWizard.Presenter
             {
                 BinaryReader reader = new BinaryReader(new MemoryStream(item.Data));
                 Results result = new Results();
-                _model.SendFile(ref result, reader, "signed.content", item.Data.Length, CommonUtilities.Interfaces.FileTypes.UpdateImage, true);
+                _model.SendFile(ref result, reader, "signed.content", item.Data.Length, CommonUtilities.Interfaces.FileTypes.SIGNED_FILE_TYPE, true);
                 if (!result.Success)
                     _diag.Warn("Upload signed file failed. Code: " + item.Fields.ToString());
             });

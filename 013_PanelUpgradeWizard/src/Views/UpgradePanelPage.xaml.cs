@@ -5,7 +5,6 @@ namespace PanelUpgradeWizard.Views
 	using CommonUtilities.Interfaces;
 	using Factories;
 	using PanelUpgradeWizard.Interfaces;
-	using PresentationControls;
 	using Presenter;
 	using System;
 	using System.Windows;
