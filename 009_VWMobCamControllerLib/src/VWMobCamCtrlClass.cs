@@ -1,263 +1,495 @@
 namespace VWMobCamControllerLib {
+    using System;
+    using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     
     
     /// <summary>
-    /// COM coclass wrapper: every method is implemented by the runtime, which forwards the call to
-    /// the registered control by its DispId, so no member has a managed body. The GUID must match
-    /// the registered class or creation fails.
+    /// Stand-in of the VideoWave PTZ camera control (a COM control in the product; Mono cannot
+    /// create COM classes). It keeps the state a camera head would: connection, pan, tilt and
+    /// zoom position, iris, focus, speeds, the running movement and stored presets, and the
+    /// commands change it. A command sent while not connected returns -1, otherwise 0. It
+    /// talks to no device; Server, Port, TunnelPort, TimeOut and Blocking are kept as set.
+    /// The raw-command and parameter-string functions (CallMCLFunction, StringToParam,
+    /// Extract*) are not modelled and throw NotSupportedException.
     /// </summary>
-    [ComImport()]
-    [Guid("6F3078FE-BDEB-11D3-AC98-00600872C2CE")]
-    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComSourceInterfaces("VWMobCamControllerLib._IVWMobCamCtrlEvents\0\0")]
     public class VWMobCamCtrlClass : IVWMobCamCtrl, VWMobCamCtrl, _IVWMobCamCtrlEvents_Event {
+        
+        private bool _connected;
+        private short _pan;
+        private short _tilt;
+        private short _zoom;
+        private short _iris;
+        private short _focus;
+        private bool _irisAuto;
+        private bool _focusAuto;
+        private bool _backLight;
+        private short _panSpeed = 1;
+        private short _tiltSpeed = 1;
+        private short _zoomSpeed = 1;
+        private short _irisSpeed = 1;
+        private short _focusSpeed = 1;
+        private string _movement;
+        private readonly Dictionary<short, short[]> _presets = new Dictionary<short, short[]>();
+        
+        private event _IVWMobCamCtrlEvents_ConnectEventHandler ConnectEvent;
+        private event _IVWMobCamCtrlEvents_TimedOutEventHandler TimedOutEvent;
+        private event _IVWMobCamCtrlEvents_LinkUpEventHandler LinkUpEvent;
+        private event _IVWMobCamCtrlEvents_LinkDownEventHandler LinkDownEvent;
+        
+        /// <summary>
+        /// Address of the camera server the control talks to.
+        /// </summary>
+        public virtual string Server { get; set; }
+        
+        public virtual int Port { get; set; }
+        
+        public virtual int TunnelPort { get; set; }
+        
+        /// <summary>
+        /// Command time-out in milliseconds.
+        /// </summary>
+        public virtual int TimeOut { get; set; }
+        
+        /// <summary>
+        /// 1 when commands wait for the camera's answer.
+        /// </summary>
+        public virtual int Blocking { get; set; }
+        
+        public virtual bool IsConnected { get { return _connected; } }
+        public virtual short PanPosition { get { return _pan; } }
+        public virtual short TiltPosition { get { return _tilt; } }
+        public virtual short ZoomPosition { get { return _zoom; } }
+        public virtual short IrisPosition { get { return _iris; } }
+        public virtual short FocusPosition { get { return _focus; } }
+        
+        /// <summary>
+        /// The running movement or lens command ("Up", "ZoomIn", "FocusFar"...), null when none.
+        /// </summary>
+        public virtual string Movement { get { return _movement; } }
+        
+        event _IVWMobCamCtrlEvents_ConnectEventHandler _IVWMobCamCtrlEvents_Event.Connect {
+            add { ConnectEvent += value; }
+            remove { ConnectEvent -= value; }
+        }
+        
+        event _IVWMobCamCtrlEvents_TimedOutEventHandler _IVWMobCamCtrlEvents_Event.TimedOut {
+            add { TimedOutEvent += value; }
+            remove { TimedOutEvent -= value; }
+        }
+        
+        event _IVWMobCamCtrlEvents_LinkUpEventHandler _IVWMobCamCtrlEvents_Event.LinkUp {
+            add { LinkUpEvent += value; }
+            remove { LinkUpEvent -= value; }
+        }
+        
+        event _IVWMobCamCtrlEvents_LinkDownEventHandler _IVWMobCamCtrlEvents_Event.LinkDown {
+            add { LinkDownEvent += value; }
+            remove { LinkDownEvent -= value; }
+        }
+        
+        /// <summary>
+        /// Starts a pan/tilt movement: the head moves one speed step in the direction given.
+        /// </summary>
+        private int Move(string movement, int panDirection, int tiltDirection)
+        {
+            if (!_connected) return -1;
+            _movement = movement;
+            _pan = (short)(_pan + panDirection * _panSpeed);
+            _tilt = (short)(_tilt + tiltDirection * _tiltSpeed);
+            return 0;
+        }
+        
+        private int Step(ref short value, short step, string movement)
+        {
+            if (!_connected) return -1;
+            _movement = movement;
+            value = (short)(value + step);
+            return 0;
+        }
+        
+        private int Stop()
+        {
+            if (!_connected) return -1;
+            _movement = null;
+            return 0;
+        }
         
         /// <summary>
         /// DispIds must stay as declared; renaming or reordering members is harmless, but changing
         /// an id sends the call to a different control method.
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string Version();
+        public virtual string Version()
+        {
+            return "VWMobCamCtrl stand-in 1.0";
+        }
         
         /// <summary>
         /// Returns the control's int status; the shown code does not define which values mean
         /// success.
         /// </summary>
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Connect();
+        public virtual int Connect()
+        {
+            _connected = true;
+            if (ConnectEvent != null) ConnectEvent();
+            if (LinkUpEvent != null) LinkUpEvent();
+            return 0;
+        }
         
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Disconnect();
+        public virtual void Disconnect()
+        {
+            if (!_connected) return;
+            _connected = false;
+            _movement = null;
+            if (LinkDownEvent != null) LinkDownEvent("Disconnected");
+        }
         
         /// <summary>
         /// Pan, tilt and zoom are 16-bit shorts, so managed values outside -32768..32767 cannot be
         /// passed without an explicit cast that wraps.
         /// </summary>
         [DispId(6)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Move2([In()] short vPan, [In()] short vTilt, [In()] short vZoom);
+        public virtual int Move2([In()] short vPan, [In()] short vTilt, [In()] short vZoom)
+        {
+            if (!_connected) return -1;
+            _pan = vPan; _tilt = vTilt; _zoom = vZoom;
+            return 0;
+        }
         
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Home();
+        public virtual int Home()
+        {
+            if (!_connected) return -1;
+            _pan = 0; _tilt = 0;
+            return 0;
+        }
         
         [DispId(8)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Up();
+        public virtual int Up()
+        {
+            return Move("Up", 0, 1);
+        }
         
         [DispId(9)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Down();
+        public virtual int Down()
+        {
+            return Move("Down", 0, -1);
+        }
         
         [DispId(10)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Right();
+        public virtual int Right()
+        {
+            return Move("Right", 1, 0);
+        }
         
         [DispId(11)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Left();
+        public virtual int Left()
+        {
+            return Move("Left", -1, 0);
+        }
         
         [DispId(12)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int UpLeft();
+        public virtual int UpLeft()
+        {
+            return Move("UpLeft", -1, 1);
+        }
         
         [DispId(13)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int UpRight();
+        public virtual int UpRight()
+        {
+            return Move("UpRight", 1, 1);
+        }
         
         [DispId(14)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int DownLeft();
+        public virtual int DownLeft()
+        {
+            return Move("DownLeft", -1, -1);
+        }
         
         [DispId(15)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int DownRight();
+        public virtual int DownRight()
+        {
+            return Move("DownRight", 1, -1);
+        }
         
         /// <summary>
         /// Directional calls start movement; this is the matching stop for Up, Down, Left, Right
         /// and the diagonals.
         /// </summary>
         [DispId(16)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int StopMvt();
+        public virtual int StopMvt()
+        {
+            if (!_connected) return -1;
+            _movement = null;
+            return 0;
+        }
         
         [DispId(17)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Zoom2([In()] short vZoom);
+        public virtual int Zoom2([In()] short vZoom)
+        {
+            if (!_connected) return -1;
+            _zoom = vZoom;
+            return 0;
+        }
         
         [DispId(18)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int ZoomIn();
+        public virtual int ZoomIn()
+        {
+            return Step(ref _zoom, _zoomSpeed, "ZoomIn");
+        }
         
         [DispId(19)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int ZoomOut();
+        public virtual int ZoomOut()
+        {
+            return Step(ref _zoom, (short)-_zoomSpeed, "ZoomOut");
+        }
         
         /// <summary>
         /// Speed setters return void, so a rejected value cannot be detected from the return.
         /// </summary>
         [DispId(20)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetZoomSpeed([In()] short vZoom);
+        public virtual void SetZoomSpeed([In()] short vZoom)
+        {
+            _zoomSpeed = vZoom;
+        }
         
         [DispId(21)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int StopZoom();
+        public virtual int StopZoom()
+        {
+            return Stop();
+        }
         
         [DispId(22)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int IrisOpen();
+        public virtual int IrisOpen()
+        {
+            return Step(ref _iris, _irisSpeed, "IrisOpen");
+        }
         
         [DispId(23)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int IrisClose();
+        public virtual int IrisClose()
+        {
+            return Step(ref _iris, (short)-_irisSpeed, "IrisClose");
+        }
         
         [DispId(24)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Iris([In()] short vIris);
+        public virtual int Iris([In()] short vIris)
+        {
+            if (!_connected) return -1;
+            _iris = vIris; _irisAuto = false;
+            return 0;
+        }
         
         [DispId(25)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int IrisAuto();
+        public virtual int IrisAuto()
+        {
+            if (!_connected) return -1;
+            _irisAuto = true;
+            return 0;
+        }
         
         [DispId(26)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetIrisSpeed([In()] short vIris);
+        public virtual void SetIrisSpeed([In()] short vIris)
+        {
+            _irisSpeed = vIris;
+        }
         
         [DispId(27)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int StopIris();
+        public virtual int StopIris()
+        {
+            return Stop();
+        }
         
         /// <summary>
         /// Count of preset positions; StoreMemory and RecallMemory take a short slot number, and
         /// their valid range is set by the control.
         /// </summary>
         [DispId(28)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetNumberPrepos();
+        public virtual int GetNumberPrepos()
+        {
+            return _presets.Count;
+        }
         
         [DispId(29)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int StoreMemory([In()] short nPos);
+        public virtual int StoreMemory([In()] short nPos)
+        {
+            if (!_connected) return -1;
+            _presets[nPos] = new short[] { _pan, _tilt, _zoom };
+            return 0;
+        }
         
         [DispId(30)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int RecallMemory([In()] short nPos);
+        public virtual int RecallMemory([In()] short nPos)
+        {
+            short[] preset;
+            if (!_connected || !_presets.TryGetValue(nPos, out preset)) return -1;
+            _pan = preset[0]; _tilt = preset[1]; _zoom = preset[2];
+            return 0;
+        }
         
         [DispId(31)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int FocusNear();
+        public virtual int FocusNear()
+        {
+            return Step(ref _focus, (short)-_focusSpeed, "FocusNear");
+        }
         
         [DispId(32)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int FocusFar();
+        public virtual int FocusFar()
+        {
+            return Step(ref _focus, _focusSpeed, "FocusFar");
+        }
         
         [DispId(33)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int StopFocus();
+        public virtual int StopFocus()
+        {
+            return Stop();
+        }
         
         [DispId(34)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int FocusAuto();
+        public virtual int FocusAuto()
+        {
+            if (!_connected) return -1;
+            _focusAuto = true;
+            return 0;
+        }
         
         [DispId(35)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetFocusSpeed([In()] short vFocus);
+        public virtual void SetFocusSpeed([In()] short vFocus)
+        {
+            _focusSpeed = vFocus;
+        }
         
         [DispId(36)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetSpeed([In()] short vPan, [In()] short vTilt);
+        public virtual void SetSpeed([In()] short vPan, [In()] short vTilt)
+        {
+            _panSpeed = vPan; _tiltSpeed = vTilt;
+        }
         
         [DispId(37)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetPanSpeed([In()] short vPan);
+        public virtual void SetPanSpeed([In()] short vPan)
+        {
+            _panSpeed = vPan;
+        }
         
         [DispId(38)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void SetTiltSpeed([In()] short vTilt);
+        public virtual void SetTiltSpeed([In()] short vTilt)
+        {
+            _tiltSpeed = vTilt;
+        }
         
         [DispId(39)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetPanSpeed();
+        public virtual int GetPanSpeed()
+        {
+            return _panSpeed;
+        }
         
         [DispId(40)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetTiltSpeed();
+        public virtual int GetTiltSpeed()
+        {
+            return _tiltSpeed;
+        }
         
         [DispId(41)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetZoomSpeed();
+        public virtual int GetZoomSpeed()
+        {
+            return _zoomSpeed;
+        }
         
         /// <summary>
         /// DispIds 42, 45, 47 and 49 to 57 are not declared here and cannot be called through this
         /// wrapper.
         /// </summary>
         [DispId(43)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int SetBackLight();
+        public virtual int SetBackLight()
+        {
+            if (!_connected) return -1;
+            _backLight = true;
+            return 0;
+        }
         
         [DispId(44)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int UnsetBackLight();
+        public virtual int UnsetBackLight()
+        {
+            if (!_connected) return -1;
+            _backLight = false;
+            return 0;
+        }
         
         /// <summary>
         /// Returns a short, unlike the int-returning pan, tilt and zoom speed getters.
         /// </summary>
         [DispId(46)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern short GetSpeed();
+        public virtual short GetSpeed()
+        {
+            return _panSpeed;
+        }
         
         [DispId(48)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int FocusManual();
+        public virtual int FocusManual()
+        {
+            if (!_connected) return -1;
+            _focusAuto = false;
+            return 0;
+        }
         
         [DispId(58)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetId();
+        public virtual int GetId()
+        {
+            return Port;
+        }
         
         /// <summary>
         /// Passes a raw command by name with a parameter string and returns the control's reply
         /// string; the Extract methods read fields out of such strings.
         /// </summary>
         [DispId(59)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string CallMCLFunction([In(), MarshalAs(UnmanagedType.BStr)] string FunctionName, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters);
+        public virtual string CallMCLFunction([In(), MarshalAs(UnmanagedType.BStr)] string FunctionName, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model CallMCLFunction.");
+        }
         
         [DispId(60)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string StringToParam([In(), MarshalAs(UnmanagedType.BStr)] string String);
+        public virtual string StringToParam([In(), MarshalAs(UnmanagedType.BStr)] string String)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model StringToParam.");
+        }
         
         /// <summary>
         /// Parameter names the field and Parameters is the string to search; ExtractBoolean
         /// likewise returns an int rather than a bool.
         /// </summary>
         [DispId(61)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int ExtractInteger([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters);
+        public virtual int ExtractInteger([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model ExtractInteger.");
+        }
         
         [DispId(62)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string ExtractString([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters);
+        public virtual string ExtractString([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model ExtractString.");
+        }
         
         [DispId(63)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int ExtractBoolean([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters);
+        public virtual int ExtractBoolean([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model ExtractBoolean.");
+        }
         
         /// <summary>
         /// Returns a double, for fields that may not be integral.
         /// </summary>
         [DispId(64)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern double ExtractNumber([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters);
+        public virtual double ExtractNumber([In(), MarshalAs(UnmanagedType.BStr)] string Parameter, [In(), MarshalAs(UnmanagedType.BStr)] string Parameters)
+        {
+            throw new NotSupportedException("The PTZ control stand-in does not model ExtractNumber.");
+        }
     }
 }

@@ -255,7 +255,14 @@ namespace VWMobCamControllerLib
 		// Methods
 		public void Dispose()
 		{
-			Finalize();
+			// Unadvises every sink and releases the connection point (C# cannot call Finalize).
+			if (m_ConnectionPoint != null)
+			{
+				foreach (_IVWMobCamCtrlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+			}
 			GC.SuppressFinalize(this);
 		}
 

@@ -8,8 +8,6 @@ namespace FenvoBex.Hal
     using System.Collections;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using CoordinatorCore;
-    using FenvoBex.Hal.Devices;
     using System.Net.Sockets;
     using System.Net;
     using System.Drawing.Imaging;

@@ -5,6 +5,7 @@ using FenvoBex.Hal.Vendors;
 using FenvoBex.Hal.Vendors.ArecontVision;
 using FenvoBex.Hal.Vendors.Axis;
 using FenvoBex.Hal.Vendors.DynaColor;
+using FenvoBex.Hal.Vendors.Elrevex;
 using FenvoBex.Hal.Vendors.EverFocus;
 using FenvoBex.Hal.Vendors.EverFocus.Mv3Plus;
 using FenvoBex.Hal.Vendors.GE;
@@ -143,6 +144,9 @@ namespace FenvoBex.Hal
                 case DeviceType.EncoderSony:
 					return IsDriverInstalledSony;
 
+				case DeviceType.Svr:
+					return IsDriverInstalledElrevex;
+
 				default:
 					return false;
 			}
@@ -280,6 +284,10 @@ namespace FenvoBex.Hal
 				case DeviceType.MV7000Caddy:
 				case DeviceType.MV7001Caddy:
 					return new Mv7000CaddyDriver(device);
+
+				// Elrevex
+				case DeviceType.Svr:
+					return new SvrDriver(device);
 
 				default:
 					throw new Exception($"The device type ({device.Type}) is unsupported");

@@ -310,7 +310,23 @@ namespace FenvoBex.Hal
         /// <summary>
         /// 오픈 API Driver
         /// </summary>
-        TvIsApi
+        TvIsApi,
+
+        Svr,
+
+        TvnGeneric,
+
+        TvrGeneric,
+
+        MV4190,
+
+        MV4191,
+
+        ACSD4,
+
+        NetworkDvr,
+
+        NetworkNvr
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using CompanyBase;
 
 namespace FenvoBex.Hal
 {

@@ -68,6 +68,8 @@ namespace FenvoBex.Hal
                     return "Sony";
                 case EquipmentManufacturer.Vivotek:
                     return "Vivotek";
+                case EquipmentManufacturer.Lorreria:
+                    return "Lorreria";
                 default:
                     return "<unknown vendor>";
             }
@@ -136,6 +138,8 @@ namespace FenvoBex.Hal
                     return EquipmentManufacturer.Toshiba;
                 case "VIVOTEK":
                     return EquipmentManufacturer.Vivotek;
+                case "LORRERIA":
+                    return EquipmentManufacturer.Lorreria;
                 default:
                     return EquipmentManufacturer.Unknown;
             }

@@ -281,6 +281,7 @@ namespace FenvoBex.Hal
         Sony,
         Toshiba,
         Vivotek,
+        Lorreria,
     };
 
     /// <summary>

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using Pridevio.Ess.Cda.CdaResx;
-using Pridevio.Ess.SystemAdministrator.CoordinatorComponents;
 
 namespace FenvoBex.Hal
 {

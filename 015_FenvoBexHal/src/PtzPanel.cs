@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using FenvoBex.Configuration;
 
 namespace FenvoBex.Hal
 {

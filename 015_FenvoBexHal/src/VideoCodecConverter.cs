@@ -1,4 +1,3 @@
-using CompanyBase;
 using System;
 
 namespace FenvoBex.Hal

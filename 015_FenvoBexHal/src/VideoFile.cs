@@ -1,6 +1,5 @@
 using System;
 
-using FenvoBex.HalLib;
 
 namespace FenvoBex.Hal
 {

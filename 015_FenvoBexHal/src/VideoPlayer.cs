@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Drawing = System.Drawing;
-using VideoDisplayControl;
 
 namespace FenvoBex.Hal
 {

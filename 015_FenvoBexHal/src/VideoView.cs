@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Text;
 
-using FenvoBex.HalLib;
 
 namespace FenvoBex.Hal
 {

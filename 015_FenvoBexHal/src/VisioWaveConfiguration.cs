@@ -88,6 +88,9 @@ public enum VisioWaveConfigurationVideoInputGeneralIpCameraType {
     /// <remarks/>
     [System.Xml.Serialization.XmlEnumAttribute("Generic IP Camera (PSIA)")]
     GenericIPCameraPSIA,
+
+    /// <remarks/>
+    GenericIPCamera,
 }
 
 /// <remarks/>
@@ -340,6 +343,9 @@ public enum VisioWaveConfigurationVideoInputGeneralIpCameraModel {
     /// <remarks/>
     [System.Xml.Serialization.XmlEnumAttribute("PSIA-MP")]
     PSIAMP,
+
+    /// <remarks/>
+    PSIAMP7104,
 }
 
 /// <remarks/>

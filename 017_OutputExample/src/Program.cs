@@ -1,6 +1,6 @@
-using OutputExample.Swagger.Client.Api;
-using OutputExample.Swagger.Client.Common;
-using OutputExample.Swagger.Client.Model;
+using Swagger.Client.Api;
+using Swagger.Client.Common;
+using Swagger.Client.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

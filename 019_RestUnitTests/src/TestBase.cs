@@ -190,7 +190,7 @@ namespace RestUnitTests
             }
         }
 
-        protected void TestIntegerParameter(string method, string path, Dictionary<string, string> parameters, object body, string parameter, int? min, int?max)
+        protected void TestIntegerParameter(string method, string path, Dictionary<string, string> parameters, object body, string parameter, int? min, int?max = null)
         {
             // Every malformed integer in INVALID_INT must give 400 before the bounds are checked.
             TestIntegerParameter(method, path, parameters, body, parameter);

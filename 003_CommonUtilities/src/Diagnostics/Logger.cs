@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using log4net;
 using log4net.Appender;
 using log4net.Core;
@@ -44,10 +45,11 @@ namespace CommonUtilities.Diagnostics
                     return;
                 }
 
-                string executableName = AppDomain.CurrentDomain.FriendlyName;
+                // The program's name, e.g. "PanelUpgradeWizard"; a host without an entry assembly (a test runner) gives its domain's name.
+                string executableName = Assembly.GetEntryAssembly() != null ? Assembly.GetEntryAssembly().GetName().Name : AppDomain.CurrentDomain.FriendlyName;
                 if (logPath == null)
                 {
-                    logPath = Path.Combine(Path.Combine(User.GetLoggedOnUserPersonalFolderPath(), Path.GetFileNameWithoutExtension(executableName)), "Logs");
+                    logPath = Path.Combine(Path.Combine(User.GetLoggedOnUserPersonalFolderPath(), executableName), "Logs");
                 }
 
                 PatternLayout patternLayout = new PatternLayout();
@@ -56,7 +58,7 @@ namespace CommonUtilities.Diagnostics
 
                 RollingFileAppender fileAppender = new RollingFileAppender();
                 fileAppender.Name = "fileAppender";
-                fileAppender.File = Path.Combine(logPath, Path.GetFileNameWithoutExtension(executableName) + ".log");
+                fileAppender.File = Path.Combine(logPath, executableName + ".log");
                 fileAppender.AppendToFile = true;
                 fileAppender.MaxSizeRollBackups = 5;
                 fileAppender.MaximumFileSize = "5MB";

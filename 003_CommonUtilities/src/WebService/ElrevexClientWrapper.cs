@@ -1302,7 +1302,7 @@ namespace CommonUtilities.WebService
             binding.UseDefaultWebProxy = useDefaultProxy;
             binding.SendTimeout = new TimeSpan(0, 0, 20);
             firmwareVersion = String.Empty;
-            EndpointAddress endpointAddress = new EndpointAddress(String.Format(@"https:\\{0}", selectedIPAddress));
+            EndpointAddress endpointAddress = new EndpointAddress(String.Format(@"https://{0}", selectedIPAddress));
             _endpointAddress = endpointAddress.Uri.ToString();
 
             try
@@ -1325,9 +1325,10 @@ namespace CommonUtilities.WebService
                     Console.WriteLine("Attempt to login over a SSL connection has failed, the panel may have SSL turned off. " + selectedIPAddress);
                     _diag.Info("Attempt to login over a SSL connection has failed, the panel may have SSL turned off.");
                     binding.Security.Mode = BasicHttpSecurityMode.None;
+                    binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                     binding.MaxReceivedMessageSize = 2500000;
                     binding.SendTimeout = new TimeSpan(0, 0, 20);
-                    endpointAddress = new EndpointAddress(String.Format(@"http:\\{0}", selectedIPAddress));
+                    endpointAddress = new EndpointAddress(String.Format(@"http://{0}", selectedIPAddress));
                     _endpointAddress = endpointAddress.Uri.ToString();
                     tempWebService = new ElrevexClientWrapper(binding, endpointAddress);
                     tempWebService.Open();
@@ -1346,9 +1347,10 @@ namespace CommonUtilities.WebService
                         Console.WriteLine("Attempt to login over a non SSL connection has failed. Trying to connect on port 443. " + selectedIPAddress);
                         _diag.Info("Attempt to login over a non SSL connection has failed. Trying to connect on port 443.");
                         binding.Security.Mode = BasicHttpSecurityMode.None;
+                        binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                         binding.MaxReceivedMessageSize = 2500000;
                         binding.SendTimeout = new TimeSpan(0, 0, 20);
-                        endpointAddress = new EndpointAddress(String.Format(@"http:\\{0}:443", selectedIPAddress));
+                        endpointAddress = new EndpointAddress(String.Format(@"http://{0}:443", selectedIPAddress));
                         _endpointAddress = endpointAddress.Uri.ToString();
                         tempWebService = new ElrevexClientWrapper(binding, endpointAddress);
                         tempWebService.Open();

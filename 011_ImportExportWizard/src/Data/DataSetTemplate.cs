@@ -916,7 +916,7 @@ namespace ImportExportWizard.Data
                 {
                     // The first line names the program and its version; the loader starts reading
                     // at the header row after it.
-                    string templateHeader = string.Format("{0} {1}", User.GetExecutableName(), User.GetVersionNumber());
+                    string templateHeader = string.Format("{0} {1}", CommonUtilities.SystemClasses.User.GetExecutableName(), CommonUtilities.SystemClasses.User.GetVersionNumber());
                     sw.WriteLine(templateHeader);
                     sw.WriteLine(headerColumnsList);
                     sw.WriteLine(sourceColumnsList);

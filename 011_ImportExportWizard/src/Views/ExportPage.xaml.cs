@@ -328,7 +328,7 @@ namespace ImportExportWizard.Views
             {
                 _exportLayoutLabel.Content = ImportExportWizard.Resources.StringResources.ExportEvents;
             }
-            else if (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_PersonAndOrCredential)
+            else if (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_PersonAndCard)
             {
                 _exportLayoutLabel.Content = ImportExportWizard.Resources.StringResources.ExportPersonsAndCredentials;
             }

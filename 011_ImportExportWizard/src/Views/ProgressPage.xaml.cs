@@ -172,7 +172,7 @@ namespace ImportExportWizard.Views
                         this._progressTextBlock.Text = string.Format(StringResources.DeleteCardComplete, progress.RecordFailures + progress.GeneralFailures);
                     }
                     else if ((_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_Events) ||
-                            (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_Personnel))
+                            (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_PersonAndCard))
                     {
                         this._progressTextBlock.Text = string.Format(StringResources.ExportComplete, progress.RecordFailures + progress.GeneralFailures);
                     }
@@ -311,7 +311,7 @@ namespace ImportExportWizard.Views
                 _successCountDescriptionLabel.Content = StringResources.RecordsDeleted;
             }
             else if ((_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_Events) || 
-                (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_Personnel))
+                (_dataSetTemplate.DataSetSelection == ImportExportConstants.DATASET.Export_PersonAndCard))
             {
                 _successCountDescriptionLabel.Content = StringResources.RecordsExported;
             }

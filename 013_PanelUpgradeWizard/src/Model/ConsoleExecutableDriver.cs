@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 
 namespace PanelUpgradeWizard.Model {
@@ -112,8 +113,9 @@ namespace PanelUpgradeWizard.Model {
                 executableProcess.StartInfo.CreateNoWindow = true;
                 executableProcess.EnableRaisingEvents = true;
 
-                // Full path to executable
-                executableProcess.StartInfo.FileName = ExecutableName;
+                // Full path to executable (a bare name is taken from the working directory, the
+                // program's folder, where Windows also finds it; Mono looks up no bare names)
+                executableProcess.StartInfo.FileName = Path.Combine(WorkingDirectory ?? "", ExecutableName);
 
                 // Arguments to command line
                 executableProcess.StartInfo.Arguments = Arguments;

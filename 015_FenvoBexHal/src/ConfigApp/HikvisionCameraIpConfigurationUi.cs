@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.Hikvision.Transceiver;
+using FenvoBex.Hal.Vendors.Hikvision;
 
 namespace FenvoBex.Hal.ConfigApp
 {
@@ -54,7 +54,7 @@ namespace FenvoBex.Hal.ConfigApp
 
         private void HikvisionCameraIpConfigurationUi_Load(object sender, EventArgs e)
         {
-            linkLabel_CameraConfiguration.Text = Coordinator.CoordinatorText.GetText(TextId.HikvisionD105LinkCameraWebConfig);
+            linkLabel_CameraConfiguration.Text = CoordinatorText.GetText(TextId.HikvisionD105LinkCameraWebConfig);
             LoadState();
             textBoxUsername.MaxLength = 32;
             textBoxPassword.MaxLength = 16;

@@ -18,7 +18,7 @@ namespace FenvoBex.Hal.Vendors.ArecontVision
             // The shared instance means the later assignments still reach device.Capabilities.
             device.Capabilities = _deviceCapabilities;
             _deviceCapabilities.DefaultPort = 554;
-            _deviceCapabilities.StreamingProtocols = new[] { VideoStreamingProtocol.HTTP_TCP };
+            _deviceCapabilities.StreamingProtocols = new[] { VideoStreamingProtocol.Http };
 
             // Playback
             _deviceCapabilities.PlaybackFastForwardSpeeds = new[] { 2f, 4f, 8f };

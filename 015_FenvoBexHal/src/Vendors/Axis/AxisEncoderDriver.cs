@@ -21,7 +21,7 @@ namespace FenvoBex.Hal.Vendors.Axis
             // on device.Capabilities even though they come after this line.
             device.Capabilities = _deviceCapabilities;
             _deviceCapabilities.DefaultPort = 554;
-            _deviceCapabilities.StreamingProtocols = new[] { VideoStreamingProtocol.HTTP_TCP };
+            _deviceCapabilities.StreamingProtocols = new[] { VideoStreamingProtocol.Http };
 
             // Playback
             _deviceCapabilities.PlaybackFastForwardSpeeds = new[] { 2f, 4f, 8f };

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using FenvoBex.Asal.Core.Utilities;
 
 namespace FenvoBex.Hal.Vendors.DynaColor
 {

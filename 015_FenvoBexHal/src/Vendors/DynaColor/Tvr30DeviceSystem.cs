@@ -430,47 +430,47 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 this.labelHarddriveValue.Text = string.Empty;
                 this.labelFreeSizeValue.Text = string.Empty; 
             }
-            this.numericUnitIdValue.SetValue(this._config.UnitId == null ? (int?)null : this._config.UnitId);
+            ConfigUtilities.SetValue(this.numericUnitIdValue, this._config.UnitId == null ? (int?)null : this._config.UnitId);
           
-            this.comboBoxPtzBaudRate.SetValue(this._config.BaudRate == null ? (int?)null : (int)this._config.BaudRate);
-            this.numericPtzBitsValue.SetValue(this._config.Bits == null ? (int?)null : this._config.Bits);
-            this.numericPtzStopValue.SetValue(this._config.Stop == null ? (int?)null : this._config.Stop);
-            this.comboBoxPtzParity.SetValue(this._config.Parity == null ? (int?)null : (int)this._config.Parity);
+            ConfigUtilities.SetValue(this.comboBoxPtzBaudRate, this._config.BaudRate == null ? (int?)null : (int)this._config.BaudRate);
+            ConfigUtilities.SetValue(this.numericPtzBitsValue, this._config.Bits == null ? (int?)null : this._config.Bits);
+            ConfigUtilities.SetValue(this.numericPtzStopValue, this._config.Stop == null ? (int?)null : this._config.Stop);
+            ConfigUtilities.SetValue(this.comboBoxPtzParity, this._config.Parity == null ? (int?)null : (int)this._config.Parity);
 
-            this.comboBoxAudio.SetValue(this._config.AudioOutput == null ? (int?)null : (int)this._config.AudioOutput);            
-            this.checkBoxKeyBeep.SetValue(this._config.KeyBeep == null ? (bool?)null : Tvr30StateDeviceEnums.EnumToBool(this._config.KeyBeep.Value));
+            ConfigUtilities.SetValue(this.comboBoxAudio, this._config.AudioOutput == null ? (int?)null : (int)this._config.AudioOutput);            
+            ConfigUtilities.SetValue(this.checkBoxKeyBeep, this._config.KeyBeep == null ? (bool?)null : Tvr30StateDeviceEnums.EnumToBool(this._config.KeyBeep.Value));
 
-            this.comboBoxPosBaudRate.SetValue(this._config.TextBaudRate == null ? (int?)null : (int)this._config.TextBaudRate);
-            this.numericPosBitsValue.SetValue(this._config.TextBits == null ? (int?)null : this._config.TextBits);
-            this.numericPosStopValue.SetValue(this._config.TextStop == null ? (int?)null : this._config.TextStop);
-            this.comboBoxPosParityValue.SetValue(this._config.TextParity == null ? (int?)null : (int)this._config.TextParity);
-            this.comboBoxOverlayText.SetValue(this._config.PosTextMode == null ? (int?)null : (int)this._config.PosTextMode);
+            ConfigUtilities.SetValue(this.comboBoxPosBaudRate, this._config.TextBaudRate == null ? (int?)null : (int)this._config.TextBaudRate);
+            ConfigUtilities.SetValue(this.numericPosBitsValue, this._config.TextBits == null ? (int?)null : this._config.TextBits);
+            ConfigUtilities.SetValue(this.numericPosStopValue, this._config.TextStop == null ? (int?)null : this._config.TextStop);
+            ConfigUtilities.SetValue(this.comboBoxPosParityValue, this._config.TextParity == null ? (int?)null : (int)this._config.TextParity);
+            ConfigUtilities.SetValue(this.comboBoxOverlayText, this._config.PosTextMode == null ? (int?)null : (int)this._config.PosTextMode);
 
-            this.comboBoxDateFormat.SetValue(this._config.DateDisplayMode == null ? (int?)null : (int)this._config.DateDisplayMode);
-            this.comboBoxTimeFormat.SetValue(this._config.TimeDisplayMode == null ? (int?)null : (int)this._config.TimeDisplayMode);
-            this.comboBoxDstBias.SetValue(this._config.DstBias == null ? (int?)null : (int)this._config.DstBias);
+            ConfigUtilities.SetValue(this.comboBoxDateFormat, this._config.DateDisplayMode == null ? (int?)null : (int)this._config.DateDisplayMode);
+            ConfigUtilities.SetValue(this.comboBoxTimeFormat, this._config.TimeDisplayMode == null ? (int?)null : (int)this._config.TimeDisplayMode);
+            ConfigUtilities.SetValue(this.comboBoxDstBias, this._config.DstBias == null ? (int?)null : (int)this._config.DstBias);
 
             if (this._config.DstStart != null)
             {
                 // The stored value packs month, week, weekday, hour and minute into one int. Only
                 // the hour and minute reach the picker; today's date just fills the DateTime.
                 DaylightSavingTimeInfo dstStart = Tvr30DriverInterop.GetDaylightSavingTmeInfoFromValue(this._config.DstStart.Value);
-                this.comboBoxDstStartMonth.SetValue(dstStart.Month);
-                this.comboBoxDstStartDayOfWeek.SetValue(dstStart.WeekDay);
-                this.comboBoxDstStartDate.SetValue(dstStart.Week);
-                this.dateTimePickerDstBegin.SetValue(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, dstStart.Hour, dstStart.Minute, 0));
+                ConfigUtilities.SetValue(this.comboBoxDstStartMonth, dstStart.Month);
+                ConfigUtilities.SetValue(this.comboBoxDstStartDayOfWeek, dstStart.WeekDay);
+                ConfigUtilities.SetValue(this.comboBoxDstStartDate, dstStart.Week);
+                ConfigUtilities.SetValue(this.dateTimePickerDstBegin, new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, dstStart.Hour, dstStart.Minute, 0));
             }
 
             if (this._config.DstEnd != null)
             {
                 DaylightSavingTimeInfo dstEnd = Tvr30DriverInterop.GetDaylightSavingTmeInfoFromValue(this._config.DstEnd.Value);
-                this.comboBoxDstEndMonth.SetValue(dstEnd.Month);
-                this.comboBoxDstEndDayOfWeek.SetValue(dstEnd.WeekDay);
-                this.comboBoxDstEndDate.SetValue(dstEnd.Week);
-                this.dateTimePickerDstEnd.SetValue(new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, dstEnd.Hour, dstEnd.Minute, 0));
+                ConfigUtilities.SetValue(this.comboBoxDstEndMonth, dstEnd.Month);
+                ConfigUtilities.SetValue(this.comboBoxDstEndDayOfWeek, dstEnd.WeekDay);
+                ConfigUtilities.SetValue(this.comboBoxDstEndDate, dstEnd.Week);
+                ConfigUtilities.SetValue(this.dateTimePickerDstEnd, new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, dstEnd.Hour, dstEnd.Minute, 0));
             }
-            this.checkBoxDstEnabled.SetValue(this._config.DaylightSavings == null ? (bool?)null : Tvr30StateDeviceEnums.EnumToBool(this._config.DaylightSavings.Value));
-            this.comboBoxTimeZone.SetValue(this._config.TimeZone == null ? (int?)null : (int)this._config.TimeZone);
+            ConfigUtilities.SetValue(this.checkBoxDstEnabled, this._config.DaylightSavings == null ? (bool?)null : Tvr30StateDeviceEnums.EnumToBool(this._config.DaylightSavings.Value));
+            ConfigUtilities.SetValue(this.comboBoxTimeZone, this._config.TimeZone == null ? (int?)null : (int)this._config.TimeZone);
         }
 
         /// <summary>

@@ -1059,7 +1059,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
             // Alarms
             SetConfigData(ToSaveString("Alarm_In", _alarmIn, stateInitial.AlarmIn));
-            // On 8-channel units the Relay_1 to Relay_3 values are not accepted and All is sent as
+            // On 8-channel units the relay C values (C_Only, AplusC, BplusC) are not accepted and All is sent as
             // AplusB. One such relay value anywhere causes the whole array to revert to the
             // initial state, so no alarm-out change is sent.
             if (Tvr30DriverInterop.GetMaxChannel(_connectionIndex) == 8 && _alarmOut != null)
@@ -1073,9 +1073,9 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                         if (alarmOut != null)
                             switch ((Tvr30StateDeviceEnums.AlarmOut)alarmOut)
                             {
-                                case Tvr30StateDeviceEnums.AlarmOut.Relay_1:
-                                case Tvr30StateDeviceEnums.AlarmOut.Relay_2:
-                                case Tvr30StateDeviceEnums.AlarmOut.Relay_3:
+                                case Tvr30StateDeviceEnums.AlarmOut.C_Only:
+                                case Tvr30StateDeviceEnums.AlarmOut.AplusC:
+                                case Tvr30StateDeviceEnums.AlarmOut.BplusC:
                                     isNonValidAlarmEnum = true;
                                     break;
                                 case Tvr30StateDeviceEnums.AlarmOut.All:
@@ -1308,7 +1308,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             switch ((int)_presetConfig)
             {
                 // Expert
-                case (int)Tvr30StateDeviceEnums.PresetConfig.Expert:
+                case (int)Tvr30StateDeviceEnums.PresetConfig.Expert_Modes:
                     // to configure for first tvr (8 channels)
                     if (_maxChannels == 8)
                     {

@@ -1,8 +1,3 @@
-using FenvoBex.Hal.Devices;
-using Vicon=FenvoBex.Hal.Vendors.Vicon;
-using log4net;
-using FenvoBex.Hal.Coms;
-using FenvoBex.Hal.Extentions;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

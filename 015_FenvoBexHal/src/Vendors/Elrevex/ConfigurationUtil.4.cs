@@ -2,7 +2,7 @@ using System;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
-	public class ConfigurationUtil
+	public partial class ConfigurationUtil
 	{
 		public static int Denormalize(int min, int max, int val)
 		{

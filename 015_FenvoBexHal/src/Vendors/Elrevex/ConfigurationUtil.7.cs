@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Management;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using UltraViewEVP.BLL;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
-    public class ConfigurationUtil
+    public partial class ConfigurationUtil
     {
         /// <summary>
         /// Removes only the first codec tag found, H264 before MPEG4. Surrounding spaces stay, so
@@ -84,7 +83,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 }
 
                 manufacturer = EquipmentManufacturerConverter.GetEquipmentManufacturer(seperatedName[0]);
-                if (manufacturer == EquipmentManufacturer.Undefined)
+                if (manufacturer == EquipmentManufacturer.Unknown)
                 {
                     throw new Exception(string.Format("The manufacturer {0} isn't supported", seperatedName[0]));
                 }
@@ -106,7 +105,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     string videoCodec = string.Empty;
                     // An Undefined or Mjpeg codec leaves the tag empty, so the pattern does not
                     // require a codec in the name.
-                    if (camera.Codec != VideoCodec.Undefined && camera.Codec != VideoCodec.Mjpeg)
+                    if (camera.Codec != VideoCodec.Unknown && camera.Codec != VideoCodec.Mjpeg)
                     {
                         videoCodec = camera.Codec.ToString().ToUpper();
                     }

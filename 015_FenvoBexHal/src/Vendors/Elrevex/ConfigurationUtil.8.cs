@@ -2,13 +2,10 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AxXVWDISPLAYLib;
-using VWEVENTCONTROLLERLib;
-using XVWTIMELINELib;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
-    public class ConfigurationUtil
+    public partial class ConfigurationUtil
     {
         /// <summary>
         /// Returns the codecs available for the selected camera type.

@@ -1,19 +1,10 @@
 using System.Data.SqlClient;
-using System.Net.Http;
 using System.Web.Script.Serialization;
-using EASConstants = FenvoBex.Hal.Eas.Constants;
-using FenvoBex.Hal.Dtos.Extensions;
-using FenvoBex.Hal.Dtos.Utilities;
-using FenvoBex.Hal.Vendors.Elrevex.Dtos;
-using FenvoBex.Hal.Vendors.ElrevexS2;
-using FenvoBex.Hal.Utilities;
 using ResolutionModel = FenvoBex.Hal.Vendors.Elrevex.Resolution;
-using DeviceTypeModel = FenvoBex.Hal.Vendors.Elrevex.DeviceType;
-using DTO = FenvoBex.Hal.Vendors.Elrevex.Dtos;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
-	public class ConfigurationUtil
+	public partial class ConfigurationUtil
 	{
 		/// <summary>
 		/// Returns the default resolution held in the setting; for a list, the first entry is used.

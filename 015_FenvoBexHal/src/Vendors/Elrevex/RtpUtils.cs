@@ -70,7 +70,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				return DateTime.MinValue;
 			}
 
-			var DateValue = new DateTime(1900, 1, 1, 0, 0, 0, 0, DateTimeKind.Pridevio);
+			var DateValue = new DateTime(1900, 1, 1, 0, 0, 0, 0, DateTimeKind.Utc);
 			return DateValue.AddSeconds(intValue).AddMilliseconds(millisecond);
 		}
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
-using SvrInterop;
+using static FenvoBex.Hal.Vendors.Elrevex.SvrInterop;
 using Timer = System.Timers.Timer;
 
 namespace FenvoBex.Hal.Vendors.Elrevex {
@@ -1151,7 +1151,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 return;
             }
 
-            if (cameraData.Video.State == VideoState.Stopped)
+            if (cameraData.Video.State == VideoState.Closed)
             {
                 return;
             }

@@ -286,7 +286,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 			// A new object is built on every save, so any RTP field not set below is dropped from
 			// the channel.
-			_cameraData.Channel.VideoSource.RTP = new ChannelVideoSourceRTP();
+			_cameraData.Channel.VideoSource.RTP = new RTP();
 
 			if (_cameraData.Source.SourceCapabilities.VideoSource.RTP.Protocol != null)
 			{
@@ -363,7 +363,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		{
 			if (_cameraData.Channel.VideoSource.RTP == null)
 			{
-				_cameraData.Channel.VideoSource.RTP = new ChannelVideoSourceRTP();
+				_cameraData.Channel.VideoSource.RTP = new RTP();
 			}
 
 			if (checkBoxDefaultPort.Checked)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.Nvms;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -642,14 +642,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         #region PTZ Methods
 
-        public override void Ptz(Camera camera, int panSpeed, int tiltSpeed, int zoomSpeed)
+        public override void Ptz(Video video, int panSpeed, int tiltSpeed, int zoomSpeed)
         {
 
             const PtzCommand ptzCommand = PtzCommand.PtzStart;
 
             var ptzParameter = new PtzParameter();
             ptzParameter.PtzCommand = ptzCommand;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.PanSpeed = panSpeed;
             ptzParameter.TiltSpeed = tiltSpeed;
             ptzParameter.ZoomSpeed = zoomSpeed;
@@ -666,11 +666,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         }
 
-        public override void PtzFocusFar(Camera camera, int speed)
+        public override void PtzFocusFar(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.FocusFar;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             // Only the magnitude of the speed is used; the direction comes from the command.
             ptzParameter.FocusSpeed = Math.Abs(speed);
 
@@ -681,11 +681,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzFocusNear(Camera camera, int speed)
+        public override void PtzFocusNear(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.FocusNear;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.FocusSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -695,11 +695,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzIrisEnlarge(Camera camera, int speed)
+        public override void PtzIrisEnlarge(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.IrisEnlarge;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.IrisSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -709,11 +709,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzIrisShrink(Camera camera, int speed)
+        public override void PtzIrisShrink(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.IrisShrink;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.IrisSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -723,11 +723,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzPanLeft(Camera camera, int speed)
+        public override void PtzPanLeft(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.PanLeft;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.PanSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -737,11 +737,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzPanRight(Camera camera, int speed)
+        public override void PtzPanRight(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.PanRight;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.PanSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -751,11 +751,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzStop(Camera camera)
+        public override void PtzStop(Video video)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.PtzStop;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
             ptzAutoResetEvent.WaitOne(2000);            
@@ -764,11 +764,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzTiltDown(Camera camera, int speed)
+        public override void PtzTiltDown(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.TiltDown;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.TiltSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -778,11 +778,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzTiltUp(Camera camera, int speed)
+        public override void PtzTiltUp(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.TiltUp;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.TiltSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -792,11 +792,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzZoomIn(Camera camera, int speed)
+        public override void PtzZoomIn(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.ZoomIn;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.ZoomSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -806,11 +806,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start(ptzParameter);
         }
 
-        public override void PtzZoomOut(Camera camera, int speed)
+        public override void PtzZoomOut(Video video, int speed)
         {
             var ptzParameter = new PtzParameter(); // Prepare the command.
             ptzParameter.PtzCommand = PtzCommand.ZoomOut;
-            ptzParameter.Camera = camera;
+            ptzParameter.Camera = video.Camera;
             ptzParameter.ZoomSpeed = Math.Abs(speed);
 
             /* This should never timeout - however - it will release the lock on a timeout so that another PTZ command can be processed */
@@ -850,7 +850,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             thread.Start();
         }
 
-        public override void PtzPresetSet(Camera camera, int presetIndex)
+        public override void PtzPresetSet(Video video, int presetIndex)
         {
             FireException(new Exception("SVR doesn't support set Preset."));
         }

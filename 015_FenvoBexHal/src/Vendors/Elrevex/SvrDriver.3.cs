@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using AxTvr20Lib;
-using SendCommandParam = FenvoBex.Hal.Vendors.Elrevex.LnrApi.SendCommandParam;
 using System.Data.SqlClient;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
@@ -951,7 +949,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             try
             {
-                SvrInterop.EventData eventData = this.DeserializeFromJson<SvrInterop.EventData>(jsonEventData);
+                SvrInterop.EventData eventData = ConfigurationUtil.DeserializeFromJson<SvrInterop.EventData>(jsonEventData);
 
                 // On the retry path, events outside the requested date range are dropped here,
                 // presumably because the retried query is not bounded by the device.

@@ -6,9 +6,9 @@ using System.Web.Script.Serialization;
 using System.Web;
 using System.Diagnostics;
 using System.Windows.Forms;
-using SvrInterop;
-using FenvoBex.Hal.Vendors.Elrevex.Analytics;
-using Vmica.Diskcontroller.Iface.Common.Data.DagenMetadata;
+using static FenvoBex.Hal.Vendors.Elrevex.SvrInterop;
+
+using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -123,7 +123,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 FireSearchResultsRetrieved(Device, searchResults);
 
-                FireSearchProgress(Device, searchProgressEndValue: 100);
+                FireSearchProgress(Device, percentComplete: 100);
             }
             // Runs after the results have been handed on, because it clears the request and the
             // collected result lists.
@@ -173,7 +173,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var channel in _motionResults.Keys)
             {
                 int camNumber = GetCameraNumber(channel);
-                List<EventData> alarmEvents = _motionResults[channel];
+                List<SvrInterop.EventData> alarmEvents = _motionResults[channel];
                 // A pair is only taken when a start event is directly followed by its matching
                 // end; an unmatched start or stray end is skipped and yields no result. With fewer
                 // than two events the loop never runs.
@@ -211,7 +211,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var channel in _eventBrightnessResults.Keys)
             {
                 int camNumber = GetCameraNumber(channel);
-                List<EventData> alarmEvents = _eventBrightnessResults[channel];
+                List<SvrInterop.EventData> alarmEvents = _eventBrightnessResults[channel];
                 for (int row = 0; row < alarmEvents.Count - 1; row++)
                 {
                     // Only the LPS brightness change pair is matched; other event types in this
@@ -242,7 +242,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var channel in _eventTamperingResults.Keys)
             {
                 int camNumber = GetCameraNumber(channel);
-                List<EventData> alarmEvents = _eventTamperingResults[channel];
+                List<SvrInterop.EventData> alarmEvents = _eventTamperingResults[channel];
                 for (int row = 0; row < alarmEvents.Count - 1; row++)
                 {
                     // Only the LPS blind camera pair counts as tampering.
@@ -272,7 +272,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var channel in _alarmResults.Keys)
             {
                 int camNumber = GetCameraNumber(channel);
-                List<EventData> alarmEvents = _alarmResults[channel];
+                List<SvrInterop.EventData> alarmEvents = _alarmResults[channel];
                 for (int row = 0; row < alarmEvents.Count - 1; row++)
                 {
                     // Signal lost/restored and dry contact activated/restored pairs both count as
@@ -304,7 +304,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var channel in _videolossResults.Keys)
             {
                 int camNumber = GetCameraNumber(channel);
-                List<EventData> alarmEvents = _videolossResults[channel];
+                List<SvrInterop.EventData> alarmEvents = _videolossResults[channel];
                 for (int row = 0; row < alarmEvents.Count - 1; row++)
                 {
                     // Only a video signal lost event directly followed by a restored event makes a

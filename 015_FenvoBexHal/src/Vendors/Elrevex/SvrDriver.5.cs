@@ -11,8 +11,9 @@ using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using FenvoBex.Hal.Enums;
 using FenvoBex.Hal.Vendors.Elrevex.LnrApi;
+
+using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -42,9 +43,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			string startTimeAsString = startPridevio.ToString(DateTimeFormatForSearch);
 
 			DateTime endPridevio = _searchRequest.ToDate.ToUniversalTime();
-			if (endPridevio > DateTime.PridevioNow)
+			if (endPridevio > DateTime.UtcNow)
 			{
-				endPridevio = DateTime.PridevioNow;
+				endPridevio = DateTime.UtcNow;
 			}
 			string endTimeAsString = endPridevio.ToString(DateTimeFormatForSearch);
 
@@ -117,9 +118,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			string startTimeAsString = startPridevio.ToString(DateTimeFormatForSearch);
 
 			DateTime endPridevio = _searchRequest.ToDate.ToUniversalTime();
-			if (endPridevio > DateTime.PridevioNow)
+			if (endPridevio > DateTime.UtcNow)
 			{
-				endPridevio = DateTime.PridevioNow;
+				endPridevio = DateTime.UtcNow;
 			}
 			string endTimeAsString = endPridevio.ToString(DateTimeFormatForSearch);
 
@@ -514,11 +515,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			// Assume only one child in group.
 			string xml = condition.ProcessorConfig.Text[0];
 
-			ParamGroup paramGroup;
-			XmlSerializer serializer = new XmlSerializer(typeof(ParamGroup));
+			LnrApi.ParamGroup paramGroup;
+			XmlSerializer serializer = new XmlSerializer(typeof(LnrApi.ParamGroup));
 			using (StringReader reader = new StringReader(xml))
 			{
-				paramGroup = serializer.Deserialize(reader) as ParamGroup;
+				paramGroup = serializer.Deserialize(reader) as LnrApi.ParamGroup;
 			}
 			if (paramGroup.Param == null)
 			{

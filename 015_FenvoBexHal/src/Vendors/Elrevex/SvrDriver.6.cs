@@ -7,9 +7,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using AxTvr20PlayerLib;
-using UltraViewEVP.Configuration.XmlTranslator;
 using FenvoBex.Hal.Vendors.Elrevex.LnrApi;
+
+using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -331,17 +331,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             channel.VideoSource.Hue = GetDefaultCapability(source.SourceCapabilities.VideoSource.Hue);
             channel.VideoSource.Monochrome = source.SourceCapabilities.VideoSource.Monochrome == "1";
             channel.VideoSource.Quality = GetDefaultCapability(source.SourceCapabilities.VideoSource.Quality);
-            channel.VideoSource.Resolution = GetDefaultResolution(source.SourceCapabilities.VideoSource.Resolutions);
+            var resolution = GetDefaultResolution(source.SourceCapabilities.VideoSource, null);
+            channel.VideoSource.Resolution = new ChannelVideoSourceResolution { Width = new ChannelVideoSourceResolutionWidth { Value = resolution.Width }, Height = new ChannelVideoSourceResolutionHeight { Value = resolution.Height } };
             channel.VideoSource.Saturation = GetDefaultCapability(source.SourceCapabilities.VideoSource.Saturation);
             channel.VideoSource.Sharpness = GetDefaultCapability(source.SourceCapabilities.VideoSource.Sharpness);
             channel.VideoSource.WhiteBalance = GetDefaultCapability(source.SourceCapabilities.VideoSource.WhiteBalance);
             channel.VideoSource.Rotation = source.SourceCapabilities.VideoSource.Rotation != null ? source.SourceCapabilities.VideoSource.Rotation.min : null;
             channel.VideoSource.FrameRate = new ChannelVideoSourceFrameRate();
-            channel.VideoSource.FrameRate.Value = Convert.ToString(1000 / GetDefaultFrameRate(source.SourceCapabilities.VideoSource.FrameRates));
+            channel.VideoSource.FrameRate.Value = Convert.ToString(1000 / int.Parse(GetDefaultFrameRate(source.SourceCapabilities.VideoSource.FrameRates)));
             channel.VideoSource.FrameRate.units = FrameRateUnitsType.milliseconds;
             channel.VideoSource.FrameRate.unitsSpecified = true;
             channel.VideoSource.RTP = GetDefaultRtp(source.SourceCapabilities.VideoSource.RTP);
-            channel.VideoSource.VideoStandard = (VideoStandard)camera.VideoStandard;
+            channel.VideoSource.VideoStandard = (LnrApi.VideoStandard)camera.VideoStandard;
             channel.VideoSource.VideoStandardSpecified = (source.SourceCapabilities.VideoSource.VideoStandards != null);
 
             channel.Recording = new ChannelRecording();

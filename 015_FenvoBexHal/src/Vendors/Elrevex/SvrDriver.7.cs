@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Microsoft.Win32;
-using FenvoBex.Hal.Utility;
 using FenvoBex.Hal.Vendors.Elrevex.LnrApi;
-using FenvoBex.Hal.Vendors.Elrevex.LnrApi.Streaming;
+
+using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

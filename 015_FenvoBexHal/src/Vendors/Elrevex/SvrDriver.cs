@@ -656,11 +656,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // failure.
             if (_diagnosticsResponse.WaitOne(TimeSpan.FromSeconds(60)))
             {
-                _diagnostics.ConnectedStatus = CoordinatorText.GetText(TextId.Diagnostics_StatusConnected);
+                _diagnostics.ConnectedStatus = ConnectionStatus.Online;
             }
             else
             {
-                _diagnostics.ConnectedStatus = CoordinatorText.GetText(TextId.Diagnostics_StatusOffline);
+                _diagnostics.ConnectedStatus = ConnectionStatus.Offline;
             }
 
             // The diagnostics are raised even when the wait timed out, so the fields the callback

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
-using FenvoBex.Hal.Camera;
 using FenvoBex.Hal.Vendors.Hikvision;
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

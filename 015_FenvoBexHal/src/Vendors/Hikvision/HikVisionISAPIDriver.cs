@@ -6,16 +6,9 @@ using System.IO;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Imaging;
-using _VWConstants = FenvoBex.Hal.ONVIF.Brock.ViconNext.VwConstants;
-using _VWObjects = FenvoBex.Hal.ONVIF.Brock.ViconNext.VwObjects;
 using FenvoBex.Hal.Vendors.Hikvision;
 using FenvoBex.Hal.Vendors.Hikvision.IsApi;
-using FenvoBex.Hal.ONVIF;
-using FenvoBex.Hal.Video;
-using FenvoBex.Hal.ONVIF.Brock;
-using FenvoBex.Hal.Brock;
 using System.Globalization;
-using FenvoBex.Hal.Extensions.Video;
 using System.Net.Sockets;
 
 namespace FenvoBex.Hal.Vendors.Hikvision

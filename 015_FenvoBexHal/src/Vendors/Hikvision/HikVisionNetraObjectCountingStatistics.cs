@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using FenvoBex.Hal.Localization;
-using FenvoBex.Hal.Resources;
 using Timer = System.Windows.Forms.Timer;
 
 namespace FenvoBex.Hal.Vendors.Hikvision

@@ -591,7 +591,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 	/// </summary>
 	public class HikvisionStateDeviceNotifications
 	{
-		public List<Notification> Notifications = new List<Notification>(32);
+		public List<HikvisionStateNotification> Notifications = new List<HikvisionStateNotification>(32);
 		public string NotificationsClientIpAddress;
 		public int? NotificationsPort;
 
@@ -608,7 +608,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 		{
 			for (int i = 0; i < 32; i++)
 			{
-				Notification notification = new Notification();
+				HikvisionStateNotification notification = new HikvisionStateNotification();
 				notification.Initialize();
 				Notifications.Add(notification);
 			}
@@ -646,7 +646,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 	/// <summary>
 	/// Hikvision device notifications configuration (alarms in the Smart Client).
 	/// </summary>
-	public class Notification
+	public class HikvisionStateNotification
 	{
         public List<bool?> OutputAlarms = new List<bool?>(96);
         public int? NotificationType;
@@ -656,7 +656,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public bool? NotificationTypeTriggerAlarmOutOnAlarm;
         public bool? NotificationTypeSendEmailOnAlarm;
 
-        public Notification() { }
+        public HikvisionStateNotification() { }
 
 		public void Initialize()
 		{

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using FenvoBex.Hal.Text;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Schema;
-using FenvoBex.Core;
 using FenvoBex.Hal;
 
 namespace FenvoBex.Hal.Vendors.Hikvision

@@ -303,7 +303,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void LoadStateNotifications(int notificationType)
         {
-            Notification notificationState = this._deviceState.Notifications.Notifications[notificationType];
+            HikvisionStateNotification notificationState = this._deviceState.Notifications.Notifications[notificationType];
             ConfigUtilities.SetValue(checkBoxBuzzerNotification, notificationState.NotificationTypeBuzzerOnAlarm);
             ConfigUtilities.SetValue(checkBoxUploadToClientNotification, notificationState.NotificationTypeUploadToClientOnAlarm);
             ConfigUtilities.SetValue(checkBoxSendEmailNotification, notificationState.NotificationTypeSendEmailOnAlarm);
@@ -359,7 +359,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
-        protected virtual void SaveStateNotification(Notification notificationState)
+        protected virtual void SaveStateNotification(HikvisionStateNotification notificationState)
         {
             notificationState.NotificationTypeBuzzerOnAlarm = ConfigUtilities.GetValue(this.checkBoxBuzzerNotification);
             notificationState.NotificationTypeUploadToClientOnAlarm = ConfigUtilities.GetValue(this.checkBoxUploadToClientNotification);

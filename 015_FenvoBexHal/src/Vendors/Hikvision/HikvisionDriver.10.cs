@@ -1,25 +1,15 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using AxXVWDISPLAYLib;
-using VWVIDEOEQUIPMENTMANAGERCONTROLLERLib;
-using VWEVENTCONTROLLERLib;
-using VWSTORAGEACCESSCONTROLLERLib;
-using VWPLUGINCONTROLLERLib;
-using UltraViewEVP.Configuration.XmlTranslator;
-using VWREMOTEUPDATECONTROLLERLib;
-using XVWTIMELINELib;
 using VWMobCamControllerLib;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Threading;
 using Microsoft.Win32;
 using System.Xml.Serialization;
-using VWMobCamControllerParameters;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Linq;
-using FenvoBex.Hal.AnalyticsMetadata;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -76,7 +66,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // skips the RESTART that the paused path below needs.
                 if (video.State == VideoState.PlaybackFastForwarding)
                 {
-                    HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0);
+                    HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero);
                     cd.ForwardMultiplier = 1;
                     SetVideoState(video, VideoState.PlaybackPlaying);
                     FireCommandVideoCompleted(video, Command.PlaybackResume);
@@ -90,7 +80,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     PlaybackSpeedReset(video, cd);
                 }
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                 {
                     HandleError("Playback PlayNormal - ");
                     return;
@@ -98,7 +88,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // PLAYNORMAL only sets the speed. RESTART is what resumes a paused or
                 // frame-stepped playback.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYRESTART, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Restart, 0, IntPtr.Zero))
                 {
                     HandleError("Playback Restart - ");
                     return;
@@ -129,7 +119,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // Reset playback speed to x1.
             for (int i = 0; i < multiplierIndex; i++)
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYSLOW, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlaySlow, 0, IntPtr.Zero))
                 {
                     FireLogWarning("PlaybackSpeedReset - SDK call failed" + GetErrorMessage());
                 }
@@ -214,7 +204,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             finally
             {
-                cd.PlaybackHandle = Constants.INVALID_HANDLE;
+                cd.PlaybackHandle = HikvisionInterop.INVALID_HANDLE;
                 SetVideoState(video, VideoState.Closed);
                 FireVideoClosed(video, ConnectionType.Playback);
             }
@@ -230,7 +220,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             CameraData cd = GetCameraData(video);
             if (video.IsLocalFilePlayback)
             {
-                HikvisionInterop.PlayM4_Pause(cd.FileData.LocalFilePort, pauseFlag: 1 /* TRUE */);
+                HikvisionInterop.PlayM4_Pause(cd.FileData.LocalFilePort, pause: 1 /* TRUE */);
             }
             else
             {
@@ -242,9 +232,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
 
                 // Make sure this camera is attached to a device.
-                if (GetPlaybackPosition(video) < Constants.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
+                if (GetPlaybackPosition(video) < HikvisionInterop.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYPAUSE, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Pause, 0, IntPtr.Zero))
                     {
                         HandleError("Play Pause - ");
                     }
@@ -286,12 +276,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Needs to be 'reset to normal' before the play command.
                 if (cd.ForwardMultiplier > 1
-                    && !HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0))
+                    && !HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                 {
                     HandleError();
                 }
 
-                bool playCommand = HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYSTART, 0, 0);
+                bool playCommand = HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero);
                 cd.Video.DrawingSurface.BackgroundImage = null;
                 if (!playCommand)
                 {
@@ -308,7 +298,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // active stream.
             AudioInputEnable(video, video.IsAudioInputEnabled);
 
-            if(cd.PosTextMode != BitmapOverlayMode.NoText)
+            if(cd.PosTextMode != PosMode.Disabled)
             {
                 ShowPosText(cd);
             }
@@ -352,13 +342,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 // Make sure this camera is attached to a device (new age DVR).
-                if (GetPlaybackPosition(video) < Constants.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
+                if (GetPlaybackPosition(video) < HikvisionInterop.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
                 {
                     // A request above the current speed resets to normal with PLAYNORMAL and x1.
                     // Otherwise one PLAYSLOW is sent and the requested speed is recorded.
                     if (speed > cd.ForwardMultiplier)
                     {
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                         {
                             HandleError();
                             return;
@@ -368,7 +358,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         FireCommandVideoCompleted(video, Command.PlaybackPlay);
                         return;
                     }
-                    else if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYSLOW, 0, 0))
+                    else if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlaySlow, 0, IntPtr.Zero))
                     {
                         HandleError();
                         return;
@@ -462,7 +452,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 // Make sure this camera is attached to a device.
-                if (GetPlaybackPosition(video) < Constants.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
+                if (GetPlaybackPosition(video) < HikvisionInterop.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
                 {
                     // From paused or frame-step, the speed is reset and playback restarted before
                     // PLAYFAST.
@@ -471,7 +461,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     {
                         PlaybackSpeedReset(video, cd);
                         // Reset speed back up to one.
-                        HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYRESTART, 0, 0);
+                        HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Restart, 0, IntPtr.Zero);
                         // The short wait gives the device time to act on RESTART before the fast
                         // command follows.
                         Thread.Sleep(50);
@@ -483,7 +473,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (speed < cd.ForwardMultiplier &&
                             video.State == VideoState.PlaybackFastForwarding)
                         {
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                             {
                                 HandleError("PlaybackFastForward -");
                                 return;
@@ -495,7 +485,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         }
                         else if (cd.ForwardMultiplier < 1)
                         {
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYNORMAL, 0, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                             {
                                 HandleError("PlaybackFastForward -");
                                 return;
@@ -506,7 +496,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                     // A failed PLAYFAST is only logged, so the multiplier and state still record
                     // the requested speed.
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYFAST, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayFast, 0, IntPtr.Zero))
                     {
                         FireLogWarning("PlaybackFastForward - SDK call failed: " + GetErrorMessage());
                     }
@@ -585,9 +575,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
          
                 // Past the recorded-file end there is no next frame, so live video is shown
                 // instead.
-                if (GetPlaybackPosition(video) < Constants.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
+                if (GetPlaybackPosition(video) < HikvisionInterop.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYFRAME, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
                     {
                         FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                     }
@@ -724,7 +714,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     VideoState.PlaybackRewinding)
                 {
                     if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(
-                    cd.PlaybackHandle, Constants.NET_DVR_PLAY_REVERSE, 0, 0, IntPtr.Zero, 0))
+                    cd.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         FireLogWarning("PlaybackFramePrevious - SDK call failed: " + GetErrorMessage());
                     }
@@ -732,9 +722,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 SetVideoState(video, VideoState.PlaybackFramePrevious);
 
-                if (GetPlaybackPosition(video) < Constants.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
+                if (GetPlaybackPosition(video) < HikvisionInterop.PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYFRAME, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
                     {
                         FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                     }
@@ -842,7 +832,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
 
                 // Start playback
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, Constants.NET_DVR_PLAYSTART, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     HandleError();
                     return false;
@@ -875,7 +865,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(seekTime, beginPtr, true);
 
                 if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle,
-                    Constants.NET_DVR_PLAYSETTIME, beginPtr, paraMemSize, IntPtr.Zero, 0))
+                    (int)PlaybackCommand.SetTime, beginPtr, paraMemSize, IntPtr.Zero, 0))
                 {
                     HandleError();
                     return false;
@@ -940,7 +930,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 SendPresetCommandToLegendCamera(camera, true, presetIndex + 1);
                 return;
             }
-            if (!HikvisionInterop.NET_DVR_PTZPreset(cd.LiveHandle, Constants.SET_PRESET, (presetIndex + 1)))
+            if (!HikvisionInterop.NET_DVR_PTZPreset(cd.LiveHandle, (int)PtzCommand.PresetSet, (presetIndex + 1)))
                 HandleError();
         }
 
@@ -968,7 +958,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZPreset_Other(_userId,
-                    channel, Constants.GOTO_PRESET, presetIndex + 1))
+                    channel, (int)PtzCommand.PresetGoto, presetIndex + 1))
                 {
                     HandleError();
                     return;
@@ -990,7 +980,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZPreset(cd.LiveHandle,
-                    Constants.GOTO_PRESET, presetIndex + 1))
+                    (int)PtzCommand.PresetGoto, presetIndex + 1))
                 {
                     HandleError();
                     return;
@@ -1029,7 +1019,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.PAN_LEFT, 0, speed))
+                    (int)PtzCommand.PanLeft, 0, speed))
                 {
                     FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                     return;
@@ -1077,7 +1067,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.PAN_RIGHT, 0, speed))
+                    (int)PtzCommand.PanRight, 0, speed))
                 {
                     FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                     return;
@@ -1124,7 +1114,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.TILT_UP, 0, speed))
+                    (int)PtzCommand.TiltUp, 0, speed))
                 {
                     FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                     return;
@@ -1170,7 +1160,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.TILT_DOWN, 0, speed))
+                    (int)PtzCommand.TiltDown, 0, speed))
                 {
                     FireLogWarning(String.Format("SDK call failed. SDK Error message: {0}", GetErrorMessage()));
                 }
@@ -1211,13 +1201,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.ZOOM_IN, 0, speed))
+                    (int)PtzCommand.ZoomIn, 0, speed))
                 {
                     // Fall back to the call without speed if it is not supported:
                     if (GetErrorCode() == ErrorCodeHikSdk.NotSupported)
                     {
                         HikvisionInterop.NET_DVR_PTZControl(cd.LiveHandle,
-                            Constants.ZOOM_IN, 0);
+                            (int)PtzCommand.ZoomIn, 0);
                     }
                     return;
                 }
@@ -1257,13 +1247,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
                 if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                    Constants.ZOOM_OUT, 0, speed))
+                    (int)PtzCommand.ZoomOut, 0, speed))
                 {
                     // Fall back to the call without speed if it is not supported:
                     if (GetErrorCode() == ErrorCodeHikSdk.NotSupported)
                     {
                         HikvisionInterop.NET_DVR_PTZControl(cd.LiveHandle,
-                            Constants.ZOOM_OUT, 0);
+                            (int)PtzCommand.ZoomOut, 0);
                     }
                 }
             }
@@ -1305,12 +1295,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
             }
             if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                Constants.IRIS_ENLARGE, 0, speed))
+                (int)PtzCommand.IrisEnlarge, 0, speed))
             {
                 if (GetErrorCode() == ErrorCodeHikSdk.NotSupported)
                 {
                     HikvisionInterop.NET_DVR_PTZControl(cd.LiveHandle,
-                        Constants.IRIS_ENLARGE, 0);
+                        (int)PtzCommand.IrisEnlarge, 0);
                 }
                 else
                 {
@@ -1339,12 +1329,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
             }
             if (!HikvisionInterop.NET_DVR_PTZControlWithSpeed(cd.LiveHandle,
-                Constants.IRIS_SHRINK, 0, speed))
+                (int)PtzCommand.IrisShrink, 0, speed))
             {
                 if (GetErrorCode() == ErrorCodeHikSdk.NotSupported)
                 {
                     HikvisionInterop.NET_DVR_PTZControl(cd.LiveHandle,
-                        Constants.IRIS_SHRINK, 0);
+                        (int)PtzCommand.IrisShrink, 0);
                 }
             }
         }

@@ -8,15 +8,8 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
 using System.Web.Script.Serialization;
-using AxTvr20Lib;
-using Common.Logging;
-using PluginSupport;
-using Pridevio.Components.Commands.Helpers;
 using FenvoBex.Hal;
 using VWMobCamControllerLib;
-using UvCommon;
-using Pridevio.Components.Commands.Helpers;
-using Pridevio.Components.Utilities.Helpers;
 using Timer = System.Timers.Timer;
 
 namespace FenvoBex.Hal.Vendors.Hikvision {
@@ -361,7 +354,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 				}
 				else {
 					// Playback control 2 is sent before the playback is stopped.
-					HikvisionInterop.NET_DVR_PlayBackControl(PlaybackStreamHandle, 2, 0, 0);
+					HikvisionInterop.NET_DVR_PlayBackControl(PlaybackStreamHandle, 2, 0, IntPtr.Zero);
 					if(!HikvisionInterop.NET_DVR_StopPlayBack(PlaybackStreamHandle))
 						_driver.FireLogWarning("SDK call failed: NET_DVR_StopPlayBack - Error " + GetErrorMessage());
 					HikvisionInterop.NET_DVR_SetPlayDataCallBack(PlaybackStreamHandle, null, _driver._userId);
@@ -897,7 +890,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 				int searchResponseCode = HikvisionInterop.NET_DVR_FindNextEvent(_searchHandle, alarmEventRetLpOutBuffer);
 				NET_DVR_SEARCH_EVENT_RET fileData = (NET_DVR_SEARCH_EVENT_RET)Marshal.PtrToStructure(alarmEventRetLpOutBuffer, typeof(NET_DVR_SEARCH_EVENT_RET));
 
-				switch((HikvisionDriver.SearchResponse)searchResponseCode) {
+				switch((SearchResponse)searchResponseCode) {
 					case SearchResponse.Success:
 						DateTime searchStart = fileData.StartTime.AsDateTime;
 						// A missing start time ends the search loop.

@@ -26,7 +26,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             public delegate void VideoHandler(Video video);
 
-            private bool _isReversedPlay;
             /// <summary>
             /// Converts the packet's wall-clock fields to milliseconds since 1970-01-01. Both
             /// DateTimes are Unspecified kind, so no time-zone shift is applied, and any

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using FenvoBex.Hal.Vendors.Hikvision.Configuration;
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
     /// <summary>

@@ -615,7 +615,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			}
 			else
 			{
-				diskDiags.Health = DiskStatus.Error;
+				diskDiags.Health = DiskStatus.Failed;
 			}
 
 			return diskDiags;

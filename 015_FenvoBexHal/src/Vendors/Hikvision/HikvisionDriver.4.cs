@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Management;
-using Vw.Fs.Common;
 using System.Drawing;
-using FenvoBex.Hal.Extensions;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
@@ -830,7 +828,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // A user id of -1 means no session exists, so the logout call is skipped.
             if ((_userId != -1) && (false == HikvisionInterop.NET_DVR_Logout(_userId)))
             {
-                string errorMessage = this.GetErrorMessage();
+                string errorMessage = GetErrorMessage();
                 throw new Exception(string.Format("Couldn't logout - {0}.", errorMessage));
             }
             FireDeviceDisconnected(this, ConnectionType.CommandAndControl);
@@ -1048,7 +1046,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (!bZoom)
                 {
                     cd.DigitalZoomRectangle = Rectangle.Empty;
-                    FireLogWarning("SDK call failed PlayM4_SetDisplayRegion: " + this.GetErrorMessage());
+                    FireLogWarning("SDK call failed PlayM4_SetDisplayRegion: " + GetErrorMessage());
                 }
                 FireCommandVideoCompleted(video, Command.PlaybackDigitalZoom);
             }

@@ -6,11 +6,7 @@ using System.IO;
 using System.Threading;
 using System.ComponentModel;
 using System.Globalization;
-using AxTvr20PlayerLib;
-using VWEVENTCONTROLLERLib;
 using FenvoBex.Hal;
-using VWSTORAGEACCESSCONTROLLERLib;
-using VWPLUGINCONTROLLERLib;
 using System.Drawing;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
@@ -434,7 +430,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
 
                 // Control code 1 starts the playback that feeds the data callback.
-                HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackStreamHandle, 1, 0, 0);
+                HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackStreamHandle, 1, 0, IntPtr.Zero);
                 if (!HikvisionInterop.NET_DVR_SetPlayDataCallBack(cd.PlaybackStreamHandle, cd.RealDataCallback, 0))
                 {
                     throw new Exception("SDK call failed: NET_DVR_SetRealDataCallBack");
@@ -730,7 +726,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (IsPlayingBack(video))
             {
                 // Code 9 turns on playback sound and code 10 in AudioStop turns it off.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 9, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 9, 0, IntPtr.Zero))
                 {
                     return false;
                 }
@@ -765,7 +761,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             CameraData cd = GetCameraData(video);
             if (IsPlayingBack(video))
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 10, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 10, 0, IntPtr.Zero))
                 {
                     return;
                 }

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Management;
 using System.Runtime.InteropServices;
-using UltraViewEVP.Configuration.XmlTranslator;
-using FenvoBex.Hal.Vendors.Hikvision.UserControls;
-using FenvoBex.Hal.Ziva;
 
 namespace FenvoBex.Hal.Vendors.Hikvision {
     public partial class HikvisionDriver : DeviceDriver {
@@ -517,7 +514,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
         /// </summary>
         public override DateTime VideoGetTime(Video video)
         {
-            if (video.State == VideoState.Stopped || video.State == VideoState.PlaybackEnded) {
+            if (video.State == VideoState.Closed || video.State == VideoState.PlaybackEnded) {
                 return DateTime.MinValue;
             }
 
@@ -639,7 +636,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             if (video.IsLive) {
                 // NoRule is treated like Vca, so clearing with NoRule still switches overlay type
                 // 1.
-                if (rule.HasFlag(AnalyticsDisplayRule.Vca) || rule == AnalyticsDisplayRule.NoRule) {
+                if (rule.HasFlag(AnalyticsDisplayRule.Vca) || rule == AnalyticsDisplayRule.None) {
                     HikvisionInterop.PlayM4_RenderPrivateData(cameraData.LiveStreamPort, 1, show);
                 }
                 if (rule.HasFlag(AnalyticsDisplayRule.Motion)) {
@@ -658,7 +655,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
                     return;
                 }
                 int port = HikvisionInterop.NET_DVR_GetPlayBackPlayerIndex(Convert.ToUInt32(cameraData.PlaybackHandle));
-                if (rule.HasFlag(AnalyticsDisplayRule.Vca) || rule == AnalyticsDisplayRule.NoRule) {
+                if (rule.HasFlag(AnalyticsDisplayRule.Vca) || rule == AnalyticsDisplayRule.None) {
                     HikvisionInterop.PlayM4_RenderPrivateData(port, 1, show);
                 }
                 if (rule.HasFlag(AnalyticsDisplayRule.Motion)) {
@@ -683,7 +680,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
         /// </summary>
         public override void PosModeSet(Video video, PosMode mode)
         {
-            if (video.State == VideoState.Stopped || video.State == VideoState.PlaybackEnded) {
+            if (video.State == VideoState.Closed || video.State == VideoState.PlaybackEnded) {
                 return;
             }
 
@@ -815,7 +812,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             {
                 PosTextCallback = new HikvisionInterop.PosTextCallback(OnPosTextCallback);
             }
-            if (!HikvisionInterop.PlayM4_SetTextCallBack(PosVideoPort, PosTextCallback, 0))
+            if (!HikvisionInterop.PlayM4_SetTextCallBack(PosVideoPort, PosTextCallback, IntPtr.Zero))
             {
                 ErrorCodeHikSdk ret = GetErrorCode();
                 FireLogWarning("POS Text Set" + ret.ToString());
@@ -830,7 +827,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
         {
             if (PosVideoPort < 0)
                 return;
-            if (!HikvisionInterop.PlayM4_SetTextCallBack(PosVideoPort, null, 0))
+            if (!HikvisionInterop.PlayM4_SetTextCallBack(PosVideoPort, null, IntPtr.Zero))
             {
                 ErrorCodeHikSdk ret = GetErrorCode();
                 FireLogWarning("POS Text Set" + ret.ToString());

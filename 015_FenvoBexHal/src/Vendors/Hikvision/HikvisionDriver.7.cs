@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using FenvoBex.Hal.Configuration;
-using PRIDEVIO.Framework.Logging;
 using System.Management;
-using UltraViewEVP.Configuration.XmlTranslator;
 
 
 namespace FenvoBex.Hal.Vendors.Hikvision
@@ -159,7 +156,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_IPALARMINCFG,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPALARMINCFG,
                     0, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     HandlingErrorMessage();
@@ -204,7 +201,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_IPALARMOUTCFG,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPALARMOUTCFG,
                     0, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     HandlingErrorMessage();
@@ -281,7 +278,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfig = Marshal.AllocHGlobal(dwSize);
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_DEVICECFG, 0, ptrConfig, (uint)dwSize, out dwReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DEVICECFG, 0, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Device Configuration - " + GetErrorMessage());
                 }
@@ -315,7 +312,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfig = Marshal.AllocHGlobal(dwSize);
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_DEVICECFG_V40, 0, ptrConfig, (uint)dwSize, out dwReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DEVICECFG_V40, 0, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Device Configuration - " + GetErrorMessage());
                 }
@@ -353,7 +350,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwReturned;
 
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ALARMINCFG_V30, alarmInNumber,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMINCFG_V30, alarmInNumber,
                         ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Alarm Input configuration - " + GetErrorMessage());
@@ -392,7 +389,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ALARMINCFG, alarmInNumber,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMINCFG, alarmInNumber,
                         ptrConfig, (uint)dwSize, out dwReturned))
                 {
 
@@ -426,7 +423,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ALARMOUTCFG_V30, outputAlarmNumber, ptrConfig, (uint)dwSize, out dwReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMOUTCFG_V30, outputAlarmNumber, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     // The finally block still frees the buffer on this early return.
                     return null;
@@ -455,7 +452,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfig = Marshal.AllocHGlobal(dwSize);
 
                 uint dwReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ALARMOUTCFG, outputAlarmNumber, ptrConfig, (uint)dwSize, out dwReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMOUTCFG, outputAlarmNumber, ptrConfig, (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Alarm Out configuration - " + GetErrorMessage());
                 }
@@ -481,7 +478,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfig = Marshal.AllocHGlobal(notificationConfigSize);
 
                 uint dwReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_EXCEPTIONCFG, 0, ptrConfig, (uint)notificationConfigSize,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EXCEPTIONCFG, 0, ptrConfig, (uint)notificationConfigSize,
                     out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Notification configuration - " + GetErrorMessage());
@@ -508,7 +505,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfig = Marshal.AllocHGlobal(notificationConfigSize);
 
                 uint dwReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_EXCEPTIONCFG_V30, 0,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EXCEPTIONCFG_V30, 0,
                     ptrConfig, (uint)notificationConfigSize,
                     out dwReturned))
                 {
@@ -539,7 +536,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ZEROCHANCFG, 1, ptrConfig,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ZEROCHANCFG, 1, ptrConfig,
                         (uint)zeroChannelConfigSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Notification configuration - " + GetErrorMessage());
@@ -568,7 +565,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_ZEROCHANCFG, 1, ptrConfig,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ZEROCHANCFG, 1, ptrConfig,
                         (uint)zeroChannelConfigSize, out dwReturned))
                 {
                     return false;
@@ -610,7 +607,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwReturned;
 
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_RECORDCFG, channelIndex + 1, ptrConfig,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORDCFG, channelIndex + 1, ptrConfig,
                         (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Recording configuration - " + GetErrorMessage());
@@ -646,7 +643,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwReturned;
 
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_COMPRESSCFG, channelIndex + 1, ptrConfig,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG, channelIndex + 1, ptrConfig,
                         (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Compression configuration - " + GetErrorMessage());
@@ -685,7 +682,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_PICCFG_EX, channelIndex, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_EX, channelIndex, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't Picture configuration - " + GetErrorMessage());
@@ -719,7 +716,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_SERIALCFG, 0,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RS232CFG, 0,
                     ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
@@ -788,7 +785,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_NETCFG_V30, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETCFG_V30, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get network configuration - " + GetErrorMessage());
@@ -827,7 +824,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_NETCFG, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETCFG, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get network configuration - " + GetErrorMessage());
@@ -864,7 +861,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_NFSCFG, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NFSCFG, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get NFS configuration - " + GetErrorMessage());
@@ -902,7 +899,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_NTPCFG, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NTPCFG, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get network NTP configuration - " + GetErrorMessage());
@@ -939,7 +936,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_NETAPPCFG, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETAPPCFG, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Advanced network configuration - " + GetErrorMessage());
@@ -977,7 +974,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_DDNSCFG_V30, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DDNSCFG_V30, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get DDNS configuration - " + GetErrorMessage());
@@ -1016,7 +1013,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_DDNSCFG_EX, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DDNSCFG_EX, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get Extended DDNS configuration - " + GetErrorMessage());
@@ -1054,7 +1051,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_EMAILCFG_V30, 0,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EMAILCFG_V30, 0,
                     ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
@@ -1093,7 +1090,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_EMAILPARACFG, 0, ptrConfig,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EMAILPARACFG, 0, ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
                     throw new Exception("SDK call failed - Can't get network email configuration - " + GetErrorMessage());
@@ -1172,7 +1169,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_COMPRESSCFG_V30, channelIndex,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG_V30, channelIndex,
                     ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {
@@ -1213,7 +1210,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)NET_CONSTANTS.NET_DVR_GET_COMPRESSCFG_EX, channelIndex,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG_EX, channelIndex,
                     ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {

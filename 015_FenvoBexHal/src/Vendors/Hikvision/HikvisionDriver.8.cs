@@ -12,20 +12,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// _userId, so a login must have set it first. Camera calls take a one-based channel number;
     /// alarm calls take the alarm index unchanged.
     /// </summary>
-    public class HikvisionDriver : DeviceDriver
+    public partial class HikvisionDriver : DeviceDriver
     {
-        /// <summary>
-        /// Snapshot used as the baseline when deciding which alarm entries changed and must be sent
-        /// again.
-        /// </summary>
-        protected HikvisionStateDevice _initialDeviceState;
-        protected HikvisionStateDevice _currentDeviceState;
-
-
-        /// <summary>
-        /// SDK login handle passed to every NET_DVR_SetDVRConfig call in this class.
-        /// </summary>
-        protected int _userId;
 
         #region Protected Methods
 
@@ -52,7 +40,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             SetConfigurationForCompression_V30(compressionConfig, channelNum + 1);
 
             INET_DVR_PICCFG pictureConfig = cameraConfig.PictureConfig;
-            SetConfigurationForPicture(pictureConfig, channelNum + 1, HikvisionInterop.NET_DVR_SET_PICCFG_V30);
+            SetConfigurationForPicture(pictureConfig, channelNum + 1, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
 
             INET_DVR_DECODERCFG PtzConfiguration = cameraConfig.PtzConfiguration;
             SetConfigurationForPtz_V30(PtzConfiguration, channelNum + 1);
@@ -164,7 +152,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(tempConfig, pConfig, false);
 
                 // Channel 0 is used because this setting applies to the whole device.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_DEVICECFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DEVICECFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Couldn't set device configuration - " + GetErrorMessage());
                 }
@@ -214,7 +202,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // marshal to that layout.
                 Marshal.StructureToPtr(compressionConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_COMPRESSCFG_V30, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_COMPRESSCFG_V30, channelIndex, pConfig, (uint)configSize))
                 {
                     errorMessage = GetErrorMessage();
                     // This exception is caught by the catch block below in the same method, not by
@@ -320,7 +308,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // A record failure is logged as a warning and does not throw, so the caller goes
                 // on with the next setting.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_RECORDCFG_V30, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_RECORDCFG_V30, channelIndex, pConfig, (uint)configSize))
                 {
                     string errorMessage = GetErrorMessage();
                     string lablel = string.Empty;
@@ -354,7 +342,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(recordConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_RECORDCFG, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_RECORDCFG, channelIndex, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set dvr record configuration. Error code is: " + GetErrorMessage());
                 }
@@ -416,7 +404,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pStrings = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(stringConfig, pStrings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_SHOWSTRING_V30, channelIndex, pStrings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SHOWSTRING_V30, channelIndex, pStrings, (uint)size))
                 {
                     string errorMessage = GetErrorMessage();
                     string lablel = string.Empty;
@@ -475,7 +463,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pStrings = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(stringConfig, pStrings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_SHOWSTRING, channelIndex, pStrings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SHOWSTRING, channelIndex, pStrings, (uint)size))
                 {
                     // Unlike the V30 variant, a failure here throws.
                     throw new Exception("Cannot set Text Overlay Configuration: " + GetErrorMessage());
@@ -547,7 +535,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(ptzConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_DECODERCFG_V30, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DECODERCFG_V30, channelIndex, pConfig, (uint)configSize))
                 {
                     // A PTZ failure throws, which ends SetCameraConfig before the text overlay is
                     // sent.
@@ -571,7 +559,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(ptzConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_DECODERCFG, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DECODERCFG, channelIndex, pConfig, (uint)configSize))
                 {
                     throw new Exception(string.Format("Cannot set ptz configuration. DVR Error message: {0}", GetErrorMessage()));
                 }
@@ -594,7 +582,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(networkConfig, pConfig, false);
 
                 // Channel 0 is used because network settings apply to the device as a whole.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_NETCFG_V30, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETCFG_V30, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -616,7 +604,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_NETCFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETCFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -638,7 +626,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(nfsConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_NFSCFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NFSCFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set NFS configuration: " + GetErrorMessage());
                 }
@@ -660,7 +648,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkAdvConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_NETAPPCFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETAPPCFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -706,7 +694,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkDdnsConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_DDNSCFG_V30, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DDNSCFG_V30, 0, pConfig, (uint)configSize))
                 {
                     // This only warns, which lets SetNetworkConfig continue to email, NFS and
                     // network.
@@ -730,7 +718,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkEmailConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_EMAILCFG_V30, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_EMAILCFG_V30, 0, pConfig, (uint)configSize))
                 {
                     // This throws, which stops SetNetworkConfig before NFS and network.
                     throw new Exception("SDK call failed - Can't set network configuration: " + GetErrorMessage());
@@ -753,7 +741,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkEmailConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_EMAILCFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_EMAILPARACFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set network configuration: " + GetErrorMessage());
                 }
@@ -775,7 +763,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkNtpConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_NTPCFG, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NTPCFG, 0, pConfig, (uint)configSize))
                 {
                     // Only a warning, so NTP is the one step in SetNetworkConfig that never blocks
                     // the others.
@@ -800,7 +788,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(alarmInConfig, pConfig, false);
 
                 // alarmInNumber is passed straight through as the SDK channel argument.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_ALARMINCFG_V30, alarmInNumber, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMINCFG_V30, alarmInNumber, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set alarm input configuration: " + GetErrorMessage());
                 }
@@ -844,7 +832,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(alarmOutConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_ALARMOUTCFG_V30, alarmOutNumber, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMOUTCFG_V30, alarmOutNumber, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set Alarm Output configuration: " + GetErrorMessage());
                 }
@@ -866,7 +854,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(alarmOutConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_ALARMOUTCFG, alarmOutNumber, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMOUTCFG, alarmOutNumber, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call NET_DVR_ALARMOUTCFG failed: " + GetErrorMessage());
                 }

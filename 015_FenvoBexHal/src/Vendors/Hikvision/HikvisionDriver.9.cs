@@ -11,10 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using UltraViewEVP.Configuration;
 using FenvoBex.Hal.Properties;
-using VisioWaveConfigurationVideoInputGeneralVideoFormat =
-    FenvoBex.Hal.VisioWaveConfigurationVideoInputGeneralVideoFormat;
-using VisioWaveConfigurationVideoInputPrimaryStreamCodecType =
-    FenvoBex.Hal.VisioWaveConfigurationVideoInputPrimaryStreamCodecType;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -39,7 +35,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 // Push config to device.
                 if (
-                    !HikvisionInterop.NET_DVR_SetDVRConfig(userId, HikvisionInterop.NET_DVR_SET_TIMECFG, 0, hglobal,
+                    !HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_TIMECFG, 0, hglobal,
                                                            (uint)size))
                 {
                     throw new Exception(string.Format("SDK failed at SetDvrDateTime: {0}", GetErrorMessage()));
@@ -64,7 +60,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(dstConfig, hglobal, false);
                 // The return value is not checked, so a rejected DST setting does not throw.
-                HikvisionInterop.NET_DVR_SetDVRConfig(userId, HikvisionInterop.NET_DVR_SET_ZONEANDDST_CFG, 0, hglobal,
+                HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_ZONEANDDST, 0, hglobal,
                                                        (uint)size);
             }
             finally
@@ -102,7 +98,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(snmpConfig, hglobal, false);
                 if (
-                    !HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_SNMPCFG, 0, hglobal,
+                    !HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SNMPCFG, 0, hglobal,
                                                             ((uint)size)))
                 {
                     throw new Exception(string.Format("SetConfigurationForSNMP - SDK call failed: {0}",
@@ -126,7 +122,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(ftpConfig, hglobal, false);
                 if (
-                    !HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_FTPCFG, 0, hglobal,
+                    !HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_FTPCFG, 0, hglobal,
                                                             ((uint)size)))
                 {
                     throw new Exception(string.Format("SetConfigurationForFTP - SDK call failed: {0}",
@@ -223,7 +219,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 uint returned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionInterop.NET_DVR_GET_IPPARACFG_V40, 0, hglobal,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG_V40, 0, hglobal,
                                                           (uint)size, out returned))
                 {
                     throw new Exception("SDK call failed cannot get Ip camera information: " + GetErrorMessage());
@@ -316,7 +312,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 uint returned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionInterop.NET_DVR_GET_IPPARACFG_V31, 0, hglobal,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG_V31, 0, hglobal,
                                                           (uint)size, out returned))
                 {
                     throw new Exception("EnableAnalogCameras - SDK call NET_DVR_GetDVRConfig failed: " + GetErrorMessage());
@@ -339,7 +335,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // struct.
                 Marshal.StructureToPtr(ipParaCfgV31, hglobal, true);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, HikvisionInterop.NET_DVR_SET_IPPARACFG_V31, 0, hglobal,
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_IPPARACFG_V31, 0, hglobal,
                                                           (uint)size))
                 {
                     throw new Exception("EnableAnalogCameras - SDK call NET_DVR_SetDVRConfig failed: " +
@@ -706,7 +702,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hGlobal = Marshal.AllocHGlobal(ipParaSize);
                 uint returned;
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionInterop.NET_DVR_GET_IPPARACFG, 0, hGlobal,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, hGlobal,
                                                             (uint)ipParaSize, out returned))
                 {
                     throw new Exception("CamerasIpGet - SDK call NET_DVR_GetDVRConfig failed: " + GetErrorMessage());
@@ -732,7 +728,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hGlobal = Marshal.AllocHGlobal(ipParaSize);
                 uint returned;
                 if (
-                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionInterop.NET_DVR_GET_IPPARACFG, 0, hGlobal,
+                    !HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, hGlobal,
                                                             (uint)ipParaSize, out returned))
                 {
                     // NotSupported means the device has no IP channel configuration, which is

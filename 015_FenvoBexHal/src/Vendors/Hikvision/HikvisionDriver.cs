@@ -9,12 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using FenvoBex.Configuration;
 using FenvoBex.Hal;
-using FenvoBex.Hal.DataModels;
-using FenvoBex.Hal.Vendors.Hikvision.Enumerations;
-using FenvoBex.Utilities;
-using XVWSingleton;
 
 namespace FenvoBex.Hal.Vendors.Hikvision {
     public partial class HikvisionDriver : DeviceDriver {
@@ -632,10 +627,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             // The delegate is kept in a field so the garbage collector does not collect it while
             // native code still calls it.
             _notificationsCallback = new HikvisionInterop.Callback(Device_Notification);
-            if (!HikvisionInterop.NET_DVR_SetDVRMessageCallBack_V30(_notificationsCallback, 0)) {
+            if (!HikvisionInterop.NET_DVR_SetDVRMessageCallBack_V30(_notificationsCallback, IntPtr.Zero)) {
                 throw new Exception("Couldn't install notification callback");
             }
-            _listenHandle = HikvisionInterop.NET_DVR_StartListen_V30(null, this.Device.NotificationPort, _notificationsCallback, 0);
+            _listenHandle = HikvisionInterop.NET_DVR_StartListen_V30(null, this.Device.NotificationPort, _notificationsCallback, IntPtr.Zero);
             if (_listenHandle < 0) {
                 throw new Exception("Couldn't start notification listener: " + GetErrorMessage());
             }

@@ -5,11 +5,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     using System.Runtime.InteropServices;
     public partial class HikvisionDriver : DeviceDriver
     {
-        protected const int FontSizeNormal = 10;
-
-        protected ConfigurationDeviceInterop _configurationDevice;
-        protected Dictionary<Camera, List<CameraData>> _cameraData;
-        protected int _userId;
 
         public virtual void SetDeviceTextInsertionConfig(NET_DVR_TI_CFG_T TIConfig, int userId)
         {
@@ -821,7 +816,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // A success code means the last call did not fail, so nothing is logged.
             ErrorCodeHikSdk sdkException = (ErrorCodeHikSdk)HikvisionInterop.NET_DVR_GetLastError();
-            if (sdkException == ErrorCodeHikSdk.SUCCESS)
+            if (sdkException == ErrorCodeHikSdk.NoError)
             {
                 return; // No error
             }
@@ -833,7 +828,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected void HandleError(string message)
         {
             ErrorCodeHikSdk sdkException = (ErrorCodeHikSdk)HikvisionInterop.NET_DVR_GetLastError();
-            if (sdkException == ErrorCodeHikSdk.SUCCESS)
+            if (sdkException == ErrorCodeHikSdk.NoError)
             {
                 return; // No error
             }

@@ -60,7 +60,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // The buffer size passed must match the managed struct's marshalled size, or the
                 // SDK may write past the buffer or reject the call.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_RECORDCFG_V30, channelIndex, pConfComData, (uint)structSize, out byteRetreived))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORDCFG_V30, channelIndex, pConfComData, (uint)structSize, out byteRetreived))
                 {
                     throw new Exception("SDK call failed - Can't get record configuration - " + GetErrorMessage());
                 }
@@ -92,7 +92,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfComData = Marshal.AllocHGlobal(structSize);
                 uint byteRetreived;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_RECORDCFG, channelIndex, pConfComData, (uint)structSize, out byteRetreived))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORDCFG, channelIndex, pConfComData, (uint)structSize, out byteRetreived))
                 {
                     FireLogWarning("Cannot get record configuration");
                 }
@@ -146,7 +146,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrConfigPicture = Marshal.AllocHGlobal(structSize);
                 uint Size = 0;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_PICCFG_V30, channelIndex, ptrConfigPicture, (uint)structSize, out Size))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_V30, channelIndex, ptrConfigPicture, (uint)structSize, out Size))
                 {
                     throw new Exception(
                         "SDK call failed - Couldn't retrieve Device Configuration - " + GetErrorMessage());
@@ -182,7 +182,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // that is up to 4 attempts and about 4 seconds of waiting before giving up.
                 do
                 {
-                    if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_PICCFG_EX, channelIndex, ptrConfigPicture,
+                    if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_EX, channelIndex, ptrConfigPicture,
                                                              (uint)structSize, out Size))
                     {
                         retryCount++;
@@ -337,7 +337,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrTextOverlay = Marshal.AllocHGlobal(structSize);
                 uint structRetreived;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_SHOWSTRING_V30, channelIndex, ptrTextOverlay,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SHOWSTRING_V30, channelIndex, ptrTextOverlay,
                                                           (uint)structSize, out structRetreived))
                 {
                     FireLogWarning("SDK call failed - Can't get Text Overlay Configuration - " + GetErrorMessage());
@@ -445,7 +445,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 uint unReturned;
                 ptrSseV6Bank = Marshal.AllocHGlobal(ufStructSize);
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_TIMECFG, 0, ptrSseV6Bank,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_TIMECFG, 0, ptrSseV6Bank,
                                                           (uint)ufStructSize, out unReturned))
                 {
                     throw new Exception(
@@ -633,7 +633,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrSseV6Bank = Marshal.AllocHGlobal(ufStructSize);
                 uint unReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, HikvisionCommands.NET_DVR_GET_FTPCFG, -1, ptrSseV6Bank,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_FTPCFG, -1, ptrSseV6Bank,
                                                           (uint)ufStructSize, out unReturned))
                 {
                     if (GetErrorMessage() != ErrorCodeHikSdk.NotSupported.ToString())
@@ -855,7 +855,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 outputXmlPtr = Marshal.AllocHGlobal(outBuffSize);
 
-                if (!HikvisionInterop.NET_DVR_GetDeviceAbility(_userId, HikvisionCommands.DEVICE_VIDEOPIC_ABILITY, strInBufferPtr,
+                if (!HikvisionInterop.NET_DVR_GetDeviceAbility(_userId, (int)CapabilityCommand.DEVICE_VIDEOPIC_ABILITY, strInBufferPtr,
                                                               inBufferSize, outputXmlPtr,
                                                               outBuffSize))
                 {

@@ -1,9 +1,5 @@
 using System;
-using FenvoBex.Hal.ErrorReporting;
 using System.Runtime.InteropServices;
-using FenvoBex.Hal.ErrorHandling;
-using FenvoBex.Hal.Configuration;
-using FenvoBex.Hal.Text;
 
 
 namespace FenvoBex.Hal.Vendors.Hikvision

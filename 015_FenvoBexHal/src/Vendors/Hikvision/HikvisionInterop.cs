@@ -118,6 +118,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
     public const int VIDEO_I_FRAME = 1;
 
+    public const int MAX_STRINGNUM = 4;
+    public const int MAX_STRINGNUM_V30 = 8;
+    public const int INVALID_HANDLE = -1;
+    /// <summary>
+    /// Playback position (percent) at which a recorded file has been played to its end.
+    /// </summary>
+    public const int PLAYBACK_FOR_RECORDED_MEDIA_RECORDED_FILE_END = 100;
+
     public const int IPCM_FACTORY_SELFDEF = 128;
 
     /// <summary>

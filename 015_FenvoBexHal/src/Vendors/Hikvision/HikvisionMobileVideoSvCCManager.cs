@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using Pridevio.Dsm.VmsPs.Service;
-using Migration.Logic;
-using Migration.Services;
-using MobCam;
 using FenvoBex.Hal.Vendors.Hikvision;
-using FenvoBex.Hal.Vendors.Dahua;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
-using Vw.Utility;
-using UltraViewEVP.Configuration.XmlTranslator;
-using Vw.Vxd;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -72,7 +69,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // calls, which move normal speed two levels up the fast-forward table.
                     for (int i = 0; i < multiplier; i++)
                     {
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYFAST, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayFast, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl failed");
                     }
 
@@ -91,7 +88,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
                         if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYNORMAL, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl failed");
 
                         PlaybackSeek(video, time);
@@ -110,7 +107,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // While already fast-forwarding, each request moves up just one recorder
                         // step. ForwardMultiplier is then overwritten with the requested speed, so
                         // the two stay in step only if callers ask one level at a time.
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYFAST, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayFast, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl failed");
 
                         camData.ForwardMultiplier = speed;
@@ -146,7 +143,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         camData.RewindMultiplier = Capabilities.PlaybackRewindSpeeds[backwardIndex];
                         video.PlaybackSpeedIndex = backwardIndex;
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYSLOW, IntPtr.Zero, 0, IntPtr.Zero, 0)) 
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlaySlow, IntPtr.Zero, 0, IntPtr.Zero, 0)) 
                             HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl PlaySlow failed");
 
                         SetVideoState(video, VideoState.PlaybackRewinding);
@@ -182,7 +179,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             {
                                 Marshal.FreeHGlobal(pTrackInputPtr);
                             }
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYNORMAL, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl_V40 failed");
                         }
                     }
@@ -234,7 +231,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // On a start failure the error is reported and the stream is stopped again.
                     // The code then continues into the speed steps and still sets the state to
                     // rewinding.
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYSTART, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.Play, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         HandleError();
                         PlaybackStopSilent(video);
@@ -251,7 +248,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // normal rate with full-frame decoding.
                     for (int i = 0; i < index; i++)
                     {
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYFAST, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayFast, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError();
                     }
 
@@ -297,7 +294,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         {
                             Marshal.FreeHGlobal(pTrackInputPtr);
                         }
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYNORMAL, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError("Cannot PlaybackRewindDevice, NET_DVR_PlayBackControl_V40 failed");
                     }
                     else
@@ -310,7 +307,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                                 HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_SetKeyFrameDeocdeLevel failed");
                         }
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)HikvisionInterop.PlayBackCmd.NET_DVR_PLAYFAST, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayFast, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError();
                     }
 

@@ -7,19 +7,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
-using Pridevio.Configuration;
-using Pridevio.Driver.Exceptions;
-using Pridevio.Fop;
 using System.Windows.Threading;
 using System.Security.Cryptography;
-using AxTvr20Lib;
-using JetBrains.Annotations;
-using RaldazaFleetSystemManagerPro.FlmServerApiLib;
-using Dranetia.Utilities;
-using FenvoBex.Hal.Diagnostic;
-using Pridevio.Configuration.XmlTranslator;
-using Pridevio.Configuration.XmlTranslator.Devices;
-using Pridevio.Driver;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -604,7 +593,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 if (cd.Video.State == VideoState.Closing) return;
 
-                if (cd.Video.State == VideoState.Stopped) return;
+                if (cd.Video.State == VideoState.Closed) return;
 
                 //Added to remove gps data and wait for all acks for action and device configuration
                 if (!cd.PlayBackResetEvent.WaitOne(200))
@@ -614,7 +603,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
 
                 // The state is checked again because it can change during the wait above.
-                if (cd.Video.State == VideoState.LivePaused || cd.Video.State == VideoState.Stopped || cd.Video.State == VideoState.RecordingLocally) return;
+                if (cd.Video.State == VideoState.LivePaused || cd.Video.State == VideoState.Closed || cd.Video.State == VideoState.RecordingLocally) return;
 
                 var privateDataInfo = (PRIVATE_DATA_INFO)Marshal.PtrToStructure(buffer, typeof(PRIVATE_DATA_INFO));
                 var metaData = (VEH_META_INFO_EX)Marshal.PtrToStructure(privateDataInfo.pData, typeof(VEH_META_INFO_EX));

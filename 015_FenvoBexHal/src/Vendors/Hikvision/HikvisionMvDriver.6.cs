@@ -251,7 +251,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var cd = GetCameraData(video);
             if (cd.ForwardMultiplier > 1)
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 7, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 7, 0, IntPtr.Zero))
                 {
                     HandleError();
                 }
@@ -287,7 +287,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 8, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 8, 0, IntPtr.Zero))
                 {
                     FireLogWarning(string.Format("SDK call failed. SDK Error message: {0}", HikvisionDriver.GetErrorMessage()));
                 }
@@ -390,7 +390,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     HandleError("PlaybackRewind:PlayM4_Fast");
                 }
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 5, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 5, 0, IntPtr.Zero))
                 {
                     HandleError();
                 }
@@ -417,7 +417,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 PlaybackStopSilent(video);
                 PlaybackRewindDeviceDo(video, currentTime);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 1, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 1, 0, IntPtr.Zero))
                 {
                     HandleError();
                     return;
@@ -499,7 +499,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 cd.PlayBackResetEvent.WaitOne(5000);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 3, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 3, 0, IntPtr.Zero))
                 {
                     HandleError("Cannot pause NET_DVR_PlayBackControl failed");
                 }

@@ -8,8 +8,6 @@ using System.Threading;
 using System.Timers;
 using System.Xml;
 using FenvoBex.Hal;
-using FenvoBex.Hal.Events;
-using FenvoBex.Hal.Exceptions;
 using FenvoBex.Hal.Vendors.Hikvision;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
@@ -1050,7 +1048,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 HikvisionDriver.CameraData cameraData = GetCameraData(video);
                 // PAUSE
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, HikvisionConstants.NET_DVR_PLAYPAUSE, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)PlaybackCommand.Pause, 0, IntPtr.Zero))
                 {
                     HandleError("Cannot PagingPlayback, NET_DVR_PlayBackControl failed");
                 }

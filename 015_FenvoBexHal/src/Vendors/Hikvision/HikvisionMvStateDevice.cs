@@ -2,11 +2,7 @@ using System;
 
 using System.Linq;
 
-using FenvoBex.Hal.Base;
-using FenvoBex.Hal.Data;
-using FenvoBex.Hal.Utilities;
 
-using AsxSDKLib;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

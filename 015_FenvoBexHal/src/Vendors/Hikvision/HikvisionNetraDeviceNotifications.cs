@@ -475,7 +475,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// <summary>
         /// Save notification from the ui to device state
         /// </summary>
-        protected virtual void SaveStateNotification(Notification notificationState)
+        protected virtual void SaveStateNotification(HikvisionStateNotification notificationState)
         {
             notificationState.NotificationTypeBuzzerOnAlarm = ConfigUtilities.GetValue(checkBoxBuzzerNotification);
             notificationState.NotificationTypeUploadToClientOnAlarm = ConfigUtilities.GetValue(checkBoxUploadToClientNotification);

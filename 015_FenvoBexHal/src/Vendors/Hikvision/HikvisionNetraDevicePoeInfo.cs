@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using FenvoBex.Hal.Common.Interop.HikvisionSDK;
 
 namespace FenvoBex.Hal.Vendors.Hikvision {
     /// <summary>

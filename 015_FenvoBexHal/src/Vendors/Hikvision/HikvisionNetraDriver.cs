@@ -2833,7 +2833,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // When we get this error we seek to the current time and play backward again.
                 if (!camera.IsReversePlay)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, 0, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         if (HikvisionDriver.GetErrorCode() == ErrorCodeHikSdk.SocketHasbeenDisconnected)
                         {
@@ -2844,10 +2844,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             Thread.Sleep(250);
 
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, 0, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
                         }
                     }
@@ -2863,7 +2863,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYFRAME, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
                 {
                     if (HikvisionDriver.GetErrorCode() == ErrorCodeHikSdk.SocketHasbeenDisconnected)
                     {
@@ -2873,13 +2873,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // do not remove sleep, you MUST give it time to start playing
                         Thread.Sleep(250);
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             this.HandleError();
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, 0, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             this.HandleError();
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYFRAME, 0, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
                             this.HandleError();
                     }
                 }
@@ -2900,7 +2900,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 if (!camera.IsReversePlay)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, 0, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         if (HikvisionDriver.GetErrorCode() == ErrorCodeHikSdk.SocketHasbeenDisconnected)
                         {
@@ -2910,10 +2910,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             // do not remove sleep, you MUST give it time to start playing
                             Thread.Sleep(250);
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, 0, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
                         }
                     }
@@ -2922,11 +2922,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 if (video.State != VideoState.PlaybackRewinding)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                         FireLogWarning("PlaybackRewind: Set Normal speed - SDK call failed" + HikvisionDriver.GetErrorMessage());
 
                     if (video.State == VideoState.PlaybackPaused || video.State == VideoState.PlaybackFramePrevious)
-                        HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYRESTART, 0, 0);
+                        HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.Restart, 0, IntPtr.Zero);
 
                     camera.ForwardMultiplier = 1.0f;
                     SetVideoState(video, VideoState.PlaybackRewinding);
@@ -2955,7 +2955,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else if (video.State == VideoState.PlaybackPaused || video.State == VideoState.PlaybackFramePrevious)
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackRewind - SDK call failed" + HikvisionDriver.GetErrorMessage());
 
                 camera.ForwardMultiplier = 1.0f;
@@ -2964,7 +2964,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else if (speed < camera.ForwardMultiplier)
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackRewind - SDK call failed" + HikvisionDriver.GetErrorMessage());
 
                 camera.ForwardMultiplier = 1.0f;
@@ -2973,7 +2973,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 5, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 5, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackRewind - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                 camera.ForwardMultiplier = speed;
@@ -2993,10 +2993,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (camera.IsReversePlay)
             {
                 // Error check.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     this.HandleError();
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
                 {
                     FireLogWarning("PlaybackFastForward - SDK call failed: " + HikvisionDriver.GetErrorMessage());
                     return;
@@ -3006,11 +3006,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (video.State != VideoState.PlaybackFastForwarding && video.State != VideoState.PlaybackPlaying)
             {
-                HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0);
+                HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero);
 
                 if (video.State == VideoState.PlaybackPaused || video.State == VideoState.PlaybackFrameNext)
                 {
-                    HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYRESTART, 0, 0);
+                    HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.Restart, 0, IntPtr.Zero);
                     // Gives the restart a moment to take effect before the base class changes
                     // speed.
                     Thread.Sleep(50);
@@ -3122,7 +3122,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 
                 // Normal speed is restored only when a faster speed was active.
-                if (camera.ForwardMultiplier > 1.0f && !HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYNORMAL, 0, 0))
+                if (camera.ForwardMultiplier > 1.0f && !HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                         this.HandleError();
 
                 camera.ForwardMultiplier = 1.0f;
@@ -3133,7 +3133,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             SetVideoState(video, VideoState.PlaybackPlaying);
             camera.IsReversePlay = false;
             AudioInputEnable(video, video.IsAudioInputEnabled);
-            if (camera.PosTextMode != HikvisionDriver.PosOverlayMode.None)
+            if (camera.PosTextMode != PosMode.Disabled)
                 ShowPosText(camera);
             HandleAnalyticsDisplayRule(camera);
             FireCommandVideoCompleted(video, Command.PlaybackPlay);
@@ -3155,7 +3155,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     if (camera.PlaybackHandle < 0)
                         return;
 
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, 0, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
                         throw new Exception("PlaybackResume - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                     SetVideoState(video, VideoState.PlaybackPaused);
@@ -3178,7 +3178,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (camera.IsReversePlay)
             {
                 // Error check.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, 0, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackFrameNext - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                 SetVideoState(video, VideoState.PlaybackFrameNext);
@@ -3203,13 +3203,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 if (this.GetPlaybackPosition(video) < 100)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)NET_CONTROL_CODES.NET_DVR_PLAYPAUSE, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.Pause, 0, IntPtr.Zero))
                         this.HandleError("Play Pause - ");
                 }
                 else
                 {
                     // At the end of the clip, raw code 2 is sent instead of PLAYPAUSE.
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, 2, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, 2, 0, IntPtr.Zero))
                         this.HandleError("Play Pause - ");
                 }
             } 
@@ -3234,7 +3234,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 lpOutBuffer = Marshal.AllocHGlobal(sizeOfInt32);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 13, 0, 0, lpOutBuffer, sizeOfInt32))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 13, IntPtr.Zero, 0, lpOutBuffer, sizeOfInt32))
                 {
                     FireLogWarning("GetPlaybackPosition failed: " + HikvisionDriver.GetErrorMessage());
                     if (!camera.IsReversePlay)
@@ -3273,7 +3273,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 pShowString = Marshal.AllocHGlobal(size);
                 uint lpBytesReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)CommonNetworkCommands.NET_DVR_GET_SHOWSTRING_V30, channelIndex, pShowString, (uint)size, out lpBytesReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)DeviceConfigCommand.NET_DVR_GET_SHOWSTRING_V30, channelIndex, pShowString, (uint)size, out lpBytesReturned))
                 {
                     this.FireLogWarning("GetConfigurationForTextOverlay_V30 - SDK call failed cannot get Text Overlay Configuration: " + HikvisionDriver.GetErrorMessage());
                 }
@@ -3414,7 +3414,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)CommonNetworkCommands.NET_DVR_GET_NET_DISKCFG, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NET_DISKCFG, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3440,7 +3440,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrStruct, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)CommonNetworkCommands.NET_DVR_SET_NET_DISKCFG, 0, ptrStruct,(uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NET_DISKCFG, 0, ptrStruct,(uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_SET_NET_DISKCFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);

@@ -5,12 +5,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using FenvoBex.Hal.Diagnostic;
-using FenvoBex.Hal.Schedule;
-using FenvoBex.Hal.Vendors.Hikvision.DataStructures;
-using FenvoBex.Hal.Vendors.Hikvision.Dvr;
-using FenvoBex.Hal.Vendors.Hikvision.Nvr7K;
-using FenvoBex.Hal.Vendors.Hikvision.Nvr9K;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

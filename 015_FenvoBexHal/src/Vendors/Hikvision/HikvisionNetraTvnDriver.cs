@@ -9,12 +9,8 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using FenvoBex.Hal.CostumerServices;
 using WPF = System.Windows;
-using DVP = FenvoBex.Hal.Vendors.UltraViewPlayer;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Vendors.UltraViewPlayer.Configuration;
-using AxXVWDISPLAYLib;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -3,14 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Media;
-using AxXVWDISPLAYLib;
-using UltraViewEVP.Configuration.XmlTranslator;
-using FenvoBex.Hal.Standards;
-using FenvoBex.Hal.Utils;
-using FenvoBex.Hal.Vendors.Hikvision.Lib;
-using FenvoBex.Hal.Vendors.Hikvision.Lib.NET_DVR;
-using FenvoBex.Hal.Vendors.Hikvision.Lib.NET_RECEIVER;
-using FenvoBex.Hal.Vendors.Hikvision.Lib.NET_XSERVER;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using FenvoBex.Hal.Vendors.Hikvision.SOAP.Stub;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FenvoBex.Hal.Utility;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

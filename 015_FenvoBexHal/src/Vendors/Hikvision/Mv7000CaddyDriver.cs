@@ -1,4 +1,3 @@
-using FenvoBex.Hal.Vendors.Hikvision.SOAP.Stub;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using FenvoBex.Hal.HikvisionMv3Plus;
-using FenvoBex.Hal.HikvisionMv7000;
 #endregion
 
 namespace FenvoBex.Hal.Vendors.Hikvision

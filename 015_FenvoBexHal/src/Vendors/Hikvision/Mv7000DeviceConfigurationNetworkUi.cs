@@ -2,8 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using EverFocus.Library;
-using UltraViewEVP.Configuration.XmlTranslator;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using FenvoBex.Hal.Utility;
 using System.Runtime.InteropServices;
 
 namespace FenvoBex.Hal.Vendors.Hikvision

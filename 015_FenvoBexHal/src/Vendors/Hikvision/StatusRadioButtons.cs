@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Resources;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FenvoBex.Hal.Resources;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

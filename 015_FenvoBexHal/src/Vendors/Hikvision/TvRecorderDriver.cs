@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Vendors.Hikvision.HikvisionService;
 using System.Runtime.InteropServices;
 using System.Net;
 

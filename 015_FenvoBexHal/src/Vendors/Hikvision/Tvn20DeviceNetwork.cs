@@ -1,6 +1,4 @@
 using System.Xml.XPath;
-using FenvoBex.Hal.Dev.Interop.XVWDisplayLib;
-using FenvoBex.Hal.Xml;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 #region Using Directives
-using FenvoBex.Hal.State;
 using FenvoBex.Hal;
 
 #endregion
@@ -48,7 +47,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected override void LoadStateNotifications(int notificationType)
         {
-            Notification aNotification = _deviceState.Notifications.Notifications[notificationType];
+            HikvisionStateNotification aNotification = _deviceState.Notifications.Notifications[notificationType];
             ConfigUtilities.SetValue(checkBoxBuzzerNotification, aNotification.NotificationTypeBuzzerOnAlarm);
             ConfigUtilities.SetValue(checkBoxUploadToClientNotification, aNotification.NotificationTypeUploadToClientOnAlarm);
             ConfigUtilities.SetValue(checkBoxSendEmailNotification, aNotification.NotificationTypeSendEmailOnAlarm);
@@ -99,7 +98,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkedListBoxTriggerDigitalOutput.Enabled = this.checkBoxTriggerAlarmOutNotification.Checked;
         }
 
-        protected override void SaveStateNotification(Notification notificationState)
+        protected override void SaveStateNotification(HikvisionStateNotification notificationState)
         {
             notificationState.NotificationTypeBuzzerOnAlarm = ConfigUtilities.GetValue(checkBoxBuzzerNotification);
             notificationState.NotificationTypeUploadToClientOnAlarm = ConfigUtilities.GetValue(checkBoxUploadToClientNotification);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using FenvoBex.Hal.Configuration;
 using FenvoBex.Hal.Vendors.Hikvision;
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -2,8 +2,6 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using FenvoBex.Hal.Configuration;
-using FenvoBex.Hal.UI;
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
     /// <summary>

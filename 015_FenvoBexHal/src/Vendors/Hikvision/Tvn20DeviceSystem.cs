@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using FenvoBex.Hal.Configuration;
-using FenvoBex.Hal.UI;
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
     /// <summary>

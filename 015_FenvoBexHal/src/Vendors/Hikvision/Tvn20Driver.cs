@@ -400,7 +400,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         // accepts IntPtr.Zero if allocation never happened.
         BufferPtr = Marshal.AllocHGlobal(size);
         uint bytesReturned;
-        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, Constants.NET_DVR_GET_IPPARACFG_V31, 0, BufferPtr, (uint)size, out bytesReturned))
+        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG_V31, 0, BufferPtr, (uint)size, out bytesReturned))
         {
           throw new Exception("SDK call failed cannot get Ip camera information: " + GetErrorMessage());
         }
@@ -430,7 +430,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       {
         buffer = Marshal.AllocHGlobal(size);
         uint bytesReturned;
-        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, Constants.NET_DVR_GET_IPPARACFG_V31, 0, buffer, (uint)size, out bytesReturned))
+        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG_V31, 0, buffer, (uint)size, out bytesReturned))
         {
           throw new Exception("SDK call failed cannot get Ip camera information: " + GetErrorMessage());
         }
@@ -524,7 +524,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       {
         BufferPtr = Marshal.AllocHGlobal(size);
         uint bytesReturned;
-        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, Constants.NET_DVR_GET_IPPARACFG_V31, 0, BufferPtr, (uint)size, out bytesReturned))
+        if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG_V31, 0, BufferPtr, (uint)size, out bytesReturned))
         {
           throw new Exception("SDK call NET_DVR_GetDVRConfig failed cannot set Ip camera information: " + GetErrorMessage());
         }
@@ -619,7 +619,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         // The structure is written over the same buffer that holds the block read above. Passing
         // true releases any unmanaged data held by the old contents first.
         Marshal.StructureToPtr(inet, BufferPtr, true);
-        if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, Constants.NET_DVR_SET_IPPARACFG_V31, 0, BufferPtr, (uint)size))
+        if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_IPPARACFG_V31, 0, BufferPtr, (uint)size))
         {
           throw new Exception("SDK call NET_DVR_SetDVRConfig failed cannot set Ip camera information: " + GetErrorMessage());
         }
@@ -646,7 +646,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (pic.ChannelName != camera.Title)
             {
               pic.ChannelName = camera.Title;
-              SetConfigurationForPicture(pic, digitalChannel, (UInt32)Constants.NET_DVR_SET_PICCFG_V30);
+              SetConfigurationForPicture(pic, digitalChannel, (UInt32)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
             }
           }
           catch (Exception)
@@ -1004,7 +1004,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       }
 
       INET_DVR_PICCFG picture = cameraConfig.PictureConfig;
-      SetConfigurationForPicture(picture, cameraNumber, (UInt32)Constants.NET_DVR_SET_PICCFG_V30);
+      SetConfigurationForPicture(picture, cameraNumber, (UInt32)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
 
       INET_DVR_DECODERCFG ptz = cameraConfig.PtzConfiguration;
       if (cameraConfig.ManufacturerType == 0)

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Text;
-using FenvoBex.Configuration.XmlTranslator;
-using FenvoBex.Hal.Messages;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Schema.Config;
 using System.Linq;
 using System.Net.Configuration;
 using System.Windows.Forms;
@@ -598,7 +595,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // Other protocol names, such as AXIS or SONY, are read as manufacturer names.
             EquipmentManufacturer manufacturer = EquipmentManufacturerConverter.GetEquipmentManufacturer(protocolName);
-            if (manufacturer == EquipmentManufacturer.None)
+            if (manufacturer == EquipmentManufacturer.Unknown)
             {
                 throw new Exception(string.Format("The manufacturer {0} isn't supported", protocolName));
             }

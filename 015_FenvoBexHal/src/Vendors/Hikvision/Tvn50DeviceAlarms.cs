@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.Hikvision.StateClasses;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

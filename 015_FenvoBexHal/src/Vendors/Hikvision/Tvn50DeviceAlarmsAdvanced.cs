@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using FenvoBex.Hal.Configuration;
 using System.Collections.Generic;
 using FenvoBex.Hal.Vendors.Hikvision;
 namespace FenvoBex.Hal.Vendors.Hikvision

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using FenvoBex.Core.Utils;
-using UltraViewEVP.Configuration.IPDeviceFactory;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

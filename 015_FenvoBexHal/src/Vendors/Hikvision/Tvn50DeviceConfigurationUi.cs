@@ -1,8 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using FenvoBex.Hal.DataTypes;
-using FenvoBex.Hal.Vendors.Unifi;
-using FenvoBex.Hal.Vendors.Common;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using FenvoBex.Hal.Configuration;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.Hikvision.StateClasses;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -53,7 +52,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected override void LoadStateNotifications(int notificationType)
         {
-            Notification notification = _deviceState.Notifications.Notifications[notificationType];
+            HikvisionStateNotification notification = _deviceState.Notifications.Notifications[notificationType];
 
             ConfigUtilities.SetValue(checkBoxBuzzerNotification, notification.NotificationTypeBuzzerOnAlarm);
             ConfigUtilities.SetValue(checkBoxUploadToClientNotification, notification.NotificationTypeUploadToClientOnAlarm);

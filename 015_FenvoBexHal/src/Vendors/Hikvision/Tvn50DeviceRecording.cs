@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.Hikvision.StateClasses;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FenvoBex.Hal.Configuration;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Hik.Communication.ProtocolLib; // SDK interface intermediary
-using Hik.Communication.ScsClient.Common.Utilities;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Hik.Communication.ScsClient.Common.Utilities;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,4 +1,3 @@
-using Hik.Communication.ProtocolLib;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Hik.Communication.ProtocolLib;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

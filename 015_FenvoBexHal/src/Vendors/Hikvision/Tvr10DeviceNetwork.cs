@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Hikvision;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

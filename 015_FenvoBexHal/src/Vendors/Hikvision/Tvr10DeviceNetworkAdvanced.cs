@@ -1,4 +1,3 @@
-using Hikvision;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

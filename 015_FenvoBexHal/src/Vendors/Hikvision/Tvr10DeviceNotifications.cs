@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Hikvision;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -55,7 +54,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected override void LoadStateNotifications(int notificationType)
         {
-            Notification notificationState = _deviceState.Notifications.Notifications[notificationType];
+            HikvisionStateNotification notificationState = _deviceState.Notifications.Notifications[notificationType];
             ConfigUtilities.SetValue(checkBoxBuzzerNotification, notificationState.NotificationTypeBuzzerOnAlarm);
             ConfigUtilities.SetValue(checkBoxUploadToClientNotification, notificationState.NotificationTypeUploadToClientOnAlarm);
             ConfigUtilities.SetValue(checkBoxSendEmailNotification, notificationState.NotificationTypeSendEmailOnAlarm);
@@ -80,7 +79,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             checkBoxTriggerAlarmOutNotification.CheckState = System.Windows.Forms.CheckState.Indeterminate;
         }
 
-        protected override void SaveStateNotification(Notification notificationState)
+        protected override void SaveStateNotification(HikvisionStateNotification notificationState)
         {
             notificationState.NotificationTypeBuzzerOnAlarm = ConfigUtilities.GetValue(checkBoxBuzzerNotification);
             notificationState.NotificationTypeUploadToClientOnAlarm = ConfigUtilities.GetValue(checkBoxUploadToClientNotification);

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Hikvision;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Infrastructure.System;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -7,7 +7,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     using System;
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using AxTvr20Lib;
 
     #endregion
 

@@ -1,11 +1,5 @@
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using FenvoBex.Hal.Diagnostics;
-using FenvoBex.Hal.Jsons;
-using FenvoBex.Hal.TranslationDataObject;
-using Pridevio.Framework.Logger.Common;
-using Pridevio.Framework.Logger.Common.HalTypes;
-using Pridevio.Framework.Logger.Common.HalTypes.SearchCriteria;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

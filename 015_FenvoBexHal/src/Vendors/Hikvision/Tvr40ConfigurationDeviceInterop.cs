@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using FenvoBex.Hal.Diagnostics;
 using System.Xml.XPath;
-using FenvoBex.Hal.TranslationDataObject;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

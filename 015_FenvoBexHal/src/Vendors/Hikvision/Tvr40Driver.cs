@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenvoBex.Hal.Diagnostics;
-using FenvoBex.Hal.TranslationDataObject;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

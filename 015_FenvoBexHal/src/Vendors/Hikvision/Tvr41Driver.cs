@@ -1,5 +1,4 @@
 using System;
-using Bridator.LanguageSupport;
 using Interop.VWLIVECONTROLLERLib;
 using Interop.VWPLAYBACKCONTROLLERLib;
 using Interop.ActiveToolsLib;

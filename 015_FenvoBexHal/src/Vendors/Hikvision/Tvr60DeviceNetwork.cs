@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using FenvoBex.Hal.Utils;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using FenvoBex.Hal.Utils;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -1,4 +1,3 @@
-using FenvoBex.Hal.Configuration;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Vendors.VivotekFd8131;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

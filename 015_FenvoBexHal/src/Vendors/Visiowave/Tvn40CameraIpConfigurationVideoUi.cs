@@ -1,31 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Tvn40Driver = FenvoBex.Hal.Vendors.Visiowave.Tvn40Driver;
-using VisioWaveConfiguration = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfiguration;
-using VisioWaveConfigurationVideoInput = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInput;
-using VisioWaveConfigurationVideoInputAlternateStream = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStream;
-using VisioWaveConfigurationVideoInputAlternateStreamCodecType = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStreamCodecType;
-using VisioWaveConfigurationVideoInputAlternateStreamDecimatedStream = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStreamDecimatedStream;
-using VisioWaveConfigurationVideoInputAlternateStreamDecimatedStreamResolution = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStreamDecimatedStreamResolution;
-using VisioWaveConfigurationVideoInputAlternateStreamResolution = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStreamResolution;
-using VisioWaveConfigurationVideoInputAlternateStreamRotation = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputAlternateStreamRotation;
-using VisioWaveConfigurationVideoInputGeneralIpCameraManufacturer = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputGeneralIpCameraManufacturer;
-using VisioWaveConfigurationVideoInputGeneralIpCameraModel = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputGeneralIpCameraModel;
-using VisioWaveConfigurationVideoInputGeneralIpCameraType = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputGeneralIpCameraType;
-using VisioWaveConfigurationVideoInputGeneralVideoFormat = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputGeneralVideoFormat;
-using VisioWaveConfigurationVideoInputPrimaryStreamCodecType = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPrimaryStreamCodecType;
-using VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream;
-using VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStreamResolution = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStreamResolution;
-using VisioWaveConfigurationVideoInputPrimaryStreamRotation = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPrimaryStreamRotation;
-using VisioWaveConfigurationVideoInputPtzControl = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPtzControl;
-using VisioWaveConfigurationVideoInputPtzControlPtzProtocol = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputPtzControlPtzProtocol;
-using VisioWaveConfigurationVideoInputRecording = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecording;
-using VisioWaveConfigurationVideoInputRecordingContinuousRecording = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecordingContinuousRecording;
-using VisioWaveConfigurationVideoInputRecordingContinuousRecordingSchedule = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecordingContinuousRecordingSchedule;
-using VisioWaveConfigurationVideoInputRecordingContinuousRecordingStream = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecordingContinuousRecordingStream;
-using VisioWaveConfigurationVideoInputRecordingEventRecording = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecordingEventRecording;
-using VisioWaveConfigurationVideoInputRecordingEventRecordingStream = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputRecordingEventRecordingStream;
-using VisioWaveConfigurationVideoInputGeneralIpCamera = FenvoBex.Hal.Vendors.Visiowave.VisioWaveConfigurationVideoInputGeneralIpCamera;
 
 namespace FenvoBex.Hal.Vendors.Visiowave
 {
@@ -2430,7 +2405,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         frameRate = decimatedStreamPrimary.FrameRate.ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                         // The primary codec itself is changed from None to MPEG4ASP, so a later
                         // save stores that value.
-                        if (_videoInput.PrimaryStream.CodecType == VisioWaveConfigurationVideoInputPrimaryStreamCodecType.None)  //since camera is None need to choose something
+                        if (_videoInput.PrimaryStream.CodecType == VisioWaveConfigurationVideoInputPrimaryStreamCodecType.Item)  //since camera is None need to choose something
                         {
                             _videoInput.PrimaryStream.CodecType = VisioWaveConfigurationVideoInputPrimaryStreamCodecType.MPEG4ASP;
                         }

@@ -67,7 +67,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex.LnrApi
     public enum VideoStandard
     {
         NTSC,
-        PAL
+        PAL,
+        NONE
     }
 
     #endregion

@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using FenvoBex.Hal.Properties;
+using Xunit;
+
+namespace FenvoBex.Hal.Tests
+{
+    public class CameraCatalogTests
+    {
+        [Fact]
+        public void LoadCameraManufacturer_ReadsModelsFromTheCatalogResource()
+        {
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Ge, Resources.Tvn21Ge, catalog);
+
+            var models = catalog[EquipmentManufacturer.Ge].CameraModels;
+            Assert.Equal(new[] { "Ge Fixed", "Ge PTZ" }, models.ConvertAll(m => m.Name).ToArray());
+            Assert.Equal(80, models[0].DefaultProperties.Port);
+            Assert.True(models[1].Capabilities.SupportPtz);
+            Assert.Equal(VideoCodec.H264, models[0].Codecs[0].Type);
+        }
+
+        [Fact]
+        public void LoadCameraManufacturer_RejectsAnUnknownManufacturer()
+        {
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            var xml = "<Cameras><Camera><Manufacturer>NoSuchMaker</Manufacturer><Model>X</Model></Camera></Cameras>";
+
+            var ex = Assert.Throws<System.Exception>(() => DeviceDriver.LoadCameraManufacturer(xml, catalog));
+
+            Assert.Contains("NoSuchMaker", ex.Message);
+            Assert.Empty(catalog);
+        }
+
+        [Fact]
+        public void GetCameraModelInfo_MatchesAModelPrefixIgnoringCase()
+        {
+            var driver = new DeviceDriver(new Device());
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Axis, Resources.Tvn20Axis, catalog);
+            typeof(DeviceDriver).GetField("CamerasByManufacturer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(driver, catalog);
+
+            Assert.Equal("Axis PTZ", driver.GetCameraModelInfo(EquipmentManufacturer.Axis, "axis p", VideoCodec.Unknown).Name);
+            Assert.Null(driver.GetCameraModelInfo(EquipmentManufacturer.Axis, "Q60", VideoCodec.Unknown));
+            Assert.Null(driver.GetCameraModelInfo(EquipmentManufacturer.Sony, "Axis PTZ", VideoCodec.Unknown));
+        }
+    }
+}
