@@ -68,6 +68,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
         /// <summary>
+        /// True while a connection to the recorder is open.
+        /// </summary>
+        public override bool IsConnected
+        {
+            get { return _connectionPointer != IntPtr.Zero; }
+        }
+
+        /// <summary>
         /// True while the form showing the videos is minimized (no rendering, no video-loss checks).
         /// </summary>
         public bool IsFormMinimized

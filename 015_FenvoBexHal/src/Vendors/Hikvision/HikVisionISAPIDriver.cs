@@ -182,7 +182,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             TestCredentialsSync();
             string command = CommandToString(ISAPICommand.DeviceInfo);
             string strRet = SendHttpCommand(_device, command, "", 5000, "GET");
-            var devInfo = (DeviceInfo)ConfigUtilities.GetDeserializedObjectFromXml(typeof(DeviceInfo), strRet);
+            var devInfo = (IsApi.DeviceInfo)ConfigUtilities.GetDeserializedObjectFromXml(typeof(IsApi.DeviceInfo), strRet);
 
             _device.SerialNumber = devInfo.serialNumber;
             _device.Model = devInfo.model;

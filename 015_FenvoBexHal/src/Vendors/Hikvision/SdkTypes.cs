@@ -881,4 +881,174 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         Quota = 1,
         Dual = 2,
     }
+
+    /// <summary>
+    /// NET_DVR_DEVICEINFO: what the first-generation login reports about the recorder.
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct DeviceInfo
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 48)]
+        public byte[] SerialNumber;
+        public byte AlarmInputs;
+        public byte AlarmOutputs;
+        public byte DiskCount;
+        public byte DvrType;
+        public byte AnalogChannels;
+        public byte AnalogChannelStartIndex;
+    }
+
+    /// <summary>
+    /// NET_DVR_DEVICEINFO_V30: what the login reports about the recorder (channel counts and
+    /// start indexes, alarm I/O counts, serial number).
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct DeviceInfo_V30
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 48)]
+        public byte[] SerialNumber;
+        public byte AlarmInputs;
+        public byte AlarmOutputs;
+        public byte DiskCount;
+        public byte DvrType;
+        public byte AnalogChannels;
+        public byte AnalogChannelStartIndex;
+        public byte AudioChannels;
+        public byte IpChannels;
+        public byte VStreamChannels;
+        public byte MainProto;
+        public byte SubProto;
+        public byte Support;
+        public byte Support1;
+        public byte Support2;
+        public ushort DeviceType;
+        public byte Support3;
+        public byte MultiStreamProto;
+        public byte StartIpChannel;
+        public byte StartDTalkChannel;
+        public byte HighIpChannels;
+        public byte Support4;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 9)]
+        private byte[] Res;
+    }
+
+    /// <summary>
+    /// NET_DVR_ALARMER: the device an alarm message comes from.
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public struct NET_DVR_ALARMER
+    {
+        public byte UserIdValid;
+        public byte SerialValid;
+        public byte VersionValid;
+        public byte DeviceNameValid;
+        public byte MacAddressValid;
+        public byte LinkPortValid;
+        public byte DeviceIpValid;
+        public byte SocketIpValid;
+        public int UserId;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 48)]
+        public string SerialNumber;
+        public uint DeviceVersion;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = HikvisionInterop.NAME_LEN)]
+        public string DeviceName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+        public string MacAddress;
+        public ushort LinkPort;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public char[] DeviceIpAddress;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 128)]
+        public char[] SocketIpAddress;
+        public byte IpProtocol;
+        public byte StartIPChan;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
+        private byte[] Res;
+    }
+
+    /// <summary>
+    /// NET_DVR_CLIENTINFO: what a live view asks for (channel, link mode, window, multicast group).
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct ClientInfo
+    {
+        public int Channel;
+        public int LinkMode;
+        public IntPtr WindowHandle;
+        [MarshalAs(UnmanagedType.LPStr)]
+        public string MulticastIpAddress;
+    }
+
+    /// <summary>
+    /// Win32 RECT (left, top, right, bottom) for the player's display region.
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct Rect
+    {
+        public int Left;
+        public int Top;
+        public int Right;
+        public int Bottom;
+
+        public Rect(int left, int top, int right, int bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+    }
+
+    /// <summary>
+    /// NET_DVR_FINDDATA_V30: one recording found by a file search.
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct NET_DVR_FINDDATA_V30
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+        public char[] FileName;
+        public DvrTime StartTime;
+        public DvrTime StopTime;
+        public uint FileSize;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public byte[] CardNum;
+        public byte FileLocked;
+        public byte FileType;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        private byte[] Res;
+    }
+
+    /// <summary>
+    /// PACKET_INFO_EX: one packet the player's file splitter hands out, with its wall-clock time.
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct PACKET_INFO_EX
+    {
+        public short FrameType;
+        public uint TimeStamp;
+        public int Year;
+        public int Month;
+        public int Day;
+        public int Hour;
+        public int Minute;
+        public int Second;
+        public uint TimeStampHigh;
+        public uint FrameNumber;
+        public uint FrameRate;
+        public ushort Width;
+        public ushort Height;
+        public uint Flag;
+        public uint dwFilePos;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
+        public uint[] Reserved;
+        public IntPtr PacketBuffer;
+        public uint PacketSize;
+        public uint PacketBufferSize;
+    }
 }

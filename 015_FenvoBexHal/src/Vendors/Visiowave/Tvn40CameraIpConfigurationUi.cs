@@ -1,5 +1,4 @@
 using System;
-using FenvoBex.Hal.Utilities;
 namespace FenvoBex.Hal.Vendors.Visiowave
 {
     /// <summary>

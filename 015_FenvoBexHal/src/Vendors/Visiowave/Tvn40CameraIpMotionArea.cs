@@ -7,8 +7,6 @@ using FenvoBex.Hal;
 using System.Threading;
 using System.ComponentModel;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Xfs.VisioWave;
-using FenvoBex.Hal.Vendors.Visiowave.Device;
 
 namespace FenvoBex.Hal.Vendors.Visiowave
 {

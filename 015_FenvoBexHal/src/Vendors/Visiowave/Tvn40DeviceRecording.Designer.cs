@@ -1,4 +1,3 @@
-using FenvoBex.Hal.Config.Data;
 
 namespace FenvoBex.Hal.Vendors.Visiowave
 {

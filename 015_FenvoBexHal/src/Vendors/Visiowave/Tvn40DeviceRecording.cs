@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FenvoBex.Hal.Config.Data;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Vendors.Visiowave.Data;
-using FenvoBex.Hal.World;
 
 namespace FenvoBex.Hal.Vendors.Visiowave
 {

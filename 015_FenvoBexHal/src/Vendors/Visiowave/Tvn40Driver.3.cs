@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Xml;
 using System.Windows.Forms;
 using FenvoBex.Hal.Properties;
-using FenvoBex.Hal.Configuration;
 using System.IO;
 using System.Xml.Schema;
 using System.Xml.Serialization;

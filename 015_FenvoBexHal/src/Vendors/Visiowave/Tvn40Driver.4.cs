@@ -5,9 +5,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using FenvoBex.Hal.Configuration;
-using FenvoBex.Hal.Configuration.VOS;
-using FenvoBex.Hal.Coordinator;
 using FenvoBex.Hal.Properties;
 using VWVIDEOEQUIPMENTMANAGERCONTROLLERLib;
 

@@ -7,15 +7,10 @@ using System.Net;
 using System.Windows.Forms;
 using AxXVWDISPLAYLib;
 using System.Threading;
-using Tvr20Lib;
-using VWVISIOWAVEIMAGINGLib;
 using VWSTORAGEACCESSCONTROLLERLib;
 using XVWTIMELINELib;
 using UltraViewEVP.Configuration;
-using AxTvr20Lib;
 using XVWDISPLAYLib;
-using TimelineSource.SourceIndex;
-using TimelineSource;
 using VWEVENTCONTROLLERLib;
 
 

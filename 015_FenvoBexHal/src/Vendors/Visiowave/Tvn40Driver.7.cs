@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Management;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
-using FenvoBex.Core;
-using FenvoBex.Core.CommandService;
 using FenvoBex.Hal.Vendors.Visiowave;
-using FenvoBex.Core.ProductVersionService;
 
 using System.Net.Sockets;
-using FenvoBex.Hal.Vendors.Visiowave.Extensions;
-using FenvoBex.Hal.Vendors.Visiowave.Tvr20;
 
 using System.ComponentModel;
 using System.Drawing;

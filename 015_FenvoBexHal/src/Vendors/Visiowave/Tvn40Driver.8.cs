@@ -14,9 +14,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Microsoft.Win32;
 using System.Threading;
-using System.Management;
 using FenvoBex.Hal;
-using FenvoBex.Hal.Data;
 using System.Text.RegularExpressions;
 
 namespace FenvoBex.Hal.Vendors.Visiowave

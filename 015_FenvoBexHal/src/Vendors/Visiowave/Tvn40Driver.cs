@@ -15,8 +15,6 @@ using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Threading.Tasks;
-using AxTvr20PlayerLib;
-using AxTvr20Lib;
 
 namespace FenvoBex.Hal.Vendors.Visiowave
 {
