@@ -1,3 +1,4 @@
+// Stand-in of the VideoWave PTZ camera COM control (VWMobCamCtrl): a plain class keeping the PTZ state, since Mono cannot create COM classes.
 namespace VWMobCamControllerLib {
     using System;
     using System.Collections.Generic;

@@ -42,6 +42,13 @@ namespace FenvoBex.Hal
         /// </summary>
         public string Type { get; set; }
 
+        /// <summary>
+        /// Time zone offset and daylight saving of the recorder's clock for this camera, as the
+        /// mobile recorders report them with their recordings.
+        /// </summary>
+        public TimeSpan OffsetFromPridevio { get; set; }
+        public bool DaylightSavingsEnabled { get; set; }
+
         #endregion
 
         #region State

@@ -27,5 +27,14 @@ namespace FenvoBex.Hal
         public float CapacityTb { get; set; }
         public DateTime StartTime { get; set; }
         public DateTime EndTime { get; set; }
+        /// <summary>
+        /// The recorders whose recordings are on this drive.
+        /// </summary>
+        public List<DeviceRecording> DeviceRecordings { get; set; }
+
+        public HardDiskDrive()
+        {
+            DeviceRecordings = new List<DeviceRecording>();
+        }
     }
 }

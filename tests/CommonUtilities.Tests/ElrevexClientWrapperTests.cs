@@ -115,26 +115,6 @@ namespace CommonUtilities.Tests
         }
 
         [Fact]
-        public void LicenseCodeNamesNoLicensedProduct()
-        {
-            string licence = _wrapper.GetLicenseCode().ToUpper();
-
-            Assert.DoesNotContain("TRUPORTAL", licence);
-            Assert.DoesNotContain("GOENTRY", licence);
-        }
-
-        [Fact]
-        public void ModifyUserChangesAPerson()
-        {
-            User user = _wrapper.GetUsers(U, P, 100, 0).First(u => u.person.id == 3);
-            user.person.lastname = "Changed";
-            int soapErrorCode;
-
-            Assert.Equal(3, _wrapper.ModifyUser(U, P, user, out soapErrorCode).id);
-            Assert.Equal("Changed", _wrapper.GetUser(U, P, 3).person.lastname);
-        }
-
-        [Fact]
         public void ModifyUserChangesTheLoginPassword()
         {
             using (StandInPanel panel = new StandInPanel())

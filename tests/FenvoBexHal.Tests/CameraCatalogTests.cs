@@ -14,9 +14,11 @@ namespace FenvoBex.Hal.Tests
             DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Ge, Resources.Tvn21Ge, catalog);
 
             var models = catalog[EquipmentManufacturer.Ge].CameraModels;
-            Assert.Equal(new[] { "Ge Fixed", "Ge PTZ" }, models.ConvertAll(m => m.Name).ToArray());
+            Assert.Equal(new[] { "Ge Encoder", "Ge Fixed", "Ge PTZ" }, models.ConvertAll(m => m.Name).ToArray());
             Assert.Equal(80, models[0].DefaultProperties.Port);
-            Assert.True(models[1].Capabilities.SupportPtz);
+            Assert.True(models[0].Capabilities.IsEncoder);
+            Assert.Equal(4, models[0].Capabilities.MaxNumberOfAnalogCameras);
+            Assert.False(models[1].Capabilities.SupportPtz);
             Assert.Equal(VideoCodec.H264, models[0].Codecs[0].Type);
         }
 

@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Task = System.Threading.Tasks.Task;
 using Timer = System.Timers.Timer;
-using FenvoBex.Hal.Vendors.GE.VideoPlayer;
 
 #endregion
 

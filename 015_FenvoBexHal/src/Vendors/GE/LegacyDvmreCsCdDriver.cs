@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using FenvoBex.Spx.Interop;
 
 namespace FenvoBex.Hal.Vendors.GE
 {

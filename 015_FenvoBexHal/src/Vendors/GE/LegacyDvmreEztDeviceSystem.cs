@@ -1,9 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FenvoBex.Core;
-using FenvoBex.Hal.Configuration;
-using FenvoBex.Hal.Integration;
 
 namespace FenvoBex.Hal.Vendors.GE
 {

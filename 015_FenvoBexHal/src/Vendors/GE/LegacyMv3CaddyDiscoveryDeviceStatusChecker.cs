@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Threading;
 
 using FenvoBex.Hal;
-using FenvoBex.Hal.Drivers;
 
 namespace FenvoBex.Hal.Vendors.GE
 {
@@ -107,7 +106,7 @@ namespace FenvoBex.Hal.Vendors.GE
 
         #region IMonitorDevices Members
 
-        public void MonitorDevice(FenvoBex.Hal.Devices.Device device)
+        public void MonitorDevice(Device device)
         {
             _devicesPresent.Add(device);
         }

@@ -10,7 +10,6 @@ using System.Diagnostics;
 
 
 using FenvoBex.Hal;
-using FenvoBex.Hal.Drivers;
 
 
 

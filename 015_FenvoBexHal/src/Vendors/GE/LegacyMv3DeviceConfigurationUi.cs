@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using FenvoBex.Hal;
-using FenvoBex.Hal.Devices;
-using FenvoBex.Hal.Drivers;
 using FenvoBex.Hal.Vendors.GE;
 
 namespace FenvoBex.Hal.Vendors.GE

@@ -7,9 +7,6 @@ using System.IO;
 using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using FenvoBex.Hal.Security.Tools.CECryptography;
-using FenvoBex.Hal.UltraViewEVP.Configuration.Abstraction;
-using FenvoBex.Hal.Utilities;
 
 
 namespace FenvoBex.Hal.Vendors.GE

@@ -1,6 +1,4 @@
-using FenvoBex.Hal.Vendors.CameraSys.UltraView;
 using System;
-using FenvoBex.Hal.Vendors.CameraSys.Symphony;
 namespace FenvoBex.Hal.Vendors.GE
 {
     public class SymDec4StateAlarm

@@ -1,5 +1,3 @@
-using FenvoBex.Hal.Vendors.CameraSys.Symphony;
-using FenvoBex.Hal.Vendors.CameraSys.UltraView;
 using System;
 namespace FenvoBex.Hal.Vendors.GE
 {

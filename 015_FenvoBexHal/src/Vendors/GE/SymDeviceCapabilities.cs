@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FenvoBex.Hal.Vendors.Ge;
 
 namespace FenvoBex.Hal.Vendors.GE
 {

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using FenvoBex.Hal.Vendors.Ge;
 
 namespace FenvoBex.Hal.Vendors.GE
 {

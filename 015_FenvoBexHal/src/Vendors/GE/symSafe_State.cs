@@ -1,7 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Xml.Serialization;
-using FenvoBex.Hal.VendorBase.GE;
 
 namespace FenvoBex.Hal.Vendors.GE
 {

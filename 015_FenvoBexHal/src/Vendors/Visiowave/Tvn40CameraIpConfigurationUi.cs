@@ -15,6 +15,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private Tvn40CameraIpConfigurationVideoUi _videoTabControl;
         private Tvn40Driver.CameraData _cameraData;
         private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ComboBox cboBaudRate;
 
         public Tvn40Driver.CameraData CameraData => _cameraData;
 
@@ -349,6 +350,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         private void InitializeComponent()
         {
+            this.cboBaudRate = new System.Windows.Forms.ComboBox();
             groupBox_PTZ.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)numericUpDownPtzAddress).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numericUpDown_Port).BeginInit();
@@ -369,6 +371,16 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             // linkLabel_IpCameraConfiguration
             // 
             linkLabel_IpCameraConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkLabel_IpCameraConfiguration_LinkClicked);
+            // 
+            // cboBaudRate: PTZ serial port baud rate read from the recorder configuration
+            // 
+            this.cboBaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboBaudRate.Enabled = false;
+            this.cboBaudRate.Location = new System.Drawing.Point(numericUpDownPtzAddress.Left, numericUpDownPtzAddress.Bottom + 6);
+            this.cboBaudRate.Name = "cboBaudRate";
+            this.cboBaudRate.Size = new System.Drawing.Size(numericUpDownPtzAddress.Width, 21);
+            groupBox_PTZ.Controls.Add(this.cboBaudRate);
+            ConfigUtilities.PopulateComboBoxWithEnum(this.cboBaudRate, typeof(VisioWaveConfigurationDeviceSerialPortBaudRate));
             // 
             // Tvn40CameraIpConfigurationUi
             // 

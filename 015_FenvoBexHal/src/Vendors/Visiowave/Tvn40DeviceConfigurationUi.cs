@@ -168,7 +168,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             {
                 // If the session does not reach the connected state, nothing is sent, but
                 // Disconnect still runs.
-                if (equipmentmanager.Status == VwSessionStatus.VwSessionStatusConnected)
+                if (equipmentmanager.Status == (int)VwSessionStatus.VwSessionStatusConnected)
                 {
                     // When DHCP is on, the address field is sent as the host name and DHCP is
                     // switched on last, for example hostName="nvr1" and then dhcpEnable="true".
@@ -179,7 +179,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             }
             else
             {
-                if (equipmentmanager.Status == VwSessionStatus.VwSessionStatusConnected)
+                if (equipmentmanager.Status == (int)VwSessionStatus.VwSessionStatusConnected)
                 {
                     cmd = String.Format("ipAddress=\"{0}\"", vosConfig.Device.Network.IpAddressOrHostname);
                     equipmentmanager.SetNetworkConfig(cmd);

@@ -470,7 +470,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                 // Connect returning 0 means connected; any other value marks the device
                 // disconnected while the data read above is still reported.
-                diagnostics.ConnectedStatus = connectionStatus != 0 ? ConnectionStatus.Disconnected : ConnectionStatus.Connected;
+                diagnostics.ConnectedStatus = connectionStatus != 0 ? ConnectionStatus.Offline : ConnectionStatus.Online;
             }
             catch (Exception e)
             {
@@ -615,7 +615,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     var diskStatus = equipmentManager.ExtractString("pdStatus[" + i + "]", diskInfo);
                     // Any status text other than exactly "OK", including an empty one, counts as a
                     // failure.
-                    physicalDisk.Health = diskStatus == "OK" ? DiskStatus.OK : DiskStatus.Failure;
+                    physicalDisk.Health = diskStatus == "OK" ? DiskStatus.Normal : DiskStatus.Failed;
                     physicalDisk.Name = equipmentManager.ExtractString("pdModelName[" + i + "]", diskInfo);
                     physicalDisk.Type = equipmentManager.ExtractString("pdInterfaceType[" + i + "]", diskInfo);
 
@@ -718,7 +718,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             var camera = video.Camera;
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -730,7 +730,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         public override void PtzPresetGoto(Camera camera, int presetIndex)
         {
             var cd = GetCameraData(camera);
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -747,7 +747,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             // During playback, or when the camera has no PTZ, pan, tilt and zoom fall back to
             // digital zoom. Iris, focus and preset commands do nothing in those cases.
             if (cd.Video.IsPlayback)
@@ -774,7 +774,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback)
             {
                 DigitalZoomRight(cd, speed);
@@ -799,7 +799,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback)
             {
                 DigitalZoomUp(cd, speed);
@@ -824,7 +824,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback)
             {
                 DigitalZoomDown(cd, speed);
@@ -848,7 +848,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback)
             {
                 DigitalZoomIn(cd, speed);
@@ -872,7 +872,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback)
             {
                 DigitalZoomOut(cd, speed);
@@ -897,7 +897,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -913,7 +913,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -929,7 +929,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -945,7 +945,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 
@@ -958,7 +958,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             var camera = video.Camera;
             var cd = GetCameraData(camera);
 
-            if (cd.Video.State == VideoState.NoVideo) return;
+            if (cd.Video.State == VideoState.Closed) return;
             if (cd.Video.IsPlayback) return;
             if (!camera.PtzEnabled) return;
 

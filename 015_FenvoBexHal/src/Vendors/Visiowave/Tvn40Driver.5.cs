@@ -680,7 +680,6 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 case VideoState.PlaybackFrameNext:
                 case VideoState.PlaybackPlaying:
                 case VideoState.PlaybackRewinding:
-                case VideoState.PlaybackStepping:
                     return true;
                 default:
                     return false;

@@ -352,12 +352,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             {
                 // A disconnected storage is reconnected once. If that fails, the status test below
                 // skips the query and the method returns 0.
-                if (_storage.Status == ConnectionStatus.vwDiscntd)
+                if (_storage.Status == (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwDiscntd)
                 {
                     _storage.Connect();
                 }
 
-                if (_storage.Status == ConnectionStatus.vwCntd)
+                if (_storage.Status == (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
                 {
                     string query = string.Empty;
                     string sourceName = cd.SourceName;
@@ -494,7 +494,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                 // The storage is reconnected before each query if needed. A failed connect is not
                 // detected here.
-                if (_storage.Status != ConnectionStatus.vwCntd)
+                if (_storage.Status != (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
                 {
                     _storage.Connect();
                 }
@@ -1057,7 +1057,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             // The storage is disconnected only when it is connected, and it is set to null in both
             // cases. Later calls such as PopulateTimeline then return 0.
-            if (_storage != null && _storage.Status == ConnectionStatus.vwCntd)
+            if (_storage != null && _storage.Status == (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
             {
                 _storage.Disconnect();
             }
@@ -1150,7 +1150,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             // none exists.
             if (this.Device.IsConnected == true)
             {
-                    if (_storage.Status != ConnectionStatus.vwCntd)
+                    if (_storage.Status != (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
                     {
                         _storage.TimeOut = 1000;
                         _storage.Connect();
@@ -1172,7 +1172,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
 
                 _storage.TimeOut = 5000;
-                if (_storage.Status != ConnectionStatus.vwCntd)
+                if (_storage.Status != (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
                 {
                     _storage.Connect();
                 }
@@ -1198,7 +1198,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// </summary>
         public override void DisconnectSync()
         {
-            if (_storage != null && _storage.Status == ConnectionStatus.vwCntd)
+            if (_storage != null && _storage.Status == (int)VWSTORAGEACCESSCONTROLLERLib.ConnectionStatus.vwCntd)
             {
                 _storage.Disconnect();
             }

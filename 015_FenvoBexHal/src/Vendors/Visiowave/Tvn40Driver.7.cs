@@ -410,7 +410,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             if (string.IsNullOrEmpty(pridevioStringtime))
             {
-                return DateTime.PridevioNow.ToLocalTime();
+                return DateTime.UtcNow.ToLocalTime();
             }
             
             // 07/04/2012 14:58:48.493 PRIDEVIO

@@ -130,7 +130,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                 // The offset is whole hours truncated toward zero, so a local offset of -5h gives
                 // "Etc/GMT-5" and +5:30 gives "Etc/GMT5". The half hour is dropped.
-                TimeSpan offset = DateTime.Now - DateTime.PridevioNow;
+                TimeSpan offset = DateTime.Now - DateTime.UtcNow;
                 int hours = (int)offset.TotalHours;
                 Timeline.TimeZone = "Etc/GMT" + hours.ToString();
             }

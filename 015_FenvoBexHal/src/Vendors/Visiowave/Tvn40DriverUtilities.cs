@@ -242,7 +242,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// In this custom format "ss" appears twice, so the text after the dot repeats the seconds,
         /// not a fraction; readers cut the text at the dot.
         /// </summary>
-        public static string ToStringPridevio(DateTime time)
+        public static string ToStringPridevio(this DateTime time)
         {
             return time.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss.ssssssPRIDEVIO", CultureInfo.InvariantCulture);
         }
@@ -264,7 +264,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             if (string.IsNullOrEmpty(pridevioStringtime))
             {
-                return DateTime.PridevioNow.ToLocalTime();
+                return DateTime.UtcNow.ToLocalTime();
             }
 
             // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with PRIDEVIO)
@@ -294,7 +294,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             if (string.IsNullOrEmpty(pridevioStringtime))
             {
-                return DateTime.PridevioNow.ToLocalTime();
+                return DateTime.UtcNow.ToLocalTime();
             }
 
             // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with PRIDEVIO)
@@ -334,7 +334,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// </summary>
         /// <param name="sourceName"></param>
         /// <returns>-1 if unable to determine the camera number.</returns>
-        public static int GetCameraNumberFromSourceName(string sourceName)
+        public static int GetCameraNumberFromSourceName(this string sourceName)
         {
             int index = sourceName.IndexOf('-');
             if (index > 0)
@@ -512,7 +512,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// Returns true only if the XML parses and validates against the embedded VOS schema; any
         /// exception gives false.
         /// </summary>
-        public static bool IsValidConfiguration(string config)
+        public static bool IsValidConfiguration(this string config)
         {
             if (string.IsNullOrEmpty(config))
             {
@@ -743,7 +743,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// Matched by prefix, so every UVE-101, UVD-IP and UVC-IP model counts; a null model
         /// throws.
         /// </summary>
-        public static bool IsDiscovery105(string model)
+        public static bool IsDiscovery105(this string model)
         {
             if (model.StartsWith("UVE-101") || model.StartsWith("UVD-IP") || model.StartsWith("UVC-IP"))
             {
@@ -1383,7 +1383,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// The difference is truncated to whole seconds, so times up to just under one second apart
         /// count as equal, in either order.
         /// </summary>
-        public static bool IsDateTimeEqualIgnorMiliseconds(DateTime dateTime1, DateTime dateTime2)
+        public static bool IsDateTimeEqualIgnorMiliseconds(this DateTime dateTime1, DateTime dateTime2)
         {
             return ((int)Math.Abs(dateTime2.Subtract(dateTime1).TotalSeconds) == 0);
         }
@@ -1572,7 +1572,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// low alternate; others use -SLAVE-1, -ALT and -ALT-SLAVE-1. The high-bandwidth main
         /// stream has no suffix.
         /// </summary>
-        public static string GetRecordingSourceName(string baseSourceName, bool isLowBandwith, bool isAlternateStream, bool isDC105)
+        public static string GetRecordingSourceName(this string baseSourceName, bool isLowBandwith, bool isAlternateStream, bool isDC105)
         {
             System.Text.StringBuilder retVal = new System.Text.StringBuilder();
             retVal.Append(baseSourceName);

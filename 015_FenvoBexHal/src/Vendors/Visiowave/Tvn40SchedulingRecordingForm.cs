@@ -70,7 +70,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private void LoadState()
         {
             // Load the recording schedule.
-            _offset =  TimeZone.CurrentTimeZone.GetPridevioOffset(DateTime.Now);
+            _offset =  TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
             if (_recordingRowInfo.CameraData == null) return;
             if (_recordingRowInfo.CameraData.ConfigurationData.VosConfig == null) return;
             if (_recordingRowInfo.CameraData.ConfigurationData.VosConfig.VideoInputList == null) return;

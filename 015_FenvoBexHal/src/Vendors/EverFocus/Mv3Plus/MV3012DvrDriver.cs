@@ -1,5 +1,4 @@
 using System;
-using FenvoBex.Hal.Configuration;
 
 namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 {

@@ -1414,7 +1414,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 searchType += (int)SearchTypeFlags.Diskanalysis;
                 searchType += (int)SearchTypeFlags.PreAlarm;
                 MSP.AlarmIndex = 255;
-                MSP.VehicleIndex = this._PrimaryStreamPlaybackVideoMap;
+                MSP.VehicleIndex = _PrimaryStreamPlaybackVideoMap;
 
                 // A zero mask, meaning no channels are known yet, is widened to all 32 bits.
                 if (searchMask == 0)
@@ -1671,7 +1671,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 }
 
                 param.AlarmIndex = 255;
-                param.VehicleIndex = this._PrimaryStreamPlaybackVideoMap;
+                param.VehicleIndex = _PrimaryStreamPlaybackVideoMap;
 
                 // A mask covering every channel of the device is replaced by all 32 bits. A
                 // partial mask is passed through unchanged.
@@ -1780,7 +1780,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         continue;
 
                     // Plain recording results are listed only for a disk analysis.
-                    if (isDiskAnalysis == false && this._searchResulType == SearchResultType.Normal)
+                    if (isDiskAnalysis == false && this._searchResulType == SearchResultType.NormalVideo)
                         continue;
 
                     // Only Normal and VideoLoss results carry a channel, the lowest set bit of
@@ -1790,7 +1790,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     var cameraNumbers = GetCameraNumbers(result.chnmap);
                     if (cameraNumbers.Count != 0)
                     {
-                        if (this._searchResulType == SearchResultType.Normal || this._searchResulType == SearchResultType.VideoLoss)
+                        if (this._searchResulType == SearchResultType.NormalVideo || this._searchResulType == SearchResultType.VideoLoss)
                         {
                             channelNumber = cameraNumbers[0];
                         }

@@ -4,8 +4,6 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
     using System.Collections.Generic;
     using System.Xml;
     using System.Xml.Serialization;
-    using UltraView.Message.GeneralSettings;
-    using UltraViewEVP.Configuration.XmlTranslator;
 
     /// <summary>
     /// Maps the ALARM_SETTING document, which holds fifteen fixed event slots, EVENT_NUM01 to

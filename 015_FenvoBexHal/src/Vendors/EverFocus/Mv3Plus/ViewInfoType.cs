@@ -15,6 +15,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         PlaybackStart   = 0x40,
         StreamSwitch  = 0x80,
         PlaybackPlay = 0x100,
-        RemoteSnapshot = 0x200
+        RemoteSnapshot = 0x200,
+        OpenSpecifyTime = 0x400
     }
 }
