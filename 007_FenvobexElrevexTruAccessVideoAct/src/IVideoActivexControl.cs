@@ -23,7 +23,8 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
         Tvn21,
         Tvn50,
         TvnGeneric,
-        UnKnown
+        UnKnown,
+        TvRecorder
     };
 
     /// <summary>

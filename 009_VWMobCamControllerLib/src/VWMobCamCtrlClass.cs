@@ -1,4 +1,4 @@
-// Stand-in of the VideoWave PTZ camera COM control (VWMobCamCtrl): a plain class keeping the PTZ state, since Mono cannot create COM classes.
+// Stand-in of the VisioWave PTZ camera COM control (VWMobCamCtrl): a plain class keeping the PTZ state, since Mono cannot create COM classes.
 namespace VWMobCamControllerLib {
     using System;
     using System.Collections.Generic;
@@ -7,7 +7,7 @@ namespace VWMobCamControllerLib {
     
     
     /// <summary>
-    /// Stand-in of the VideoWave PTZ camera control (a COM control in the product; Mono cannot
+    /// Stand-in of the VisioWave PTZ camera control (a COM control in the product; Mono cannot
     /// create COM classes). It keeps the state a camera head would: connection, pan, tilt and
     /// zoom position, iris, focus, speeds, the running movement and stored presets, and the
     /// commands change it. A command sent while not connected returns -1, otherwise 0. It

@@ -716,7 +716,8 @@ namespace FenvoBex.Hal
     {
         Single,
         BulkFromDevice,
-        BulkBlank
+        BulkBlank,
+        Network
     };
 
     /// <summary>

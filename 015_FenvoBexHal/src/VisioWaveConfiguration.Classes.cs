@@ -1461,7 +1461,7 @@ public partial class VisioWaveConfigurationVideoInputRecordingContinuousRecordin
     
     private VisioWaveConfigurationVideoInputRecordingContinuousRecordingStream streamField;
     
-    private int percentageField;
+    private double percentageField;
     
     private string timeLengthField;
     
@@ -1478,7 +1478,7 @@ public partial class VisioWaveConfigurationVideoInputRecordingContinuousRecordin
     }
     
     /// <remarks/>
-    public int Percentage {
+    public double Percentage {
         get {
             return this.percentageField;
         }
@@ -1613,7 +1613,7 @@ public partial class VisioWaveConfigurationVideoInputRecordingEventRecording {
     
     private VisioWaveConfigurationVideoInputRecordingEventRecordingStream streamField;
     
-    private int percentageField;
+    private double percentageField;
     
     private string timeLengthField;
     
@@ -1642,7 +1642,7 @@ public partial class VisioWaveConfigurationVideoInputRecordingEventRecording {
     }
     
     /// <remarks/>
-    public int Percentage {
+    public double Percentage {
         get {
             return this.percentageField;
         }

@@ -7,8 +7,8 @@
  *     server of this folder listens), "Offline" otherwise;
  *   - configuration: one LNR-API XML document (recorder settings + channels), read by GetConfig2
  *     and replaced (whole, or one <Channel>) by SetConfigInfo; AddChannel/RemoveChannel edit it;
- *   - recordings and events made for the test: per channel two recorded segments and a motion and
- *     an alarm event in the hours before the first use, answered by GetGapMaps and
+ *   - recordings and events made for the test: per channel two recorded segments, and on channel 1
+ *     a motion and an alarm (each a start/end pair) in the hours before the first use, answered by GetGapMaps and
  *     SearchHistoricalEvents (JSON, as the SDK's callbacks deliver them);
  *   - live events: SubScribeEvents keeps the callback; SvrStandIn_RaiseEvent (called by a test,
  *     as the recorder raising an alarm) sends an event to it and adds it to the searchable events;
@@ -101,8 +101,10 @@ static void initialize(void)
         segments[channel][1][1] = now - 1800;
         strcpy(passwords[channel], "pass");
     }
-    add_event(1, 0, now - 9000);  /* etMotionDetected during the first recording */
-    add_event(1, 4, now - 2700);  /* etAlarmSignalLost during the second one */
+    add_event(1, 0, now - 9000);  /* etMotionDetected during the first recording ... */
+    add_event(1, 1, now - 8940);  /* ... and etMotionRestored a minute later */
+    add_event(1, 4, now - 2700);  /* etAlarmSignalLost during the second one ... */
+    add_event(1, 5, now - 2640);  /* ... and etAlarmSignalRestored */
 }
 
 static void iso(time_t when, char *buffer)
@@ -432,13 +434,14 @@ int ChangePassword(lnvr *instance, int channelId, const char *username, const ch
 
 int GetStatistics(lnvr *instance, int channelId, stat_cb callback, int useCallback)
 {
-    char xml[1024];
+    char xml[1024], now[32];
     if (!instance->connected) return -1;
+    iso(time(NULL), now);
     if (channelId == -1)
         sprintf(xml, "<DeviceStatistics><RecCapTotalGb>500</RecCapTotalGb><RecCapLocked>0</RecCapLocked>"
                      "<RecCapEmpty>250</RecCapEmpty><OverallCapDays>30</OverallCapDays><OverallRecRateMbps>4.5</OverallRecRateMbps>"
                      "<ProcessorTime>12</ProcessorTime><NetworkLoad>3</NetworkLoad><DiskReadTime>1</DiskReadTime>"
-                     "<DiskWriteTime>2</DiskWriteTime><DiskBusyTime>5</DiskBusyTime><Time>%ld</Time></DeviceStatistics>", (long)time(NULL));
+                     "<DiskWriteTime>2</DiskWriteTime><DiskBusyTime>5</DiskBusyTime><Time>%s</Time></DeviceStatistics>", now);
     else
         sprintf(xml, "<ChannelStatistics><Channel>%d</Channel><TotalNumberOfEvents>%d</TotalNumberOfEvents>"
                      "<TotalDurationDays>1.5</TotalDurationDays><OverallRecRateMbps>1.2</OverallRecRateMbps>"

@@ -4,9 +4,9 @@
 //   ngpupgrade -p <ip> [-s] [-g] [-i] [-m n] -f <NGP.bin> [-j n] [-l <licence>]
 //                                              flashes the system (-s), goEntry (-g) and IO board (-i) partitions
 // The image is a libsp14bin container: one item per partition, field 2 (path) = partition name,
-// field 1 (signature) = CRC-32 of the data, data = "version=N\n" + content; the item named "fwversion"
-// holds the firmware version text. The panel's state (what was flashed) is kept in
-// ngpupgrade-<ip>.state beside this program.
+// field 1 (signature) = CRC-32 of the data, data = "version=N\n" + content; the items named "fwversion"
+// and "goentryfwversion" hold the firmware and goEntry firmware version texts. The panel's state (what
+// was flashed) is kept in ngpupgrade-<ip>.state beside this program.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -87,8 +87,11 @@ namespace NgpUpgrade
                 return 2;
             }
             Console.WriteLine("Image " + FW + " = " + FirmwareVersion(image));
+            Item goEntry = image.Items.FirstOrDefault(i => Name(i) == "goentryfwversion");
+            if (goEntry != null)
+                Console.WriteLine("goEntry " + FW + " = " + Encoding.UTF8.GetString(goEntry.Data));
             uint offset = 0;
-            foreach (Item item in image.Items.Where(item => Name(item) != "fwversion"))
+            foreach (Item item in image.Items.Where(item => !Name(item).EndsWith("fwversion")))
             {
                 uint crc = Crc32(item.Data);
                 string status = item.Data.Length == 0 ? "skip"

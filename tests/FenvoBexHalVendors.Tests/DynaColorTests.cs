@@ -88,7 +88,8 @@ namespace FenvoBexHalVendors.Tests
             _driver.ConnectSync();
             List<SearchResult> results = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            _driver.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
+            _driver.SearchResultsRetrieved += (device, found) => results = found;
+            _driver.SearchProgress += (device, percent) => { if (percent == 100) done.Set(); };
             SearchRequest request = new SearchRequest { FromDate = DateTime.MinValue, ToDate = DateTime.MaxValue };
             request.CameraNumbers.Add(0);
             request.EventTypes.Add(SearchRequestType.All);
@@ -163,6 +164,21 @@ namespace FenvoBexHalVendors.Tests
             Assert.True(done.WaitOne(5000));
             Assert.Equal(NotificationType.Alarm, received.Type);
             Assert.Equal(new[] { 1 }, received.CameraNumbers);
+        }
+
+        [Fact]
+        public void Tvr31DriverConnectsOnlyToATvr31()
+        {
+            Device device = new Device { Type = DeviceType.Tvr31, Address = "127.0.0.1", Port = _recorder.Port, UserName = "admin", Password = "1234" };
+            Tvr31Driver driver = new Tvr31Driver(device);
+
+            Assert.ThrowsAny<Exception>(() => driver.ConnectSync());
+
+            _recorder.ModelId = Tvr30StandIn.Tvr31ModelId;
+            driver.ConnectSync();
+            Assert.True(device.IsConnected);
+            Assert.Equal("TruVision DVR 31", device.Model);
+            driver.DisconnectSync();
         }
 
         [Fact]

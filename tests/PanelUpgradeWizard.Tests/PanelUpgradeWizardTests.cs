@@ -125,7 +125,7 @@ namespace PanelUpgradeWizard.Tests
             ResetToolPanelState();
             string image = Path.Combine(_folder, "NGP.bin");
             // Only goEntry and the IO board are newer than the panel's, so the upgrade is one run (-g -i).
-            StandInPanel.WriteFirmware(image, "1.5.0", Partitions(2, 2), 25000);
+            StandInPanel.WriteFirmware(image, "1.5.0", "3.0.22", Partitions(2, 2), 25000);
             LogIn();
             // The source file page: panel info on load, then the chosen image.
             _presenter.GetPanelInfo(_panel.Address);
@@ -143,19 +143,27 @@ namespace PanelUpgradeWizard.Tests
 
             Results done = _view.WaitFor<Results>(r => r.Complete);
             Assert.Equal("System Controller successfully flashed.", done.Message);
-            Assert.Contains(_view.Messages, m => m.StartsWith("LaunchNgpUpgrade  -p 127.0.0.1  -g  -i  -f"));
+            Assert.Contains("LaunchNgpUpgrade  -p 127.0.0.1 -g  -i  -f \"" + image + "\" -j 250", _view.Messages);
             Assert.Contains("Flashing goentry version 2 ... done", _view.Messages);
             Assert.Contains("Flashing io board version 2 ... done", _view.Messages);
             Assert.DoesNotContain(_view.Messages, m => m.Contains("bootloader"));
             // The items went up as "signed.content"; the panel accepts only a complete upload of the announced size.
             Assert.Equal(0, WebServiceFactory.GetWebService().ValidateFirmwareCksum(StandInPanel.User, StandInPanel.Password, "signed.content", 0));
+
+            // The results page.
+            _presenter.GetUpgradeResults();
+            List<UpgradeResultLine> results = _view.All<UpgradeResultLine>();
+            Assert.Equal(8, results.Count);
+            Assert.Equal("1.0.22", results.Single(r => r.ItemName == StringResources.FirmwareRevision).CurrentVersion);
+            UpgradeResultLine ioBoard = results.Single(r => r.ItemName == PanelUpgradeWizardPresenter.IOBOARD);
+            Assert.Equal(new[] { "1", "2", "Green" }, new[] { ioBoard.PreviousVersion, ioBoard.CurrentVersion, ioBoard.HighlightColor });
         }
 
         [Fact]
         public void SourceFileInfo_ImageWithBadSignature_IsReportedCorrupted()
         {
             string image = Path.Combine(_folder, "NGP.bin");
-            StandInPanel.WriteFirmware(image, "1.5.0", Partitions(2, 2), 100, true);
+            StandInPanel.WriteFirmware(image, "1.5.0", "3.0.22", Partitions(2, 2), 100, true);
             LogIn();
 
             _presenter.GetSourceFileInfo(image);
@@ -169,7 +177,7 @@ namespace PanelUpgradeWizard.Tests
         public void SourceFileInfo_ImageOfVersion1_0_IsRefused()
         {
             string image = Path.Combine(_folder, "NGP.bin");
-            StandInPanel.WriteFirmware(image, "1.0.35", Partitions(2, 2), 100);
+            StandInPanel.WriteFirmware(image, "1.0.35", "3.0.22", Partitions(2, 2), 100);
             LogIn();
 
             _presenter.GetSourceFileInfo(image);

@@ -108,12 +108,14 @@ namespace PanelUpgradeWizard.Tests
 
         /// <summary>
         /// Writes a firmware image as the stand-in tool reads it: one container item per partition
-        /// (type, CRC-32 signature, name), data "version=N" plus filler, and a "fwversion" item.
+        /// (type, CRC-32 signature, name), data "version=N" plus filler, and the "fwversion" and
+        /// "goentryfwversion" items.
         /// </summary>
-        public static void WriteFirmware(string path, string firmwareVersion, IDictionary<string, int> partitionVersions, int partitionSize, bool badSignature = false)
+        public static void WriteFirmware(string path, string firmwareVersion, string goEntryFirmwareVersion, IDictionary<string, int> partitionVersions, int partitionSize, bool badSignature = false)
         {
             Container image = new Container();
             image.Items.Add(NewItem("fwversion", Encoding.UTF8.GetBytes(firmwareVersion), false));
+            image.Items.Add(NewItem("goentryfwversion", Encoding.UTF8.GetBytes(goEntryFirmwareVersion), false));
             foreach (KeyValuePair<string, int> partition in partitionVersions)
             {
                 byte[] data = new byte[partitionSize];

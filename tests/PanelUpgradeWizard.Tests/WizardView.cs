@@ -58,11 +58,19 @@ namespace PanelUpgradeWizard.Tests
         public T WaitFor<T>(Func<T, bool> match, int seconds = 60)
         {
             T found = default(T);
-            StandInPanel.WaitUntil(() =>
+            try
             {
-                found = All<T>().FirstOrDefault(match);
-                return found != null;
-            }, seconds);
+                StandInPanel.WaitUntil(() =>
+                {
+                    found = All<T>().FirstOrDefault(match);
+                    return found != null;
+                }, seconds);
+            }
+            catch (TimeoutException)
+            {
+                throw new TimeoutException("No " + typeof(T).Name + " report as expected; reports: " +
+                    string.Join(" | ", All<object>().Select(r => r is Results ? ((Results)r).Message : r.ToString())));
+            }
             return found;
         }
 

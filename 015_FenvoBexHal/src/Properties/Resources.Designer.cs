@@ -293,5 +293,35 @@ namespace FenvoBex.Hal.Properties {
                 return ResourceManager.GetString("Tvn40CamerasPsia", resourceCulture);
             }
         }
+
+        internal static string Tvn40ConfigDefaults {
+            get {
+                return ResourceManager.GetString("Tvn40ConfigDefaults", resourceCulture);
+            }
+        }
+
+        internal static string Tvn40Discovery105ConfigurationDefaults {
+            get {
+                return ResourceManager.GetString("Tvn40Discovery105ConfigurationDefaults", resourceCulture);
+            }
+        }
+
+        internal static string VosConfigSchema {
+            get {
+                return ResourceManager.GetString("VosConfigSchema", resourceCulture);
+            }
+        }
+
+        internal static string Tvn40RoiTemplate {
+            get {
+                return ResourceManager.GetString("Tvn40RoiTemplate", resourceCulture);
+            }
+        }
+
+        internal static string Tvn40RoiDefaults {
+            get {
+                return ResourceManager.GetString("Tvn40RoiDefaults", resourceCulture);
+            }
+        }
     }
 }

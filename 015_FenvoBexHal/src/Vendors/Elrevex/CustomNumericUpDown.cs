@@ -86,11 +86,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
         /// <summary>
-        /// Sets the control up from the camera's capability and shows the given value.
+        /// Sets the control up from the camera's capability (read as the JSON form SetDynamicControl takes)
+        /// and shows the given value.
         /// </summary>
         public void Populate(LnrApi.NormalSettingCapability capability, string value = null)
         {
-            ConfigurationUtil.SetDynamicControl(Name, capability, this);
+            dynamic setting = null;
+            if (capability != null)
+            {
+                var xml = ConfigurationUtil.SerializeObjectIntoXml(capability, typeof(LnrApi.NormalSettingCapability));
+                setting = ConfigurationUtil.GetJsonObjectFromXml(xml).NormalSettingCapability;
+            }
+            ConfigurationUtil.SetDynamicControl(Name, setting, this);
             if (value != null)
             {
                 Value = value;

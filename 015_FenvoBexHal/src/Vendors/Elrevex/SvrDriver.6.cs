@@ -390,7 +390,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 capabilities.SupportsConfiguration = true;
                 capabilities.SupportsMotionDetectionEvent = true;
                 capabilities.SupportsPtz = cd.Camera.PtzEnabled;
-                List<string> videoStandards = GetVideoStandards(cd.Source);
+                List<string> videoStandards = GetVideoStandards(GetJsonObjectFromXml(SerializeObjectIntoXml(cd.Source.SourceCapabilities, typeof(LnrApi.SourceCapabilities))).SourceCapabilities);
                 capabilities.VideoResolutionNtsc = videoStandards.Contains(VideoStandardNtsc);
                 capabilities.VideoResolutionPal = videoStandards.Contains(VideoStandardPal);
                 capabilities.SupportsRotation = (cd.Source.SourceCapabilities.VideoSource.Rotation != null);

@@ -91,9 +91,23 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             return camera != null && _cameraData.TryGetValue(camera, out cameraData) ? cameraData : null;
         }
 
+        /// <summary>
+        /// The camera data of the video's camera, with the video attached to it.
+        /// </summary>
         public CameraData GetCameraData(Video video)
         {
-            return GetCameraData(video.Camera);
+            if (video == null)
+            {
+                throw new ArgumentNullException("video");
+            }
+
+            CameraData cameraData = GetCameraData(video.Camera);
+            if (cameraData != null)
+            {
+                cameraData.Video = video;
+            }
+
+            return cameraData;
         }
 
         public CameraData GetCameraDataByChannelId(int channelId)

@@ -14,11 +14,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
         // Connect
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void ConnectionStatusCallbackDelegate([Out] string status);
+        public delegate void ConnectionStatusCallbackDelegate(string status);
 
         // Events
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void EventStatusCallbackDelegate([Out] string status);
+        public delegate void EventStatusCallbackDelegate(string status);
 
         /// <summary>
         /// Delegates passed to native code as callbacks must be kept referenced by the caller for
@@ -26,29 +26,29 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         /// and a later native callback crashes the process.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void HistoricalEventCallbackCallbackDelegate([Out] string eventData, int status);
+        public delegate void HistoricalEventCallbackCallbackDelegate(string eventData, int status);
 
         // Capabilities
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void CapabilitiesStatusCallbackDelegate([Out] string status, [Out] int channelId);
+        public delegate void CapabilitiesStatusCallbackDelegate(string status, int channelId);
 
         // Config
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void ConfigStatusCallbackDelegate([Out] string status, [Out] int channelId);
+        public delegate void ConfigStatusCallbackDelegate(string status, int channelId);
 
         /// <summary>
         /// Reports the outcome of SetConfigInfo for the given channel.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void ConfigUpdateCallbackDelegate([Out] string status, [Out] int channelId);
+        public delegate void ConfigUpdateCallbackDelegate(string status, int channelId);
 
         // Gapmap
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void GapMapStatusCallbackDelegate([Out] string data, [Out] uint count,[Out] int status);
+        public delegate void GapMapStatusCallbackDelegate(string data, uint count,int status);
 
         // PtzCaps
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void LnvrPtzCapsCallbackDelegate([Out] string status, [Out] uint size);
+        public delegate void LnvrPtzCapsCallbackDelegate(string status, uint size);
 
         //Thumbnails
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -66,35 +66,35 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         /// to GetThumbnail.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-         public delegate void GetThumbnailFileDelCallbackDelegate([Out] string status);
+         public delegate void GetThumbnailFileDelCallbackDelegate(string status);
 
         //AddRemove
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void AddChannelDelCallbackDelegate([Out] int channelId);
+        public delegate void AddChannelDelCallbackDelegate(int channelId);
 
         /// <summary>
         /// Status text for an output activation requested through ActivateOutput.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void ActivateOutputStatusCallbackDelegate([Out] string activateoutputdStatus);
+        public delegate void ActivateOutputStatusCallbackDelegate(string activateoutputdStatus);
 
         /// <summary>
         /// Status text for an output deactivation requested through DeactivateOutput.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void DeactivateOutputStatusCallbackDelegate([Out] string deactivateoutputdStatus);
+        public delegate void DeactivateOutputStatusCallbackDelegate(string deactivateoutputdStatus);
 
         // Changepswd
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void ChangePasswordStatusCallbackDelegate([Out] string status);
+        public delegate void ChangePasswordStatusCallbackDelegate(string status);
 
         //Statistics
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void StatisticsStatusCallbackDelegate([Out] string statData, uint count);
+        public delegate void StatisticsStatusCallbackDelegate(string statData, uint count);
 
         //GetDevice Status Information
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate void GetDeviceStatusInfoDelegate([Out] string statuData);
+        public delegate void GetDeviceStatusInfoDelegate(string statuData);
 
         #endregion #regionDelegateDeclarations
 

@@ -28,8 +28,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         public void Init(DeviceType deviceType, SvrInterop.DynamicPayloadTypes dynamicPayloadTypes, IntPtr hWndDrawingSurface, IntPtr hWndEventHandler)
         {
             FreePayloadTypes();
-            _dynamicPayloadTypes = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(SvrInterop.DynamicPayloadTypes)));
-            Marshal.StructureToPtr(dynamicPayloadTypes, _dynamicPayloadTypes, false);
+            _dynamicPayloadTypes = MarshalPayloadTypes(dynamicPayloadTypes);
             SvrInterop.CallInit(_renderer, (VideoRendererDeviceType)Enum.Parse(typeof(VideoRendererDeviceType), deviceType.ToString()), _dynamicPayloadTypes, hWndDrawingSurface, hWndEventHandler);
         }
 
@@ -127,10 +126,34 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             FreePayloadTypes();
         }
 
+        private const int PayloadTableSize = 32;
+
+        /// <summary>
+        /// Native form of the payload table: 32 pointers to ANSI encoding names, 32 payload type ints, the entry count.
+        /// (String arrays inside a structure cannot be marshalled by the runtime, so the table is laid out here.)
+        /// </summary>
+        private static IntPtr MarshalPayloadTypes(SvrInterop.DynamicPayloadTypes payloadTypes)
+        {
+            IntPtr table = Marshal.AllocHGlobal(PayloadTableSize * IntPtr.Size + (PayloadTableSize + 1) * sizeof(int));
+            IntPtr numbers = table + PayloadTableSize * IntPtr.Size;
+            for (int i = 0; i < PayloadTableSize; i++)
+            {
+                string name = payloadTypes.EncodingName[i];
+                Marshal.WriteIntPtr(table, i * IntPtr.Size, name != null ? Marshal.StringToHGlobalAnsi(name) : IntPtr.Zero);
+                Marshal.WriteInt32(numbers, i * sizeof(int), payloadTypes.PayloadType[i]);
+            }
+            Marshal.WriteInt32(numbers, PayloadTableSize * sizeof(int), payloadTypes.PayloadTypeCount);
+            return table;
+        }
+
         private void FreePayloadTypes()
         {
             if (_dynamicPayloadTypes == IntPtr.Zero) return;
-            Marshal.DestroyStructure(_dynamicPayloadTypes, typeof(SvrInterop.DynamicPayloadTypes));
+            for (int i = 0; i < PayloadTableSize; i++)
+            {
+                IntPtr name = Marshal.ReadIntPtr(_dynamicPayloadTypes, i * IntPtr.Size);
+                if (name != IntPtr.Zero) Marshal.FreeHGlobal(name);
+            }
             Marshal.FreeHGlobal(_dynamicPayloadTypes);
             _dynamicPayloadTypes = IntPtr.Zero;
         }

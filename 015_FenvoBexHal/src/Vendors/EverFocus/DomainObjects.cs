@@ -2,9 +2,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 {
     using System;
     using System.Runtime.CompilerServices;
-    using FenvoBex.Hal.Helpers;
-    using Tvr20Enums;
-    using Tvr20Player;
+
+    using static Tvr20Enums;
+
     using System.Threading;
 
     #region <device>

@@ -140,7 +140,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             // Int32 seconds times the long TicksPerSecond is computed in Int64, so it cannot
             // overflow. The result is tagged Pridevio although the epoch was built as Local. A value of
             // 3600 gives 1 January 1970 01:00.
-            return new DateTime(secondsSince1970 * TimeSpan.TicksPerSecond + offset.Ticks, DateTimeKind.Pridevio);
+            return new DateTime(secondsSince1970 * TimeSpan.TicksPerSecond + offset.Ticks, DateTimeKind.Utc);
         }
     }
 }

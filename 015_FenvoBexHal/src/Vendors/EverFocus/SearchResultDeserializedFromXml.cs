@@ -69,7 +69,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             {
                 var secondsSince01Jan1970 = Convert.ToInt64(timeAsSecondsSince1970Jan1InHex, 16);
                 var time0 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
-                return new DateTime(secondsSince01Jan1970 * 10000000 + time0.Ticks, DateTimeKind.Pridevio);
+                return new DateTime(secondsSince01Jan1970 * 10000000 + time0.Ticks, DateTimeKind.Utc);
             }
         }
     }

@@ -1,4 +1,3 @@
-using AxTvr20Lib;
 
 namespace FenvoBex.Hal.Vendors.EverFocus
 {

@@ -439,7 +439,7 @@ namespace FenvoBex.Hal.Vendors.GE
 		/// The loop runs on the playback thread until the stop event, end of data, or an unreadable
 		/// frame. Stop is index 0, so it wins when several events are set.
 		/// </summary>
-		private void LocalFileStartPlaying(LocalPlaybackThreadObject threadObject)
+		protected void LocalFileStartPlaying(LocalPlaybackThreadObject threadObject)
 		{
 			CameraData CD = threadObject.Cd;
 			try

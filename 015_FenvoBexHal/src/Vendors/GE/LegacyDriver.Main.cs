@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace FenvoBex.Hal.Vendors.GE
@@ -22,6 +23,7 @@ namespace FenvoBex.Hal.Vendors.GE
             public Video Video;
             public VideoRenderer VideoRenderer;
             public LegacyEventHandlerControl EventHandlerControl;
+            public SymEventHandlerControl SymEventHandlerControl;
             public bool IsLive;
             public BackgroundWorker ValidStreamChecker;
             public VideoExportData ExportInfo;
@@ -59,6 +61,12 @@ namespace FenvoBex.Hal.Vendors.GE
         /// </summary>
         public class LocalPlaybackThreadObject
         {
+            public LocalPlaybackThreadObject(CameraData cd, List<VideoRenderer> videoRendererList)
+            {
+                Cd = cd;
+                VideoRendererList = videoRendererList;
+            }
+
             public CameraData Cd;
             public List<VideoRenderer> VideoRendererList;
         }
@@ -68,16 +76,21 @@ namespace FenvoBex.Hal.Vendors.GE
         /// </summary>
         public enum LocalPlaybackFrameType
         {
-            None,
-            Video,
-            Audio,
-            Text,
-            EndOfFile
+            InvalidFrame,
+            VideoFrame,
+            AudioFrame,
+            TextFrame,
+            EndOfData
         }
 
         #endregion
 
         #region Fields
+
+        // One playback socket per device, shared by the drivers of that device.
+        private static Dictionary<Device, int> _activeGeSocketPlaybackCount = new Dictionary<Device, int>();
+        private static Dictionary<Device, GeSocketCommandAndControl> _geSocketPlaybackDictionary = new Dictionary<Device, GeSocketCommandAndControl>();
+        private List<string> _cameraTitles = new List<string>();
 
         protected Dictionary<Camera, CameraData> _cameraData = new Dictionary<Camera, CameraData>();
         protected ManualResetEvent _waitingForLegacyDeviceToProcessCommand = new ManualResetEvent(true);
@@ -92,5 +105,734 @@ namespace FenvoBex.Hal.Vendors.GE
         }
 
         #endregion
+
+        #region Properties
+
+        protected bool IsVideoExport
+        {
+            get { return _isVideoExport; }
+        }
+
+        public override bool IsConnected
+        {
+            get { return _isConnected; }
+        }
+
+        #endregion
+
+        #region Driver Lifetime
+
+        public override void ConnectSync()
+        {
+            ConnectOnCommandAndControlSocket(true);
+            AddDefaultCameraData();
+            Device.IsConnected = true;
+            _isConnected = true;
+            foreach (Camera camera in Device.Cameras)
+            {
+                camera.IsOnline = true;
+                camera.IsEnabled = true;
+            }
+            DisconnectCommandAndControlSocket();
+        }
+
+        public override void DisconnectSync()
+        {
+            try
+            {
+                CloseAllVideos();
+                DisconnectPlaybackVideoSocket();
+                DisconnectLiveVideoSocket();
+                DisconnectCommandAndControlSocket();
+            }
+            finally
+            {
+                _isConnected = false;
+                Device.IsConnected = false;
+            }
+        }
+
+        /// <summary>
+        /// True when the device accepts a command-and-control connection with the password.
+        /// </summary>
+        public override bool TestCredentialsSync()
+        {
+            bool wasConnected = _geSocketCommandAndControl != null;
+            try
+            {
+                ConnectOnCommandAndControlSocket(false);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                FireLogWarning(ex.Message);
+                return false;
+            }
+            finally
+            {
+                if (!wasConnected)
+                    DisconnectCommandAndControlSocket();
+            }
+        }
+
+        public override bool TestConnectionSync()
+        {
+            return TestCredentialsSync();
+        }
+
+        #endregion
+
+        #region Command and Control Connection
+
+        /// <summary>
+        /// Opens the command-and-control socket (priority 1) and completes the handshake. Does
+        /// nothing when the socket is already open.
+        /// </summary>
+        public virtual void ConnectOnCommandAndControlSocket(bool initDevice)
+        {
+            try
+            {
+                UpdateCommandAndControlConnectionTimer(false);
+                if (_geSocketCommandAndControl == null)
+                {
+                    CancelEventArgs deviceConnectingEventArgs = new CancelEventArgs();
+                    FireDeviceConnecting(Device, ConnectionType.CommandAndControl, deviceConnectingEventArgs);
+                    if (deviceConnectingEventArgs.Cancel)
+                        throw new Exception(string.Format("Unable to get Command and Control Connection to {0}:{1}", Device.Address, Device.Port));
+
+                    FireLogInfo("Opening Command and Control Socket Connection");
+                    _geSocketCommandAndControl = new GeSocketCommandAndControl();
+                    _geSocketCommandAndControl.MessageReceived += new GeSocketCommandAndControl.MessageHandler(GeSocket_MessageReceived);
+                    _geSocketCommandAndControl.Exception += new GeSocketCommandAndControl.ExceptionHandler(GeSocket_Exception);
+                    _geSocketCommandAndControl.Connect(ResolveDeviceAddress(Device.Address), Device.Port);
+
+                    byte[] sendData = Utilities.ConnectionRequestofSpecificPriorityAndType(1, Utilities.EncodePassword(Device.Password));
+                    byte[] response = _geSocketCommandAndControl.SendSync(sendData);
+                    if (response == null)
+                        throw new Exception(string.Format("Device {0} at {1}:{2} failed to respond.", Device.Title, Device.Address, Device.Port));
+
+                    ProcessCommandAndControlHandshakingMessage(Utilities.CreateSocketMessage(response), initDevice);
+                    FireDeviceConnected(Device, ConnectionType.CommandAndControl);
+                }
+            }
+            catch (Exception e)
+            {
+                DisconnectCommandAndControlSocket();
+                Device.IsConnected = false;
+                _isConnected = false;
+                throw new Exception(e.Message, e);
+            }
+        }
+
+        /// <summary>
+        /// Reads the device's answer to a connection request: status (0 connection limit, 2 bad
+        /// password), permissions, number of connections and the unit id of the recorder model.
+        /// </summary>
+        protected virtual void ProcessCommandAndControlHandshakingMessage(SocketMessage message, bool initDevice)
+        {
+            if (message == null || message.MessageData == null || message.MessageData.Length < 4)
+                throw new Exception("Invalid connection response received from the device.");
+
+            byte[] data = message.MessageData;
+            switch (data[0])
+            {
+                case 0:
+                    throw new Exception("Connection was rejected by the device.  The device has reached it's maximum connection limit.");
+                case 2:
+                    throw new Exception("Connection was rejected by the device.  An invalid password was provided.");
+            }
+
+            int unitId = data[3];
+            if (!IsDeviceTypeValid(unitId))
+                throw new Exception(string.Format("The device at {0} is not a {1}.", Device.Address, Device.Type));
+
+            _geSocketCommandAndControlConnected = true;
+            if (initDevice)
+            {
+                InitDevice();
+            }
+        }
+
+        /// <summary>
+        /// True when the unit id of the handshake names the device type this driver was made for.
+        /// </summary>
+        protected virtual bool IsDeviceTypeValid(int unitId)
+        {
+            return GetDeviceTypeFromUnitId(unitId) == Device.Type;
+        }
+
+        protected virtual DeviceType GetDeviceTypeFromUnitId(int unitId)
+        {
+            switch ((LegacyEnums.LegacyModels)unitId)
+            {
+                case LegacyEnums.LegacyModels.DeviceDsr:
+                    return DeviceType.Dsr;
+                case LegacyEnums.LegacyModels.DeviceDvmre_Cs_Cd:
+                    return DeviceType.DvmreCsCd;
+                case LegacyEnums.LegacyModels.DeviceDvse:
+                    return DeviceType.Dvse;
+                case LegacyEnums.LegacyModels.DeviceDvmreTriplex:
+                case LegacyEnums.LegacyModels.DeviceDvmreMultiVolumeTriplex:
+                    // The CT, eZT and StoreSafe models all answer with a triplex unit id.
+                    if (Device.Type == DeviceType.DvmreEzt || Device.Type == DeviceType.StoreSafe)
+                        return Device.Type;
+                    return DeviceType.DvmreCt;
+                default:
+                    return DeviceType.UnKnown;
+            }
+        }
+
+        /// <summary>
+        /// Reads what the device holds after connecting: its camera titles, which give the number
+        /// of cameras.
+        /// </summary>
+        protected virtual void InitDevice()
+        {
+            SocketMessage message = Utilities.CreateSocketMessage(_geSocketCommandAndControl.SendSync(ProtocolRawData.CameraTitlesRequest));
+            if (message != null && message.MessageData != null)
+            {
+                ParseCameraTitles(message.MessageData);
+            }
+            AddDefaultCameras(_numberOfCameras);
+            Device.CamerasFoundInDevice = _numberOfCameras;
+            AddDefaultCameraData();
+        }
+
+        /// <summary>
+        /// Asks the device at the address for a connection and tells whether it answers as an MV3.
+        /// </summary>
+        protected virtual bool CheckForMv3Device(string deviceAddress)
+        {
+            GeSocketCommandAndControl socket = new GeSocketCommandAndControl();
+            try
+            {
+                socket.Connect(ResolveDeviceAddress(deviceAddress), Device.Port);
+                byte[] request = Utilities.ConnectionRequestofSpecificPriorityAndType(1, Utilities.EncodePassword(Device.Password));
+                SocketMessage message = Utilities.CreateSocketMessage(socket.SendSync(request));
+                if (message == null || message.MessageData == null || message.MessageData.Length < 4)
+                    return false;
+                return message.MessageData[0] != 0 && message.MessageData[0] != 2 && IsDeviceTypeValid(message.MessageData[3]);
+            }
+            finally
+            {
+                socket.Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// The device clock, read from a status reply on the command-and-control socket.
+        /// </summary>
+        public override DateTime GetDeviceDateTime()
+        {
+            bool wasConnected = _geSocketCommandAndControl != null;
+            ConnectOnCommandAndControlSocket(false);
+            try
+            {
+                SocketMessage message = Utilities.CreateSocketMessage(_geSocketCommandAndControl.SendSync(ProtocolRawData.StatusRequest));
+                if (message == null || message.MessageData == null || message.MessageData.Length == 0)
+                    throw new Exception(string.Format("No status received from {0}.", Device.Address));
+                ProcessDiagnosticsStatusMessage(message, false);
+                return _diagnostics.DeviceDateTime;
+            }
+            finally
+            {
+                if (!wasConnected)
+                    DisconnectCommandAndControlSocket();
+            }
+        }
+
+        protected virtual void ProcessDiagnosticsStatusMessage(SocketMessage message, bool displayDiagnostics)
+        {
+            GCHandle handle = GCHandle.Alloc(message.MessageData, GCHandleType.Pinned);
+            try
+            {
+                LegacyStatus.DvmreStatusMessage status = (LegacyStatus.DvmreStatusMessage)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(LegacyStatus.DvmreStatusMessage));
+                ParseDiagnosticsData(status, displayDiagnostics);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Could not process status message. " + ex.Message);
+            }
+            finally
+            {
+                handle.Free();
+            }
+        }
+
+        protected void DisconnectCommandAndControlSocket()
+        {
+            UpdateCommandAndControlConnectionTimer(false);
+            if (_geSocketCommandAndControl != null)
+            {
+                FireLogInfo("Closing Command and Control Socket Connection");
+                _geSocketCommandAndControl.MessageReceived -= new GeSocketCommandAndControl.MessageHandler(GeSocket_MessageReceived);
+                _geSocketCommandAndControl.Disconnect();
+                _geSocketCommandAndControl = null;
+                _geSocketCommandAndControlConnected = false;
+                FireDeviceDisconnected(this, ConnectionType.CommandAndControl);
+            }
+        }
+
+        /// <summary>
+        /// Answers that arrive on the command-and-control socket outside a SendSync: status replies
+        /// become diagnostics.
+        /// </summary>
+        protected void GeSocket_MessageReceived(System.Net.IPEndPoint remoteEndPoint, byte[] bytes)
+        {
+            try
+            {
+                SocketMessage message = Utilities.CreateSocketMessage(bytes);
+                if (message == null)
+                    return;
+                if (message.MessageClass == SymEnums.DeviceHandshakingMessageClass105 && message.MessageType == SymEnums.DeviceHandshakingStatusReplyMessageType1)
+                {
+                    ProcessDiagnosticsStatusMessage(message, true);
+                }
+            }
+            catch (Exception ex)
+            {
+                FireException(ex);
+            }
+        }
+
+        protected void GeSocket_Exception(Exception ex)
+        {
+            FireException(new Exception(ex.Message, ex));
+        }
+
+        /// <summary>
+        /// Starts (true) or stops (false) the timer that closes an idle command-and-control socket.
+        /// </summary>
+        protected void UpdateCommandAndControlConnectionTimer(bool start)
+        {
+            _commandAndControlConnectionTimer = UpdateConnectionTimer(_commandAndControlConnectionTimer, start, DisconnectCommandAndControlSocket);
+        }
+
+        protected void UpdateLiveVideoConnectionTimer(bool start)
+        {
+            _liveVideoConnectionTimer = UpdateConnectionTimer(_liveVideoConnectionTimer, start, DisconnectLiveVideoSocket);
+        }
+
+        protected void UpdatePlaybackVideoConnectionTimer(bool start)
+        {
+            _playbackVideoConnectionTimer = UpdateConnectionTimer(_playbackVideoConnectionTimer, start, DisconnectPlaybackVideoSocket);
+        }
+
+        private System.Timers.Timer UpdateConnectionTimer(System.Timers.Timer timer, bool start, Action disconnect)
+        {
+            if (timer != null)
+            {
+                timer.Enabled = false;
+                timer.Dispose();
+                timer = null;
+            }
+            if (start)
+            {
+                timer = new System.Timers.Timer(SocketTimeoutInterval);
+                timer.AutoReset = false;
+                timer.Elapsed += delegate { disconnect(); };
+                timer.Enabled = true;
+            }
+            return timer;
+        }
+
+        #endregion
+
+        #region Cameras
+
+        protected CameraData GetCameraData(Video video)
+        {
+            lock (_cameraData)
+            {
+                CameraData cameraData;
+                if (!_cameraData.TryGetValue(video.Camera, out cameraData))
+                {
+                    cameraData = new CameraData();
+                    _cameraData.Add(video.Camera, cameraData);
+                }
+                return cameraData;
+            }
+        }
+
+        protected CameraData GetCameraData(int cameraNumber)
+        {
+            lock (_cameraData)
+            {
+                foreach (KeyValuePair<Camera, CameraData> pair in _cameraData)
+                {
+                    if (pair.Key.Number == cameraNumber)
+                        return pair.Value;
+                }
+                CameraData cameraData = new CameraData();
+                Camera camera = Device.Cameras.Find(c => c.Number == cameraNumber);
+                if (camera != null)
+                    _cameraData.Add(camera, cameraData);
+                return cameraData;
+            }
+        }
+
+        /// <summary>
+        /// Gives every camera of the device its CameraData and the title the device reported.
+        /// </summary>
+        protected void AddDefaultCameraData()
+        {
+            lock (_cameraData)
+            {
+                foreach (Camera camera in Device.Cameras)
+                {
+                    if (!_cameraData.ContainsKey(camera))
+                        _cameraData.Add(camera, new CameraData());
+                    if (camera.Number >= 0 && camera.Number < _cameraTitles.Count && _cameraTitles[camera.Number].Length > 0)
+                        camera.Title = _cameraTitles[camera.Number];
+                }
+            }
+        }
+
+        /// <summary>
+        /// The camera titles reply holds one 16-byte title per camera input.
+        /// </summary>
+        protected void ParseCameraTitles(byte[] data)
+        {
+            _cameraTitles.Clear();
+            for (int offset = 0; offset + CameraTitleLength <= data.Length; offset += CameraTitleLength)
+            {
+                _cameraTitles.Add(Utilities.ExtractString(data, offset, CameraTitleLength));
+            }
+            _numberOfCameras = _cameraTitles.Count;
+        }
+
+        /// <summary>
+        /// Bit mask of the cameras shown live (true) or in playback (false); bit n is camera n.
+        /// </summary>
+        protected int GetActiveCameraMask(bool live)
+        {
+            int mask = 0;
+            foreach (KeyValuePair<Camera, CameraData> pair in _cameraData)
+            {
+                CameraData cameraData = pair.Value;
+                if (cameraData.HasVideo && cameraData.VideoRenderer != null && cameraData.IsLive == live &&
+                    cameraData.Video.State != VideoState.Closed)
+                {
+                    mask |= 1 << pair.Key.Number;
+                }
+            }
+            return mask;
+        }
+
+        protected int GetVideoExportCameraMask(int cameraNumber)
+        {
+            return 1 << cameraNumber;
+        }
+
+        protected bool IsMultipleVideoOpened()
+        {
+            int count = 0;
+            foreach (CameraData cameraData in _cameraData.Values)
+            {
+                if (cameraData.HasVideo && cameraData.Video.State != VideoState.Closed)
+                    count++;
+            }
+            return count > 1;
+        }
+
+        /// <summary>
+        /// Sets the state of every playback video of the device, since they share one stream.
+        /// </summary>
+        protected void FireAllVideoStateChanged(Video video, VideoState state)
+        {
+            foreach (CameraData cameraData in _cameraData.Values)
+            {
+                if (cameraData.HasVideo && !cameraData.IsLive && cameraData.Video != video &&
+                    cameraData.Video.State != VideoState.Closed && cameraData.Video.IsLocalFilePlayback == video.IsLocalFilePlayback)
+                {
+                    SetVideoState(cameraData.Video, state);
+                }
+            }
+        }
+
+        protected void SetCommonSupportedFeatures(DeviceCapabilities capabilities)
+        {
+            capabilities.MaxPasswordLength = 16;
+            capabilities.LiveStreams = 1;
+            capabilities.PlaybackStreams = 1;
+            capabilities.IsDvr = true;
+            capabilities.Live = true;
+            capabilities.LiveStop = true;
+            capabilities.PlaybackStop = true;
+            capabilities.PlaybackSeek = true;
+            capabilities.DiskAnalysis = true;
+        }
+
+        #endregion
+
+        #region Video
+
+        /// <summary>
+        /// Time of the last image drawn for the video: the renderer's seconds since 1 Jan 1960.
+        /// </summary>
+        public override DateTime VideoGetTime(Video video)
+        {
+            CameraData cameraData = GetCameraData(video);
+            VideoRenderer renderer = cameraData.VideoRenderer ?? cameraData.LocalPlaybackVideoRenderer;
+            if (renderer == null)
+                return DateTime.MinValue;
+            DateTime time = Utilities.DateAddCustom(renderer.GetVideoTime());
+            cameraData.LastWaveletImageTime = time;
+            return time;
+        }
+
+        public override void VideoClose(Video video)
+        {
+            if (video.State == VideoState.Closed)
+            {
+                FireCommandVideoCompleted(video, Command.VideoClose);
+                return;
+            }
+            CameraData cameraData = GetCameraData(video);
+            if (video.IsLocalFilePlayback)
+            {
+                LocalFileClose(video);
+            }
+            else
+            {
+                CloseVideo(cameraData);
+                if (GetActiveCameraMask(true) == 0)
+                    DisconnectLiveVideoSocket();
+                if (GetActiveCameraMask(false) == 0)
+                {
+                    ClosePlaybackProcessor();
+                    DisconnectPlaybackVideoSocket();
+                }
+            }
+            SetVideoState(video, VideoState.Closed);
+            FireVideoClosed(video, ConnectionType.All);
+            FireCommandVideoCompleted(video, Command.VideoClose);
+        }
+
+        private void CloseVideo(CameraData cameraData)
+        {
+            if (cameraData.ValidStreamChecker != null)
+                cameraData.ValidStreamChecker.CancelAsync();
+            if (cameraData.VideoRenderer != null)
+            {
+                cameraData.VideoRenderer.ClearScreen();
+                cameraData.VideoRenderer.Dispose();
+                cameraData.VideoRenderer = null;
+            }
+            cameraData.IsLive = false;
+            if (cameraData.HasVideo)
+                SetVideoState(cameraData.Video, VideoState.Closed);
+        }
+
+        protected void CloseAllVideos()
+        {
+            foreach (CameraData cameraData in _cameraData.Values)
+            {
+                if (cameraData.HasVideo && cameraData.Video.State != VideoState.Closed)
+                {
+                    Video video = cameraData.Video;
+                    CloseVideo(cameraData);
+                    FireVideoClosed(video, ConnectionType.All);
+                }
+            }
+            ClosePlaybackProcessor();
+            _legacyDeviceLiveState = VideoState.Closed;
+            _legacyDevicePlaybackState = VideoState.Closed;
+        }
+
+        /// <summary>
+        /// Closes every remote playback video and the playback stream.
+        /// </summary>
+        protected void CloseAllPlaybackVideos()
+        {
+            foreach (CameraData cameraData in _cameraData.Values)
+            {
+                if (cameraData.HasVideo && !cameraData.IsLive && !cameraData.Video.IsLocalFilePlayback && cameraData.Video.State != VideoState.Closed)
+                {
+                    Video video = cameraData.Video;
+                    CloseVideo(cameraData);
+                    FireVideoClosed(video, ConnectionType.Playback);
+                }
+            }
+            ClosePlaybackProcessor();
+            _legacyDevicePlaybackState = VideoState.Closed;
+            DisconnectPlaybackVideoSocket();
+        }
+
+        protected void CloseAllDvsePlaybackVideos()
+        {
+            CloseAllPlaybackVideos();
+        }
+
+        protected void CloseDvsePlaybackVideo(Video video)
+        {
+            CloseVideo(GetCameraData(video));
+            int mask = GetActiveCameraMask(false);
+            if (mask == 0)
+            {
+                ClosePlaybackProcessor();
+                _legacyDevicePlaybackState = VideoState.Closed;
+                DisconnectPlaybackVideoSocket();
+            }
+            else if (_geSocketCommandAndControl != null)
+            {
+                _geSocketCommandAndControl.SendAndDontWaitForResponse(ProtocolRawData.MultiscreenDsrDvseDisplayCameras(mask));
+            }
+        }
+
+        protected void ClosePlaybackProcessor()
+        {
+            if (_playbackProcessor != null)
+            {
+                _playbackProcessor.StopPlayback();
+                _playbackProcessor = null;
+            }
+        }
+
+        /// <summary>
+        /// Moves the playback read pointer of the device to the time.
+        /// </summary>
+        protected void SetPlaybackStartTime(DateTime startTime)
+        {
+            byte[] bytes = ProtocolRawData.PositionReadPointerAtSelectedTimeAndDate(Utilities.DateDiff(new DateTime(1960, 1, 1), startTime));
+            GeSocketCommandAndControl socket = GESocketPlaybackVideoControl ?? _geSocketCommandAndControl;
+            if (socket != null)
+                socket.SendAndDontWaitForResponse(bytes);
+        }
+
+        /// <summary>
+        /// Next image of a camera during export, read on the command-and-control socket. Empty when
+        /// the device has no image.
+        /// </summary>
+        protected byte[] GetExportVideoData(int cameraNumber)
+        {
+            byte[] response = _geSocketCommandAndControl.SendSync(ProtocolRawData.SendNextPreviousWaveletImage((byte)cameraNumber, 0, 0));
+            SocketMessage message = Utilities.CreateSocketMessage(response);
+            if (message == null || message.MessageClass != LegacyEnums.DvmReBlockDownloadMessageResponseClass101)
+                return new byte[0];
+            return message.MessageData;
+        }
+
+        /// <summary>
+        /// Draws a playback image on the renderer of the camera it belongs to.
+        /// </summary>
+        protected void ParseLegacyForwardAndRewindVideoStream(byte[] videoData)
+        {
+            int cameraNumber = GetCameraNumber(videoData);
+            if (cameraNumber < 0 || cameraNumber > _cameraData.Count)
+                return;
+            CameraData cameraData = GetCameraData(cameraNumber);
+            if (!cameraData.HasVideo || cameraData.IsLive || cameraData.VideoRenderer == null || cameraData.Video.State == VideoState.Closed)
+                return;
+            cameraData.VideoRenderer.ProcessWaveletData(videoData, videoData.Length, 30);
+            FireVideoTimeChanged(cameraData.Video, VideoGetTime(cameraData.Video));
+        }
+
+        /// <summary>
+        /// Keeps the last image of a paused playback video as its background.
+        /// </summary>
+        protected void TakeSnapShotOnPlaybackPause(object sender, DoWorkEventArgs e)
+        {
+            Video video = e.Argument as Video;
+            if (video == null || video.DrawingSurface == null)
+                return;
+            System.Drawing.Image image = GetCameraImageOnPause(video.DrawingSurface);
+            if (image != null)
+            {
+                video.DrawingSurface.BackgroundImage = image;
+                video.DrawingSurface.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            }
+        }
+
+        protected System.Drawing.Image GetCameraImageOnPause(System.Windows.Forms.Control surface)
+        {
+            if (surface == null || surface.Width <= 0 || surface.Height <= 0)
+                return null;
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(surface.Width, surface.Height);
+            surface.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, surface.Width, surface.Height));
+            return bitmap;
+        }
+
+        #endregion
+
+        #region Renderer Callbacks
+
+        public void UpdateVideoIndicator(Video video, VideoIndicator indicator)
+        {
+            FireVideoIndicatorChanged(video, indicator);
+        }
+
+        public void UpdatePosTextChanged(Video video, string text)
+        {
+            FirePosTextChanged(video, text);
+        }
+
+        public void StreamVideoUpdate(Video video, StreamVideoData data)
+        {
+            FireStreamVideoReceived(video, data);
+        }
+
+        public void StreamAudioUpdate(Video video, StreamAudioData data)
+        {
+            FireStreamAudioReceived(video, data);
+        }
+
+        public void StreamAudioUpdate(Video video, IntPtr buffer, uint bufferLength, DateTime time, AudioCodec codec)
+        {
+            StreamAudioData data = new StreamAudioData();
+            data.Buffer = buffer;
+            data.BufferLength = bufferLength;
+            data.TimeStamp = (long)time.ToUniversalTime().Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
+            data.FormatType = codec;
+            FireStreamAudioReceived(video, data);
+        }
+
+        public void StreamMetaDataUpdate(Video video, StreamMetadata data)
+        {
+            FireStreamMetadataReceived(video, data);
+        }
+
+        public void StreamMetaDataUpdate(Video video, IntPtr buffer, uint bufferLength, DateTime time, StreamMetadataType type)
+        {
+            StreamMetadata data = new StreamMetadata();
+            data.Buffer = buffer;
+            data.BufferLength = bufferLength;
+            data.TimeStamp = (long)time.ToUniversalTime().Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
+            data.Type = type;
+            FireStreamMetadataReceived(video, data);
+        }
+
+        public void PlaybackStreamPause(Video video)
+        {
+            PlaybackPause(video);
+        }
+
+        public void PlaybackStreamResume(Video video)
+        {
+            PlaybackResume(video);
+        }
+
+        #endregion
+    }
+
+    /// <summary>
+    /// Bit widths of the fields of a configuration block.
+    /// </summary>
+    public static class ConfigBitCount
+    {
+        public const int Bit = 1;
+        public const int Bits2 = 2;
+        public const int Bits3 = 3;
+        public const int Bits4 = 4;
+    }
+
+    /// <summary>
+    /// Byte widths of the fields of a configuration block.
+    /// </summary>
+    public static class ConfigByteCount
+    {
+        public const int Word = 2;
+        public const int DoubleWord = 4;
+        public const int IpAddress = 4;
     }
 }

@@ -79,7 +79,7 @@ namespace FenvoBex.Hal.Vendors.GE
                     // This is the receipt time in PRIDEVIO milliseconds since 1970-01-01, not a
                     // recorder timestamp. One second after the epoch gives 1000; fractions of a
                     // millisecond are truncated.
-                    streamAudio.TimeStamp = (long)(DateTime.PridevioNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds);
+                    streamAudio.TimeStamp = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds);
                     // The codec is fixed here; the message carries no format of its own.
                     streamAudio.FormatType = AudioCodec.G711_Mu_Law;
                 
@@ -90,7 +90,7 @@ namespace FenvoBex.Hal.Vendors.GE
                     StreamMetadata streamMetadata = new StreamMetadata();
                     streamMetadata.Buffer = m.WParam;
                     streamMetadata.BufferLength = (uint)((int)(m.LParam));
-                    streamMetadata.TimeStamp = (long)(DateTime.PridevioNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds);
+                    streamMetadata.TimeStamp = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds);
                     // POS text arrives here as a raw buffer, unlike message 1044, which delivers
                     // it as a string.
                     streamMetadata.Type = StreamMetadataType.PosText;

@@ -750,6 +750,76 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
+        /// <summary>
+        /// Reads the recorder's IP channel table (channel group 0) and returns a camera for each
+        /// enabled IP channel, with the address and credentials of the IP device behind it.
+        /// </summary>
+        public virtual List<Camera> CamerasIpGet()
+        {
+            UpdateIpParaCfg();
+            var ipParaCfg = (NET_DVR_IPPARACFG_V40)_configurationDevice.IpParamCfgs[0];
+            var cameras = new List<Camera>();
+            for (int i = 0; i < ipParaCfg.IPChanInfo.Length; i++)
+            {
+                NET_DVR_IPCHANINFO chanInfo = ipParaCfg.IPChanInfo[i];
+                if (chanInfo.IpId == 0 || chanInfo.Enable == 0)
+                    continue;
+
+                NET_DVR_IPDEVINFO_V31 devInfo = ipParaCfg.IPDevInfo[chanInfo.IpId - 1];
+                Camera camera = new Camera();
+                camera.Device = Device;
+                camera.Slot = i + DigitalChannelIndexBase;
+                camera.UserName = devInfo.UserName;
+                camera.Password = devInfo.Password;
+                camera.Address = devInfo.IpAddress.IpAddress;
+                camera.Port = devInfo.Port;
+                camera.IsOnline = true;
+                cameras.Add(camera);
+            }
+            return cameras;
+        }
+
+        /// <summary>
+        /// Writes the device's IP cameras into the recorder's IP channel table: each camera gets
+        /// the IP device entry and the IP channel of its slot; the other entries are left as the
+        /// recorder has them.
+        /// </summary>
+        public virtual void CamerasIpSet()
+        {
+            UpdateIpParaCfg();
+            var ipParaCfg = (NET_DVR_IPPARACFG_V40)_configurationDevice.IpParamCfgs[0];
+            foreach (Camera camera in Device.Cameras)
+            {
+                int index = camera.Slot - DigitalChannelIndexBase;
+                if (!camera.IsIpCamera || index < 0 || index >= ipParaCfg.IPChanInfo.Length)
+                    continue;
+
+                ipParaCfg.IPDevInfo[index].Enable = 1;
+                ipParaCfg.IPDevInfo[index].UserName = camera.UserName;
+                ipParaCfg.IPDevInfo[index].Password = camera.Password;
+                ipParaCfg.IPDevInfo[index].IpAddress.IpAddress = camera.Address;
+                ipParaCfg.IPDevInfo[index].Port = (ushort)camera.Port;
+                ipParaCfg.IPChanInfo[index].Enable = 1;
+                ipParaCfg.IPChanInfo[index].IpId = (byte)(index + 1);
+                ipParaCfg.IPChanInfo[index].Channel = 1;
+            }
+
+            int size = Marshal.SizeOf(typeof(NET_DVR_IPPARACFG_V40));
+            IntPtr buffer = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.StructureToPtr(ipParaCfg, buffer, false);
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_IPPARACFG_V40, 0, buffer, (uint)size))
+                {
+                    throw new Exception("SDK call failed cannot set Ip camera information: " + GetErrorMessage());
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
+        }
+
         /// <summary>Updates a camera in the camera list, then resets.</summary>
         /// <param name="camera">The camera to update.</param>
         public virtual void CameraIpUpdate(Camera camera)

@@ -36,8 +36,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // source, video source and render buffers are flushed before seeking.
                     // Otherwise old frames would show after the jump to the new time.
                     if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                     PlaybackSeek(video, time);
                     if (numOfIFrameToSkip > 0)
@@ -85,8 +85,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // flushed keeps the next frames from being decoded as key frames only.
                         if (!HikvisionInterop.PlayM4_SetDecodeFrameType(camData.StreamPlayPort, 0)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_SetDecodeFrameType failed");
                         if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                         if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             HandleError("Cannot PlaybackFastForwardDevice, NET_DVR_PlayBackControl failed");
@@ -127,9 +127,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_SetDecodeFrameType failed");
                         if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                         PlaybackSeek(video, time);
@@ -153,8 +153,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         {
                             if (!HikvisionInterop.PlayM4_SetDecodeFrameType(camData.StreamPlayPort, 0)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_SetDecodeFrameType failed");
                             if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer failed");
-                            if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                            if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
+                            if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
+                            if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackFastForwardDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                             // Set back to normal frame rate
                             DvrTime startTime = new DvrTime();
@@ -267,9 +267,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_SetDecodeFrameType failed");
                         if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                         // Set back to normal frame rate
@@ -335,9 +335,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_SetDecodeFrameType failed");
                         if (!HikvisionInterop.PlayM4_ResetSourceBuffer(camData.StreamPlayPort)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_SRC)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) 
+                        if (!HikvisionInterop.PlayM4_ResetBuffer(camData.StreamPlayPort, HikvisionInterop.BUF_VIDEO_RENDER)) 
                             HandleErrorPlayM4(camData.StreamPlayPort, "Cannot PlaybackRewindDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                         PlaybackSeek(video, time);
@@ -479,8 +479,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 case VideoState.PlaybackFrameNext:
                     if (!HikvisionInterop.PlayM4_SetDecodeFrameType(port, 0)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_SetDecodeFrameType failed");
                     if (!HikvisionInterop.PlayM4_ResetSourceBuffer(port)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_ResetSourceBuffer failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.BUF_VIDEO_SRC)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.BUF_VIDEO_RENDER)) HandleErrorPlayM4(port, "Cannot PlaybackFastForwardLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
 
                     DateTime time = VideoGetTime(video);
                     PlaybackSeekLocalFile(video, time);
@@ -580,8 +580,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     if (!HikvisionInterop.PlayM4_SetDecodeFrameType(port, 0)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_SetDecodeFrameType failed");
                     if (!HikvisionInterop.PlayM4_ResetSourceBuffer(port)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_ResetSourceBuffer failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_SRC)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
-                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.PlayM4_BufferType.BUF_VIDEO_RENDER)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.BUF_VIDEO_SRC)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_SRC failed");
+                    if (!HikvisionInterop.PlayM4_ResetBuffer(port, HikvisionInterop.BUF_VIDEO_RENDER)) HandleErrorPlayM4(port, "Cannot PlaybackFrameNextLocalFile, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
                     
                     DateTime time = VideoGetTime(video);
                     PlaybackSeekLocalFile(video, time);

@@ -201,11 +201,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 case ErrorCodeHikSdk.FileCreationError:
                     return ErrorCode.FileCreationError;
-                case ErrorCodeHikSdk.NetFailConnect:
-                case ErrorCodeHikSdk.NetDataSendError:
-                case ErrorCodeHikSdk.NetDataRecvError:
-                case ErrorCodeHikSdk.NetDataRecvTimeout:
-                case ErrorCodeHikSdk.NetErrorData:
+                case ErrorCodeHikSdk.NetworkConnectionFailed:
+                case ErrorCodeHikSdk.NetworkSendError:
+                case ErrorCodeHikSdk.NetworkReceiveError:
+                case ErrorCodeHikSdk.NetworkReceiveTimeout:
+                case ErrorCodeHikSdk.NetworkBadData:
                     return ErrorCode.ConnectionError;
                 default:
                     return ErrorCode.NoVideo;

@@ -358,7 +358,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (resultType == _searchResulType)
                         {
                             // add Locked attribute
-                            _searchResulType = (fileFound.FileLocked == Convert.ToByte(FileIsLocked.locked)) ? (_searchResulType | SearchResultType.Locked) : (_searchResulType & (~SearchResultType.Locked));
+                            _searchResulType = (fileFound.FileLocked == Convert.ToByte(FileIsLocked.locked)) ? (_searchResulType | SearchResultType.Protected) : (_searchResulType & (~SearchResultType.Protected));
                             // Thse files were found so mark as video cached
                             SearchResult foundVideo = new SearchResult(startTime, stopTime, this.Device, camera, _searchResulType, _searchResultDescription, fileName, string.Empty, fileSize);
                             _searchResults.Add(foundVideo);
@@ -1325,14 +1325,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (this.IsCameraVideoInputEffectChanged(cameraIndex))
             {
-                VideoInputEffect videoInputEffect = cameraConfig.VideoInputEffect;
+                NET_DVR_VIDEO_INPUT_EFFECT videoInputEffect = cameraConfig.VideoInputEffect;
                 SetConfigForVideoInputEffect(videoInputEffect, channelIndex);
             }
 
             // JPEG capture is written only when the device reported a non-zero struct size for it.
             if (this.IsCameraCaptureChanged(cameraIndex) && cameraConfig.OSDCaptureConfig.Size > 0)
             {
-                NET_DVR_PARTJPEG_CAPCFG jpegConfig = cameraConfig.OSDCaptureConfig;
+                NET_DVR_JPEG_CAPTURE_CFG jpegConfig = cameraConfig.OSDCaptureConfig;
                 SetConfigForJPEGCaptureConfig(jpegConfig, channelIndex);
             }
 

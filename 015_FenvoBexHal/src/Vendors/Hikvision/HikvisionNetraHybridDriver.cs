@@ -70,7 +70,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // localized message.
                 if (_userId < 0)
                 {
-                    throw new Exception(string.Format(Coordinator.CoordinatorText.GetText(TextId.HikvisionCommonCouldNotConnectToDevice), Device.Title));
+                    throw new Exception(string.Format(CoordinatorText.GetText(TextId.HikvisionCommonCouldNotConnectToDevice), Device.Title));
                 }
                 deviceInfo = (DeviceInfo_V30)Marshal.PtrToStructure(pDeviceInfoV30, typeof(DeviceInfo_V30));
                 DeviceInfo = deviceInfo;

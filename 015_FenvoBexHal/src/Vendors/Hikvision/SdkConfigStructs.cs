@@ -548,7 +548,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_COMPRESSIONCFG_V30 : INET_DVR_COMPRESSIONCFG
+    public class NET_DVR_COMPRESSIONCFG_V30 : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;
@@ -574,7 +574,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_COMPRESSIONCFG_EX : INET_DVR_COMPRESSIONCFG
+    public class NET_DVR_COMPRESSIONCFG_EX : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;
@@ -600,7 +600,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_COMPRESSION_PARA : INET_DVR_COMPRESSIONCFG
+    public class NET_DVR_COMPRESSION_PARA : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;

@@ -8,7 +8,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// </summary>
     internal static class SdkUnion
     {
-        public static T Read<T>(byte[] data) where T : struct
+        public static T Read<T>(byte[] data) where T : new()
         {
             T value = new T();
             int size = Marshal.SizeOf(typeof(T));
@@ -28,7 +28,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             return value;
         }
 
-        public static byte[] Write<T>(T value, int unionSize) where T : struct
+        public static byte[] Write<T>(T value, int unionSize)
         {
             int size = Marshal.SizeOf(typeof(T));
             byte[] data = new byte[Math.Max(size, unionSize)];
@@ -577,7 +577,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_REDUNDANT_DEVICE_INFO
+    public class NET_DVR_REDUNDANT_DEVICE_INFO
     {
         public NET_DVR_IPADDR struIP;
         public ushort CommandPort;
@@ -649,7 +649,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public struct NET_DVR_SEARCH_ALARM_RESULT
     {
-        public uint AlarmInputNumber;
+        public int AlarmInputNumber;
         public uint PreDuration;
         public uint PostDuration;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = HikvisionInterop.NAME_LEN)]

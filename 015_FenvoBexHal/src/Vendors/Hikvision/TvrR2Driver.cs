@@ -2487,7 +2487,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         #region Event Notifications
 
-        public override Boolean IsVideoFileEncrypted(Vendors.Video video)
+        public override Boolean IsVideoFileEncrypted(Video video)
         {
             return false;
         }

@@ -133,6 +133,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public struct DiagnosticsChannelState_V30
     {
         public byte IfRecording; //Whether to record 1 yes 0 for the so-called record: video motion detection trigger recording, sensor alarm recording, an alarm input trigger recording, as is considered recorded
+        /// <summary>
+        /// Values of SignalStatus.
+        /// </summary>
+        public enum SignalStatus_t
+        {
+            Normal = 0,
+            Lost = 1,
+        }
+
         public byte SignalStatus; //Access signal status: 0 normal, 1 abnormal
         public byte HardwareStatus; //0 normal, 1 abnormal; e.g. DSP Dead
         public byte ReservedData; //Reserved values

@@ -31,7 +31,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             this.labelDeselectMessage = new System.Windows.Forms.Label();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
-            this.motionGrid = new FenvoBex.Hal.Vendors.Visiowave.MotionGridControl();
+            this.motionGrid = new FenvoBex.Hal.MotionGridControl();
             ((System.ComponentModel.ISupportInitialize)(this.motionGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -82,7 +82,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             this.motionGrid.Size = new System.Drawing.Size(460, 320);
             this.motionGrid.TabIndex = 4;
             this.motionGrid.TabStop = false;
-            this.motionGrid.RegionSelected += new FenvoBex.Hal.Vendors.Visiowave.MotionGridControl.RegionSelectHandler(this.motionGrid_RegionSelected);
+            this.motionGrid.RegionSelected += new FenvoBex.Hal.MotionGridControl.RegionSelectHandler(this.motionGrid_RegionSelected);
             // 
             // Tvn40CameraIpMotionArea
             // 

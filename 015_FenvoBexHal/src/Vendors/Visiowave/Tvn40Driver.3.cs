@@ -745,7 +745,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             else
             {
                 vosConfig = tmpStateDevice.GetConfigurationFromDevice(this.Device.Address, this.Device.Port, false, out errorMessage);
-                if (string.IsNullOrEmpty(errorMessage) == false)
+                // The out value is the configuration XML read from the device: empty means nothing was read.
+                if (string.IsNullOrEmpty(errorMessage))
                         throw new Exception("Unable to retrieved device configuraiton!");
             }
 
@@ -806,7 +807,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 cam.Port = this.Device.Port;
 
                 VisioWaveConfiguration newConfig = Tvn40DriverUtilities.GetVosConfig(cam.Address, cam.Port, out errorMessage);
-                if (string.IsNullOrEmpty(errorMessage) == false)
+                // The out value is the configuration XML read from the device: empty means nothing was read.
+                if (string.IsNullOrEmpty(errorMessage))
                 {
                     // If the fetch fails, the settings are built locally and take the recorder's
                     // netmask and gateway.

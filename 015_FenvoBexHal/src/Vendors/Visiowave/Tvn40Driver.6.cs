@@ -10,7 +10,6 @@ using System.Threading;
 using VWSTORAGEACCESSCONTROLLERLib;
 using XVWTIMELINELib;
 using UltraViewEVP.Configuration;
-using XVWDISPLAYLib;
 using VWEVENTCONTROLLERLib;
 
 
@@ -18,7 +17,6 @@ using VWEVENTCONTROLLERLib;
 namespace FenvoBex.Hal.Vendors.Visiowave
 {
     using VWVideoEquipmentManagerCtrlClass = VWVIDEOEQUIPMENTMANAGERCONTROLLERLib.VWVideoEquipmentManagerCtrlClass;
-    using VWVideoEquipmentManagerCtrlClassEvents_videoStateChangedEvent = VWVIDEOEQUIPMENTMANAGERCONTROLLERLib.VWVideoEquipmentManagerCtrlClassEvents_videoStateChangedEvent;
 
     /// <summary>
     /// Driver for the Visiowave TVN40

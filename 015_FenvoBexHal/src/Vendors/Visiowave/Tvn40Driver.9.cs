@@ -123,6 +123,18 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 catch { }
             }
 
+            /// <summary>
+            /// Replaces the timeline with a new, empty one that reports its markers to this camera
+            /// and shows the local time zone; PopulateTimeline fills it.
+            /// </summary>
+            public void CreateNewTimeline()
+            {
+                Timeline = new VWTimeLineClass();
+                Timeline.LeftMarkerReached += Timeline_LeftMarkerReached;
+                Timeline.RightMarkerReached += Timeline_RightMarkerReached;
+                SetupTimelineTimeZone();
+            }
+
             private void SetupTimelineTimeZone()
             {
                 if (Timeline == null)

@@ -290,7 +290,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// Same parsing as ParseVosTime, but the result is converted with ToLocalTime; the zone
         /// text in the string is ignored.
         /// </summary>
-        public static DateTime FromPridevioTime(string pridevioStringtime)
+        public static DateTime FromPridevioTime(this string pridevioStringtime)
         {
             if (string.IsNullOrEmpty(pridevioStringtime))
             {

@@ -18,6 +18,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         public event EventRecievedDelegate EventReceived;
 
+        public Tvn40EventControllerEx()
+        {
+            EventEx += Tvn40EventControllerEx_EventEx;
+        }
+
         private void Tvn40EventControllerEx_EventEx(string bstrEvent, string bstrData)
         {
             // Exceptions thrown by any subscriber are swallowed here, so they never reach the

@@ -2853,7 +2853,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     }
                     SearchResultInfo videoSearch = new SearchResultInfo();
                     // Items are read at fixed offsets; ToInt32 fits 32-bit pointers only.
-                    videoSearch = (SearchResultInfo)Marshal.PtrToStructure(new IntPtr(videoSearchResult.ToInt32() + (sizeThis * i)), typeof(SearchResultInfo));
+                    videoSearch = (SearchResultInfo)Marshal.PtrToStructure(new IntPtr(videoSearchResult.ToInt64() + (sizeThis * i)), typeof(SearchResultInfo));
 
                     DateTime start = _baseTime.AddSeconds((int)videoSearch.StartTime);
                     DateTime end = _baseTime.AddSeconds((int)videoSearch.EndTime);

@@ -708,7 +708,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                 for (int i = 0; i < cout; i++)
                 {
-                    var singleEvent = (EventTitle)Marshal.PtrToStructure(new IntPtr(eventPointer.ToInt32() + (int)(infoSize * i)), typeof(EventTitle));
+                    var singleEvent = (EventTitle)Marshal.PtrToStructure(new IntPtr(eventPointer.ToInt64() + (int)(infoSize * i)), typeof(EventTitle));
                     string title = new string(singleEvent.Title).Trim(new char[] { '\0' });
 
                     if (title == string.Empty)
@@ -1217,7 +1217,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 VehicleTable vehicle = new VehicleTable();
                 vehicle = (VehicleTable)Marshal.PtrToStructure(
-                    new IntPtr(vehiclesTablePtr.ToInt32() + (vehicleSize * i)),
+                    new IntPtr(vehiclesTablePtr.ToInt64() + (vehicleSize * i)),
                     typeof(VehicleTable));
 
                 if (vehicle.VehicleIndex == 0 &&
@@ -1340,7 +1340,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 VehicleTable vehicle = new VehicleTable();
                 vehicle = (VehicleTable)Marshal.PtrToStructure(
-                    new IntPtr(vehiclesTablePtr.ToInt32() + (vehicleSize * i)),
+                    new IntPtr(vehiclesTablePtr.ToInt64() + (vehicleSize * i)),
                     typeof(VehicleTable));
 
                 if (vehicle.VehicleIndex == 0 &&
@@ -1443,7 +1443,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 for (int i = 0; i < totalResultsReceived; i++)
                 {
                     var result = (SearchResultInfo)Marshal.PtrToStructure(
-                        new IntPtr(pCurrentSearchEventInfo.ToInt32() + (int)(eventSize * i)),
+                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + (int)(eventSize * i)),
                         typeof(SearchResultInfo));
 
                     this._searchResulType = GetSearchResultType((int)result.uiEventType);
@@ -1735,7 +1735,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     }
 
                     var result = (SearchResultInfo)Marshal.PtrToStructure(
-                        new IntPtr(pCurrentSearchEventInfo.ToInt32() + (int)(eventSize * i)),
+                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + (int)(eventSize * i)),
                         typeof(SearchResultInfo));
 
                     DateTime startDateTime = Mv3PlusDriver._baseTime.AddSeconds((int)result.StartTime);

@@ -1,0 +1,664 @@
+/*
+ * Stand-in for TruVNetSDK.dll, the recorder network SDK the Hikvision drivers of
+ * 015_FenvoBexHal call through HikvisionInterop (DllImport "TruVNetSDK.dll").
+ * It keeps the state a recorder would: the devices it answers for (address, port, user,
+ * password, serial number, channel and alarm counts), logins, the configuration blocks
+ * written with SetDVRConfig (read back by GetDVRConfig), recordings made for the test,
+ * searches and playbacks over them, the last PTZ command and the alarm callback.
+ * Nothing is rendered. The HIKSTUB_* functions are for tests: they add devices and
+ * recordings, raise alarms and read the last PTZ command.
+ * Struct layouts follow the C# declarations of the same names in Vendors/Hikvision.
+ */
+#include <stdint.h>
+#include <stdlib.h>
+#include <string.h>
+#include <time.h>
+
+#define EXPORT __attribute__((visibility("default")))
+typedef int BOOL;
+
+/* ---- structs as the C# side lays them out ---- */
+typedef struct { int32_t year, month, day, hour, minute, second; } DVR_TIME;           /* DvrTime */
+
+typedef struct {                                                                          /* DeviceInfo */
+    uint8_t serial[48];
+    uint8_t alarmIn, alarmOut, disks, dvrType, channels, startChannel;
+} DEVICEINFO;
+
+typedef struct {                                                                          /* DeviceConfig */
+    uint32_t size; char name[32]; uint32_t dvrId, recycle; uint8_t serial[48];
+    uint32_t softwareVersion, softwareBuildDate, dspVersion, dspBuildDate, panel, hardware;
+    uint8_t alarmIn, alarmOut, rs232, rs485, netPorts, diskCtrl, disks, dvrType, channels, startChannel;
+    uint8_t decodeChans, vga, usb, auxout, audio, ipChannels, storageMode, systemBuzzer, cameraBuzzer, res;
+} DEVICECFG;
+
+typedef struct {                                                                          /* NET_DVR_FILECOND_V30 */
+    int32_t channel; uint32_t fileType, locked, useCardNumber; uint8_t card[32];
+    DVR_TIME start, end;
+} FILECOND_V30;
+
+typedef struct {                                                                          /* NET_DVR_FINDDATA_V30 */
+    char fileName[100]; DVR_TIME start, stop; uint32_t fileSize; uint8_t card[32];
+    uint8_t locked, fileType, res[2];
+} FINDDATA_V30;
+
+typedef struct {                                                                          /* NET_DVR_ALARMER */
+    uint8_t userIdValid, serialValid, versionValid, nameValid, macValid, linkPortValid, deviceIpValid, socketIpValid;
+    int32_t userId; char serial[48]; uint32_t version; char name[32]; char mac[18]; uint16_t linkPort;
+    char deviceIp[128]; char socketIp[128]; uint8_t ipProtocol, startIpChan, res[10];
+} ALARMER;
+
+typedef struct {                                                                          /* NET_DVR_ALARMINFO_V30 */
+    int32_t alarmType, alarmInput; uint8_t alarmOutput[96]; uint8_t relateChannel[64]; uint8_t channel[64]; uint8_t disk[33];
+} ALARMINFO_V30;
+
+typedef void (*MSGCallBack)(int command, void *alarmer, void *alarmInfo, uint32_t len, void *user);
+
+/* ---- state ---- */
+#define MAX_DEVS 8
+#define MAX_SESSIONS 64
+#define MAX_BLOBS 1024
+#define MAX_RECS 128
+#define MAX_HANDLES 64
+
+typedef struct { int used; char ip[64]; int port; char user[32]; char pass[32]; char serial[48];
+                 int channels, alarmIn, alarmOut; uint8_t alarmOutState[96]; int rebooted, restored; } DEV;
+typedef struct { int used; int dev; } SESSION;
+typedef struct { int dev; uint32_t cmd; int chan; uint32_t size; uint8_t *data; } BLOB;
+typedef struct { int dev; int chan; time_t start, stop; char name[100]; uint32_t size; int locked; uint8_t type; } REC;
+typedef struct { int used; int kind; int session; int chan; time_t from, to, cur; int next; int paused; int pos; } HANDLE;
+
+static DEV devs[MAX_DEVS];
+static SESSION sessions[MAX_SESSIONS];
+static BLOB blobs[MAX_BLOBS];
+static int nblobs;
+static REC recs[MAX_RECS];
+static int nrecs;
+static HANDLE handles[MAX_HANDLES];
+static uint32_t lastError;
+static MSGCallBack msgCallback;
+static void *msgUser;
+static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
+
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE };
+
+static int fail(uint32_t error) { lastError = error; return 0; }
+
+static time_t to_epoch(const DVR_TIME *t)
+{
+    struct tm tm; memset(&tm, 0, sizeof tm);
+    tm.tm_year = t->year - 1900; tm.tm_mon = t->month - 1; tm.tm_mday = t->day;
+    tm.tm_hour = t->hour; tm.tm_min = t->minute; tm.tm_sec = t->second;
+    return timegm(&tm);
+}
+
+static void from_epoch(time_t e, DVR_TIME *t)
+{
+    struct tm tm; gmtime_r(&e, &tm);
+    t->year = tm.tm_year + 1900; t->month = tm.tm_mon + 1; t->day = tm.tm_mday;
+    t->hour = tm.tm_hour; t->minute = tm.tm_min; t->second = tm.tm_sec;
+}
+
+static int session_dev(int userId)
+{
+    if (userId < 0 || userId >= MAX_SESSIONS || !sessions[userId].used) return -1;
+    return sessions[userId].dev;
+}
+
+static int new_handle(int kind, int session)
+{
+    for (int i = 0; i < MAX_HANDLES; i++)
+        if (!handles[i].used) { memset(&handles[i], 0, sizeof handles[i]); handles[i].used = 1; handles[i].kind = kind; handles[i].session = session; return i; }
+    return -1;
+}
+
+static HANDLE *get_handle(int h, int kind)
+{
+    if (h < 0 || h >= MAX_HANDLES || !handles[h].used || handles[h].kind != kind) return NULL;
+    return &handles[h];
+}
+
+/* A SET command stores under its GET command: SET = GET + 1, except Wi-Fi (306 SET / 307 GET). */
+static uint32_t get_command(uint32_t cmd, int isSet)
+{
+    if (!isSet) return cmd;
+    return cmd == 306 ? 307 : cmd - 1;
+}
+
+static BLOB *find_blob(int dev, uint32_t cmd, int chan)
+{
+    for (int i = 0; i < nblobs; i++)
+        if (blobs[i].dev == dev && blobs[i].cmd == cmd && blobs[i].chan == chan) return &blobs[i];
+    return NULL;
+}
+
+/* Default answer of a GET that was never set: zeros, with the device identity where the
+   command carries it (NET_DVR_GET_DEVICECFG 100 and NET_DVR_GET_DEVICECFG_V40 1100). */
+static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
+{
+    memset(out, 0, size);
+    if ((cmd == 100 || cmd == 1100) && size >= sizeof(DEVICECFG)) {
+        DEVICECFG *c = (DEVICECFG *)out;
+        c->size = size;
+        strncpy(c->name, "Embedded Net DVR", sizeof c->name - 1);
+        memcpy(c->serial, devs[d].serial, sizeof c->serial);
+        c->softwareVersion = (3u << 16) | 2u;
+        c->softwareBuildDate = (14u << 16) | (5u << 8) | 20u;
+        c->alarmIn = (uint8_t)devs[d].alarmIn;
+        c->alarmOut = (uint8_t)devs[d].alarmOut;
+        c->channels = (uint8_t)devs[d].channels;
+        c->startChannel = 1;
+        c->disks = 1;
+    }
+}
+
+/* ---- test helpers ---- */
+EXPORT void HIKSTUB_Reset(void)
+{
+    for (int i = 0; i < nblobs; i++) free(blobs[i].data);
+    memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
+    memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
+    nblobs = nrecs = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
+    lastPtzCommand = lastPtzStop = lastPtzSpeed = lastPresetCommand = lastPresetIndex = -1;
+}
+
+EXPORT int HIKSTUB_AddDevice(const char *ip, int port, const char *user, const char *pass, const char *serial,
+                             int channels, int alarmIn, int alarmOut)
+{
+    for (int i = 0; i < MAX_DEVS; i++) {
+        if (devs[i].used) continue;
+        devs[i].used = 1;
+        strncpy(devs[i].ip, ip, sizeof devs[i].ip - 1); devs[i].port = port;
+        strncpy(devs[i].user, user, sizeof devs[i].user - 1); strncpy(devs[i].pass, pass, sizeof devs[i].pass - 1);
+        strncpy(devs[i].serial, serial, sizeof devs[i].serial - 1);
+        devs[i].channels = channels; devs[i].alarmIn = alarmIn; devs[i].alarmOut = alarmOut;
+        return i;
+    }
+    return -1;
+}
+
+EXPORT int HIKSTUB_AddRecording(int dev, int channel, int64_t startEpoch, int64_t stopEpoch, const char *name, int locked)
+{
+    if (nrecs >= MAX_RECS) return -1;
+    REC *r = &recs[nrecs];
+    r->dev = dev; r->chan = channel; r->start = (time_t)startEpoch; r->stop = (time_t)stopEpoch;
+    strncpy(r->name, name, sizeof r->name - 1); r->size = (uint32_t)((stopEpoch - startEpoch) * 1000); r->locked = locked;
+    return nrecs++;
+}
+
+EXPORT void HIKSTUB_GetLastPtz(int *command, int *stop, int *speed, int *presetCommand, int *presetIndex)
+{
+    *command = lastPtzCommand; *stop = lastPtzStop; *speed = lastPtzSpeed;
+    *presetCommand = lastPresetCommand; *presetIndex = lastPresetIndex;
+}
+
+EXPORT int HIKSTUB_GetAlarmOut(int dev, int port) { return devs[dev].alarmOutState[port]; }
+EXPORT int HIKSTUB_WasRebooted(int dev) { return devs[dev].rebooted; }
+
+/* Sends an alarm of the device (COMM_ALARM_V30, 0x4000) to the message callback: alarmType
+   as NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
+   (1-based) or alarm input. */
+EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
+{
+    if (!msgCallback || dev < 0 || dev >= MAX_DEVS || !devs[dev].used) return 0;
+    ALARMER a; memset(&a, 0, sizeof a);
+    a.userIdValid = a.serialValid = a.deviceIpValid = 1;
+    a.userId = -1;
+    for (int i = 0; i < MAX_SESSIONS; i++) if (sessions[i].used && sessions[i].dev == dev) { a.userId = i; break; }
+    strncpy(a.serial, devs[dev].serial, sizeof a.serial - 1);
+    strncpy(a.deviceIp, devs[dev].ip, sizeof a.deviceIp - 1);
+    a.linkPort = (uint16_t)devs[dev].port;
+    ALARMINFO_V30 info; memset(&info, 0, sizeof info);
+    info.alarmType = alarmType;
+    info.alarmInput = channel - 1;
+    if (channel >= 1 && channel <= 64) info.channel[channel - 1] = 1;
+    msgCallback(0x4000, &a, &info, sizeof info, msgUser);
+    return 1;
+}
+
+/* ---- SDK ---- */
+EXPORT BOOL NET_DVR_Init(void) { return 1; }
+EXPORT BOOL NET_DVR_Cleanup(void) { return 1; }
+EXPORT BOOL NET_DVR_SetConnectTime(uint32_t waitTime, uint32_t tryTimes) { return 1; }
+EXPORT BOOL NET_DVR_SetRecvTimeOut(uint32_t timeout) { return 1; }
+EXPORT BOOL NET_DVR_SetLogToFile(int level, const char *dir, BOOL autoDel) { return 1; }
+EXPORT uint32_t NET_DVR_GetLastError(void) { return lastError; }
+
+static int login(const char *ip, int port, const char *user, const char *pass)
+{
+    for (int d = 0; d < MAX_DEVS; d++) {
+        if (!devs[d].used || strcmp(devs[d].ip, ip) != 0 || devs[d].port != port) continue;
+        if (strcmp(devs[d].user, user) != 0 || strcmp(devs[d].pass, pass) != 0) return fail(1), -1;   /* NET_DVR_PASSWORD_ERROR */
+        for (int s = 0; s < MAX_SESSIONS; s++)
+            if (!sessions[s].used) { sessions[s].used = 1; sessions[s].dev = d; lastError = 0; return s; }
+        return fail(5), -1;
+    }
+    return fail(7), -1;                                                                              /* NET_DVR_NETWORK_FAIL_CONNECT */
+}
+
+EXPORT int NET_DVR_Login(const char *ip, int port, const char *user, const char *pass, DEVICEINFO *info)
+{
+    int s = login(ip, port, user, pass);
+    if (s >= 0 && info) {
+        DEV *d = &devs[sessions[s].dev];
+        memset(info, 0, sizeof *info);
+        memcpy(info->serial, d->serial, sizeof info->serial);
+        info->alarmIn = (uint8_t)d->alarmIn; info->alarmOut = (uint8_t)d->alarmOut;
+        info->channels = (uint8_t)d->channels; info->startChannel = 1; info->disks = 1;
+    }
+    return s;
+}
+
+/* NET_DVR_DEVICEINFO_V30 begins like NET_DVR_DEVICEINFO; the rest stays zero. */
+EXPORT int NET_DVR_Login_V30(const char *ip, int port, const char *user, const char *pass, uint8_t *info)
+{
+    int s = login(ip, port, user, pass);
+    if (s >= 0 && info) {
+        DEV *d = &devs[sessions[s].dev];
+        memset(info, 0, 80);
+        memcpy(info, d->serial, 48);
+        info[48] = (uint8_t)d->alarmIn; info[49] = (uint8_t)d->alarmOut; info[50] = 1;
+        info[52] = (uint8_t)d->channels; info[53] = 1; info[66] = 33;
+    }
+    return s;
+}
+
+EXPORT BOOL NET_DVR_Logout(int userId)
+{
+    if (session_dev(userId) < 0) return fail(17);
+    sessions[userId].used = 0;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void *out, uint32_t outSize, uint32_t *returned)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    BLOB *b = find_blob(d, command, channel);
+    if (b) {
+        memset(out, 0, outSize);
+        memcpy(out, b->data, b->size < outSize ? b->size : outSize);
+    } else if (command == 118) {                               /* NET_DVR_GET_TIMECFG: the device clock */
+        if (outSize < sizeof(DVR_TIME)) return fail(17);
+        from_epoch(time(NULL), (DVR_TIME *)out);
+    } else {
+        default_config(d, command, (uint8_t *)out, outSize);
+    }
+    if (returned) *returned = outSize;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_SetDVRConfig(int userId, uint32_t command, int channel, const void *in, uint32_t inSize)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    uint32_t key = get_command(command, 1);
+    BLOB *b = find_blob(d, key, channel);
+    if (!b) {
+        if (nblobs >= MAX_BLOBS) return fail(41);
+        b = &blobs[nblobs++];
+        b->dev = d; b->cmd = key; b->chan = channel; b->data = NULL;
+    }
+    free(b->data);
+    b->data = malloc(inSize);
+    memcpy(b->data, in, inSize);
+    b->size = inSize;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_GetDeviceConfig(int userId, uint32_t command, uint32_t count, void *in, uint32_t inSize, void *status, void *out, uint32_t outSize)
+{
+    uint32_t returned;
+    int channel = (in && inSize >= 4) ? *(int *)in : 0;
+    if (status) memset(status, 0, 4 * count);
+    return NET_DVR_GetDVRConfig(userId, command, channel, out, outSize, &returned);
+}
+
+EXPORT BOOL NET_DVR_SetDeviceConfig(int userId, uint32_t command, uint32_t count, void *in, uint32_t inSize, void *status, void *param, uint32_t paramSize)
+{
+    int channel = (in && inSize >= 4) ? *(int *)in : 0;
+    if (status) memset(status, 0, 4 * count);
+    return NET_DVR_SetDVRConfig(userId, command, channel, param, paramSize);
+}
+
+EXPORT BOOL NET_DVR_RebootDVR(int userId) { int d = session_dev(userId); if (d < 0) return fail(17); devs[d].rebooted = 1; return 1; }
+
+EXPORT BOOL NET_DVR_RestoreConfig(int userId)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    for (int i = 0; i < nblobs; i++) if (blobs[i].dev == d) blobs[i].size = 0;
+    devs[d].restored = 1;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_SetAlarmOut(int userId, int port, int state)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (port == 0xff) { for (int i = 0; i < devs[d].alarmOut; i++) devs[d].alarmOutState[i] = (uint8_t)state; return 1; }
+    if (port < 0 || port >= devs[d].alarmOut) return fail(17);
+    devs[d].alarmOutState[port] = (uint8_t)state;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_GetAlarmOut_V30(int userId, uint8_t *states)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    memcpy(states, devs[d].alarmOutState, sizeof devs[d].alarmOutState);
+    return 1;
+}
+
+/* ---- live view ---- */
+EXPORT int NET_DVR_RealPlay_V30(int userId, void *clientInfo, void *callback, void *user, BOOL blocked)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    int channel = clientInfo ? *(int *)clientInfo : 0;
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4), -1;      /* NET_DVR_CHANNEL_ERROR */
+    int h = new_handle(H_LIVE, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = channel;
+    return h;
+}
+
+EXPORT int NET_DVR_RealPlay_V40(int userId, void *previewInfo, void *callback, void *user)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    int h = new_handle(H_LIVE, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = previewInfo ? *(int *)previewInfo : 0;
+    return h;
+}
+
+EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); x->used = 0; return 1; }
+
+/* ---- PTZ ---- */
+EXPORT BOOL NET_DVR_PTZControl(int h, int command, int stop)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = -1;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_PTZControlWithSpeed(int h, int command, int stop, int speed)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = speed;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_PTZControlWithSpeed_Other(int userId, int channel, int command, int stop, int speed)
+{
+    if (session_dev(userId) < 0) return fail(17);
+    lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = speed;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_PTZPreset(int h, int command, int index)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    lastPresetCommand = command; lastPresetIndex = index;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_PTZPreset_Other(int userId, int channel, int command, int index)
+{
+    if (session_dev(userId) < 0) return fail(17);
+    lastPresetCommand = command; lastPresetIndex = index;
+    return 1;
+}
+
+/* ---- search ---- */
+static int rec_matches(const REC *r, int d, const HANDLE *f)
+{
+    return r->dev == d && r->chan == f->chan && r->stop > f->from && r->start < f->to;
+}
+
+EXPORT int NET_DVR_FindFile_V30(int userId, FILECOND_V30 *cond)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    int h = new_handle(H_FIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = cond->channel;
+    handles[h].from = to_epoch(&cond->start);
+    handles[h].to = to_epoch(&cond->end);
+    handles[h].next = 0;
+    return h;
+}
+
+EXPORT int NET_DVR_FindFile_V40(int userId, FILECOND_V30 *cond) { return NET_DVR_FindFile_V30(userId, cond); }
+
+/* 1000 file found, 1003 no more files (SearchResponse). */
+EXPORT int NET_DVR_FindNextFile_V30(int h, FINDDATA_V30 *data)
+{
+    HANDLE *f = get_handle(h, H_FIND);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nrecs; f->next++) {
+        REC *r = &recs[f->next];
+        if (!rec_matches(r, d, f)) continue;
+        memset(data, 0, sizeof *data);
+        strncpy(data->fileName, r->name, sizeof data->fileName);
+        from_epoch(r->start, &data->start);
+        from_epoch(r->stop, &data->stop);
+        data->fileSize = r->size;
+        data->locked = (uint8_t)r->locked;
+        data->fileType = r->type;
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
+
+EXPORT int NET_DVR_FindClose_V30(int h) { HANDLE *f = get_handle(h, H_FIND); if (!f) return fail(17); f->used = 0; return 1; }
+
+static REC *rec_by_name(int d, const char *name)
+{
+    for (int i = 0; i < nrecs; i++) if (recs[i].dev == d && strcmp(recs[i].name, name) == 0) return &recs[i];
+    return NULL;
+}
+
+EXPORT BOOL NET_DVR_LockFileByName(int userId, const char *name)
+{
+    int d = session_dev(userId); REC *r;
+    if (d < 0) return fail(17);
+    if (!(r = rec_by_name(d, name))) return fail(17);
+    r->locked = 1;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_UnlockFileByName(int userId, const char *name)
+{
+    int d = session_dev(userId); REC *r;
+    if (d < 0) return fail(17);
+    if (!(r = rec_by_name(d, name))) return fail(17);
+    r->locked = 0;
+    return 1;
+}
+
+/* ---- playback over the recordings: a virtual clock that advances while playing ---- */
+static void advance(HANDLE *p)
+{
+    time_t now = time(NULL);
+    if (!p->paused && p->pos != 0) { p->cur += now - p->pos; if (p->cur > p->to) p->cur = p->to; }
+    p->pos = (int)now;
+}
+
+EXPORT int NET_DVR_PlayBackByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, void *window)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    int h = new_handle(H_PLAY, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = channel;
+    handles[h].from = handles[h].cur = to_epoch(start);
+    handles[h].to = to_epoch(stop);
+    handles[h].paused = 1;
+    return h;
+}
+
+/* NET_DVR_VOD_PARA: size, stream info (size, id[32], channel at 40, res[32]), begin time at 76, end time at 100. */
+EXPORT int NET_DVR_PlayBackByTime_V40(int userId, uint8_t *vodPara)
+{
+    return NET_DVR_PlayBackByTime(userId, *(int32_t *)(vodPara + 40), (DVR_TIME *)(vodPara + 76), (DVR_TIME *)(vodPara + 100), NULL);
+}
+
+EXPORT int NET_DVR_PlayBackReverseByTime_V40(int userId, void *window, uint8_t *vodPara) { return NET_DVR_PlayBackByTime_V40(userId, vodPara); }
+
+static BOOL playback_control(int h, int code, uint32_t in, void *out)
+{
+    HANDLE *p = get_handle(h, H_PLAY);
+    if (!p) return fail(17);
+    advance(p);
+    switch (code) {
+    case 1: case 4: case 7: p->paused = 0; break;                           /* Play, Restart, Normal */
+    case 3: p->paused = 1; break;                                           /* Pause */
+    case 8: p->paused = 1; if (p->cur < p->to) p->cur++; break;             /* one frame */
+    case 12: p->cur = p->from + (time_t)((p->to - p->from) * (int64_t)in / 100); break;   /* position set (percent) */
+    case 13:                                                                /* position get (percent) */
+        if (out) *(int *)out = p->to > p->from ? (int)((p->cur - p->from) * 100 / (p->to - p->from)) : 100;
+        break;
+    case 14: if (out) *(uint32_t *)out = (uint32_t)(p->cur - p->from); break;   /* played seconds */
+    case 26: p->cur = p->from + in; break;                                  /* set time (seconds) */
+    default: break;
+    }
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_PlayBackControl(int h, int code, uint32_t in, void *out) { return playback_control(h, code, in, out); }
+
+EXPORT BOOL NET_DVR_PlayBackControl_V40(int h, int code, void *in, int inLen, void *out, int outLen)
+{
+    if (code == 26 && in && inLen >= (int)sizeof(DVR_TIME)) {               /* set absolute time */
+        HANDLE *p = get_handle(h, H_PLAY);
+        if (!p) return fail(17);
+        advance(p);
+        p->cur = to_epoch((DVR_TIME *)in);
+        return 1;
+    }
+    return playback_control(h, code, in && inLen >= 4 ? *(uint32_t *)in : 0, out);
+}
+
+EXPORT BOOL NET_DVR_GetPlayBackOsdTime(int h, DVR_TIME *osd)
+{
+    HANDLE *p = get_handle(h, H_PLAY);
+    if (!p) return fail(17);
+    advance(p);
+    from_epoch(p->cur, osd);
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); p->used = 0; return 1; }
+
+/* ---- export: the download is complete at once ---- */
+EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_FILE, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = channel;
+    return h;
+}
+
+EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? 100 : (fail(17), -1); }
+EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); f->used = 0; return 1; }
+
+/* ---- firmware upgrade: done at once ---- */
+EXPORT int NET_DVR_Upgrade(int userId, const char *fileName)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    return new_handle(H_UPGRADE, userId);
+}
+EXPORT int NET_DVR_GetUpgradeProgress(int h) { return get_handle(h, H_UPGRADE) ? 100 : -1; }
+EXPORT int NET_DVR_GetUpgradeState(int h) { return get_handle(h, H_UPGRADE) ? 1 : -1; }
+EXPORT BOOL NET_DVR_CloseUpgradeHandle(int h) { HANDLE *u = get_handle(h, H_UPGRADE); if (!u) return fail(17); u->used = 0; return 1; }
+
+/* ---- alarms ---- */
+EXPORT BOOL NET_DVR_SetDVRMessageCallBack_V30(MSGCallBack callback, void *user) { msgCallback = callback; msgUser = user; return 1; }
+
+EXPORT int NET_DVR_StartListen_V30(const char *ip, int port, MSGCallBack callback, void *user)
+{
+    if (callback) { msgCallback = callback; msgUser = user; }
+    return new_handle(H_LISTEN, -1);
+}
+
+EXPORT BOOL NET_DVR_StopListen_V30(int h) { HANDLE *l = get_handle(h, H_LISTEN); if (!l) return fail(17); l->used = 0; return 1; }
+
+EXPORT int NET_DVR_SetupAlarmChan_V30(int userId)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    return new_handle(H_ALARMCHAN, userId);
+}
+
+EXPORT BOOL NET_DVR_CloseAlarmChan_V30(int h) { HANDLE *a = get_handle(h, H_ALARMCHAN); if (!a) return fail(17); a->used = 0; return 1; }
+
+/* ---- the other calls the drivers make: accepted, nothing to keep ---- */
+EXPORT int NET_DVR_AddDVR_V30(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_CaptureJPEGPicture_NEW(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, void * a5) { return 1; }
+EXPORT int NET_DVR_CapturePicture(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
+EXPORT int NET_DVR_ClientGetframeformat(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
+EXPORT int NET_DVR_FindFileByEvent(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_FindFileByText(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_FindNextEvent(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetDeviceAbility(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 1; }
+EXPORT int NET_DVR_GetDiskList(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetDownloadState(intptr_t a0, void * a1) { return 0; }
+EXPORT int NET_DVR_GetExtraMetaDataFromFile(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetFileByTime_V40(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
+EXPORT int NET_DVR_GetIPCProtoList(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetNextRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
+EXPORT int NET_DVR_GetPTZProtocol(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetPlayBackPlayerIndex(intptr_t a0) { return 0; }
+EXPORT int NET_DVR_GetRealPlayerIndex(intptr_t a0) { return 0; }
+EXPORT int NET_DVR_GetRemoteTestProgress(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_GetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
+EXPORT int NET_DVR_GetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_GetUploadFileState(intptr_t a0) { return 0; }
+EXPORT int NET_DVR_GetUpnpNatState(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_PlayBackSetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
+EXPORT int NET_DVR_RealplayEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_RealplaySetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
+EXPORT int NET_DVR_RemoteControl(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
+EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_SearchNextInfo(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_SetPlayDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
+EXPORT int NET_DVR_SetSyncDownloadCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
+EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
+EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
+EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_StartDownload(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
+EXPORT int NET_DVR_StartRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 0; }
+EXPORT int NET_DVR_StartRemoteTest(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
+EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
+EXPORT int NET_DVR_StopDownload(intptr_t a0) { return 0; }
+EXPORT int NET_DVR_StopRemoteConfig(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_StopRemoteTest(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }
+EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }

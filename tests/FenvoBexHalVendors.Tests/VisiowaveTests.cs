@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using AxXVWDISPLAYLib;
+using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.Visiowave;
+using VisiowaveControls;
+using Xunit;
+
+namespace FenvoBexHalVendors.Tests
+{
+    /// <summary>
+    /// TVN40 driver against the in-process recorder stand-in of stubs/VisiowaveControls. The driver checks
+    /// credentials on the recorder's web page at http://address/admin/index.php (port 80), so the stand-in
+    /// serves it on 127.0.0.1:80.
+    /// </summary>
+    [Collection("Port80")]
+    public class VisiowaveTests : IDisposable
+    {
+        private readonly Tvn40Recorder _recorder = new Tvn40Recorder("127.0.0.1");
+        private readonly Device _device;
+        private readonly Tvn40Driver _driver;
+
+        public VisiowaveTests()
+        {
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), RecorderConfiguration());
+            DateTime start = DateTime.UtcNow.AddHours(-1);
+            _recorder.Clips.Add(new Tvn40Recorder.Clip { SourceName = "IPCAM_001", Start = start, End = start.AddMinutes(10) });
+            _recorder.Clips.Add(new Tvn40Recorder.Clip { SourceName = "IPCAM_001", Start = start.AddMinutes(20), End = start.AddMinutes(30) });
+            _recorder.AlarmLog.Add(new Tvn40Recorder.Alarm { SourceName = "IPCAM_001", Name = "IPCAM_001-AD", Start = start.AddMinutes(2), End = start.AddMinutes(3) });
+            _recorder.AlarmLog.Add(new Tvn40Recorder.Alarm { SourceName = "IPCAM_001", Name = "TRUVISION NVR40-OPTO-1", Start = start.AddMinutes(22), End = start.AddMinutes(23) });
+            _recorder.StartWebServer(80);
+            _device = new Device { Type = DeviceType.Tvn40, Address = "127.0.0.1", Port = 80, UserName = "admin", Password = "1234" };
+            _driver = new Tvn40Driver(_device);
+        }
+
+        public void Dispose()
+        {
+            _recorder.Dispose();
+        }
+
+        private static VisioWaveConfiguration RecorderConfiguration()
+        {
+            return new VisioWaveConfiguration
+            {
+                Device = new VisioWaveConfigurationDevice
+                {
+                    General = new VisioWaveConfigurationDeviceGeneral { Name = "TVN40", VOSVersion = "4.2.1", AutoDelete = new VisioWaveConfigurationDeviceGeneralAutoDelete { RetentionTime = "0" } },
+                    Network = new VisioWaveConfigurationDeviceNetwork { IpAddressOrHostname = "127.0.0.1", Netmask = "255.255.255.0", NTPServersList = new[] { "127.0.0.1" }, TunnelPort = "80" },
+                    DiskSpace = new VisioWaveConfigurationDeviceDiskSpace { Size = "500000" }
+                },
+                VideoInputList = new[] { Input(1, "127.0.0.11"), Input(2, "127.0.0.12") }
+            };
+        }
+
+        private static VisioWaveConfigurationVideoInput Input(int number, string address)
+        {
+            return new VisioWaveConfigurationVideoInput
+            {
+                Index = (number - 1).ToString(),
+                General = new VisioWaveConfigurationVideoInputGeneral
+                {
+                    Name = "IPCAM_" + number.ToString("D3"),
+                    VideoFormat = VisioWaveConfigurationVideoInputGeneralVideoFormat.NTSC_M,
+                    IpAddressOrDNSName = address,
+                    IpCamera = new VisioWaveConfigurationVideoInputGeneralIpCamera
+                    {
+                        Manufacturer = VisioWaveConfigurationVideoInputGeneralIpCameraManufacturer.AXIS,
+                        Type = VisioWaveConfigurationVideoInputGeneralIpCameraType.AXISIPCameraVGA,
+                        Model = VisioWaveConfigurationVideoInputGeneralIpCameraModel.Legend,
+                        Address = address,
+                        UserName = "root",
+                        Password = "pass"
+                    }
+                },
+                PrimaryStream = new VisioWaveConfigurationVideoInputPrimaryStream
+                {
+                    CodecType = VisioWaveConfigurationVideoInputPrimaryStreamCodecType.MPEG4ASP,
+                    Resolution = new VisioWaveConfigurationVideoInputPrimaryStreamResolution { Width = "640", Height = "480" },
+                    FrameRate = 30,
+                    Bandwidth = "2000"
+                }
+            };
+        }
+
+        [Fact]
+        public void ConnectReadsCamerasFromTheRecorderConfiguration()
+        {
+            _driver.ConnectSync();
+
+            Assert.True(_driver.IsConnected);
+            Assert.Equal(2, _device.Cameras.Count);
+            Assert.Equal("127.0.0.12", _device.Cameras[1].Address);
+        }
+
+        private Video ShowLive(int camera)
+        {
+            _driver.ConnectSync();
+            Video video = new Video(_device.Cameras[camera]) { DrawingSurface = new Panel { Size = new System.Drawing.Size(320, 240) } };
+            _driver.LiveVideoShow(video);
+            return video;
+        }
+
+        private static AxVWDisplay Display(Video video)
+        {
+            var controls = new Stack<Control>(video.DrawingSurface.Controls.Cast<Control>());
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is AxVWDisplay)
+                    return (AxVWDisplay)control;
+                foreach (Control child in control.Controls)
+                    controls.Push(child);
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LiveShowConnectsTheDisplayToTheCameraStream()
+        {
+            Video video = ShowLive(1);
+
+            Assert.Equal(VideoState.Live, video.State);
+            Assert.Equal(2, Display(video).GetConnectionStatus(1));
+            Assert.Contains("127.0.0.1", Display(video).GetURL(1));
+        }
+
+        [Fact]
+        public void SearchFindsMotionAndAlarmClipsOfTheCamera()
+        {
+            _driver.ConnectSync();
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _driver.SearchResultsRetrieved += (device, found) => results = found;
+            _driver.SearchProgress += (device, percent) => { if (percent == 100) done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-2), ToDate = DateTime.Now };
+            request.CameraNumbers.Add(0);
+            request.EventTypes.Add(SearchRequestType.All);
+
+            _driver.Search(request);
+
+            Assert.True(done.WaitOne(20000));
+            Assert.Equal(new[] { SearchResultType.Motion, SearchResultType.Alarms }, results.Select(r => r.Type).ToArray());
+        }
+
+        [Fact]
+        public void PlaybackSeekPlaysTheRecording()
+        {
+            Video video = ShowLive(0);
+            DateTime time = _recorder.Clips[1].Start.AddMinutes(1).ToLocalTime();
+
+            _driver.PlaybackSeek(video, time);
+            _driver.PlaybackPlay(video);
+
+            Assert.Equal(VideoState.PlaybackPlaying, video.State);
+            Assert.InRange(_driver.VideoGetTime(video), time.AddSeconds(-2), time.AddSeconds(10));
+        }
+
+        [Fact]
+        public void PtzZoomInOnACameraWithoutPtzZoomsTheDisplay()
+        {
+            Video video = ShowLive(1);
+
+            _driver.PtzZoomIn(video, 50);
+
+            Assert.True(Display(video).ZoomLeft > 0);
+        }
+
+        [Fact]
+        public void MotionEventFromTheRecorderIsNotified()
+        {
+            _driver.ConnectSync();
+            Notification received = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _driver.NotificationReceived += n => { received = n; done.Set(); };
+            _driver.NotificationsStart();
+
+            _recorder.Signal("VIDEO_EQUIPMENT_AD_ALARM_ON", "VideoSourceId=\"IPCAM_002\",VideoSourceHostName=\"127.0.0.1\"");
+
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(NotificationType.Motion, received.Type);
+            Assert.Equal(new[] { 1 }, received.CameraNumbers);
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).FirstOrDefault();
+        }
+
+        [Fact]
+        public void DeviceNameChangeIsReadBack()
+        {
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
+            using (Form form = _driver.ConfigurationDeviceGetUi())
+            {
+                Assert.Equal("TVN40", Find(form, "textBoxDeviceId").Text);
+                Find(form, "textBoxDeviceId").Text = "NVR2";
+
+                _driver.ConfigurationDeviceSet();
+            }
+
+            _driver.ConfigurationDeviceRetrieve();
+            VisioWaveConfiguration config = (VisioWaveConfiguration)ConfigUtilities.GetDeserializedObjectFromXml(typeof(VisioWaveConfiguration), _device.Settings);
+            Assert.Equal("NVR2", config.Device.General.Name);
+        }
+
+        [Fact]
+        public void RecorderSourceNamesAndTimesAreParsed()
+        {
+            Assert.Equal(2, "IPCAM_003-ALT-SLAVE-3".GetCameraNumberFromSourceName());
+            Assert.Equal(-1, "CAMERA_1".GetCameraNumberFromSourceName());
+            Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromPridevioTime());
+        }
+
+        [Fact]
+        public void ConnectWithAWrongPasswordFails()
+        {
+            _device.Password = "wrong";
+
+            Assert.False(_driver.TestCredentialsSync());
+            Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
+        }
+    }
+}
