@@ -479,6 +479,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex.LnrApi
     }
 
     [XmlType(Namespace = "http://www.elrevex.com/LNR/2002/LNRAPI")]
+    [XmlRoot(Namespace = "http://www.elrevex.com/LNR/2002/LNRAPI", IsNullable = false)]
     public class SourceCapabilities
     {
         public SourceCapabilitiesVideoSource VideoSource { get; set; }
@@ -605,6 +606,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex.LnrApi
     /// A capability with a default and an optional Auto choice and Manual range.
     /// </summary>
     [XmlType(Namespace = "http://www.elrevex.com/LNR/2002/LNRAPI")]
+    [XmlRoot(Namespace = "http://www.elrevex.com/LNR/2002/LNRAPI", IsNullable = false)]
     public class NormalSettingCapability
     {
         [XmlAttribute("default")]

@@ -291,7 +291,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         }
 
         /// <summary>
-        /// The value of the Result element of a reply to a post ("1" is success); empty when the
+        /// The value of the result element of a reply to a post ("1" is success); empty when the
         /// reply has none.
         /// </summary>
         public string ParseResultValue(string response)
@@ -312,7 +312,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 return string.Empty;
             }
 
-            XmlNodeList results = document.GetElementsByTagName("Result");
+            XmlNodeList results = document.GetElementsByTagName("result");
             return results.Count == 0 ? string.Empty : results[0].InnerText.Trim();
         }
 

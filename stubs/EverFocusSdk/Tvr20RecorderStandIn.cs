@@ -1,0 +1,110 @@
+// Stand-in of an EverFocus TVR20 recorder (4 cameras, 4 alarm inputs): the XML pages Tvr20Http GETs (DvrInfo, Info,
+// System, Network, Camera, Alarm, Event, ScheduleExp, Holidays, Motion, Disk), a POSTed page replaces the stored one
+// and is answered <ack><result>0</result></ack> (success on this recorder); /Live.cgi registers streams
+// (cmd=register_stream answers the new stream id) and starts/stops cameras on them (cmd=stream_ctrl). PushNotification
+// connects to the driver's notification port and sends one notification message.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Linq;
+using System.Text;
+
+namespace EverFocusSdk
+{
+    public class Tvr20RecorderStandIn : EverFocusWebServer
+    {
+        public const int Cameras = 4;
+        private const int NotificationLength = 68;
+        private int _nextStreamId = 1;
+
+        /// <summary>
+        /// Camera mask sent on each registered stream (0 until started, again 0 when stopped).
+        /// </summary>
+        public Dictionary<string, int> Streams = new Dictionary<string, int>();
+
+        public Tvr20RecorderStandIn(int port)
+            : base(port)
+        {
+            long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
+            StringBuilder cameras = new StringBuilder(), motion = new StringBuilder(), alarms = new StringBuilder();
+            string grid = string.Join(":", new string[16].Select(_ => "0x00000000"));
+            for (int i = 1; i <= Cameras; i++)
+            {
+                cameras.AppendFormat("<CH{0:00}><TITLE>CAM{0}</TITLE><REC_MODE>1</REC_MODE><COVERT>0</COVERT><RES>0</RES><QLT>2</QLT>"
+                    + "<FPS>15</FPS><ALARM_FPS>30</ALARM_FPS><EVENT_FPS>30</EVENT_FPS><AUDIO>0</AUDIO><PTZ_ID>{0}</PTZ_ID>"
+                    + "<PTZ_PROTOCOL>0</PTZ_PROTOCOL><DUAL_STREAM>0</DUAL_STREAM><BRIGHTNESS>128</BRIGHTNESS>"
+                    + "<CONTRAST>128</CONTRAST><SHARPNESS>128</SHARPNESS></CH{0:00}>", i);
+                motion.AppendFormat("<CH{0:00}><TRIGGER>0</TRIGGER><SENSITIVITY>4</SENSITIVITY><TARET_SIZE>10</TARET_SIZE><GRID>{1}</GRID></CH{0:00}>", i, grid);
+                alarms.AppendFormat("<ALARM{0:00}><MODE>0</MODE><TIMEOUT>10</TIMEOUT></ALARM{0:00}>", i);
+            }
+
+            Pages["DvrInfo.xml"] = "<DVR_Info><product>4</product><cur_time>" + now + "</cur_time><ch_num>" + Cameras
+                + "</ch_num><audio_num>1</audio_num><ALARM_OUT>1</ALARM_OUT></DVR_Info>";
+            Pages["Info.xml"] = "<Info></Info>";
+            Pages["System.xml"] = "<SYSTEM></SYSTEM>";
+            Pages["Network.xml"] = "<NETWORK_SETTING></NETWORK_SETTING>";
+            Pages["Camera.xml"] = "<CAMERA_SETTING>" + cameras + "</CAMERA_SETTING>";
+            Pages["Alarm.xml"] = "<ALARM_SETTING>" + alarms + "</ALARM_SETTING>";
+            Pages["Event.xml"] = "<EVENT_SETTING></EVENT_SETTING>";
+            Pages["ScheduleExp.xml"] = "<SCHEDULE_EXP></SCHEDULE_EXP>";
+            Pages["Holidays.xml"] = "<HOLIDAY_SETTING></HOLIDAY_SETTING>";
+            Pages["Motion.xml"] = "<MOTION_SETTING>" + motion + "</MOTION_SETTING>";
+            Pages["Disk.xml"] = "<Disk_Info></Disk_Info>";
+        }
+
+        protected override string PostReply
+        {
+            get { return "<ack><result>0</result></ack>"; }
+        }
+
+        protected override string Command(string page, Dictionary<string, string> query)
+        {
+            if (!page.Equals("Live.cgi", StringComparison.OrdinalIgnoreCase))
+                return null;
+
+            string cmd;
+            query.TryGetValue("cmd", out cmd);
+            if (cmd == "register_stream")
+            {
+                string id = (_nextStreamId++).ToString();
+                Streams[id] = 0;
+                return "<ack><result>" + id + "</result></ack>";
+            }
+            if (cmd == "stream_ctrl")
+            {
+                string id, camera, action;
+                query.TryGetValue("stream_id", out id);
+                query.TryGetValue("camera", out camera);
+                query.TryGetValue("action", out action);
+                if (id == null || !Streams.ContainsKey(id))
+                    return "<ack><result>-1</result></ack>";
+                Streams[id] = action == "start" ? int.Parse(camera) : 0;
+                return "<ack><result>0</result></ack>";
+            }
+            return "<ack><result>-1</result></ack>";
+        }
+
+        /// <summary>
+        /// One notification message: code at bytes 4-7, channel at 8-11, time (year since 2000, month,
+        /// day, hour, minute, second) at 62-67.
+        /// </summary>
+        public void PushNotification(int notificationPort, int code, int channel, DateTime time)
+        {
+            byte[] message = new byte[NotificationLength];
+            message[7] = (byte)code;
+            message[11] = (byte)channel;
+            message[62] = (byte)(time.Year - 2000);
+            message[63] = (byte)time.Month;
+            message[64] = (byte)time.Day;
+            message[65] = (byte)time.Hour;
+            message[66] = (byte)time.Minute;
+            message[67] = (byte)time.Second;
+            using (TcpClient client = new TcpClient())
+            {
+                client.Connect(IPAddress.Loopback, notificationPort);
+                client.GetStream().Write(message, 0, message.Length);
+            }
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using FenvoBex.Hal;
+using GeDvr;
+
+namespace GeDriver.Tests
+{
+    /// <summary>
+    /// A GE driver against the recorder stand-in on 127.0.0.1:1024 (the port the GE notification
+    /// handler connects back to).
+    /// </summary>
+    public abstract class GeTestBase : IDisposable
+    {
+        protected const int DevicePort = 1024;
+        protected readonly GeDvrStandIn _dvr;
+        protected readonly Device _device;
+        protected readonly DeviceDriver _driver;
+
+        protected GeTestBase(DeviceType type, byte unitId, string model, Func<Device, DeviceDriver> createDriver)
+        {
+            _dvr = new GeDvrStandIn(DevicePort, unitId, model, 4);
+            _dvr.Recordings.Add(new Recording { Camera = 0, Start = DateTime.Now.AddHours(-2), End = DateTime.Now.AddHours(-1), Alarm = true });
+            _dvr.Recordings.Add(new Recording { Camera = 1, Start = DateTime.Now.AddHours(-2), End = DateTime.Now.AddMinutes(-90), Motion = true });
+            _dvr.Start();
+            _device = new Device { Type = type, Address = "127.0.0.1", Port = DevicePort, Password = "1234", NotificationPort = FreePort() };
+            _driver = createDriver(_device);
+        }
+
+        public virtual void Dispose()
+        {
+            try
+            {
+                _driver.NotificationsStop();
+                _driver.DisconnectSync();
+            }
+            finally
+            {
+                _dvr.Dispose();
+            }
+        }
+
+        protected static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        protected Video NewVideo(int camera)
+        {
+            return new Video(_device.Cameras[camera]) { DrawingSurface = new Panel { Size = new System.Drawing.Size(320, 240) } };
+        }
+
+        protected static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                if (condition())
+                    return true;
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+    }
+}
