@@ -42,6 +42,9 @@ namespace FenvoBex.Hal
     public class AnaloglInput
     {
         public int Number { get; set; }
+        public string Title { get; set; }
+        /// <summary>The level the input reads now (mobile recorders report it in their metadata).</summary>
+        public int currentlevel { get; set; }
     }
 
     /// <summary>

@@ -1,8 +1,9 @@
 /* Stand-in for the EverFocus mobile recorder SDK SdkShell.dll (MV3000 family): the entry points
  * Mv3PlusInterop.cs declares and the Mv3Plus drivers call. It keeps what a recorder would hold
  * (its login, the recordings made for the test, the stream and play position each connection
- * asked for) and answers from it; it renders and records nothing. The StandIn* functions are
- * the test's handles on that state (set the login, add a recording, raise an alarm/GPS block). */
+ * asked for, the hard drives a caddy holds) and answers from it; it renders and records nothing. The StandIn*
+ * functions are the test's handles on that state (set the login, add a recording or a drive, mount a drive, send
+ * a metadata block). */
 #include <stdlib.h>
 #include <string.h>
 #include <pthread.h>
@@ -24,16 +25,26 @@ typedef struct { unsigned int StartTime, EndTime, chnmap; unsigned char v_index,
 #pragma pack(pop)
 typedef struct { unsigned int date, time, latitude, longitude; unsigned short speed, course, mag;
                  unsigned char mag_ew, valid, lat_sn, lon_ew, mode, con; char reserve[4]; } gps_info;
+/* HardDriveAdvanceInfo, HardDriveBasicInfo and VehicleTable as the managed code reads them. */
+typedef struct { unsigned int Product, ModelName, ChannelCount, FirmwareVersion, AvFormat, StartTime, EndTime, VideoMap, AudioMap;
+                 char VehicleId[16]; char SerialNumber[32]; unsigned char InputDescription[128]; unsigned char HddSerialNumber[16];
+                 int TimezoneStartOffset, TimezoneEndOffset; unsigned int StartDaylightSavings, EndDaylightSavings; } hdd_advance_info;
 #pragma pack(push, 1)
+typedef struct { unsigned int DiskNumber, DiskSizeInGb; } hdd_basic_info;
+typedef struct { unsigned int StartTime, EndTime; unsigned short VehicleIndex; char VehicleName[16]; unsigned char Reserv[6]; } vehicle_table;
 typedef struct { unsigned int AlarmMap; unsigned char VehicleId[16]; gps_info Gps; unsigned char GSensor[6]; } device_metadata;
 #pragma pack(pop)
 
 #define MAX_RECORDINGS 64
 #define MAX_DEVICES 64
+#define MAX_DISKS 8
+#define MODEL_HDD 0x0400
+
+typedef struct { unsigned int number, size_gb, start, end, video_map; char vehicle[16]; } disk;
 
 typedef struct {
     int used, open, view;
-    unsigned int type, model;
+    unsigned int type, model, disk_id;
     unsigned int video_map, audio_map, stream_ctrl, speed;
     int play_time;
     search_result results[MAX_RECORDINGS];
@@ -45,6 +56,8 @@ static char login_user[20] = "admin", login_password[20] = "1234";
 static search_result recordings[MAX_RECORDINGS];
 static int recording_count;
 static device devices[MAX_DEVICES];
+static disk disks[MAX_DISKS];
+static int disk_count;
 static status_cb on_status;
 static meta_cb on_metadata;
 static int renders;
@@ -72,7 +85,44 @@ void StandInClear(void)
 {
     pthread_mutex_lock(&lock);
     recording_count = 0;
+    disk_count = 0;
     pthread_mutex_unlock(&lock);
+}
+
+/* A hard drive in the caddy: recorded period, recorded channels and the vehicle that recorded it. */
+void StandInAddDisk(unsigned int number, unsigned int sizeGb, unsigned int start, unsigned int end, unsigned int videoMap, const char *vehicle)
+{
+    pthread_mutex_lock(&lock);
+    if (disk_count < MAX_DISKS) {
+        disk *k = &disks[disk_count++];
+        memset(k, 0, sizeof *k);
+        k->number = number; k->size_gb = sizeGb; k->start = start; k->end = end; k->video_map = videoMap;
+        strncpy(k->vehicle, vehicle, sizeof k->vehicle - 1);
+    }
+    pthread_mutex_unlock(&lock);
+}
+
+static disk *find_disk(unsigned int number)
+{
+    for (int i = 0; i < disk_count; i++)
+        if (disks[i].number == number) return &disks[i];
+    return NULL;
+}
+
+static void report_disk(int type, disk *k)
+{
+    hdd_basic_info info = { k->number, k->size_gb };
+    void *p = &info;
+    if (on_status) on_status(NULL, NULL, type, &p);
+}
+
+/* A drive put into the caddy reports itself (HardDriveMounted). */
+int StandInMountDisk(unsigned int number)
+{
+    disk *k = find_disk(number);
+    if (k == NULL) return -1;
+    report_disk(0x0500, k);
+    return 0;
 }
 
 /* The video map and play position the last open connection of that view asked for. */
@@ -139,7 +189,10 @@ int SdkShellOpenSource(device *d, open_param *param, unsigned int viewMode, int 
     if (param->dwDeviceType == 1 &&
         (strncmp(param->mDvrParam.device.szUID, login_user, 20) != 0 || strncmp(param->mDvrParam.device.szPWD, login_password, 20) != 0))
         return -2;
+    if (param->dwDeviceType == 2 && find_disk(param->dwDiskID) == NULL)
+        return -3;
     d->open = 1;
+    d->disk_id = param->dwDiskID;
     d->view = (int)viewMode;
     d->play_time = parameter;
     return 0;
@@ -185,9 +238,44 @@ int SdkShellSetPlayTime(device *d, unsigned int mode, int playTime, unsigned int
 int SdkShellSnapshot(void *hRender, const char *fileName) { return -1; }
 int SdkShellRemoteSnapShot(device *d, unsigned int ch, unsigned int ctrl, void *jpg, int *length, unsigned int *picTime) { *length = 0; *picTime = 0; return -1; }
 int SdkShellContinueSnapShot_Start(device *d, unsigned int videoMap, unsigned int ctrl) { return -1; }
-int SdkShellScanHDD(unsigned int model) { return 0; }
-int SdkShellGetDeviceInfo(device *d, void **resultType, void *result) { return -1; }
-int SdkShellGetTableInfo(device *d, int type, int *count, void *result) { *count = 0; return -1; }
+/* Each drive is reported (DiskScanResult), then the end of the scan (DiskScanFinish). */
+int SdkShellScanHDD(unsigned int model)
+{
+    void *none = NULL;
+    for (int i = 0; i < disk_count; i++)
+        report_disk(0x0060, &disks[i]);
+    if (on_status) on_status(NULL, NULL, 0x0062, &none);
+    return 0;
+}
+
+/* The summary of the drive a caddy connection opened; recorders answer their pages over HTTP instead. */
+int SdkShellGetDeviceInfo(device *d, void **resultType, hdd_advance_info *result)
+{
+    disk *k;
+    if (d == NULL || !d->open || d->model != MODEL_HDD || (k = find_disk(d->disk_id)) == NULL) return -1;
+    memset(result, 0, sizeof *result);
+    result->StartTime = k->start; result->EndTime = k->end; result->VideoMap = k->video_map;
+    result->ChannelCount = k->video_map <= 0xF ? 4 : k->video_map <= 0xFF ? 8 : 12;
+    strncpy(result->VehicleId, k->vehicle, sizeof result->VehicleId - 1);
+    return 0;
+}
+
+/* Table 1: the vehicles that recorded on the drive (one per drive here). Tables 0 (event titles) and 2
+ * (daylight saving) are empty. */
+int SdkShellGetTableInfo(device *d, int type, int *count, void *result)
+{
+    disk *k;
+    *count = 0;
+    if (d == NULL || !d->open || d->model != MODEL_HDD || (k = find_disk(d->disk_id)) == NULL) return -1;
+    if (type == 1) {
+        vehicle_table *row = (vehicle_table *)result;
+        memset(row, 0, sizeof *row);
+        row->StartTime = k->start; row->EndTime = k->end; row->VehicleIndex = 0;
+        strncpy(row->VehicleName, k->vehicle, sizeof row->VehicleName);
+        *count = 1;
+    }
+    return 0;
+}
 int SdkShellArchive(device *d, unsigned int channelMap, unsigned int audio, int start, int end, const char *fileName, unsigned int maxSize, unsigned int blockId, int partial) { return -1; }
 int SdkShellCancelArchive(device *d) { return 0; }
 int SdkShellFileTrans(device *d, const char *in, int inType, const char *out, int outType, int channel, int start, int end, unsigned int limit, void *hWnd) { return -1; }

@@ -1,6 +1,6 @@
 // Runs the GE recorder stand-in (GeDvrStandIn) on 127.0.0.1 until Enter is pressed or the process is ended:
-//   GeDvr.exe [--port 1024] [--unit 0x70] [--model DVMRe-16CT] [--cameras 4] [--password 1234] [--record]
-// --record adds an hour of recording for every camera, ending now.
+//   GeDvr.exe [--port 1024] [--unit 0x70] [--model DVMRe-16CT] [--cameras 4] [--password 1234] [--record] [--http-port 80]
+// --record adds an hour of recording for every camera, ending now; --http-port also serves the MV3 web pages.
 using System;
 using System.Globalization;
 
@@ -14,6 +14,7 @@ namespace GeDvr
             byte unit = 0x70;
             string model = "DVMRe-16CT", password = "1234";
             bool record = false;
+            int httpPort = 0;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -24,8 +25,9 @@ namespace GeDvr
                     case "--cameras": cameras = int.Parse(args[++i]); break;
                     case "--password": password = args[++i]; break;
                     case "--record": record = true; break;
+                    case "--http-port": httpPort = int.Parse(args[++i]); break;
                     default:
-                        Console.Error.WriteLine("usage: GeDvr.exe [--port N] [--unit ID] [--model TEXT] [--cameras N] [--password TEXT] [--record]");
+                        Console.Error.WriteLine("usage: GeDvr.exe [--port N] [--unit ID] [--model TEXT] [--cameras N] [--password TEXT] [--record] [--http-port N]");
                         return 2;
                 }
             }
@@ -38,8 +40,16 @@ namespace GeDvr
                         dvr.Recordings.Add(new Recording { Camera = camera, Start = DateTime.Now.AddHours(-1), End = DateTime.Now });
                 }
                 dvr.Start();
+                Mv3HttpPages pages = null;
+                if (httpPort > 0)
+                {
+                    pages = new Mv3HttpPages(dvr, httpPort);
+                    pages.Start();
+                }
                 Console.WriteLine("GE recorder stand-in (unit 0x{0:X2}, {1}) listening on 127.0.0.1:{2}", unit, model, dvr.Port);
                 Console.ReadLine();
+                if (pages != null)
+                    pages.Dispose();
             }
             return 0;
         }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using ElrevexSvr;
 using Microsoft.Win32;
+using Xunit;
 
 namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 {
@@ -63,5 +64,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         {
             Server.Dispose();
         }
+    }
+
+    /// <summary>The test classes share one recorder and run one after another (its state is process-wide).</summary>
+    [CollectionDefinition("SVR recorder")]
+    public class SvrRecorderCollection : ICollectionFixture<SvrRecorderFixture>
+    {
     }
 }

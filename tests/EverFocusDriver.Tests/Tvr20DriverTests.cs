@@ -9,6 +9,7 @@ using EverFocusSdk;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.EverFocus;
 using Xunit;
+using Notification = FenvoBex.Hal.Notification;
 
 namespace EverFocusDriver.Tests
 {

@@ -72,9 +72,9 @@ namespace GeDriver.Tests
             _driver.DiskAnalysisRetrieve();
 
             Assert.True(done.WaitOne(10000));
-            SearchResult alarm = results.Single(r => r.CameraNumber == 0 && r.Flags == SearchResultType.Alarms);
+            SearchResult alarm = results.Single(r => r.CameraNumber == 0 && r.Type == SearchResultType.Alarms);
             Assert.Equal(_dvr.Recordings[0].Start.ToString("g"), alarm.StartTime.ToString("g"));
-            Assert.Contains(results, r => r.CameraNumber == 1 && r.Flags == SearchResultType.Motion);
+            Assert.Contains(results, r => r.CameraNumber == 1 && r.Type == SearchResultType.Motion);
         }
 
         [Fact]

@@ -49,6 +49,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             : base(device)
         {
             _deviceCapabilities = new DeviceCapabilities();
+            device.Capabilities = _deviceCapabilities;
             _rtpsController = new RtspController(this);
             LoadCameraCapabilities();
         }

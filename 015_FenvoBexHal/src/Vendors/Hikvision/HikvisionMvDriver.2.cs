@@ -574,7 +574,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // failure.
                 if (cameraData.PlaybackHandle != -1)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)HikvisionInterop.(int)PlaybackCommand.Play, 0, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                     {
                         this.HandleError();
                     }
@@ -608,7 +608,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (cameraData.PlaybackHandle != -1)
             {
                 SetVideoState(video, VideoState.PlaybackPlaying);
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)HikvisionInterop.(int)PlaybackCommand.Play, 0, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     this.HandleError();
                     return;
@@ -719,8 +719,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
             }
 
-            var hikvisionConstants = HikvisionInterop.(int)PlaybackCommand.PlayFrame;
-            if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)hikvisionConstants, (UInt32)0, 0))
+            var hikvisionConstants = PlaybackCommand.PlayFrame;
+            if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)hikvisionConstants, (UInt32)0, IntPtr.Zero))
             {
                 FireLogWarning(string.Format("SDK call failed, NET_DVR_PlayBackControl - PlayFrame. SDK Error message: {0}", HikvisionDriver.GetErrorMessage()));
             }

@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Threading;
 using System.Security.Cryptography;
+using JetBrains.Annotations;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -105,7 +105,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 // A video format value of 1 means NTSC; every other value, including an unset 0,
                 // is treated as PAL.
-                diagnostics.VideoFormat = (channelOneConfig.VideoFormat == 1) ? VideoStandard.NTSC : VideoStandard.PAL;
+                diagnostics.VideoFormat = (channelOneConfig.VideoFormat == 1) ? VideoStandard.Ntsc : VideoStandard.Pal;
             }
 
             // vehicle configuration
@@ -166,7 +166,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (alarmInCfg[i] != null && alarmStatusCfg.DigitalInputs[i] ==  1)
                     stringForActiveAlarms += alarmInCfg[i].AlarmInName + ",";
             }
-            NET_MV_ANALOG_INPUT_CFG AnalogCfg = GetMvAlarmAnalogInputConfig();
+            NET_MV_ANALOG_INPUT_CFG AnalogCfg = GetAlarmAnalogInputConfig();
             // Analog input i is paired with status entry i, so both arrays must be ordered by the
             // same input index.
             for (int i = 0; i < AnalogCfg.AnalogInputList.Length; i++)
@@ -614,7 +614,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         public override DateTime VideoGetTime(Video video)
         {
-            if (video.State == VideoState.New)
+            if (video.State == VideoState.Closed)
             {
                 return DateTime.MinValue;
             }

@@ -203,4 +203,36 @@ namespace FenvoBex.Hal.Vendors.Hikvision.IsApi
         }
     }
 
+    /// <summary>
+    /// Capability groups of the ISAPI System/capabilities answer. Nothing reads their content, so they hold no members.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public class DeviceCapSysCap
+    {
+    }
+
+    [System.SerializableAttribute()]
+    public class DeviceCapSecurityCap
+    {
+    }
+
+    [System.SerializableAttribute()]
+    public class DeviceCapEventCap
+    {
+    }
+
+    [System.SerializableAttribute()]
+    public class DeviceCapRacmCap
+    {
+    }
+
+    [System.SerializableAttribute()]
+    public class DeviceCapPTZCtrlCap
+    {
+    }
+
+    [System.SerializableAttribute()]
+    public class DeviceCapSmartCap
+    {
+    }
 }
