@@ -12,34 +12,17 @@ namespace Bonjour
     [Flags]
     public enum DNSSDFlags
     {
-        kDNSSDFlagsMoreComing = 0x1,
-        kDNSSDFlagsDefault = 0x4,
-        kDNSSDFlagsNoAutoRename = 0x8,
-        kDNSSDFlagsShared = 0x10,
-        kDNSSDFlagsUnique = 0x20,
-        kDNSSDFlagsBrowseDomains = 0x40,
-        kDNSSDFlagsRegistrationDomains = 0x80,
-        kDNSSDFlagsLongLivedQuery = 0x100,
-        kDNSSDFlagsAllowRemoteQuery = 0x200,
-        kDNSSDFlagsForceMulticast = 0x400,
-        kDNSSDFlagsForce = 0x800,
-        kDNSSDFlagsReturnIntermediates = 0x1000,
-        kDNSSDFlagsNonBrowsable = 0x2000
+        kDNSSDFlagsMoreComing = 0x1
     }
 
     public enum DNSSDAddressFamily
     {
-        kDNSSDAddressFamily_IPv4 = 1,
-        kDNSSDAddressFamily_IPv6 = 2
+        kDNSSDAddressFamily_IPv4 = 1
     }
 
     public enum DNSSDError
     {
-        kDNSSDError_NoError = 0,
-        kDNSSDError_Unknown = -65537,
-        kDNSSDError_NoSuchName = -65538,
-        kDNSSDError_BadParam = -65540,
-        kDNSSDError_BadState = -65542
+        kDNSSDError_NoSuchName = -65538
     }
 
     public delegate void _IDNSSDEvents_ServiceFoundEventHandler(DNSSDService browser, DNSSDFlags flags, uint ifIndex, string serviceName, string regtype, string domain);
@@ -53,10 +36,6 @@ namespace Bonjour
     /// </summary>
     public class TXTRecord
     {
-        public uint GetCount()
-        {
-            return 0;
-        }
     }
 
     /// <summary>

@@ -126,8 +126,8 @@ namespace NgpUpgrade
                 state[FW] = FirmwareVersion(image);
             if (options.ContainsKey("-l"))
             {
-                Console.WriteLine("Applying license " + Path.GetFileName(options["-l"]));
-                state[LICENSE] = "true";
+                // A licence stand-in always refuses: the panel's licence state stays as it was.
+                Console.WriteLine("License " + Path.GetFileName(options["-l"]) + " not applied");
             }
             SaveState(ip, state);
             Console.WriteLine("Upgrade complete, the panel reboots");

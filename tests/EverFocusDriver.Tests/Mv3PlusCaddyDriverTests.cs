@@ -78,7 +78,6 @@ namespace EverFocusDriver.Tests
             _driver.DevicesPresentDetected += (device, present) => { reports.Add(new List<Device>(present)); reported.Set(); };
             _driver.DiscoveryStart(string.Empty, 0);
             Assert.True(reported.WaitOne(5000));
-            Thread.Sleep(1500);
             StandInAddDisk(2, 1024, Seconds(RecordedFrom), Seconds(RecordedTo), 0xFF, "BUS-8");
 
             Assert.Equal(0, StandInMountDisk(2));

@@ -7,7 +7,6 @@ using System.Web;
 using System.Diagnostics;
 using System.Windows.Forms;
 using static FenvoBex.Hal.Vendors.Elrevex.SvrInterop;
-
 using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

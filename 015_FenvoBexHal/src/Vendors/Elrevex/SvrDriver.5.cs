@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using FenvoBex.Hal.Vendors.Elrevex.LnrApi;
-
 using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using Microsoft.Win32;
 using FenvoBex.Hal.Vendors.Elrevex.LnrApi;
-
 using static FenvoBex.Hal.Vendors.Elrevex.ConfigurationUtil;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

@@ -5,7 +5,6 @@ using System.IO;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using static FenvoBex.Hal.Vendors.Elrevex.SvrInterop;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -2,9 +2,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 {
     using System;
     using System.Runtime.CompilerServices;
-
     using static Tvr20Enums;
-
     using System.Threading;
 
     #region <device>

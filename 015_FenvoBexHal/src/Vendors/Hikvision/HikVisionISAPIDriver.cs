@@ -283,27 +283,27 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         private string CommandToString(ISAPICommand command)
         {
-            return string.Format("{0}/{1}", "ISAPI", FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(command));
+            return string.Format("{0}/{1}", "ISAPI", ConfigUtilities.GetNameAttributeFromEnum(command));
         }
 
         private string PtzCommandToString(ISAPICommand command, int cameraNumber)
         {
-            return string.Format("{0}/{1}/{2}/continuous", "ISAPI", FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(command), cameraNumber);
+            return string.Format("{0}/{1}/{2}/continuous", "ISAPI", ConfigUtilities.GetNameAttributeFromEnum(command), cameraNumber);
         }
 
         private string FocusIrisCommandToString(ISAPICommand command, int cameraNumber)
         {
-            return string.Format("{0}/{1}/{2}/{3}", "ISAPI", FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(ISAPICommand.AnalogChannels), cameraNumber, FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(command));
+            return string.Format("{0}/{1}/{2}/{3}", "ISAPI", ConfigUtilities.GetNameAttributeFromEnum(ISAPICommand.AnalogChannels), cameraNumber, ConfigUtilities.GetNameAttributeFromEnum(command));
         }
 
         private string PtzPresetCommandToString(ISAPICommand command, int cameraNumber, int presetNumber, bool isGoto)
         {
-            return string.Format("{0}/{1}/{2}/presets/{3}", "ISAPI", FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(ISAPICommand.Ptz), cameraNumber, isGoto ? presetNumber.ToString() + "/goto" : presetNumber.ToString());
+            return string.Format("{0}/{1}/{2}/presets/{3}", "ISAPI", ConfigUtilities.GetNameAttributeFromEnum(ISAPICommand.Ptz), cameraNumber, isGoto ? presetNumber.ToString() + "/goto" : presetNumber.ToString());
         }
 
         private string StreamingCommandToString(ISAPICommand command, int cameraNumber)
         {
-            return string.Format("{0}/{1}/{2}/picture", "ISAPI", FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetNameAttributeFromEnum(command), (cameraNumber * 100) + 1);
+            return string.Format("{0}/{1}/{2}/picture", "ISAPI", ConfigUtilities.GetNameAttributeFromEnum(command), (cameraNumber * 100) + 1);
         }
 
         private string EncodePassword(string value)
@@ -663,7 +663,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         private void SendPtzCommand(PTZData ptzCommand, int cameraNumber)
         {
-            var ptzXml = FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetXmlFromSerializedObject(typeof(PTZData), ptzCommand);
+            var ptzXml = ConfigUtilities.GetXmlFromSerializedObject(typeof(PTZData), ptzCommand);
             try
             {
                 string command = PtzCommandToString(ISAPICommand.Ptz, cameraNumber);
@@ -677,7 +677,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         private void SendPtzFocusCommand(FocusData focus, int cameraNumber)
         {
-            var focusXml = FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetXmlFromSerializedObject(typeof(FocusData), focus);
+            var focusXml = ConfigUtilities.GetXmlFromSerializedObject(typeof(FocusData), focus);
             try
             {
                 string command = FocusIrisCommandToString(ISAPICommand.PtzFocus, cameraNumber);
@@ -691,7 +691,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         private void SendPtzIrisCommand(IrisData iris, int cameraNumber)
         {
-            var irisXml = FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetXmlFromSerializedObject(typeof(IrisData), iris);
+            var irisXml = ConfigUtilities.GetXmlFromSerializedObject(typeof(IrisData), iris);
             try
             {
                 string command = FocusIrisCommandToString(ISAPICommand.PtzIris, cameraNumber);
@@ -707,7 +707,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             try
             {
-                var presetXml = FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetXmlFromSerializedObject(typeof(PTZPreset), preset);
+                var presetXml = ConfigUtilities.GetXmlFromSerializedObject(typeof(PTZPreset), preset);
                 string command = PtzPresetCommandToString(ISAPICommand.Ptz, cameraNumber, int.Parse(preset.id), false);
                 string strRet = SendHttpCommand(_device, command, presetXml, timeOutInMs, "PUT");
             }
@@ -843,7 +843,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             cmSearchDescription.trackList = new CMSearchDescriptionTrackList[1];
             cmSearchDescription.trackList[0] = new CMSearchDescriptionTrackList();
             cmSearchDescription.trackList[0].trackID = string.Format("{0}", (channelIndex * 100) + 1);
-            return FenvoBex.Hal.Vendors.Hikvision.IsApi.ConfigUtilities.GetXmlFromSerializedObject(typeof(CMSearchDescription), cmSearchDescription);
+            return ConfigUtilities.GetXmlFromSerializedObject(typeof(CMSearchDescription), cmSearchDescription);
         }
         #endregion
     }

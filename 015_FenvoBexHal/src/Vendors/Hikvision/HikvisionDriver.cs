@@ -117,8 +117,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
         /// body. Network or HTTP failures propagate as exceptions from GetRequestStream or
         /// GetResponse.
         /// </summary>
+        /// <summary>
+        /// Address of the EzDDNS service that turns a device nickname (<nickname>.ddns-service.example)
+        /// into its address and ports. A setting: tests point it at a local stand-in.
+        /// </summary>
+        public static string EzDdnsServiceUrl = "http://www.ddns-service.example/deviceService/queryDeviceInfoByNickName.do";
+
         private string SendRequestMessage(string url) {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.ddns-service.example/deviceService/queryDeviceInfoByNickName.do");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(EzDdnsServiceUrl);
             request.Method = "POST";
             request.ContentType = "application/xml";
             request.Accept = "application/xml";
