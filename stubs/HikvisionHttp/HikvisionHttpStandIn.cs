@@ -205,7 +205,7 @@ namespace HikvisionHttp
                 new XElement("trackID", r.TrackId),
                 new XElement("timeSpan", new XElement("startTime", r.Start.ToString("yyyy-MM-ddTHH:mm:ssZ")), new XElement("endTime", r.End.ToString("yyyy-MM-ddTHH:mm:ssZ"))),
                 new XElement("mediaSegmentDescriptor", new XElement("playbackURI",
-                    string.Format("rtsp://127.0.0.1/Streaming/tracks/{0}?starttime={1:yyyyMMddTHHmmssZ}&endtime={2:yyyyMMddTHHmmssZ}", r.TrackId, r.Start, r.End)))))));
+                    string.Format("rtsp://127.0.0.1/Streaming/tracks/{0}?starttime={1:yyyyMMddTHHmmssZ}&endtime={2:yyyyMMddTHHmmssZ}", r.TrackId, r.Start, r.End))))));
             return new XElement("CMSearchResult",
                 new XElement("searchID", (string)description.Element("searchID") ?? string.Empty),
                 new XElement("responseStatusStrg", "OK"),

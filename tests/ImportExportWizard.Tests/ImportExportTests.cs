@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using CommonUtilities.AcsWebservices;
 using CommonUtilities.Data;
+using CommonUtilities.Tests;
 using ImportExportWizard.Data;
 using ImportExportWizard.Factories;
 using ImportExportWizard.Presenter;

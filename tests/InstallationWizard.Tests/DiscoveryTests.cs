@@ -1,5 +1,6 @@
 using System;
 using CommonUtilities.Data;
+using CommonUtilities.Tests;
 using CommonUtilities.WebService;
 using CommonUtilities.ZeroConf;
 using InstallationWizard.Model;

@@ -1,6 +1,7 @@
 using System;
 using CommonUtilities.AcsWebservices;
 using CommonUtilities.Data;
+using CommonUtilities.Tests;
 using CommonUtilities.WebService;
 using InstallationWizard.Data;
 using InstallationWizard.Model;
