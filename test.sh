@@ -16,7 +16,8 @@ for _ in $(seq 1 50); do
   sleep 0.2
 done
 
-xvfb-run -a dotnet test FrontEnd.sln
+# One test assembly at a time: several device stand-ins listen on fixed ports (80, 1024, 3001) that their drivers name.
+xvfb-run -a dotnet test FrontEnd.sln -m:1
 rc=$?
 
 kill "$panel" 2>/dev/null

@@ -156,16 +156,17 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             {
                 _device = SingletonDeviceManager.GetDeviceInstance(ipAddress, port, userName, password, halDeviceType);
             }
-            catch (CouldntConnectException)
+            catch (Exception ex)
             {
+                // Drivers report a refused login in their own ways, so the device is asked again.
                 if (CredentialsRefused(ipAddress, port, userName, password, halDeviceType))
                 {
                     return StopAndFail(ErrorCode90002, TextId.CommonErrorMessageErrorCode90002);
                 }
-                return StopAndFail(ErrorCode90001, TextId.CommonErrorMessageErrorCode90001);
-            }
-            catch (Exception)
-            {
+                if (ex is CouldntConnectException)
+                {
+                    return StopAndFail(ErrorCode90001, TextId.CommonErrorMessageErrorCode90001);
+                }
                 return StopAndFail(ErrorCode90005, TextId.CommonErrorMessageErrorCode90005);
             }
 

@@ -18,20 +18,21 @@ namespace FenvoBex.Hal
     }
 
     /// <summary>
-    /// The three axes of an accelerometer reading (GPS data of mobile recorders).
+    /// The three axes of an accelerometer reading (GPS data of mobile recorders), in the unit the
+    /// recorder reports (raw counts or g).
     /// </summary>
     public class Acceleration
     {
-        public Acceleration(int x, int y, int z)
+        public Acceleration(float x, float y, float z)
         {
             X = x;
             Y = y;
             Z = z;
         }
 
-        public int X { get; set; }
-        public int Y { get; set; }
-        public int Z { get; set; }
+        public float X { get; set; }
+        public float Y { get; set; }
+        public float Z { get; set; }
     }
 
     /// <summary>

@@ -1,7 +1,8 @@
 // Stand-in for the web pages of a GE MV3 mobile recorder that FenvoBex.Hal.Vendors.GE.LegacyMv3Driver reads
 // (the MV3 serves them on port 80 of its address; Basic authentication admin/admin): /dev_info?p=status
 // (system time and alarm input map), /dev_info?p=diskinfo (disk serial number), /inp_config.ssi (alarm input
-// names) and /devcmd?cmd=reboot_unit. The pages come from the state of the GeDvrStandIn they belong to.
+// names), /sys_param.ssi and /alarm_server.ssi (parameter tables) and /devcmd?cmd=reboot_unit, set_sys_param,
+// set_alarm_server, set_time. The pages come from the state kept here and in the GeDvrStandIn they belong to.
 using System;
 using System.Net;
 using System.Text;
@@ -27,6 +28,13 @@ namespace GeDvr
         /// <summary>Alarm inputs that are active, bit n = input n + 1.</summary>
         public int ActiveInputs;
         public int Reboots;
+        /// <summary>System parameters (audio level, video standard, daylight region).</summary>
+        public readonly System.Collections.Generic.Dictionary<string, string> SystemParameters =
+            new System.Collections.Generic.Dictionary<string, string> { { "AUDIOLEVEL", "Q" }, { "VIDSTD", "N" }, { "DLREGION", "A" } };
+        /// <summary>Alarm server parameters (Wi-Fi central stations, gateway, port).</summary>
+        public readonly System.Collections.Generic.Dictionary<string, string> AlarmServerParameters =
+            new System.Collections.Generic.Dictionary<string, string> { { "WIFI", "yes" }, { "WFIP1", "127.0.0.1" }, { "WFIP2", "127.0.0.2" }, { "GW", "0.0.0.0" }, { "WFPORT", "1028" } };
+        private TimeSpan _clockOffset;
 
         public void Start()
         {
@@ -88,7 +96,7 @@ namespace GeDvr
                         for (int i = 0; i < InputNames.Length; i++)
                             inputs.Append(i == 0 ? "" : " ").Append((ActiveInputs & (1 << i)) != 0 ? "H" : "L");
                         return string.Format("<html><table><tr><th>Model</th><td>{0}</td></tr><tr><th>Current System Time</th><td>{1:yyyy-MM-dd HH:mm:ss}</td></tr><tr><th>Input Map</th><td>{2} </td></tr></table></html>",
-                            _dvr.Model, DateTime.Now, inputs);
+                            _dvr.Model, DateTime.Now + _clockOffset, inputs);
                     }
                     if (query["p"] == "diskinfo")
                         return "<html><table><tr><th>Serial Number</th><td>MV3-DISK-0001</td></tr></table></html>";
@@ -98,14 +106,54 @@ namespace GeDvr
                     for (int i = 0; i < InputNames.Length; i++)
                         names.AppendFormat("<TD><INPUT type=text name=in{0} value=\"{1}\"></TD>", i + 1, InputNames[i]);
                     return names.Append("</TR></table></form></html>").ToString();
+                case "/sys_param.ssi":
+                    return ParameterPage(SystemParameters);
+                case "/alarm_server.ssi":
+                    return ParameterPage(AlarmServerParameters);
                 case "/devcmd":
-                    if (query["cmd"] != "reboot_unit")
-                        return null;
-                    Reboots++;
-                    return "<html>UNIT REBOOTING</html>";
+                    switch (query["cmd"])
+                    {
+                        case "reboot_unit":
+                            Reboots++;
+                            return "<html>UNIT REBOOTING</html>";
+                        case "set_sys_param":
+                            return SetParameters(SystemParameters, query);
+                        case "set_alarm_server":
+                            return SetParameters(AlarmServerParameters, query);
+                        case "set_time":
+                            _clockOffset = DateTime.ParseExact(query["t"], "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture) - DateTime.Now;
+                            return "<html>OK</html>";
+                        default:
+                            return null;
+                    }
                 default:
                     return null;
             }
+        }
+
+        private static string ParameterPage(System.Collections.Generic.Dictionary<string, string> parameters)
+        {
+            StringBuilder page = new StringBuilder("<html><form><table>");
+            lock (parameters)
+            {
+                foreach (System.Collections.Generic.KeyValuePair<string, string> parameter in parameters)
+                    page.AppendFormat("<TR><TD>{0}</TD><TD><INPUT type=text name={0} value=\"{1}\"></TD></TR>", parameter.Key, parameter.Value);
+            }
+            return page.Append("</table></form></html>").ToString();
+        }
+
+        /// <summary>Takes the values of the known parameters the command names.</summary>
+        private static string SetParameters(System.Collections.Generic.Dictionary<string, string> parameters, System.Collections.Specialized.NameValueCollection query)
+        {
+            lock (parameters)
+            {
+                foreach (string name in query.AllKeys)
+                {
+                    if (name != null && parameters.ContainsKey(name))
+                        parameters[name] = query[name];
+                }
+            }
+            return "<html>OK</html>";
         }
     }
 }

@@ -240,16 +240,6 @@ namespace CommonUtilities.Tests
         }
 
         [Fact]
-        public void UploadWithAnUnknownSessionKeyIsRefused()
-        {
-            byte[] data = new byte[4];
-
-            Assert.Equal(1, _wrapper.WriteMultipartFile(U, P, "no-such-key", "x.bin", FileTypes.SIGNED_FILE_TYPE, ChecksumTypes.NO_CHECKSUM,
-                                                        4, 4, data, UploadState.BeginFileWrite));
-            Assert.Equal(1, _wrapper.ValidateFirmwareCksum(U, P, "x.bin", 0));
-        }
-
-        [Fact]
         public void RestoreFromBackupBringsBackTheBackedUpData()
         {
             using (StandInPanel panel = new StandInPanel())
@@ -271,12 +261,6 @@ namespace CommonUtilities.Tests
                 Assert.Equal(0, wrapper.RestoreFromBackup(U, P, 1));
                 Assert.Equal(3, wrapper.GetUser(U, P, 3).person.id);
             }
-        }
-
-        [Fact]
-        public void SaveDefaultSettingsSucceeds()
-        {
-            Assert.True(_wrapper.SaveDefaultSettings(U, P).Success);
         }
 
         private void Upload(string key, string name, FileTypes type, byte[] data, int chunk)

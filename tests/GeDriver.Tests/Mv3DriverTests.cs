@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.GE;
 using GeDvr;
@@ -12,13 +14,26 @@ namespace GeDriver.Tests
     [Collection("GeDvr")]
     public class Mv3DriverTests : GeTestBase
     {
-        private readonly Mv3HttpPages _pages;
+        private Mv3HttpPages _pages;
 
         public Mv3DriverTests()
             : base(DeviceType.Mv3, 0x40, "MV3-4", d => new LegacyMv3Driver(d))
         {
-            _pages = new Mv3HttpPages(_dvr, 80);
-            _pages.Start();
+            // Port 80 may be held for a moment by another test assembly's stand-in web server.
+            for (int attempt = 0; ; attempt++)
+            {
+                _pages = new Mv3HttpPages(_dvr, 80);
+                try
+                {
+                    _pages.Start();
+                    break;
+                }
+                catch (Exception) when (attempt < 60)
+                {
+                    _pages.Dispose();
+                    System.Threading.Thread.Sleep(500);
+                }
+            }
         }
 
         public override void Dispose()
@@ -37,6 +52,32 @@ namespace GeDriver.Tests
             _driver.RebootDevice();
 
             Assert.Equal(1, _pages.Reboots);
+        }
+
+        [Fact]
+        public void ConfigurationIsReadChangedAndReadBack()
+        {
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
+            using (Form form = _driver.ConfigurationDeviceGetUi())
+            {
+                form.Show();
+                ComboBox audioLevel = (ComboBox)form.Controls.Find("comboBoxAudioLevel", true).Single();
+                Assert.Equal("Q", audioLevel.SelectedValue);
+
+                audioLevel.SelectedValue = "T";
+                Assert.True(_driver.ConfigurationDeviceIsValid());
+                _driver.ConfigurationDeviceSet();
+            }
+
+            Assert.Equal("T", _pages.SystemParameters["AUDIOLEVEL"]);
+            Assert.Equal(1, _pages.Reboots);
+            _driver.ConfigurationDeviceRetrieve();
+            using (Form form = _driver.ConfigurationDeviceGetUi())
+            {
+                form.Show();
+                Assert.Equal("T", ((ComboBox)form.Controls.Find("comboBoxAudioLevel", true).Single()).SelectedValue);
+            }
         }
     }
 }

@@ -116,16 +116,26 @@ namespace VideoActivexControl.Tests
         }
 
         [Fact]
-        public void PlaybackStartsFromTheDateAndGoesToATimestamp()
+        public void PlaybackStartsFromTheDate()
         {
             Tvr30StandIn.Recording recording = _recorder.Recordings[2];
 
             Assert.Equal(VideoActivex.Success, Start(_control, 1, startDate: Time(recording.Start + 60)));
+
             Assert.Equal("State: PlaybackPlaying", ToolbarText(_control, "tslState"));
             Assert.StartsWith("state=0&time=" + (recording.Start + 60) + "&speed=1&ch=0", _recorder.LastPlayback);
+        }
 
-            Assert.Equal(VideoActivex.Success, _ui.Run(() => _control.GotoTimestamp(Time(recording.Start + 300))));
-            Assert.StartsWith("state=0&time=" + (recording.Start + 300) + "&speed=1&ch=0", _recorder.LastPlayback);
+        [Fact]
+        public void GotoTimestampPlaysTheRecordingOfTheLiveChannel()
+        {
+            Tvr30StandIn.Recording recording = _recorder.Recordings[1];
+            Start(_control, 2);
+
+            Assert.Equal(VideoActivex.Success, _ui.Run(() => _control.GotoTimestamp(Time(recording.Start + 30))));
+
+            Assert.Equal("State: PlaybackPlaying", ToolbarText(_control, "tslState"));
+            Assert.StartsWith("state=0&time=" + (recording.Start + 30) + "&speed=1&ch=1", _recorder.LastPlayback);
         }
 
         [Fact]

@@ -264,6 +264,12 @@ namespace FenvoBex.Hal.Properties {
             }
         }
 
+        internal static string Tvr60Discovery105 {
+            get {
+                return ResourceManager.GetString("Tvr60Discovery105", resourceCulture);
+            }
+        }
+
         internal static string GoVision2Ge {
             get {
                 return ResourceManager.GetString("GoVision2Ge", resourceCulture);

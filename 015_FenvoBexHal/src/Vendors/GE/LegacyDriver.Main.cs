@@ -34,7 +34,7 @@ namespace FenvoBex.Hal.Vendors.GE
             public Video LocalPlaybackVideo;
             public VideoRenderer LocalPlaybackVideoRenderer;
             public BinaryReader LocalPlaybackBinReader;
-            public byte[] LocalPlaybackBuffer = new byte[LOCAL_PLAYBACK_BUFFER_SIZE];
+            public byte[] LocalPlaybackBuffer;
             public int LocalPlaybackBufferSize;
             public int LocalPlaybackCurrentPosition;
             public int LocalPlaybackCurrentBlockNumber;

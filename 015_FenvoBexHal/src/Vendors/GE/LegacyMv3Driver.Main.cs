@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Windows.Forms;
 
 namespace FenvoBex.Hal.Vendors.GE
 {
@@ -44,6 +45,9 @@ namespace FenvoBex.Hal.Vendors.GE
         private bool isDeviceReachable;
         private bool isValidMv3Device;
         private uint deviceValidityCheckCount;
+        private LegacyMv3DriverHttp _mv3Http;
+        private LegacyMv3StateDevice _mv3StateDevice;
+        private LegacyMv3DeviceConfigurationUi _mv3ConfigurationUi;
 
         /// <summary>
         /// Number of cameras currently requested for streaming.
@@ -102,5 +106,74 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             return base.CheckForMv3Device(deviceAddress);
         }
+    
+        #region Configuration
+
+        /// <summary>
+        /// Reads the system and alarm server parameters and the device clock from the web server.
+        /// </summary>
+        public override void ConfigurationDeviceRetrieve()
+        {
+            string baseUrl = string.Format(@"http://{0}/", Utilities.GetIpAddressIfDns(Device.Address));
+            _mv3Http = new LegacyMv3DriverHttp(baseUrl, CreateWebClient(baseUrl));
+            _mv3Http.Retrieve();
+            _mv3StateDevice = new LegacyMv3StateDevice(_mv3Http);
+            _mv3StateDevice.LoadState();
+            string status = GetHtmlResponse(string.Format("http://{0}/dev_info?p=status&t=DVR\u00A0Status", Device.Address));
+            _mv3StateDevice.TimeSettings.DeviceDateTime = ExtractDateTime(@"Current System Time</th><td>(.*?)</td></tr>", status);
+            FireConfigurationDeviceRetrieved(Device);
+        }
+
+        public override Form ConfigurationDeviceGetUi()
+        {
+            _mv3ConfigurationUi = new LegacyMv3DeviceConfigurationUi(_mv3StateDevice);
+            FormDeviceConfiguration form = new FormDeviceConfiguration();
+            form.ConfigurationControl = _mv3ConfigurationUi;
+            form.DeviceDriver = this;
+            return form;
+        }
+
+        public override bool ConfigurationDeviceIsValid()
+        {
+            return _mv3ConfigurationUi.IsDeviceValidData();
+        }
+
+        public override bool ConfigurationDeviceShouldReboot()
+        {
+            return _mv3StateDevice.ShouldRebootDevice(_mv3StateDevice);
+        }
+
+        /// <summary>
+        /// Writes what the pages hold back to the device, then restarts it when the settings need it.
+        /// </summary>
+        public override void ConfigurationDeviceSet()
+        {
+            FireConfigurationDeviceChanging(Device);
+            if (!_mv3ConfigurationUi.Save())
+                throw new Exception("The configuration is not valid.");
+
+            _mv3Http.SystemParameters["AUDIOLEVEL"] = _mv3StateDevice.SystemSettings.AudioLevel;
+            _mv3Http.SystemParameters["VIDSTD"] = _mv3StateDevice.SystemSettings.VideoStandard;
+            _mv3Http.SystemParameters["DLREGION"] = _mv3StateDevice.SystemSettings.DaylightRegion;
+            _mv3Http.SendSystemParameters();
+
+            StateAlarmServerSettings alarmServer = _mv3StateDevice.StateAlarmServerSettings;
+            _mv3Http.AlarmServerParameters["WIFI"] = alarmServer.WifiEnable ? "yes" : "no";
+            _mv3Http.AlarmServerParameters["WFIP1"] = alarmServer.WifiServer1;
+            _mv3Http.AlarmServerParameters["WFIP2"] = alarmServer.WifiServer2;
+            _mv3Http.AlarmServerParameters["GW"] = alarmServer.Gateway;
+            _mv3Http.AlarmServerParameters["WFPORT"] = alarmServer.WifiPort.ToString();
+            _mv3Http.SendAlarmServerParameters();
+
+            _mv3Http.SendDateTime(_mv3StateDevice.TimeSettings.DeviceDateTime);
+            FireConfigurationDeviceChanged(Device);
+
+            if (ConfigurationDeviceShouldReboot())
+            {
+                RebootDevice();
+            }
+        }
+
+        #endregion
     }
 }

@@ -740,9 +740,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 				VideoView videoView = video as VideoView;
 				if (videoView.IsDewarpStream)
 				{
-					switch (videoView.DisplayType)
+					switch (videoView.MountType)
 					{
-						case DisplayType.FisheyeMountWall:
+						case DewarpMountType.Wall:
 							//dewarping is already flipped by the matrix, pan tilt movements need to be flipped.
 							DewarpMove(videoView, pan, -1 * tilt);
 							break;

@@ -387,8 +387,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // The keys are the setting values and the strings are what the user sees. Both boolean
             // combos share this one mapping.
-            booleanValues.Add((int)Services.SettingValue.Boolean.OFF, "Off");
-            booleanValues.Add((int)Services.SettingValue.Boolean.ON, "On");
+            booleanValues.Add((int)SettingValue.Boolean.OFF, "Off");
+            booleanValues.Add((int)SettingValue.Boolean.ON, "On");
             ConfigUtilities.BindComboBoxWithValues(comboBoxEmailEnableAuthentication, booleanValues);
             ConfigUtilities.BindComboBoxWithValues(comboBoxEnablePppoe, booleanValues);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
@@ -296,10 +297,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public NET_DVR_IPADDR NasAddr;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = HikvisionInterop.MAX_PATHNAME_LEN)]
         public string NASDirectory;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = HikvisionInterop.MAX_DOMAIN_NAME)]
+        public string DiskDescription;
 
         public byte GetArchiveType(int channel)
         {
             return ArchiveType[channel];
+        }
+
+        public void SetArchiveType(int channel, byte archiveType)
+        {
+            ArchiveType[channel] = archiveType;
         }
     }
 
@@ -366,19 +374,45 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     {
         public uint Size;
         public byte EnableTelnet;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 63)]
+        [MarshalAs(UnmanagedType.I1)]
+        public bool IsTelnetSupported;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 62)]
         private byte[] Res;
     }
 
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
+    /// <summary>
+    /// Resolution of the recorder's HDMI and VGA outputs, and the resolutions each supports. A
+    /// resolution code holds the width in its high 16 bits and the height in its low 16 bits.
+    /// </summary>
     public struct NET_DVR_SCREEN_OUTPUTMENU_CFG
     {
         public uint Size;
-        public byte Resolution;
-        public byte MenuOutput;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 62)]
+        public uint CurHdmiResolution;
+        public uint CurVgaResolution;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public uint[] HdmiResolutions;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public uint[] VgaResolutions;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
         private byte[] Res;
+
+        public Dictionary<uint, string> GetHdmiResolutionList() { return ResolutionList(HdmiResolutions); }
+        public Dictionary<uint, string> GetVgaResolutionList() { return ResolutionList(VgaResolutions); }
+
+        private static Dictionary<uint, string> ResolutionList(uint[] codes)
+        {
+            var list = new Dictionary<uint, string>();
+            if (codes == null)
+                return list;
+            foreach (uint code in codes)
+            {
+                if (code != 0 && !list.ContainsKey(code))
+                    list.Add(code, string.Format("{0}*{1}", code >> 16, code & 0xFFFF));
+            }
+            return list;
+        }
     }
 
     [Serializable]
@@ -411,11 +445,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
+    /// <summary>
+    /// Power mode of the PoE ports: automatic or per port.
+    /// </summary>
     public struct NET_DVR_PORTPOWERMODE
     {
         public uint Size;
+        public int TotalPsePorts;
+        [MarshalAs(UnmanagedType.I1)]
+        public bool AutoPoeModeEnable;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+        private byte[] Res;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_IP_DEVICE)]
-        public byte[] PortMode;
+        public byte[] PortPowerMode;
     }
 
     [Serializable]

@@ -46,7 +46,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 VideoView dewarpVideo = (VideoView)video;
                 if (dewarpVideo.IsDewarpStream &&
-                    dewarpVideo.DisplayType == EvidentiaDataDisplayType.Dewarp)
+                    dewarpVideo.DisplayType == DewarpDisplayType.Ptz)
                 {
                     DewarpMove(dewarpVideo, pan, -1 * tilt); 
                 }

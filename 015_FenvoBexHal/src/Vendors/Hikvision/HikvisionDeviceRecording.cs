@@ -1,0 +1,287 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace FenvoBex.Hal.Vendors.Hikvision
+{
+    /// <summary>
+    /// Recording page of the device configuration: per camera whether it records, the main
+    /// stream's resolution, frame rate, maximum bitrate and audio, the pre/post event times and
+    /// the expiry of the recordings. The lists offer what the camera reported (its abilities) or
+    /// else the device's standard codes.
+    /// </summary>
+    public partial class HikvisionDeviceRecording : UserControl
+    {
+        protected const int MainStreamIndex = 0;
+
+        protected HikvisionStateDevice _deviceState;
+        protected ConfigMode _mode;
+        protected int _currentChannel;
+        protected bool _singleCameraMode;
+        protected bool _isStateLoaded;
+        protected HikvisionStateCamera _currentCameraState;
+        protected HikvisionStateCamera.HikvisionStateCameraCompression _currentCompressionState;
+
+        protected Dictionary<int, string> _preEventRecordDuration;
+        protected Dictionary<int, string> _postEventRecordDuration;
+
+        public HikvisionDeviceRecording()
+        {
+            InitializeComponent();
+        }
+
+        public HikvisionDeviceRecording(HikvisionStateDevice deviceState)
+            : this(deviceState, ConfigMode.Single)
+        {
+        }
+
+        public HikvisionDeviceRecording(HikvisionStateDevice deviceState, ConfigMode mode)
+            : this()
+        {
+            _deviceState = deviceState;
+            _mode = mode;
+        }
+
+        public static HikvisionDeviceRecording GetUI(HikvisionStateDevice deviceState)
+        {
+            return new HikvisionDeviceRecording(deviceState);
+        }
+
+        public static HikvisionDeviceRecording GetBulkConfigurationUI(HikvisionStateDevice deviceState, ConfigMode mode)
+        {
+            return new HikvisionDeviceRecording(deviceState, mode);
+        }
+
+        public HikvisionStateDevice DeviceState
+        {
+            get { return _deviceState; }
+        }
+
+        /// <summary>
+        /// Edits one camera only: its state is the first of the device state.
+        /// </summary>
+        public virtual void SetSingleCameraMode(int cameraNumber)
+        {
+            _singleCameraMode = true;
+            _currentChannel = 0;
+            comboBoxChannel.Enabled = false;
+        }
+
+        protected virtual void LocalizeControls()
+        {
+            labelChannel.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelSelectCamera);
+            checkBoxRecordingVideo.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelVideoRecording);
+            groupBoxCompression.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingGroupBoxCompression);
+            labelResolution.Text = CoordinatorText.GetText(TextId.CommonLabelResolution);
+            labelFrameRate.Text = CoordinatorText.GetText(TextId.CommonLabelFrameRate);
+            labelMaxBitrate.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelMaxBitrate);
+            checkBoxStreamAudio.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelStreamAudio);
+            groupBoxSettings.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingGroupBoxSettings);
+            labelPreEvent.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelPreEvent);
+            labelPostEvent.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelPostEvent);
+            labelExpiredTime.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelExpiredTime);
+        }
+
+        protected virtual void PopulateChannelComboBox()
+        {
+            var channels = new Dictionary<int, string>();
+            for (int i = 0; i < _deviceState.Cameras.Count; i++)
+            {
+                HikvisionStateCamera camera = _deviceState.Cameras[i];
+                channels.Add(i, string.IsNullOrEmpty(camera.Title) ? string.Format("{0} {1}", CoordinatorText.GetText(TextId.CommonLabelCamera), i + 1) : camera.Title);
+            }
+            ConfigUtilities.BindComboBoxWithValues(comboBoxChannel, channels);
+        }
+
+        /// <summary>
+        /// Pre-event record time codes of the device.
+        /// </summary>
+        protected virtual void PopulatePreEventComboBox()
+        {
+            _preEventRecordDuration = new Dictionary<int, string>();
+            _preEventRecordDuration.Add(0, "Disabled");
+            _preEventRecordDuration.Add(1, "5 Seconds");
+            _preEventRecordDuration.Add(2, "10 Seconds");
+            _preEventRecordDuration.Add(3, "15 Seconds");
+            _preEventRecordDuration.Add(4, "20 Seconds");
+            _preEventRecordDuration.Add(5, "30 Seconds");
+            ConfigUtilities.BindComboBoxWithValues(comboBoxPreEvent, _preEventRecordDuration);
+        }
+
+        /// <summary>
+        /// Post-event record time codes of the device.
+        /// </summary>
+        protected virtual void PopulatePostEventComboBox()
+        {
+            _postEventRecordDuration = new Dictionary<int, string>();
+            _postEventRecordDuration.Add(0, "5 Seconds");
+            _postEventRecordDuration.Add(1, "10 Seconds");
+            _postEventRecordDuration.Add(2, "30 Seconds");
+            _postEventRecordDuration.Add(3, "1 Minute");
+            _postEventRecordDuration.Add(4, "2 Minutes");
+            _postEventRecordDuration.Add(5, "5 Minutes");
+            _postEventRecordDuration.Add(6, "10 Minutes");
+            ConfigUtilities.BindComboBoxWithValues(comboBoxPostEvent, _postEventRecordDuration);
+        }
+
+        /// <summary>
+        /// Resolutions the camera reported for its main stream, else the standard codes.
+        /// </summary>
+        protected virtual void PopulateResolution()
+        {
+            var resolutions = new Dictionary<int, string>();
+            if (_currentCameraState.ResolutionAbilities[MainStreamIndex] != null && _currentCameraState.ResolutionAbilities[MainStreamIndex].Count > 0)
+            {
+                foreach (var pair in _currentCameraState.ResolutionAbilities[MainStreamIndex])
+                    resolutions[pair.Key] = pair.Value;
+            }
+            else
+            {
+                resolutions.Add(0, "DCIF");
+                resolutions.Add(1, "CIF");
+                resolutions.Add(2, "QCIF");
+                resolutions.Add(3, "4CIF");
+                resolutions.Add(4, "2CIF");
+            }
+            ConfigUtilities.BindComboBoxWithValues(comboBoxResolution, resolutions);
+        }
+
+        /// <summary>
+        /// Frame rates the camera reported for the selected resolution, else the standard codes.
+        /// </summary>
+        protected virtual void PopulateFrameRates()
+        {
+            var frameRates = new Dictionary<int, string>();
+            int? resolution = ConfigUtilities.GetValue(comboBoxResolution);
+            Dictionary<int, string> abilities;
+            if (resolution.HasValue && _currentCameraState.FrameratesAbilities.TryGetValue(resolution.Value, out abilities) && abilities.Count > 0)
+            {
+                foreach (var pair in abilities)
+                    frameRates[pair.Key] = pair.Value;
+            }
+            else
+            {
+                frameRates.Add(0, "Full");
+                frameRates.Add(5, "1");
+                frameRates.Add(6, "2");
+                frameRates.Add(7, "4");
+                frameRates.Add(8, "6");
+                frameRates.Add(9, "8");
+                frameRates.Add(10, "10");
+                frameRates.Add(11, "12");
+                frameRates.Add(12, "16");
+                frameRates.Add(13, "20");
+            }
+            ConfigUtilities.BindComboBoxWithValues(comboBoxFrameRate, frameRates);
+        }
+
+        /// <summary>
+        /// Bitrates the camera reported, else the standard codes.
+        /// </summary>
+        protected virtual void PopulateMaxBitrateComboBox()
+        {
+            var bitrates = new Dictionary<int, string>();
+            if (_currentCameraState.BitrateAbilities.Count > 0)
+            {
+                foreach (var pair in _currentCameraState.BitrateAbilities)
+                    bitrates[pair.Key] = pair.Value;
+            }
+            else
+            {
+                bitrates.Add(7, "128 Kbps");
+                bitrates.Add(11, "256 Kbps");
+                bitrates.Add(15, "512 Kbps");
+                bitrates.Add(17, "768 Kbps");
+                bitrates.Add(19, "1024 Kbps");
+                bitrates.Add(21, "1536 Kbps");
+                bitrates.Add(23, "2048 Kbps");
+            }
+            ConfigUtilities.BindComboBoxWithValues(comboBoxMaxBitrate, bitrates);
+        }
+
+        protected virtual void LoadState()
+        {
+            _currentCameraState = _deviceState.Cameras[_currentChannel];
+            _currentCompressionState = _currentCameraState.Compressions[MainStreamIndex];
+
+            PopulateResolution();
+            PopulateMaxBitrateComboBox();
+
+            ConfigUtilities.SetValue(checkBoxRecordingVideo, _currentCameraState.IsRecordingOn);
+            ConfigUtilities.SetValue(comboBoxResolution, _currentCompressionState.Resolution);
+            PopulateFrameRates();
+            ConfigUtilities.SetValue(comboBoxFrameRate, (int?)_currentCompressionState.FrameRate);
+            ConfigUtilities.SetValue(comboBoxMaxBitrate, (int?)_currentCompressionState.MaxBitrate);
+            ConfigUtilities.SetValue(checkBoxStreamAudio, _currentCompressionState.IsAudioOn);
+            ConfigUtilities.SetValue(comboBoxPreEvent, _currentCameraState.PreEvent);
+            ConfigUtilities.SetValue(comboBoxPostEvent, _currentCameraState.PostEvent);
+            ConfigUtilities.SetValue(numericUpDownExpiredTime, _currentCameraState.ExpiredTime);
+            EnableControls(_currentCameraState.Enabled);
+        }
+
+        protected virtual void SaveState()
+        {
+            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(checkBoxRecordingVideo);
+            _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution);
+            _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate);
+            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate);
+            _currentCompressionState.IsAudioOn = ConfigUtilities.GetValue(checkBoxStreamAudio);
+            _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent);
+            _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent);
+            _currentCameraState.ExpiredTime = ConfigUtilities.GetValue(numericUpDownExpiredTime);
+        }
+
+        protected virtual void EnableControls(bool enable)
+        {
+            checkBoxRecordingVideo.Enabled = enable;
+            groupBoxCompression.Enabled = enable;
+            groupBoxSettings.Enabled = enable;
+        }
+
+        public virtual bool IsValidData()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the controls back to the camera state.
+        /// </summary>
+        public virtual bool Save()
+        {
+            if (!_isStateLoaded)
+                return true;
+
+            if (!IsValidData())
+                return false;
+
+            SaveState();
+            return true;
+        }
+
+        private void HikvisionDeviceRecording_Load(object sender, EventArgs e)
+        {
+            if (DesignMode || _deviceState == null || _deviceState.Cameras.Count == 0)
+                return;
+
+            LocalizeControls();
+            PopulateChannelComboBox();
+            PopulatePreEventComboBox();
+            PopulatePostEventComboBox();
+            ConfigUtilities.SetValue(comboBoxChannel, _currentChannel);
+            LoadState();
+            _isStateLoaded = true;
+        }
+
+        private void comboBoxChannel_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SaveState();
+            _currentChannel = ConfigUtilities.GetValue(comboBoxChannel).Value;
+            LoadState();
+        }
+
+        private void comboBoxResolution_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            PopulateFrameRates();
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace FenvoBex.Hal.Vendors.Hikvision
+{
+    /// <summary>
+    /// Driver of a hard drive taken out of an MV7000/MV7001 and attached to this computer (a
+    /// caddy). Device.Address is the drive's folder. There is no login: the recordings are found
+    /// with the hard drive file SDK (HikvisionMvHardDriveInterop) and are played and exported as
+    /// local files by the mobile recorder driver.
+    /// </summary>
+    internal class Mv7000HardDriveCaddyDriver : HikvisionMvDriver
+    {
+        /// <summary>
+        /// Time format of the start and stop times in HDFIND_DATA.
+        /// </summary>
+        private const string HdFileTimeFormat = "yyyyMMddHHmmss";
+
+        public Mv7000HardDriveCaddyDriver(Device device)
+            : base(device)
+        {
+        }
+
+        /// <summary>
+        /// The caddy is connected when its folder exists; the recorder's cameras are added once.
+        /// </summary>
+        public override void ConnectSync()
+        {
+            CancelEventArgs ce = new CancelEventArgs();
+            FireDeviceConnecting(Device, ConnectionType.CommandAndControl, ce);
+            if (ce.Cancel)
+            {
+                return;
+            }
+
+            if (!Directory.Exists(Device.Address))
+            {
+                throw new HalException(string.Format(CoordinatorText.GetText(TextId.HikvisionCommonCouldNotConnectToDevice), Device.Title));
+            }
+
+            if (Device.Cameras.Count == 0)
+            {
+                AddDefaultCameras(Device.Capabilities.MaxNumberOfCameras);
+                AddDefaultCameraData();
+            }
+            Device.CamerasFoundInDevice = Device.Cameras.Count;
+
+            _isConnected = true;
+            FireDeviceConnected(Device, ConnectionType.CommandAndControl);
+        }
+
+        /// <summary>
+        /// Starts a search of the recordings of one camera (zero-based) on the drive.
+        /// </summary>
+        protected override void MvFindFile(int camera, uint searchCommand)
+        {
+            if (_searchHandle > -1)
+            {
+                FireException(new Exception("Previous search in progress"));
+            }
+
+            DvrTime startTime = new DvrTime();
+            startTime.Set(_searchRequest.FromDate < new DateTime(1980, 1, 1) ? DateTime.Now.AddYears(-10) : _searchRequest.FromDate);
+            DvrTime stopTime = new DvrTime();
+            stopTime.Set(_searchRequest.ToDate == DateTime.MaxValue ? DateTime.Now : _searchRequest.ToDate);
+
+            IntPtr startPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
+            IntPtr stopPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
+            try
+            {
+                Marshal.StructureToPtr(startTime, startPtr, false);
+                Marshal.StructureToPtr(stopTime, stopPtr, false);
+                _searchHandle = HikvisionMvHardDriveInterop.HD_FILE_FindFile(Device.Address, camera + 1, (int)searchCommand, startPtr, stopPtr);
+                if (_searchHandle < 0)
+                {
+                    FireLogInfo("HD_FILE_FindFile failed for camera " + (camera + 1));
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(startPtr);
+                Marshal.FreeHGlobal(stopPtr);
+            }
+        }
+
+        /// <summary>
+        /// Adds the next recording found to the search results; false when there is no more.
+        /// </summary>
+        protected override bool MvFindNextFile(int camera)
+        {
+            if (_searchHandle < 0)
+            {
+                return false;
+            }
+
+            IntPtr findDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(HDFIND_DATA)));
+            try
+            {
+                var result = (HikvisionMvHardDriveInterop.HDFileErrorCode)HikvisionMvHardDriveInterop.HD_FILE_FindNextFile(_searchHandle, findDataPtr);
+                if (result != HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_SUCCESS)
+                {
+                    if (result != HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_ERROR_NO_MORE_FILES)
+                    {
+                        FireLogWarning("HD_FILE_FindNextFile failed: " + result);
+                    }
+                    MvFindClose();
+                    return false;
+                }
+
+                HDFIND_DATA findData = (HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA));
+                DateTime start = DateTime.ParseExact(findData.FileStartTime, HdFileTimeFormat, CultureInfo.InvariantCulture);
+                DateTime stop = DateTime.ParseExact(findData.FileStopTime, HdFileTimeFormat, CultureInfo.InvariantCulture);
+                _searchResults.Add(new SearchResult(start, stop, Device, camera + 1, SearchResultType.NormalVideo,
+                    _searchResultDescription, Path.Combine(Device.Address, findData.FileName), "", findData.FileSize));
+                return true;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(findDataPtr);
+            }
+        }
+
+        protected override void MvFindClose()
+        {
+            if (_searchHandle > -1)
+            {
+                HikvisionMvHardDriveInterop.HD_FILE_FindClose(_searchHandle);
+                _searchHandle = -1;
+            }
+        }
+    }
+}
