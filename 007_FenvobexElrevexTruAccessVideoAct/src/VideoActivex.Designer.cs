@@ -69,6 +69,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             this.toolStrip.BackColor = System.Drawing.Color.Black;
             this.toolStrip.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.toolStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbLive,
             this.tsbPause,

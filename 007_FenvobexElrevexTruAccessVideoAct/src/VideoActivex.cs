@@ -433,7 +433,6 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             tsbPtz.ToolTipText = CoordinatorText.GetText(TextId.VideoPlayerPTZEnable);
             tsbPresets.ToolTipText = CoordinatorText.GetText(TextId.VideoPlayerPresetsEnable);
             tsbPlayback.ToolTipText = CoordinatorText.GetText(TextId.PlaybackControls);
-            tsbExport.ToolTipText = CoordinatorText.GetText(TextId.ExportLiveorPlaybackVideo);
             dateTimePickerControl.setButtonOk = CoordinatorText.GetText(TextId.ExportPlaybackVideoOk);
             dateTimePickerControl.setButtonCancel = CoordinatorText.GetText(TextId.ExportPlaybackVideoCancel);
             dateTimePickerControl.setSelectText = CoordinatorText.GetText(_exportMode ? TextId.ExportPlaybackVideoDurations : TextId.PlaybackDateTime);
@@ -512,7 +511,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 DateTime start = _video.IsPlayback ? now : now - duration;
                 _exportFile = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:yyyyMMdd_HHmmss}.{2}", _video.Camera.Title, start, extensions[0]));
                 _exportDuration = duration;
-                _hal.ExportVideo(_video, _exportFile, start, start + duration, null);
+                _hal.ExportVideo(new List<Video> { _video }, _exportFile, start, start + duration);
                 tslMessage.Text = string.Format(CoordinatorText.GetText(_video.IsPlayback ? TextId.ExportPlaybackVideoInProgress : TextId.ExportLiveVideoInProgress), Path.GetFileName(_exportFile));
             }
             catch (Exception)

@@ -13,7 +13,8 @@ EXPORT int HIKANA_CopyFileIndexToBuffer(intptr_t a0, intptr_t a1, intptr_t a2, i
 EXPORT int HIKANA_CreateIndexList(intptr_t a0) { return 0; }
 EXPORT int HIKANA_CreateStreamEx(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int HIKANA_Destroy(intptr_t a0) { return 1; }
-EXPORT int HIKANA_GetOnePacketEx(intptr_t a0, intptr_t a1) { return 0; }
+/* No packet (non-zero): the stand-in analyzes nothing, so a packet loop ends at once. */
+EXPORT int HIKANA_GetOnePacketEx(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int HIKANA_GetTotalNodeSize(intptr_t a0, intptr_t a1, void * a2) { return 0; }
 EXPORT int HIKANA_InputData(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int HIKANA_ReleaseIndexList(intptr_t a0) { return 0; }

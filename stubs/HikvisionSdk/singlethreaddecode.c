@@ -10,6 +10,7 @@
 
 EXPORT int STD_CreateHandle(intptr_t a0, intptr_t a1, intptr_t a2, void * a3) { return 0; }
 EXPORT int STD_DestroyHandle(intptr_t a0) { return 0; }
+/* No frame: the stand-in decodes nothing, so a frame loop ends at once. */
 EXPORT int STD_GetOneFrame(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int STD_InputData(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
 EXPORT int STD_SetSecretKey(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 0; }

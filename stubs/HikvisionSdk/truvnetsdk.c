@@ -80,7 +80,7 @@ static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
 
-enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE };
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST };
 
 static int fail(uint32_t error) { lastError = error; return 0; }
 
@@ -350,6 +350,83 @@ EXPORT BOOL NET_DVR_GetAlarmOut_V30(int userId, uint8_t *states)
     return 1;
 }
 
+/* NET_DVR_WORKSTATE_V30 as DiagnosticsWorkState_V30 lays it out: device status 0 (normal), then
+   the disks (volume, free space in MB, state); the caller's buffer is zeroed, the rest stays 0. */
+EXPORT BOOL NET_DVR_GetDVRWorkState_V30(int userId, uint32_t *workState)
+{
+    if (session_dev(userId) < 0) return fail(17);
+    workState[0] = 0;
+    workState[1] = 2000000;
+    workState[2] = 1500000;
+    workState[3] = 0;
+    return 1;
+}
+
+static void *exceptionCallback;
+EXPORT int NET_DVR_SetExceptionCallBack_V30(uint32_t message, void *window, void *callback, void *user) { exceptionCallback = callback; return 1; }
+
+/* ---- reads whose answer the drivers marshal: a device with no such settings (zeros), sized as the
+   C# declarations of the same names; protocol lists name what the drivers map ---- */
+static void protocol_list(uint8_t *base, const char *const *names, int count)
+{
+    for (int i = 0; i < count; i++) {
+        *(uint32_t *)(base + i * 20) = (uint32_t)i;
+        strncpy((char *)base + i * 20 + 4, names[i], 15);
+    }
+}
+
+/* NET_DVR_IPC_PROTO_LIST (1016 bytes): size, count, protocols[50] of (type, description[16]). */
+EXPORT BOOL NET_DVR_GetIPCProtoList(int userId, uint8_t *list)
+{
+    static const char *const names[] = { "TruVision", "UltraView", "UltraView(105)", "CamPlus2 IP", "Legend IP", "ACTi", "Arecont", "Axis", "ONVIF", "Panasonic", "PSIA" };
+    if (session_dev(userId) < 0) return fail(17);
+    memset(list, 0, 1016);
+    *(uint32_t *)list = 1016;
+    *(uint32_t *)(list + 4) = sizeof names / sizeof names[0];
+    protocol_list(list + 8, names, sizeof names / sizeof names[0]);
+    return 1;
+}
+
+/* NET_DVR_PTZCFG (4016 bytes): size, protocols[200] of (type, description[16]), count. */
+EXPORT BOOL NET_DVR_GetPTZProtocol(int userId, uint8_t *cfg)
+{
+    static const char *const names[] = { "PELCO-D", "PELCO-P" };
+    if (session_dev(userId) < 0) return fail(17);
+    memset(cfg, 0, 4016);
+    *(uint32_t *)cfg = 4016;
+    protocol_list(cfg + 4, names, 2);
+    *(uint32_t *)(cfg + 4004) = 2;
+    return 1;
+}
+
+static BOOL zeros(int userId, void *out, size_t size)
+{
+    if (session_dev(userId) < 0) return fail(17);
+    memset(out, 0, size);
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_GetUpnpNatState(int userId, void *state) { return zeros(userId, state, 3992); }
+EXPORT BOOL NET_DVR_GetCompressionPara(int userId, int channel, void *para) { return zeros(userId, para, 144); }
+EXPORT BOOL NET_DVR_GetDiskList(int userId, void *list) { return zeros(userId, list, 6152); }
+EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zeros(userId, format, 196); }
+EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
+EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
+
+/* A recording file made by the stand-in carries no metadata block (HARD_DRIVE_METADATA_EXTRA, 124 bytes). */
+EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, void *data) { memset(data, 0, 124); return 1; }
+
+/* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
+   tampering or privacy options; other abilities are empty. */
+EXPORT BOOL NET_DVR_GetDeviceAbility(int userId, int type, void *in, int inLength, char *out, int outLength)
+{
+    const char *xml = type == 14 ? "<VideoPicAbility version=\"2.0\"></VideoPicAbility>" : "";
+    if (session_dev(userId) < 0) return fail(17);
+    if (!out || outLength <= (int)strlen(xml)) return fail(43);
+    strcpy(out, xml);
+    return 1;
+}
+
 /* ---- live view ---- */
 EXPORT int NET_DVR_RealPlay_V30(int userId, void *clientInfo, void *callback, void *user, BOOL blocked)
 {
@@ -577,6 +654,31 @@ EXPORT int NET_DVR_GetUpgradeProgress(int h) { return get_handle(h, H_UPGRADE) ?
 EXPORT int NET_DVR_GetUpgradeState(int h) { return get_handle(h, H_UPGRADE) ? 1 : -1; }
 EXPORT BOOL NET_DVR_CloseUpgradeHandle(int h) { HANDLE *u = get_handle(h, H_UPGRADE); if (!u) return fail(17); u->used = 0; return 1; }
 
+/* ---- remote test (the EzDDNS test of the network screen): finished at once ---- */
+EXPORT int NET_DVR_StartRemoteTest(int userId, int command)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    return new_handle(H_REMOTETEST, userId);
+}
+
+/* Writes the test state: 2 (finished, HikvisionManager.TestProgress.TPS_FINISH). */
+EXPORT BOOL NET_DVR_GetRemoteTestProgress(int h, int32_t *state)
+{
+    if (!get_handle(h, H_REMOTETEST)) return fail(17);
+    *state = 2;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETEST); if (!t) return fail(17); t->used = 0; return 1; }
+
+/* ---- long operations the drivers poll: over at once ---- */
+/* NET_SDK_GET_NEXT_STATUS_FINISH: the recorder has no (more) hot-spare devices to list. */
+EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return 1002; }
+/* 1: the upload (alarm sound file) is complete. */
+EXPORT int NET_DVR_GetUploadFileState(int h) { return 1; }
+/* 1: the download (device log) is complete, at 100 percent. */
+EXPORT int NET_DVR_GetDownloadState(int h, int32_t *progress) { if (progress) *progress = 100; return 1; }
+
 /* ---- alarms ---- */
 EXPORT BOOL NET_DVR_SetDVRMessageCallBack_V30(MSGCallBack callback, void *user) { msgCallback = callback; msgUser = user; return 1; }
 
@@ -602,7 +704,6 @@ EXPORT int NET_DVR_CaptureJPEGPicture_NEW(intptr_t a0, intptr_t a1, intptr_t a2,
 EXPORT int NET_DVR_CapturePicture(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
-EXPORT int NET_DVR_ClientGetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
@@ -612,23 +713,10 @@ EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FindNextEvent(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetDeviceAbility(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 1; }
-EXPORT int NET_DVR_GetDiskList(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetDownloadState(intptr_t a0, void * a1) { return 0; }
-EXPORT int NET_DVR_GetExtraMetaDataFromFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetFileByTime_V40(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
-EXPORT int NET_DVR_GetIPCProtoList(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetNextRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
-EXPORT int NET_DVR_GetPTZProtocol(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetPlayBackPlayerIndex(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_GetRealPlayerIndex(intptr_t a0) { return 0; }
-EXPORT int NET_DVR_GetRemoteTestProgress(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
-EXPORT int NET_DVR_GetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
-EXPORT int NET_DVR_GetUploadFileState(intptr_t a0) { return 0; }
-EXPORT int NET_DVR_GetUpnpNatState(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
@@ -652,12 +740,10 @@ EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 
 EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartDownload(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
 EXPORT int NET_DVR_StartRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 0; }
-EXPORT int NET_DVR_StartRemoteTest(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
 EXPORT int NET_DVR_StopDownload(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_StopRemoteConfig(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_StopRemoteTest(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }

@@ -29,7 +29,7 @@ namespace CommonUtilities.Tests
         {
         }
 
-        public StandInPanel(int port)
+        internal StandInPanel(int port)
         {
             Port = port;
             string binDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace CommonUtilities.ZeroConf
 {
-    public partial class DNSServiceBrowser : IDisposable
+    public partial class DNSServiceBrowser
     {
         /// <summary>
         /// Sets the name filter for the panel type and creates the DNS-SD service and event manager
@@ -38,12 +38,6 @@ namespace CommonUtilities.ZeroConf
             _eventManager.ServiceResolved += new _IDNSSDEvents_ServiceResolvedEventHandler(ServiceResolved);
             _eventManager.AddressFound += new _IDNSSDEvents_AddressFoundEventHandler(AddressFound);
             _eventManager.OperationFailed += new _IDNSSDEvents_OperationFailedEventHandler(OperationFailed);
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("Fenvobex.Elrevex.TruAccess.VideoActivexControl")]
@@ -10,4 +9,3 @@ using System.Runtime.InteropServices;
 // GetAssemblyVersion reports this version to the page.
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
-[assembly: InternalsVisibleTo("VideoActivexControl.Tests")]

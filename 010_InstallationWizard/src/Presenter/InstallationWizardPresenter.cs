@@ -261,7 +261,6 @@ namespace InstallationWizard.Presenter
         {
             panel.SetResources = _model;
             login.Panel = panel;
-            login.Model = _model;
             Thread loginThread = new Thread(() =>
             {
                 Results results = _model.Login(login, UseDefaultProxy);

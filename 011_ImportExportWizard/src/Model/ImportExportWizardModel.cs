@@ -144,7 +144,6 @@ namespace ImportExportWizard.Model
             _currentPanel = panel;
             panel.SetResources = this;
             login.Panel = panel;
-            login.Model = this;
             Thread loginThread = new Thread(LoginThread);
             loginThread.IsBackground = true;
             loginThread.Start(login);

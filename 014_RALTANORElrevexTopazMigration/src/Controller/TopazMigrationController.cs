@@ -222,7 +222,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
                         Directory.CreateDirectory(outputFolder);
                     }
 
-                    string[] files = Directory.GetFiles(Path.GetFullPath(picturesFolder));
+                    string[] files = Directory.GetFiles(picturesFolder);
                     foreach (string s in files)
                     {
                         File.Copy(s, Path.Combine(outputFolder, Path.GetFileName(s)), true);

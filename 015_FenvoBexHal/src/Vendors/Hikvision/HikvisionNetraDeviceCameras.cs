@@ -29,5 +29,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             return new HikvisionNetraDeviceCameras(deviceState, mode);
         }
+
+        /// <summary>
+        /// Saves the page and takes over the connection values (address, make, model) edited for
+        /// the camera on the camera connection tab.
+        /// </summary>
+        public bool Save(Camera camera)
+        {
+            if (!Save())
+                return false;
+
+            if (_isStateLoaded && camera != null)
+            {
+                HikvisionStateCamera cameraState = _deviceState.Cameras[_currentChannel];
+                cameraState.IPAddress = camera.Address;
+                cameraState.CameraMake = camera.Manufacturer;
+                cameraState.CameraModel = camera.Model;
+            }
+            return true;
+        }
     }
 }

@@ -265,12 +265,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         private void LocalizeControls()
         {
-            tabControlMain.TabPages[ 0 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameCameras ); // Cameras
-            tabControlMain.TabPages[ 1 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameRecording ); // Recording
-            tabControlMain.TabPages[ 2 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameAlarms ); // Alarms
-            tabControlMain.TabPages[ 3 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameNetwork ); // Network
-            tabControlMain.TabPages[ 4 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameNotifications ); // Notifications
-            tabControlMain.TabPages[ 5 ].Text = Localization.CoordinatorText.GetText( Localization.TextId.CommonTabNameSystem ); // System
+            tabControlMain.TabPages[ 0 ].Text = CoordinatorText.GetText( TextId.CommonTabNameCameras ); // Cameras
+            tabControlMain.TabPages[ 1 ].Text = CoordinatorText.GetText( TextId.CommonTabNameRecording ); // Recording
+            tabControlMain.TabPages[ 2 ].Text = CoordinatorText.GetText( TextId.CommonTabNameAlarms ); // Alarms
+            tabControlMain.TabPages[ 3 ].Text = CoordinatorText.GetText( TextId.CommonTabNameNetwork ); // Network
+            tabControlMain.TabPages[ 4 ].Text = CoordinatorText.GetText( TextId.CommonTabNameNotifications ); // Notifications
+            tabControlMain.TabPages[ 5 ].Text = CoordinatorText.GetText( TextId.CommonTabNameSystem ); // System
 
         }
 

@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using WPF = System.Windows;
 using FenvoBex.Hal.Properties;
+using FenvoBex.Hal.ConfigApp;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

@@ -47,6 +47,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
+        /// A caddy has no login: only its folder has to be there.
+        /// </summary>
+        public override bool TestCredentialsSync()
+        {
+            return Directory.Exists(Device.Address);
+        }
+
+        /// <summary>
         /// A caddy has no clock: the end of its latest recording stands for the device time.
         /// </summary>
         public override DateTime GetDeviceDateTime()

@@ -12,7 +12,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// with the hard drive file SDK (HikvisionMvHardDriveInterop) and are played and exported as
     /// local files by the mobile recorder driver.
     /// </summary>
-    internal class Mv7000HardDriveCaddyDriver : HikvisionMvDriver
+    internal partial class Mv7000HardDriveCaddyDriver : HikvisionMvDriver
     {
         /// <summary>
         /// Time format of the start and stop times in HDFIND_DATA.

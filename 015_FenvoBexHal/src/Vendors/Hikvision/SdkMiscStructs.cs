@@ -373,7 +373,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public struct NET_DVR_TELNET_CFG
     {
         public uint Size;
-        public byte EnableTelnet;
+        [MarshalAs(UnmanagedType.I1)]
+        public bool EnableTelnet;
         [MarshalAs(UnmanagedType.I1)]
         public bool IsTelnetSupported;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 62)]

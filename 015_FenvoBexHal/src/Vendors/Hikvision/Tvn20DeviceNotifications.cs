@@ -42,7 +42,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 { 4, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsIllegalAccessType) },
                 { 7, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsRecordExceptionType) }
             };
-            this.ConfigUtilities.BindComboBoxWithValues(comboBoxNotificationType, notificationTypeList);
+            ConfigUtilities.BindComboBoxWithValues(comboBoxNotificationType, notificationTypeList);
         }
 
         protected override void LoadStateNotifications(int notificationType)

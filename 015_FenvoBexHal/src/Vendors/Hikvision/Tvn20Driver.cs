@@ -14,6 +14,7 @@ using System.Xml.Serialization;
 using VWMobCamControllerLib;
 using System.ComponentModel;
 using FenvoBex.Hal.Vendors.Hikvision;
+using FenvoBex.Hal.ConfigApp;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
@@ -682,7 +683,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         FireLogWarning(e.Message);
       }
 
-      CameraIpModelInfo cameraModelInfo = CameraIpUtilities.GetCameraModelInfo(EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturerConverter.GetEquipmentManufacturer(camera.Manufacturer)), camera.Model, FenvoBex.Hal.Properties.Resources.Tvn20Ge);
+      CameraModelInfo cameraModelInfo = CameraIpUtilities.GetCameraModelInfo(EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturerConverter.GetEquipmentManufacturer(camera.Manufacturer)), camera.Model, FenvoBex.Hal.Properties.Resources.Tvn20Ge);
       CameraIpDefaultProperties neededProperties = cameraModelInfo.DefaultProperties;
       config = serializer.Deserialize(new StringReader(configXml)) as VisioWaveConfiguration;
       config.Device.Network.IpAddressOrHostname = camera.Address;

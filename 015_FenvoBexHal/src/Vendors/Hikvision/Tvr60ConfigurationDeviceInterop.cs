@@ -1,10 +1,4 @@
 using System.Collections.Generic;
-using Interop.VWLIVECONTROLLERLib;
-using Interop.VWPLAYBACKCONTROLLERLib;
-using Interop.ActiveToolsLib;
-using Interop.VWMISCCONTROLLERLib;
-using Interop.VWSTORAGEACCESSCONTROLLERLib;
-using Interop.VWEVENTCONTROLLERLib;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {

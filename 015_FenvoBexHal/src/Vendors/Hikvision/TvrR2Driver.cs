@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using FenvoBex.Hal.Properties;
+using FenvoBex.Hal.ConfigApp;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
