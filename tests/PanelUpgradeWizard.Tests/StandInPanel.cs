@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -15,52 +14,27 @@ using PanelUpgradeWizard.Model;
 namespace PanelUpgradeWizard.Tests
 {
     /// <summary>
-    /// Starts the stand-in panel (stubs/PanelStandIn, from its build output) on a free port, answers the
+    /// Starts the stand-in panel (CommonUtilities.Tests.StandInPanel) on a free port, answers the
     /// panel's control port 3001 that PanelPing connects to (and drops it for a reboot), and prepares the
     /// wizard's App the way its startup does: the App singleton with its logger.
     /// </summary>
     public sealed class StandInPanel : IDisposable
     {
-        public const string User = "admin";
-        public const string Password = "demo";
+        public const string User = CommonUtilities.Tests.StandInPanel.User;
+        public const string Password = CommonUtilities.Tests.StandInPanel.Password;
         private const int CONTROL_PORT = 3001;
 
-        private readonly Process _panel;
+        private readonly CommonUtilities.Tests.StandInPanel _panel = new CommonUtilities.Tests.StandInPanel();
         private TcpListener _control;
-
-        public int Port { get; private set; }
 
         /// <summary>The panel address as typed on the login page.</summary>
         public string Address
         {
-            get { return "127.0.0.1:" + Port; }
+            get { return _panel.Address; }
         }
 
         public StandInPanel()
         {
-            string binDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            string configuration = Path.GetFileName(Path.GetDirectoryName(binDir));
-            string root = binDir;
-            while (!File.Exists(Path.Combine(root, "FrontEnd.sln")))
-                root = Path.GetDirectoryName(root);
-            string exe = Path.Combine(root, "stubs", "PanelStandIn", "bin", configuration, "net48", "PanelStandIn.exe");
-
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + Port);
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            _panel = Process.Start(start);
-            _panel.OutputDataReceived += (s, e) => { };
-            _panel.ErrorDataReceived += (s, e) => { };
-            _panel.BeginOutputReadLine();
-            _panel.BeginErrorReadLine();
-            WaitUntil(() => CanConnect(Port), 30);
-
             OpenControlPort();
             StartWizardApp();
         }
@@ -161,22 +135,6 @@ namespace PanelUpgradeWizard.Tests
             }
         }
 
-        private static bool CanConnect(int port)
-        {
-            try
-            {
-                using (TcpClient client = new TcpClient())
-                {
-                    client.Connect(IPAddress.Loopback, port);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
         private static void StartWizardApp()
         {
             Type appType = typeof(PanelUpgradeWizardModel).Assembly.GetType("PanelUpgradeWizard.App");
@@ -214,8 +172,6 @@ namespace PanelUpgradeWizard.Tests
         public void Dispose()
         {
             CloseControlPort();
-            if (!_panel.HasExited)
-                _panel.Kill();
             _panel.Dispose();
         }
     }

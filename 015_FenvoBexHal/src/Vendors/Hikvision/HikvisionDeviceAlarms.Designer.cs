@@ -48,6 +48,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxAlarmOutputs = new System.Windows.Forms.GroupBox();
             this.groupBoxAlarmInputs.SuspendLayout();
             this.groupBoxAlarmOutputs.SuspendLayout();
+            this.buttonAdvanced = new System.Windows.Forms.Button();
             this.errorProvider = new System.Windows.Forms.ErrorProvider();
             this.errorProvider.ContainerControl = this;
             this.SuspendLayout();
@@ -66,6 +67,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxAlarmInputs.Controls.Add(this.checkBoxUploadToClientOnAlarm);
             this.groupBoxAlarmInputs.Controls.Add(this.checkBoxSendEmailOnAlarm);
             this.groupBoxAlarmInputs.Controls.Add(this.checkBoxTriggerAlarmOutOnAlarm);
+            this.groupBoxAlarmInputs.Controls.Add(this.buttonAdvanced);
             this.groupBoxAlarmInputs.Location = new System.Drawing.Point(12, 12);
             this.groupBoxAlarmInputs.Name = "groupBoxAlarmInputs";
             this.groupBoxAlarmInputs.Size = new System.Drawing.Size(460, 288);
@@ -183,6 +185,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxTriggerAlarmOutOnAlarm.TabIndex = 11;
             this.checkBoxTriggerAlarmOutOnAlarm.Text = "Trigger alarm output";
             this.checkBoxTriggerAlarmOutOnAlarm.UseVisualStyleBackColor = true;
+            // 
+            // buttonAdvanced
+            // 
+            this.buttonAdvanced.Location = new System.Drawing.Point(330, 22);
+            this.buttonAdvanced.Name = "buttonAdvanced";
+            this.buttonAdvanced.Size = new System.Drawing.Size(110, 23);
+            this.buttonAdvanced.Text = "Advanced...";
+            this.buttonAdvanced.UseVisualStyleBackColor = true;
+            this.buttonAdvanced.Click += new System.EventHandler(this.buttonAdvanced_Click);
             // 
             // groupBoxAlarmOutputs
             // 
@@ -313,6 +324,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Button buttonAlarmOutCopy;
         protected System.Windows.Forms.GroupBox groupBoxAlarmInputs;
         protected System.Windows.Forms.GroupBox groupBoxAlarmOutputs;
+        protected System.Windows.Forms.Button buttonAdvanced;
         protected System.Windows.Forms.ErrorProvider errorProvider;
     }
 }

@@ -252,6 +252,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
+        /// <summary>
+        /// Opens the advanced settings (actions, triggered outputs, recording cameras, PTZ) of the
+        /// shown alarm input.
+        /// </summary>
+        private void buttonAdvanced_Click(object sender, EventArgs e)
+        {
+            if (_currentSelectedAlarmInput >= _deviceState.Alarms.InputAlarms.Count)
+                return;
+
+            SaveStateInputAlarm();
+            HikvisionStateDeviceAlarmInput input = _deviceState.Alarms.InputAlarms[_currentSelectedAlarmInput];
+            using (HikvisionDeviceAlarmsAdvanced advanced = HikvisionDeviceAlarmsAdvanced.GetUI(input, _deviceState.Cameras, _deviceState.DeviceType, _mode))
+            {
+                if (advanced.ShowDialog(this) == DialogResult.OK)
+                    LoadStateInputAlarm();
+            }
+        }
+
         private void comboBoxAlarmOutputNumber_SelectionChangeCommitted(object sender, EventArgs e)
         {
             SaveStateOutputAlarm();

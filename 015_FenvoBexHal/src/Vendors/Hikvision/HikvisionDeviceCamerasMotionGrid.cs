@@ -364,7 +364,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             comboBoxMotionSensitivity = new System.Windows.Forms.ComboBox();
             label_TargetSize = new System.Windows.Forms.Label();
             numericUpDown_TargetSize = new System.Windows.Forms.NumericUpDown();
-            _motionGrid = new FenvoBex.Hal.Vendors.Hikvision.MotionGridControl();
+            _motionGrid = new FenvoBex.Hal.MotionGridControl();
             ((System.ComponentModel.ISupportInitialize)(numericUpDown_TargetSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(_motionGrid)).BeginInit();
             SuspendLayout();

@@ -27,6 +27,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelChannel = new System.Windows.Forms.Label();
             this.comboBoxChannel = new System.Windows.Forms.ComboBox();
             this.checkBoxRecordingVideo = new System.Windows.Forms.CheckBox();
+            this.buttonSchedule = new System.Windows.Forms.Button();
+            this.labelStreamMode = new System.Windows.Forms.Label();
+            this.comboBoxStreamMode = new System.Windows.Forms.ComboBox();
             this.labelResolution = new System.Windows.Forms.Label();
             this.comboBoxResolution = new System.Windows.Forms.ComboBox();
             this.labelFrameRate = new System.Windows.Forms.Label();
@@ -40,6 +43,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxPostEvent = new System.Windows.Forms.ComboBox();
             this.labelExpiredTime = new System.Windows.Forms.Label();
             this.numericUpDownExpiredTime = new System.Windows.Forms.NumericUpDown();
+            this.labelExpiredTimeDay = new System.Windows.Forms.Label();
+            this.labelRedundant = new System.Windows.Forms.Label();
+            this.checkBoxRedundant = new System.Windows.Forms.CheckBox();
+            this.labelAudioRecording = new System.Windows.Forms.Label();
+            this.checkBoxAudioRecording = new System.Windows.Forms.CheckBox();
             this.groupBoxCompression = new System.Windows.Forms.GroupBox();
             this.groupBoxSettings = new System.Windows.Forms.GroupBox();
             this.groupBoxCompression.SuspendLayout();
@@ -70,13 +78,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxRecordingVideo.AutoSize = true;
             this.checkBoxRecordingVideo.Location = new System.Drawing.Point(12, 42);
             this.checkBoxRecordingVideo.Name = "checkBoxRecordingVideo";
-            this.checkBoxRecordingVideo.Size = new System.Drawing.Size(160, 21);
+            this.checkBoxRecordingVideo.Size = new System.Drawing.Size(200, 21);
             this.checkBoxRecordingVideo.TabIndex = 2;
             this.checkBoxRecordingVideo.Text = "Video recording";
             this.checkBoxRecordingVideo.UseVisualStyleBackColor = true;
             // 
+            // buttonSchedule
+            // 
+            this.buttonSchedule.Location = new System.Drawing.Point(160, 70);
+            this.buttonSchedule.Name = "buttonSchedule";
+            this.buttonSchedule.Size = new System.Drawing.Size(120, 23);
+            this.buttonSchedule.TabIndex = 3;
+            this.buttonSchedule.Text = "Schedule...";
+            this.buttonSchedule.Click += new System.EventHandler(this.buttonSchedule_Click);
+            // 
             // groupBoxCompression
             // 
+            this.groupBoxCompression.Controls.Add(this.labelStreamMode);
+            this.groupBoxCompression.Controls.Add(this.comboBoxStreamMode);
             this.groupBoxCompression.Controls.Add(this.labelResolution);
             this.groupBoxCompression.Controls.Add(this.comboBoxResolution);
             this.groupBoxCompression.Controls.Add(this.labelFrameRate);
@@ -84,72 +103,90 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxCompression.Controls.Add(this.labelMaxBitrate);
             this.groupBoxCompression.Controls.Add(this.comboBoxMaxBitrate);
             this.groupBoxCompression.Controls.Add(this.checkBoxStreamAudio);
-            this.groupBoxCompression.Location = new System.Drawing.Point(12, 70);
+            this.groupBoxCompression.Location = new System.Drawing.Point(12, 98);
             this.groupBoxCompression.Name = "groupBoxCompression";
-            this.groupBoxCompression.Size = new System.Drawing.Size(460, 148);
-            this.groupBoxCompression.TabIndex = 10;
+            this.groupBoxCompression.Size = new System.Drawing.Size(460, 178);
+            this.groupBoxCompression.TabIndex = 13;
             this.groupBoxCompression.TabStop = false;
             this.groupBoxCompression.Text = "Compression";
+            // 
+            // labelStreamMode
+            // 
+            this.labelStreamMode.AutoSize = true;
+            this.labelStreamMode.Location = new System.Drawing.Point(12, 25);
+            this.labelStreamMode.Name = "labelStreamMode";
+            this.labelStreamMode.Size = new System.Drawing.Size(120, 13);
+            this.labelStreamMode.TabIndex = 4;
+            this.labelStreamMode.Text = "Stream";
+            // 
+            // comboBoxStreamMode
+            // 
+            this.comboBoxStreamMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxStreamMode.Location = new System.Drawing.Point(148, 22);
+            this.comboBoxStreamMode.Name = "comboBoxStreamMode";
+            this.comboBoxStreamMode.Size = new System.Drawing.Size(180, 21);
+            this.comboBoxStreamMode.TabIndex = 5;
+            this.comboBoxStreamMode.SelectionChangeCommitted += new System.EventHandler(this.comboBoxStreamMode_SelectionChangeCommitted);
             // 
             // labelResolution
             // 
             this.labelResolution.AutoSize = true;
-            this.labelResolution.Location = new System.Drawing.Point(12, 25);
+            this.labelResolution.Location = new System.Drawing.Point(12, 55);
             this.labelResolution.Name = "labelResolution";
             this.labelResolution.Size = new System.Drawing.Size(120, 13);
-            this.labelResolution.TabIndex = 3;
+            this.labelResolution.TabIndex = 6;
             this.labelResolution.Text = "Resolution";
             // 
             // comboBoxResolution
             // 
             this.comboBoxResolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxResolution.Location = new System.Drawing.Point(148, 22);
+            this.comboBoxResolution.Location = new System.Drawing.Point(148, 52);
             this.comboBoxResolution.Name = "comboBoxResolution";
             this.comboBoxResolution.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxResolution.TabIndex = 4;
+            this.comboBoxResolution.TabIndex = 7;
             this.comboBoxResolution.SelectionChangeCommitted += new System.EventHandler(this.comboBoxResolution_SelectionChangeCommitted);
             // 
             // labelFrameRate
             // 
             this.labelFrameRate.AutoSize = true;
-            this.labelFrameRate.Location = new System.Drawing.Point(12, 55);
+            this.labelFrameRate.Location = new System.Drawing.Point(12, 85);
             this.labelFrameRate.Name = "labelFrameRate";
             this.labelFrameRate.Size = new System.Drawing.Size(120, 13);
-            this.labelFrameRate.TabIndex = 5;
+            this.labelFrameRate.TabIndex = 8;
             this.labelFrameRate.Text = "Frame rate";
             // 
             // comboBoxFrameRate
             // 
             this.comboBoxFrameRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxFrameRate.Location = new System.Drawing.Point(148, 52);
+            this.comboBoxFrameRate.Location = new System.Drawing.Point(148, 82);
             this.comboBoxFrameRate.Name = "comboBoxFrameRate";
             this.comboBoxFrameRate.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxFrameRate.TabIndex = 6;
+            this.comboBoxFrameRate.TabIndex = 9;
             // 
             // labelMaxBitrate
             // 
             this.labelMaxBitrate.AutoSize = true;
-            this.labelMaxBitrate.Location = new System.Drawing.Point(12, 85);
+            this.labelMaxBitrate.Location = new System.Drawing.Point(12, 115);
             this.labelMaxBitrate.Name = "labelMaxBitrate";
             this.labelMaxBitrate.Size = new System.Drawing.Size(120, 13);
-            this.labelMaxBitrate.TabIndex = 7;
+            this.labelMaxBitrate.TabIndex = 10;
             this.labelMaxBitrate.Text = "Max bitrate";
             // 
             // comboBoxMaxBitrate
             // 
             this.comboBoxMaxBitrate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxMaxBitrate.Location = new System.Drawing.Point(148, 82);
+            this.comboBoxMaxBitrate.Location = new System.Drawing.Point(148, 112);
             this.comboBoxMaxBitrate.Name = "comboBoxMaxBitrate";
             this.comboBoxMaxBitrate.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxMaxBitrate.TabIndex = 8;
+            this.comboBoxMaxBitrate.TabIndex = 11;
             // 
             // checkBoxStreamAudio
             // 
             this.checkBoxStreamAudio.AutoSize = true;
-            this.checkBoxStreamAudio.Location = new System.Drawing.Point(12, 112);
+            this.checkBoxStreamAudio.Location = new System.Drawing.Point(12, 142);
             this.checkBoxStreamAudio.Name = "checkBoxStreamAudio";
-            this.checkBoxStreamAudio.Size = new System.Drawing.Size(160, 21);
-            this.checkBoxStreamAudio.TabIndex = 9;
+            this.checkBoxStreamAudio.Size = new System.Drawing.Size(200, 21);
+            this.checkBoxStreamAudio.TabIndex = 12;
             this.checkBoxStreamAudio.Text = "Audio";
             this.checkBoxStreamAudio.UseVisualStyleBackColor = true;
             // 
@@ -161,10 +198,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxSettings.Controls.Add(this.comboBoxPostEvent);
             this.groupBoxSettings.Controls.Add(this.labelExpiredTime);
             this.groupBoxSettings.Controls.Add(this.numericUpDownExpiredTime);
-            this.groupBoxSettings.Location = new System.Drawing.Point(12, 226);
+            this.groupBoxSettings.Controls.Add(this.labelExpiredTimeDay);
+            this.groupBoxSettings.Controls.Add(this.labelRedundant);
+            this.groupBoxSettings.Controls.Add(this.checkBoxRedundant);
+            this.groupBoxSettings.Controls.Add(this.labelAudioRecording);
+            this.groupBoxSettings.Controls.Add(this.checkBoxAudioRecording);
+            this.groupBoxSettings.Location = new System.Drawing.Point(12, 284);
             this.groupBoxSettings.Name = "groupBoxSettings";
-            this.groupBoxSettings.Size = new System.Drawing.Size(460, 120);
-            this.groupBoxSettings.TabIndex = 17;
+            this.groupBoxSettings.Size = new System.Drawing.Size(460, 176);
+            this.groupBoxSettings.TabIndex = 25;
             this.groupBoxSettings.TabStop = false;
             this.groupBoxSettings.Text = "Settings";
             // 
@@ -174,7 +216,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelPreEvent.Location = new System.Drawing.Point(12, 25);
             this.labelPreEvent.Name = "labelPreEvent";
             this.labelPreEvent.Size = new System.Drawing.Size(120, 13);
-            this.labelPreEvent.TabIndex = 11;
+            this.labelPreEvent.TabIndex = 14;
             this.labelPreEvent.Text = "Pre-event";
             // 
             // comboBoxPreEvent
@@ -183,7 +225,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxPreEvent.Location = new System.Drawing.Point(148, 22);
             this.comboBoxPreEvent.Name = "comboBoxPreEvent";
             this.comboBoxPreEvent.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxPreEvent.TabIndex = 12;
+            this.comboBoxPreEvent.TabIndex = 15;
             // 
             // labelPostEvent
             // 
@@ -191,7 +233,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelPostEvent.Location = new System.Drawing.Point(12, 55);
             this.labelPostEvent.Name = "labelPostEvent";
             this.labelPostEvent.Size = new System.Drawing.Size(120, 13);
-            this.labelPostEvent.TabIndex = 13;
+            this.labelPostEvent.TabIndex = 16;
             this.labelPostEvent.Text = "Post-event";
             // 
             // comboBoxPostEvent
@@ -200,7 +242,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxPostEvent.Location = new System.Drawing.Point(148, 52);
             this.comboBoxPostEvent.Name = "comboBoxPostEvent";
             this.comboBoxPostEvent.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxPostEvent.TabIndex = 14;
+            this.comboBoxPostEvent.TabIndex = 17;
             // 
             // labelExpiredTime
             // 
@@ -208,8 +250,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelExpiredTime.Location = new System.Drawing.Point(12, 85);
             this.labelExpiredTime.Name = "labelExpiredTime";
             this.labelExpiredTime.Size = new System.Drawing.Size(120, 13);
-            this.labelExpiredTime.TabIndex = 15;
-            this.labelExpiredTime.Text = "Expired time (days)";
+            this.labelExpiredTime.TabIndex = 18;
+            this.labelExpiredTime.Text = "Expired time";
             // 
             // numericUpDownExpiredTime
             // 
@@ -217,7 +259,52 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.numericUpDownExpiredTime.Name = "numericUpDownExpiredTime";
             this.numericUpDownExpiredTime.Size = new System.Drawing.Size(80, 21);
             this.numericUpDownExpiredTime.Maximum = new decimal(new int[] { 3650, 0, 0, 0 });
-            this.numericUpDownExpiredTime.TabIndex = 16;
+            this.numericUpDownExpiredTime.TabIndex = 19;
+            // 
+            // labelExpiredTimeDay
+            // 
+            this.labelExpiredTimeDay.AutoSize = true;
+            this.labelExpiredTimeDay.Location = new System.Drawing.Point(236, 85);
+            this.labelExpiredTimeDay.Name = "labelExpiredTimeDay";
+            this.labelExpiredTimeDay.Size = new System.Drawing.Size(120, 13);
+            this.labelExpiredTimeDay.TabIndex = 20;
+            this.labelExpiredTimeDay.Text = "days";
+            // 
+            // labelRedundant
+            // 
+            this.labelRedundant.AutoSize = true;
+            this.labelRedundant.Location = new System.Drawing.Point(12, 115);
+            this.labelRedundant.Name = "labelRedundant";
+            this.labelRedundant.Size = new System.Drawing.Size(120, 13);
+            this.labelRedundant.TabIndex = 21;
+            this.labelRedundant.Text = "Redundant";
+            // 
+            // checkBoxRedundant
+            // 
+            this.checkBoxRedundant.AutoSize = true;
+            this.checkBoxRedundant.Location = new System.Drawing.Point(148, 114);
+            this.checkBoxRedundant.Name = "checkBoxRedundant";
+            this.checkBoxRedundant.Size = new System.Drawing.Size(200, 21);
+            this.checkBoxRedundant.TabIndex = 22;
+            this.checkBoxRedundant.UseVisualStyleBackColor = true;
+            // 
+            // labelAudioRecording
+            // 
+            this.labelAudioRecording.AutoSize = true;
+            this.labelAudioRecording.Location = new System.Drawing.Point(12, 143);
+            this.labelAudioRecording.Name = "labelAudioRecording";
+            this.labelAudioRecording.Size = new System.Drawing.Size(120, 13);
+            this.labelAudioRecording.TabIndex = 23;
+            this.labelAudioRecording.Text = "Audio recording";
+            // 
+            // checkBoxAudioRecording
+            // 
+            this.checkBoxAudioRecording.AutoSize = true;
+            this.checkBoxAudioRecording.Location = new System.Drawing.Point(148, 142);
+            this.checkBoxAudioRecording.Name = "checkBoxAudioRecording";
+            this.checkBoxAudioRecording.Size = new System.Drawing.Size(200, 21);
+            this.checkBoxAudioRecording.TabIndex = 24;
+            this.checkBoxAudioRecording.UseVisualStyleBackColor = true;
             // 
             // HikvisionDeviceRecording
             // 
@@ -226,6 +313,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.Controls.Add(this.labelChannel);
             this.Controls.Add(this.comboBoxChannel);
             this.Controls.Add(this.checkBoxRecordingVideo);
+            this.Controls.Add(this.buttonSchedule);
             this.Controls.Add(this.groupBoxCompression);
             this.Controls.Add(this.groupBoxSettings);
             this.Name = "HikvisionDeviceRecording";
@@ -246,6 +334,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Label labelChannel;
         protected System.Windows.Forms.ComboBox comboBoxChannel;
         protected System.Windows.Forms.CheckBox checkBoxRecordingVideo;
+        protected System.Windows.Forms.Button buttonSchedule;
+        protected System.Windows.Forms.Label labelStreamMode;
+        protected System.Windows.Forms.ComboBox comboBoxStreamMode;
         protected System.Windows.Forms.Label labelResolution;
         protected System.Windows.Forms.ComboBox comboBoxResolution;
         protected System.Windows.Forms.Label labelFrameRate;
@@ -259,6 +350,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.ComboBox comboBoxPostEvent;
         protected System.Windows.Forms.Label labelExpiredTime;
         protected System.Windows.Forms.NumericUpDown numericUpDownExpiredTime;
+        protected System.Windows.Forms.Label labelExpiredTimeDay;
+        protected System.Windows.Forms.Label labelRedundant;
+        protected System.Windows.Forms.CheckBox checkBoxRedundant;
+        protected System.Windows.Forms.Label labelAudioRecording;
+        protected System.Windows.Forms.CheckBox checkBoxAudioRecording;
         protected System.Windows.Forms.GroupBox groupBoxCompression;
         protected System.Windows.Forms.GroupBox groupBoxSettings;
     }

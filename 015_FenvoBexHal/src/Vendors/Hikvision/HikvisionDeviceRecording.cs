@@ -21,6 +21,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected bool _isStateLoaded;
         protected HikvisionStateCamera _currentCameraState;
         protected HikvisionStateCamera.HikvisionStateCameraCompression _currentCompressionState;
+        protected int _currentStreamIndex;
+        protected List<Dictionary<int, string>> _resolutionDropDownValues = new List<Dictionary<int, string>>();
+        protected Dictionary<int, Dictionary<int, string>> _framerateDropdownValues = new Dictionary<int, Dictionary<int, string>>();
 
         protected Dictionary<int, string> _preEventRecordDuration;
         protected Dictionary<int, string> _postEventRecordDuration;
@@ -42,14 +45,27 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _mode = mode;
         }
 
+        /// <summary>
+        /// Picks the page subclass for the device type. Types without a case get this base page.
+        /// </summary>
         public static HikvisionDeviceRecording GetUI(HikvisionStateDevice deviceState)
         {
-            return new HikvisionDeviceRecording(deviceState);
+            return GetBulkConfigurationUI(deviceState, ConfigMode.Single);
         }
 
         public static HikvisionDeviceRecording GetBulkConfigurationUI(HikvisionStateDevice deviceState, ConfigMode mode)
         {
-            return new HikvisionDeviceRecording(deviceState, mode);
+            switch (deviceState.DeviceType)
+            {
+                case DeviceType.Tvr10:
+                    return new Tvr10DeviceRecording(deviceState, mode);
+                case DeviceType.Dvsrxu:
+                    return new DVSRxUDeviceRecording(deviceState, mode);
+                case DeviceType.Tvr40:
+                    return new Tvr40DeviceRecording(deviceState, mode);
+                default:
+                    return new HikvisionDeviceRecording(deviceState, mode);
+            }
         }
 
         public HikvisionStateDevice DeviceState
@@ -80,6 +96,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             labelPreEvent.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelPreEvent);
             labelPostEvent.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelPostEvent);
             labelExpiredTime.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelExpiredTime);
+            labelExpiredTimeDay.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelExpiredTimeDays);
+            labelStreamMode.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelStreamMode);
+            labelRedundant.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRedundant);
+            labelAudioRecording.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRecordingAudio);
         }
 
         protected virtual void PopulateChannelComboBox()
@@ -125,54 +145,93 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Resolutions the camera reported for its main stream, else the standard codes.
+        /// Stream modes: main stream, sub stream and event stream (the list position is the
+        /// stream's index in the camera's compressions).
         /// </summary>
-        protected virtual void PopulateResolution()
+        protected virtual void PopulateStreamModeComboBox()
         {
-            var resolutions = new Dictionary<int, string>();
-            if (_currentCameraState.ResolutionAbilities[MainStreamIndex] != null && _currentCameraState.ResolutionAbilities[MainStreamIndex].Count > 0)
-            {
-                foreach (var pair in _currentCameraState.ResolutionAbilities[MainStreamIndex])
-                    resolutions[pair.Key] = pair.Value;
-            }
-            else
-            {
-                resolutions.Add(0, "DCIF");
-                resolutions.Add(1, "CIF");
-                resolutions.Add(2, "QCIF");
-                resolutions.Add(3, "4CIF");
-                resolutions.Add(4, "2CIF");
-            }
-            ConfigUtilities.BindComboBoxWithValues(comboBoxResolution, resolutions);
+            comboBoxStreamMode.Items.Clear();
+            comboBoxStreamMode.Items.Add(CoordinatorText.GetText(TextId.HikvisionCommonTextMainStream));
+            comboBoxStreamMode.Items.Add(CoordinatorText.GetText(TextId.HikvisionCommonTextSubstream));
+            comboBoxStreamMode.Items.Add(CoordinatorText.GetText(TextId.HikvisionCommonTextEvent));
         }
 
         /// <summary>
-        /// Frame rates the camera reported for the selected resolution, else the standard codes.
+        /// Resolutions per stream: those the camera reported, else the standard codes.
+        /// </summary>
+        protected virtual void InitializeResolutionDictionary()
+        {
+            _resolutionDropDownValues = new List<Dictionary<int, string>>();
+            for (int stream = 0; stream < 3; stream++)
+            {
+                var resolutions = new Dictionary<int, string>();
+                SerializableListKeyValuePairIntString abilities = _currentCameraState.ResolutionAbilities[stream];
+                if (abilities != null && abilities.Count > 0)
+                {
+                    foreach (var pair in abilities)
+                        resolutions[pair.Key] = pair.Value;
+                }
+                else
+                {
+                    resolutions.Add(0, "DCIF");
+                    resolutions.Add(1, "CIF");
+                    resolutions.Add(2, "QCIF");
+                    resolutions.Add(3, "4CIF");
+                    resolutions.Add(4, "2CIF");
+                }
+                _resolutionDropDownValues.Add(resolutions);
+            }
+        }
+
+        /// <summary>
+        /// Frame rates per resolution: those the camera reported, else the standard codes.
+        /// </summary>
+        protected virtual void InitializeFrameratesDictionary()
+        {
+            _framerateDropdownValues = new Dictionary<int, Dictionary<int, string>>();
+            foreach (Dictionary<int, string> resolutions in _resolutionDropDownValues)
+            {
+                foreach (int resolution in resolutions.Keys)
+                {
+                    if (_framerateDropdownValues.ContainsKey(resolution))
+                        continue;
+
+                    Dictionary<int, string> abilities;
+                    if (_currentCameraState.FrameratesAbilities.TryGetValue(resolution, out abilities) && abilities.Count > 0)
+                    {
+                        _framerateDropdownValues.Add(resolution, new Dictionary<int, string>(abilities));
+                        continue;
+                    }
+                    var frameRates = new Dictionary<int, string>();
+                    frameRates.Add(0, "Full");
+                    frameRates.Add(5, "1");
+                    frameRates.Add(6, "2");
+                    frameRates.Add(7, "4");
+                    frameRates.Add(8, "6");
+                    frameRates.Add(9, "8");
+                    frameRates.Add(10, "10");
+                    frameRates.Add(11, "12");
+                    frameRates.Add(12, "16");
+                    frameRates.Add(13, "20");
+                    _framerateDropdownValues.Add(resolution, frameRates);
+                }
+            }
+        }
+
+        protected virtual void PopulateResolution()
+        {
+            int stream = Math.Min(_currentStreamIndex, _resolutionDropDownValues.Count - 1);
+            ConfigUtilities.BindComboBoxWithValues(comboBoxResolution, _resolutionDropDownValues[stream]);
+        }
+
+        /// <summary>
+        /// Frame rates of the selected resolution.
         /// </summary>
         protected virtual void PopulateFrameRates()
         {
-            var frameRates = new Dictionary<int, string>();
             int? resolution = ConfigUtilities.GetValue(comboBoxResolution);
-            Dictionary<int, string> abilities;
-            if (resolution.HasValue && _currentCameraState.FrameratesAbilities.TryGetValue(resolution.Value, out abilities) && abilities.Count > 0)
-            {
-                foreach (var pair in abilities)
-                    frameRates[pair.Key] = pair.Value;
-            }
-            else
-            {
-                frameRates.Add(0, "Full");
-                frameRates.Add(5, "1");
-                frameRates.Add(6, "2");
-                frameRates.Add(7, "4");
-                frameRates.Add(8, "6");
-                frameRates.Add(9, "8");
-                frameRates.Add(10, "10");
-                frameRates.Add(11, "12");
-                frameRates.Add(12, "16");
-                frameRates.Add(13, "20");
-            }
-            ConfigUtilities.BindComboBoxWithValues(comboBoxFrameRate, frameRates);
+            if (resolution.HasValue && _framerateDropdownValues.ContainsKey(resolution.Value))
+                ConfigUtilities.BindComboBoxWithValues(comboBoxFrameRate, _framerateDropdownValues[resolution.Value]);
         }
 
         /// <summary>
@@ -199,36 +258,83 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.BindComboBoxWithValues(comboBoxMaxBitrate, bitrates);
         }
 
-        protected virtual void LoadState()
+        /// <summary>
+        /// Shows the compression of the selected stream.
+        /// </summary>
+        protected virtual void LoadStateCompression()
         {
-            _currentCameraState = _deviceState.Cameras[_currentChannel];
-            _currentCompressionState = _currentCameraState.Compressions[MainStreamIndex];
-
+            _currentCompressionState = _currentCameraState.Compressions[_currentStreamIndex];
             PopulateResolution();
-            PopulateMaxBitrateComboBox();
-
-            ConfigUtilities.SetValue(checkBoxRecordingVideo, _currentCameraState.IsRecordingOn);
             ConfigUtilities.SetValue(comboBoxResolution, _currentCompressionState.Resolution);
             PopulateFrameRates();
             ConfigUtilities.SetValue(comboBoxFrameRate, (int?)_currentCompressionState.FrameRate);
             ConfigUtilities.SetValue(comboBoxMaxBitrate, (int?)_currentCompressionState.MaxBitrate);
             ConfigUtilities.SetValue(checkBoxStreamAudio, _currentCompressionState.IsAudioOn);
+        }
+
+        protected virtual void SaveStateCompression()
+        {
+            _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution);
+            _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate);
+            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate);
+            _currentCompressionState.IsAudioOn = ConfigUtilities.GetValue(checkBoxStreamAudio);
+        }
+
+        protected virtual void LoadStateRecordMode()
+        {
+            ConfigUtilities.SetValue(checkBoxRecordingVideo, _currentCameraState.IsRecordingOn);
             ConfigUtilities.SetValue(comboBoxPreEvent, _currentCameraState.PreEvent);
             ConfigUtilities.SetValue(comboBoxPostEvent, _currentCameraState.PostEvent);
             ConfigUtilities.SetValue(numericUpDownExpiredTime, _currentCameraState.ExpiredTime);
+            ConfigUtilities.SetValue(checkBoxRedundant, _currentCameraState.IsRedundantOn);
+            ConfigUtilities.SetValue(checkBoxAudioRecording, _currentCameraState.IsRecordAudio);
+        }
+
+        protected virtual void SaveStateRecordMode()
+        {
+            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(checkBoxRecordingVideo);
+            _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent);
+            _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent);
+            if (numericUpDownExpiredTime.Visible)
+                _currentCameraState.ExpiredTime = ConfigUtilities.GetValue(numericUpDownExpiredTime);
+            if (checkBoxRedundant.Visible)
+                _currentCameraState.IsRedundantOn = ConfigUtilities.GetValue(checkBoxRedundant);
+            if (checkBoxAudioRecording.Enabled)
+                _currentCameraState.IsRecordAudio = ConfigUtilities.GetValue(checkBoxAudioRecording);
+        }
+
+        protected virtual void LoadState()
+        {
+            _currentCameraState = _deviceState.Cameras[_currentChannel];
+            _currentStreamIndex = MainStreamIndex;
+
+            InitializeResolutionDictionary();
+            InitializeFrameratesDictionary();
+            PopulateStreamModeComboBox();
+            PopulateMaxBitrateComboBox();
+            if (comboBoxStreamMode.Items.Count > 0)
+                comboBoxStreamMode.SelectedIndex = MainStreamIndex;
+
+            LoadStateCompression();
+            LoadStateRecordMode();
             EnableControls(_currentCameraState.Enabled);
         }
 
         protected virtual void SaveState()
         {
-            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(checkBoxRecordingVideo);
-            _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution);
-            _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate);
-            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate);
-            _currentCompressionState.IsAudioOn = ConfigUtilities.GetValue(checkBoxStreamAudio);
-            _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent);
-            _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent);
-            _currentCameraState.ExpiredTime = ConfigUtilities.GetValue(numericUpDownExpiredTime);
+            SaveStateCompression();
+            SaveStateRecordMode();
+        }
+
+        /// <summary>
+        /// Opens the recording schedule of the shown camera.
+        /// </summary>
+        protected virtual void ShowRecordingSchedule()
+        {
+            using (var schedules = new HikvisionDeviceRecordingSchedule(_currentCameraState.RecordingSchedules))
+            {
+                schedules.ShowDialog(this);
+            }
         }
 
         protected virtual void EnableControls(bool enable)
@@ -282,6 +388,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void comboBoxResolution_SelectionChangeCommitted(object sender, EventArgs e)
         {
             PopulateFrameRates();
+        }
+
+        private void comboBoxStreamMode_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SaveStateCompression();
+            _currentStreamIndex = comboBoxStreamMode.SelectedIndex;
+            LoadStateCompression();
+        }
+
+        private void buttonSchedule_Click(object sender, EventArgs e)
+        {
+            ShowRecordingSchedule();
         }
     }
 }

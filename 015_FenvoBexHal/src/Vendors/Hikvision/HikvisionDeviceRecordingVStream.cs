@@ -85,7 +85,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             
             // The top entry shows the full frame rate for the video standard of camera 0: 25fps
             // for PAL, 30fps otherwise. Cameras must hold at least one entry or this line throws.
-            string vstreamFps = _deviceState.Cameras[0].VideoFormat == (int)VideoStandards.PAL ? "25fps" : "30fps";
+            string vstreamFps = _deviceState.Cameras[0].VideoFormat == (int)VideoStandard.Pal ? "25fps" : "30fps";
 
             // Keys are device codes, not rates, and they are not ordered by rate (16 is 22fps, 13
             // is 20fps). Map through this table; never compute one from the other.

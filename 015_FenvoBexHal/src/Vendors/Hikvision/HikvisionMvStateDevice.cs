@@ -384,7 +384,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             NetworkState.EnableDHCP = configurationInfo.NetworkConfig.NetworkSettings.EnableDHCP;
             // The network settings object is cast to the complex form to reach the per-NIC list. A
             // different runtime type throws here.
-            var netconfigComplex = ( AsxConnectClient.NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
+            var netconfigComplex = ( NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
             if ( netconfigComplex.NicCards.Size > 0 )
             {
                 NetworkState.NICCardState = new System.Collections.Generic.List <HikvisionStateNICMulti> ( );
@@ -459,7 +459,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // DeviceConfig must be the V40 form. Otherwise devconfig is null and the reads below
             // throw.
-            var devconfig = configurationInfo.DeviceConfig as AsxConnectClient.NET_DVR_DEVICECFG_V40;
+            var devconfig = configurationInfo.DeviceConfig as NET_DVR_DEVICECFG_V40;
 
             SystemMv.DeviceId = configurationInfo.SystemVehicleConfig.VehicleId;
             SystemMv.DepotAssigned = configurationInfo.SystemVehicleConfig.DepotAssignment;
@@ -783,7 +783,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             #region ANALOG INPUTS
 
             AlarmsMv.InputsAnalog.Clear ( );
-            var devconfig = ( AsxConnectClient.NET_DVR_DEVICECFG_V40 ) ( object ) configurationInfo.DeviceConfig;
+            var devconfig = ( NET_DVR_DEVICECFG_V40 ) ( object ) configurationInfo.DeviceConfig;
             // The analog input count comes from the device config, and both AnalogInputList and
             // AnalogInputStatus are indexed up to it. SaveStateAlarms uses the same bound over
             // InputsAnalog.
@@ -1126,7 +1126,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 configurationInfo.NetworkConfig.NetworkSettings.EnableDHCP = Convert.ToBoolean ( NetworkState.EnableDHCP );
             // Edits to NICCardCfg are made on a copy of each element and stored back. NICCardState
             // must have at least NetworkCardNum entries.
-            var netconfigComplex = ( AsxConnectClient.NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
+            var netconfigComplex = ( NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
             if ( netconfigComplex.NicCards.Size > 0 )
             {
                 for ( var i = 0; i < netconfigComplex.NicCards.NetworkCardNum; i++ )
@@ -1310,7 +1310,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             #endregion
 
             #region ANALOG INPUTS
-            var devconfig = ( AsxConnectClient.NET_DVR_DEVICECFG_V40 ) ( object ) configurationInfo.DeviceConfig;
+            var devconfig = ( NET_DVR_DEVICECFG_V40 ) ( object ) configurationInfo.DeviceConfig;
             for ( var i = 0; i < devconfig.AnalogAlarmInPortNum; i++ )
             {
                 // InputsAnalog must hold AnalogInputPortNum entries, as load built it.
@@ -1377,7 +1377,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     case 5:
                         // A fresh geo struct is built, so geo fields not set here are written as
                         // defaults.
-                        var geoParameters = new AsxConnectClient.NET_MV_EventGeoParameters ( );
+                        var geoParameters = new NET_MV_EventGeoParameters ( );
                         geoParameters.RadiusOpt = Convert.ToByte ( eventState.GRadiusOption );
                         geoParameters.Latitude = eventState.GLocationLatitude;
                         geoParameters.Longitude = eventState.GLocationLongtitude;
@@ -1611,7 +1611,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             SystemState.DeviceDateTime = configurationInfo.DeviceDateTime;
 
-            var netconfigComplex = ( AsxConnectClient.NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
+            var netconfigComplex = ( NET_DVR_NETCFG_COMPLEX ) ( object ) configurationInfo.NetworkConfig.NetworkSettings;
             if ( netconfigComplex.NicCards.Size > 0 )
             {
                 for ( var i = 0; i < netconfigComplex.NicCards.NetworkCardNum; i++ )
@@ -1779,7 +1779,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 if ( cameraState.isUsedPicCFG31 )
                 {
-                    var configuration = ( AsxConnectClient.NET_DVR_PICCFG_V31 ) cameraConfiguration.PictureConfig;
+                    var configuration = ( NET_DVR_PICCFG_V31 ) cameraConfiguration.PictureConfig;
                     if ( cameraState.IsDisplayWeek.HasValue )
                         configuration.OsdShowWeek = Convert.ToByte ( cameraState.IsDisplayWeek.Value );
                     if ( cameraState.TimeFormat.HasValue )
@@ -1793,7 +1793,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
                 else
                 {
-                    var configuration = ( AsxConnectClient.NET_DVR_PICCFG_V30 ) cameraConfiguration.PictureConfig;
+                    var configuration = ( NET_DVR_PICCFG_V30 ) cameraConfiguration.PictureConfig;
                     if ( cameraState.IsDisplayWeek.HasValue )
                         configuration.OsdShowWeek = Convert.ToByte ( cameraState.IsDisplayWeek.Value );
                     if ( cameraState.TimeFormat.HasValue )
@@ -1838,7 +1838,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // IsMotionScopeUsed. V30 configs always use the scope.
             if ( cameraState.isUsedPicCFG31 )
             {
-                var picConfig = ( AsxConnectClient.NET_DVR_PICCFG_V31 ) cameraConfiguration.PictureConfig;
+                var picConfig = ( NET_DVR_PICCFG_V31 ) cameraConfiguration.PictureConfig;
                 if ( picConfig.IsMotionScopeUsed )
                 {
                     if ( cameraState.MotionScope != null )

@@ -64,7 +64,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             set { _portid = value;
                   // Port ids are zero-based, and the label shows _portid+1, so port 0 reads as
                   // port 1.
-                  labelPortId.Text = String.Format("{0} {1}", Coordinator.CoordinatorText.GetText(TextId.HikvisionDevicePoeLabelPoEPortId), _portid+1);
+                  labelPortId.Text = String.Format("{0} {1}", CoordinatorText.GetText(TextId.HikvisionDevicePoeLabelPoEPortId), _portid+1);
             }
         }
 

@@ -333,9 +333,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public struct NET_DVR_MB_MOBILEDEV_STATUS
     {
         public uint dwSize;
-        public byte Mobile_GSensor_Status;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 31)]
+        public NET_DVR_MB_GSENSOR_STATUS Mobile_GSensor_Status;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
         private byte[] Res;
+    }
+
+    /// <summary>
+    /// G-sensor readings of a mobile recorder, as the device reports them (text values shown as they are).
+    /// </summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public struct NET_DVR_MB_GSENSOR_STATUS
+    {
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string CurrentAccelerateX;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string CurrentAccelerateY;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string CurrentAccelerateZ;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string RefAccelerateX;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string RefAccelerateY;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)] public string RefAccelerateZ;
     }
 
     [Serializable]
