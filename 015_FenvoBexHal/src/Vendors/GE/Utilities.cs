@@ -9,8 +9,7 @@ namespace FenvoBex.Hal.Vendors.GE
 {
     /// <summary>
     /// Helpers of the GE socket protocol: message framing, big-endian numbers, device time (seconds
-    /// since 1 Jan 1960), the connection request and the clip headers; plus the control helpers the
-    /// configuration pages share.
+    /// since 1 Jan 1960), the connection request and the clip headers.
     /// </summary>
     public static class Utilities
     {
@@ -278,36 +277,6 @@ namespace FenvoBex.Hal.Vendors.GE
             if ((miniHeader._vidlossMap & bit) != 0)
                 type = SearchResultType.VideoLoss;
             return new SearchResult(miniHeader._startTime, miniHeader._endTime, miniHeader._device, cameraNumber, type);
-        }
-
-        public static Dictionary<int, string> PopulateComboBoxWithEnum(ComboBox comboBox, Type type)
-        {
-            return ConfigUtilities.PopulateComboBoxWithEnum(comboBox, type);
-        }
-
-        public static string GetValue(TextBox ctrl)
-        {
-            return ConfigUtilities.GetValue(ctrl);
-        }
-
-        public static void SetValue(TextBox ctrl, string value)
-        {
-            ConfigUtilities.SetValue(ctrl, value);
-        }
-
-        public static void SetValue(CheckBox ctrl, bool? value)
-        {
-            ConfigUtilities.SetValue(ctrl, value);
-        }
-
-        public static void SetValue(NumericUpDown ctrl, int? value)
-        {
-            ConfigUtilities.SetValue(ctrl, value);
-        }
-
-        public static void SetValue(ComboBox ctrl, int? value)
-        {
-            ConfigUtilities.SetValue(ctrl, value);
         }
     }
 }

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace FenvoBex.Hal.Vendors.Hikvision
 {
     /// <summary>
     /// Cameras page of the device configuration: per camera the title, on-screen display, motion
-    /// detection, video loss and PTZ switch. The camera picked in the list is loaded into the
+    /// detection (with its area), video loss, camera tampering (with its area), the actions of
+    /// each of these events and the PTZ switch, protocol and address. The camera picked in the list is loaded into the
     /// controls; switching camera or saving writes the controls back to that camera's state.
     /// </summary>
     public partial class HikvisionDeviceCameras : UserControl
@@ -21,6 +23,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected int _currentChannel;
         protected bool _singleCameraMode;
         protected bool _isStateLoaded;
+        protected HikvisionStateCamera _currentCameraState;
+        protected int _currentEventType;
 
         public HikvisionDeviceCameras()
         {
@@ -39,14 +43,27 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _mode = mode;
         }
 
+        /// <summary>
+        /// Picks the page subclass for the device type. Types without a case get this base page.
+        /// </summary>
         public static HikvisionDeviceCameras GetUI(HikvisionStateDevice deviceState)
         {
-            return new HikvisionDeviceCameras(deviceState);
+            return GetBulkConfigurationUI(deviceState, ConfigMode.Single);
         }
 
         public static HikvisionDeviceCameras GetBulkConfigurationUI(HikvisionStateDevice deviceState, ConfigMode mode)
         {
-            return new HikvisionDeviceCameras(deviceState, mode);
+            switch (deviceState.DeviceType)
+            {
+                case DeviceType.Tvr10:
+                    return new Tvr10DeviceCameras(deviceState, mode);
+                case DeviceType.Dvsrxu:
+                    return new DVSRxUDeviceCameras(deviceState, mode);
+                case DeviceType.Tvr40:
+                    return new Tvr40DeviceCameras(deviceState, mode);
+                default:
+                    return new HikvisionDeviceCameras(deviceState, mode);
+            }
         }
 
         public HikvisionStateDevice DeviceState
@@ -75,6 +92,129 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             labelSensitivity.Text = CoordinatorText.GetText(TextId.CommonLabelMotionSensitivity);
             checkBoxVideoLoss.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxVideoLoss);
             checkBoxPtzEnabled.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxPtzEnabled);
+            checkBoxCameraTampering.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxCameraTampering);
+            groupBoxEvents.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelEvents);
+            labelEventType.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelEventType);
+            checkBoxFullScreen.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxFullScreenOnAlarm);
+            checkBoxBuzzer.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxBuzzerOnAlarm);
+            checkBoxUploadToClient.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxUploadToClientOnAlarm);
+            checkBoxEmail.Text = CoordinatorText.GetText(TextId.HikvisionDeviceAlarmsAdvancedCheckBoxSendEmailOnAlarm);
+            checkBoxTriggerAlarmOut.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxTriggerAlarmOut);
+            checkBoxAlarmOut1.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxTriggerAlarmOut1);
+            checkBoxAlarmOut2.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxTriggerAlarmOut2);
+            checkBoxAlarmOut3.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxTriggerAlarmOut3);
+            checkBoxAlarmOut4.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxTriggerAlarmOut4);
+            groupBoxPtz.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasGroupBoxPtz);
+            labelPtzProtocol.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelPtzProtocol);
+            labelPtzAddress.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelPtzAddress);
+            checkBoxShowInNavigator.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxCameraNotInUse);
+            groupBox_AdjustVideo.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelAdjustVideo);
+            labelBrightness.Text = CoordinatorText.GetText(TextId.CommonLabelBrightness);
+            labelContrast.Text = CoordinatorText.GetText(TextId.CommonLabelContrast);
+            labelSaturation.Text = CoordinatorText.GetText(TextId.CommonLabelSaturation);
+            labelHue.Text = CoordinatorText.GetText(TextId.CommonLabelHue);
+        }
+
+        /// <summary>
+        /// PTZ protocols of the device (code to name).
+        /// </summary>
+        public virtual Dictionary<int, string> GetPTZProtocols()
+        {
+            var protocols = new Dictionary<int, string>();
+            protocols.Add(0, "YouLi");
+            protocols.Add(1, "LiLin");
+            protocols.Add(2, "LiLin_820");
+            protocols.Add(3, "Pelco_p");
+            protocols.Add(4, "DM_DynaColor");
+            protocols.Add(5, "HD600");
+            protocols.Add(6, "JC_4116");
+            protocols.Add(7, "Pelco_d_WX");
+            protocols.Add(8, "Pelco_D");
+            return protocols;
+        }
+
+        protected virtual void InitControls()
+        {
+            var eventTypes = new Dictionary<int, string>();
+            eventTypes.Add(0, CoordinatorText.GetText(TextId.CommonLabelMotion));
+            eventTypes.Add(1, CoordinatorText.GetText(TextId.CommonLabelVideoLoss));
+            eventTypes.Add(2, CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxCameraTampering));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxEventType, eventTypes);
+            ConfigUtilities.BindComboBoxWithValues(comboBoxPtzProtocol, GetPTZProtocols());
+        }
+
+        /// <summary>
+        /// Edits the motion detection area and sensitivity of the shown camera.
+        /// </summary>
+        protected virtual void ShowMotionArea()
+        {
+            using (var dlg = new HikvisionDeviceCamerasMotionGrid(_deviceState.DeviceDriver, _currentCameraState.CameraIndex, _currentCameraState.MotionScope, _currentCameraState.MotionDetectionSensitivity ?? 0))
+            {
+                dlg.VideoFormat = _currentCameraState.VideoFormat == (int)VideoStandard.Pal ? VideoStandard.Pal : VideoStandard.Ntsc;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    _currentCameraState.MotionScope = dlg.MotionScope;
+                    _currentCameraState.MotionDetectionSensitivity = dlg.MotionSensitivity;
+                    ConfigUtilities.SetValue(numericUpDownSensitivity, _currentCameraState.MotionDetectionSensitivity);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Edits the camera tampering area of the shown camera.
+        /// </summary>
+        protected virtual void ShowCameraTamperingArea()
+        {
+            Rectangle area = _currentCameraState.CamerTamperingArea ?? Rectangle.Empty;
+            using (var dlg = new HikvisionDeviceCamerasTamperingGrid(_deviceState.DeviceDriver, _currentCameraState.CameraIndex, area.X, area.Y, area.Width, area.Height))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    _currentCameraState.CamerTamperingArea = new Rectangle(dlg.TopLeftX, dlg.TopLeftY, dlg.HideAlarmWidth, dlg.HideAlarmHeight);
+            }
+        }
+
+        private HikvisionStateCamera.EventRule EventRule(int eventTypeIndex)
+        {
+            switch (eventTypeIndex)
+            {
+                case 1:
+                    return _currentCameraState.VideoLossEventRule;
+                case 2:
+                    return _currentCameraState.CameraTamperingEventRule;
+                default:
+                    return _currentCameraState.MotionEventRule;
+            }
+        }
+
+        /// <summary>
+        /// Shows the actions of one event of the camera: 0 motion, 1 video loss, 2 tampering.
+        /// </summary>
+        protected virtual void LoadStateEventRules(int eventTypeIndex)
+        {
+            HikvisionStateCamera.EventRule er = EventRule(eventTypeIndex);
+            ConfigUtilities.SetValue(checkBoxFullScreen, er.IsFullScreenOn);
+            ConfigUtilities.SetValue(checkBoxBuzzer, er.IsBuzzerOn);
+            ConfigUtilities.SetValue(checkBoxUploadToClient, er.IsNotifyMeOn);
+            ConfigUtilities.SetValue(checkBoxEmail, er.IsEmailOn);
+            ConfigUtilities.SetValue(checkBoxTriggerAlarmOut, er.IsTriggerAlarm);
+            ConfigUtilities.SetValue(checkBoxAlarmOut1, er.IsTriggerAlarm1On);
+            ConfigUtilities.SetValue(checkBoxAlarmOut2, er.IsTriggerAlarm2On);
+            ConfigUtilities.SetValue(checkBoxAlarmOut3, er.IsTriggerAlarm3On);
+            ConfigUtilities.SetValue(checkBoxAlarmOut4, er.IsTriggerAlarm4On);
+        }
+
+        protected virtual void SaveStateEventRules(int eventIndex)
+        {
+            HikvisionStateCamera.EventRule er = EventRule(eventIndex);
+            er.IsFullScreenOn = ConfigUtilities.GetValue(checkBoxFullScreen);
+            er.IsBuzzerOn = ConfigUtilities.GetValue(checkBoxBuzzer);
+            er.IsNotifyMeOn = ConfigUtilities.GetValue(checkBoxUploadToClient);
+            er.IsEmailOn = ConfigUtilities.GetValue(checkBoxEmail);
+            er.IsTriggerAlarm = ConfigUtilities.GetValue(checkBoxTriggerAlarmOut);
+            er.IsTriggerAlarm1On = ConfigUtilities.GetValue(checkBoxAlarmOut1);
+            er.IsTriggerAlarm2On = ConfigUtilities.GetValue(checkBoxAlarmOut2);
+            er.IsTriggerAlarm3On = ConfigUtilities.GetValue(checkBoxAlarmOut3);
+            er.IsTriggerAlarm4On = ConfigUtilities.GetValue(checkBoxAlarmOut4);
         }
 
         /// <summary>
@@ -94,6 +234,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void LoadState()
         {
             HikvisionStateCamera camera = _deviceState.Cameras[_currentChannel];
+            _currentCameraState = camera;
             ConfigUtilities.SetValue(textBoxTitle, camera.Title);
             ConfigUtilities.SetValue(checkBoxDisplayTitle, camera.IsDisplayTitle);
             ConfigUtilities.SetValue(checkBoxDisplayDateTime, camera.IsShowDateTime);
@@ -101,7 +242,20 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(numericUpDownSensitivity, camera.MotionDetectionSensitivity);
             ConfigUtilities.SetValue(checkBoxVideoLoss, camera.IsVideoLossEnabled);
             ConfigUtilities.SetValue(checkBoxPtzEnabled, camera.IsPtzEnabled);
+            ConfigUtilities.SetValue(checkBoxCameraTampering, camera.CameraTampering.HasValue ? (bool?)(camera.CameraTampering.Value != 0) : null);
+            ConfigUtilities.SetValue(comboBoxPtzProtocol, camera.PtzDecoderType);
+            ConfigUtilities.SetValue(numericUpDown_PTZAddress, camera.PtzDecoderAddress);
+            ConfigUtilities.SetValue(checkBoxShowInNavigator, camera.IsCameraNotInUse);
+            ConfigUtilities.SetValue(brightnessNumericUpDown, camera.Brightness);
+            ConfigUtilities.SetValue(contrastNumericUpDown, camera.Contrast);
+            ConfigUtilities.SetValue(saturationNumericUpDown, camera.Saturation);
+            ConfigUtilities.SetValue(hueNumericUpDown, camera.Hue);
+            ConfigUtilities.SetValue(comboBoxEventType, _currentEventType);
+            LoadStateEventRules(_currentEventType);
             groupBoxCameraSettings.Enabled = camera.Enabled;
+            groupBoxEvents.Enabled = camera.Enabled;
+            groupBoxPtz.Enabled = camera.Enabled;
+            groupBox_AdjustVideo.Enabled = camera.Enabled;
         }
 
         protected virtual void SaveState()
@@ -114,6 +268,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             camera.MotionDetectionSensitivity = ConfigUtilities.GetValue(numericUpDownSensitivity);
             camera.IsVideoLossEnabled = ConfigUtilities.GetValue(checkBoxVideoLoss);
             camera.IsPtzEnabled = ConfigUtilities.GetValue(checkBoxPtzEnabled);
+            // Tampering keeps its sensitivity level (set in the area dialog); the box turns it off.
+            if (checkBoxCameraTampering.Checked && (camera.CameraTampering ?? 0) == 0)
+                camera.CameraTampering = 1;
+            else if (!checkBoxCameraTampering.Checked)
+                camera.CameraTampering = 0;
+            camera.PtzDecoderType = ConfigUtilities.GetValue(comboBoxPtzProtocol);
+            camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDown_PTZAddress);
+            camera.IsCameraNotInUse = ConfigUtilities.GetValue(checkBoxShowInNavigator);
+            camera.Brightness = ConfigUtilities.GetValue(brightnessNumericUpDown);
+            camera.Contrast = ConfigUtilities.GetValue(contrastNumericUpDown);
+            camera.Saturation = ConfigUtilities.GetValue(saturationNumericUpDown);
+            camera.Hue = ConfigUtilities.GetValue(hueNumericUpDown);
+            SaveStateEventRules(_currentEventType);
         }
 
         /// <summary>
@@ -155,10 +322,28 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
 
             LocalizeControls();
+            InitControls();
             PopulateCameraComboBox();
             ConfigUtilities.SetValue(comboBoxCamera, _currentChannel);
             LoadState();
             _isStateLoaded = true;
+        }
+
+        private void comboBoxEventType_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SaveStateEventRules(_currentEventType);
+            _currentEventType = ConfigUtilities.GetValue(comboBoxEventType).Value;
+            LoadStateEventRules(_currentEventType);
+        }
+
+        private void buttonMotionArea_Click(object sender, EventArgs e)
+        {
+            ShowMotionArea();
+        }
+
+        private void buttonTamperingArea_Click(object sender, EventArgs e)
+        {
+            ShowCameraTamperingArea();
         }
 
         private void comboBoxCamera_SelectionChangeCommitted(object sender, EventArgs e)

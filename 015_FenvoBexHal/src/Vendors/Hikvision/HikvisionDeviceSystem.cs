@@ -48,8 +48,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 case DeviceType.Tvr10:
                     return new Tvr10DeviceSystem(deviceState, mode);
                 case DeviceType.Dvsrxu:
-                case DeviceType.Tvr40:
                     return new DVSRxUDeviceSystem(deviceState, mode);
+                case DeviceType.Tvr40:
+                    return new Tvr40DeviceSystem(deviceState, mode);
                 case DeviceType.goVision:
                     return new TvrR1DeviceSystem(deviceState, mode);
                 case DeviceType.goVision2:
@@ -123,14 +124,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             bias.Add(120, "120");
             ConfigUtilities.BindComboBoxWithValues(comboBoxDstBiasMinute, bias);
 
-            PopulateRs232BaudRates();
-            PopulateRs232WorkModes();
+            PopulateRs232DropDowns();
             PopulateRs485BaudRates();
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232PosProtocol, Values("Universal", "EPSON", "AVE", "NUCLEUS"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232DataBits, Values("5", "6", "7", "8"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232StopBits, Values("1", "2"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232Parity, Values("None", "Odd", "Even"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232FlowControl, Values("None", "Software", "Hardware"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485DataBits, Values("5", "6", "7", "8"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485StopBits, Values("1", "2"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Parity, Values("None", "Odd", "Even"));
@@ -141,6 +136,21 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 cameras.Add(i, string.Format("{0} {1}", CoordinatorText.GetText(TextId.CommonLabelCamera), i + 1));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Channel, cameras);
             groupBoxRs485.Enabled = cameras.Count > 0;
+        }
+
+        /// <summary>
+        /// Fills the RS-232 lists: baud rates, data bits, stop bits, parity, flow control, work
+        /// modes and POS protocols.
+        /// </summary>
+        protected virtual void PopulateRs232DropDowns()
+        {
+            PopulateRs232BaudRates();
+            PopulateRs232WorkModes();
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232PosProtocol, Values("Universal", "EPSON", "AVE", "NUCLEUS"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232DataBits, Values("5", "6", "7", "8"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232StopBits, Values("1", "2"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232Parity, Values("None", "Odd", "Even"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232FlowControl, Values("None", "Software", "Hardware"));
         }
 
         /// <summary>

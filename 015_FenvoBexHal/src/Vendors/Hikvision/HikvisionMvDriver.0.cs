@@ -48,7 +48,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         // Search.
         protected BackgroundWorker _mvsearchWorker;
-        protected ManualResetEvent _searchEvent = new ManualResetEvent(false);
+        protected ManualResetEvent _searchEvent = new ManualResetEvent(true);
         protected List<NET_MV_EVENTHANDLE_CFG> _eventsConfig = new List<NET_MV_EVENTHANDLE_CFG>();
 
         // Vehicle metadata (GPS, G-sensor, inputs, J1939) carried in the video stream.
