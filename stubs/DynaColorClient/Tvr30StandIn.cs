@@ -1,7 +1,8 @@
 // Stand-in of a DynaColor TVR30/TVR31 recorder: answers on 127.0.0.1 the HTTP commands the TVR30 driver and the
 // Client.dll stand-in send (auth/login, info.get, auth/config.get|set, auth/log.get, event.get, text.get,
-// StatusHDD.get, Forcekick.set, playback.set, dome.set, reboot.set) from the state it keeps (login, configuration
-// table, recordings, log), and pushes alarms to the driver's notification listener (172-byte message).
+// StatusHDD.get, status.get, Forcekick.set, playback.set, dome.set, reboot.set) from the state it keeps (login,
+// configuration table, recordings, log, cameras in alarm), and pushes alarms to the driver's notification listener
+// (172-byte message).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,6 +54,7 @@ namespace DynaColorClient
         public string LastDomeCommand;
         public string LastPlayback;
         public int Reboots;
+        public int AlarmMask, MotionMask, LossMask;   // cameras in alarm, motion, video loss (bit 0 = camera 1)
 
         public Tvr30StandIn(int port)
         {
@@ -140,6 +142,8 @@ namespace DynaColorClient
             int time = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
             BitConverter.GetBytes(time).CopyTo(message, 96);
             int mask = 1 << (camera - 1);
+            lock (_lock)
+                AlarmMask |= mask;
             message[100] = (byte)(mask & 0xFF);
             message[101] = (byte)(mask >> 8);
             using (TcpClient client = new TcpClient())
@@ -275,6 +279,10 @@ namespace DynaColorClient
 
                 case "/auth/log.get":
                     body = "SYSTEM LOG<BR>No Date Time Code Value<BR>" + string.Join("<BR>", Log) + "<BR>";
+                    return 200;
+
+                case "/status.get":
+                    body = Lines("ALARM=[" + AlarmMask + "]", "MOTION=[" + MotionMask + "]", "LOSS=[" + LossMask + "]");
                     return 200;
 
                 case "/StatusHDD.get":

@@ -33,6 +33,8 @@ typedef struct {
     int pb_speed;
     time_t pb_since;
     int archive_state;        /* 0 completed, 1 in progress, -1 error */
+    time_t status_at;         /* when the camera status below was read from the recorder */
+    int alarm, motion, loss;  /* camera bit masks */
 } conn_t;
 
 static conn_t conns[MAX_CONN];
@@ -205,9 +207,23 @@ int SetVStream(int i, int onoff, int level) { return get(i) ? 0 : -1; }
 int Sound(int i, int ch, int onoff) { return get(i) ? onoff : -1; }
 int FPBSound(int i, int ch, int onoff) { return get(i) ? onoff : -1; }
 int SetTalk(int i, int enabled, int caseIndex) { return get(i) ? 0 : -1; }
-int GetIsLoss(int i, int ch) { return 0; }
-int GetIsAlarm(int i, int ch) { return 0; }
-int GetIsMotion(int i, int ch) { return 0; }
+/* camera status masks of the recorder ("status.get"), read again at most once a second */
+static int status_bit(int i, const int *mask, int ch)
+{
+    conn_t *c = get(i);
+    char buf[1024], v[32];
+    if (!c) return 0;
+    if (c->status_at != time(NULL) && conn_get(i, "/status.get", buf, sizeof buf) == 200) {
+        field(buf, "ALARM=[", v, sizeof v); c->alarm = atoi(v);
+        field(buf, "MOTION=[", v, sizeof v); c->motion = atoi(v);
+        field(buf, "LOSS=[", v, sizeof v); c->loss = atoi(v);
+        c->status_at = time(NULL);
+    }
+    return (*mask >> ch) & 1;
+}
+int GetIsLoss(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->loss, ch) : 0; }
+int GetIsAlarm(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->alarm, ch) : 0; }
+int GetIsMotion(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->motion, ch) : 0; }
 int GetFPBIsLoss(int i, int ch) { return 0; }
 int GetFPBIsAlarm(int i, int ch) { return 0; }
 int GetFPBIsMotion(int i, int ch) { return 0; }

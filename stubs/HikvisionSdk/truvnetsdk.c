@@ -211,7 +211,11 @@ EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
     ALARMINFO_V30 info; memset(&info, 0, sizeof info);
     info.alarmType = alarmType;
     info.alarmInput = channel - 1;
-    if (channel >= 1 && channel <= 64) info.channel[channel - 1] = 1;
+    if (channel >= 1 && channel <= 64) {
+        info.channel[channel - 1] = 1;
+        /* TruVision recorders also flag the channel of a motion alarm as its related channel (the drivers read that one). */
+        if (alarmType == 3) info.relateChannel[channel - 1] = 1;
+    }
     msgCallback(0x4000, &a, &info, sizeof info, msgUser);
     return 1;
 }

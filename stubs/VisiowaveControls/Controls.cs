@@ -123,8 +123,8 @@ namespace VWSTORAGEACCESSCONTROLLERLib
         void ReleaseQuery(int queryId);
         string ExtractString(string Parameter, string Parameters);
         void Erase(string sourceName, int fps, string startDate, string endDate);
-        void RemoveAlarmByInterval(string sourceName, int fps, string startDate, string endDate, string alarmName);
-        void SetMetaData(string sourceName, int fps, string key, string value, string date);
+        void RemoveAlarmByInterval(string sourceName, int fps, string alarmName, string startDate, string endDate);
+        void SetMetaData(string sourceName, int fps, string startDate, string endDate, string data);
     }
 
     public class VWStorageAccessCtrlClass : RecorderSession, VWStorageAccessCtrl
@@ -151,7 +151,9 @@ namespace VWSTORAGEACCESSCONTROLLERLib
 
         public int MetaDataLogQuery(string sourceName, int fps)
         {
-            return Queries.Add(new string[0]);
+            Dictionary<string, string> keys;
+            return Queries.Add(Connected.MetaData.TryGetValue(sourceName + "|" + fps, out keys)
+                ? new[] { string.Join(",", keys.Select(k => string.Format("{0}=\"{1}\"", k.Key, k.Value))) } : new string[0]);
         }
 
         public string GetNext(int queryId) { return Queries.Next(queryId); }
@@ -180,8 +182,23 @@ namespace VWSTORAGEACCESSCONTROLLERLib
             Connected.Clips.RemoveAll(c => c.SourceName == sourceName && (start == null || c.Start >= start) && (end == null || c.End <= end));
         }
 
-        public void RemoveAlarmByInterval(string sourceName, int fps, string startDate, string endDate, string alarmName) { }
-        public void SetMetaData(string sourceName, int fps, string key, string value, string date) { }
+        /// <summary>Removes the alarms of the source whose name matches the pattern (* = any text) within the interval.</summary>
+        public void RemoveAlarmByInterval(string sourceName, int fps, string alarmName, string startDate, string endDate)
+        {
+            DateTime? start = Tvn40Recorder.ParseTime(startDate), end = Tvn40Recorder.ParseTime(endDate);
+            var pattern = new System.Text.RegularExpressions.Regex("^" + System.Text.RegularExpressions.Regex.Escape(alarmName).Replace("\\*", ".*") + "$");
+            Connected.AlarmLog.RemoveAll(a => a.SourceName == sourceName && pattern.IsMatch(a.Name) && (start == null || a.Start >= start) && (end == null || a.End <= end));
+        }
+
+        /// <summary>Writes the name="value" pairs of data into the metadata log of the source and fps.</summary>
+        public void SetMetaData(string sourceName, int fps, string startDate, string endDate, string data)
+        {
+            Dictionary<string, string> keys;
+            if (!Connected.MetaData.TryGetValue(sourceName + "|" + fps, out keys))
+                Connected.MetaData[sourceName + "|" + fps] = keys = new Dictionary<string, string>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(data ?? string.Empty, "(\\w+)=\"([^\"]*)\""))
+                keys[m.Groups[1].Value] = m.Groups[2].Value;
+        }
     }
 }
 

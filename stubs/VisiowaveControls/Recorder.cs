@@ -1,6 +1,6 @@
 // Stand-in of a Visiowave TVN40 recorder as the controls of this assembly see it: its configuration XML, its
-// recordings (one clip list per source), its system information and an event bus. A test creates one with the
-// host name the driver connects to; the controls find it by that host.
+// recordings (one clip list per source), its alarm and metadata logs, its system information and an event bus.
+// A test creates one with the host name the driver connects to; the controls find it by that host.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -41,7 +41,8 @@ namespace VisiowaveControls
         public List<string> NetworkCommands = new List<string>();
         public List<string> AcknowledgedAlarms = new List<string>();
         public int Reboots;
-        public string LastTimelinePosition;
+        /// <summary>Metadata log per source and fps ("name|fps"): the latest value of each key written.</summary>
+        public Dictionary<string, Dictionary<string, string>> MetaData = new Dictionary<string, Dictionary<string, string>>();
         public string PluginConfiguration = string.Empty;
 
         internal event Action<string, string> EventSignalled;

@@ -167,6 +167,20 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void DiagnosticsListTheCamerasInAlarm()
+        {
+            _driver.ConnectSync();
+            _recorder.AlarmMask = 1 << 2;
+            DeviceDiagnostics diagnostics = null;
+            _driver.DiagnosticsRetrieved += (device, found) => diagnostics = found;
+
+            _driver.DiagnosticsRetrieve();
+
+            Assert.Equal("2", diagnostics.CamerasInAlarm);
+            Assert.Equal(string.Empty, diagnostics.CamerasInVideoLoss);
+        }
+
+        [Fact]
         public void Tvr31DriverConnectsOnlyToATvr31()
         {
             Device device = new Device { Type = DeviceType.Tvr31, Address = "127.0.0.1", Port = _recorder.Port, UserName = "admin", Password = "1234" };

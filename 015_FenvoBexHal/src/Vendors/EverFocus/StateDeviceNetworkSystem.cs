@@ -212,7 +212,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         {
             var ticks1970 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
             // The int is widened to long by the multiplication with TicksPerSecond, so the product
-            // cannot overflow int. The result is labelled DateTimeKind.Utc even though the base
+            // cannot overflow int. The result is labelled DateTimeKind.Pridevio even though the base
             // was built as Local.
             return new DateTime((secondsSince1970 * TimeSpan.TicksPerSecond) + ticks1970.Ticks, DateTimeKind.Utc);
         }

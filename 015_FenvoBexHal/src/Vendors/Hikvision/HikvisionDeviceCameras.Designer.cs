@@ -79,6 +79,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ((System.ComponentModel.ISupportInitialize)(this.saturationNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hueNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_PTZAddress)).BeginInit();
+            this.buttonEventSchedule = new System.Windows.Forms.Button();
             this.errorProvider = new System.Windows.Forms.ErrorProvider();
             this.errorProvider.ContainerControl = this;
             this.SuspendLayout();
@@ -323,6 +324,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // 
             this.groupBoxEvents.Controls.Add(this.labelEventType);
             this.groupBoxEvents.Controls.Add(this.comboBoxEventType);
+            this.groupBoxEvents.Controls.Add(this.buttonEventSchedule);
             this.groupBoxEvents.Controls.Add(this.checkBoxFullScreen);
             this.groupBoxEvents.Controls.Add(this.checkBoxBuzzer);
             this.groupBoxEvents.Controls.Add(this.checkBoxUploadToClient);
@@ -479,6 +481,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxAudioOutput2.Text = "Audio output 2";
             this.checkBoxAudioOutput2.UseVisualStyleBackColor = true;
             // 
+            // buttonEventSchedule
+            // 
+            this.buttonEventSchedule.Location = new System.Drawing.Point(336, 21);
+            this.buttonEventSchedule.Name = "buttonEventSchedule";
+            this.buttonEventSchedule.Size = new System.Drawing.Size(110, 23);
+            this.buttonEventSchedule.Text = "Schedule...";
+            this.buttonEventSchedule.UseVisualStyleBackColor = true;
+            this.buttonEventSchedule.Click += new System.EventHandler(this.buttonEventSchedule_Click);
+            // 
             // groupBoxPtz
             // 
             this.groupBoxPtz.Controls.Add(this.checkBoxPtzEnabled);
@@ -617,6 +628,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.GroupBox groupBox_AdjustVideo;
         protected System.Windows.Forms.GroupBox groupBoxEvents;
         protected System.Windows.Forms.GroupBox groupBoxPtz;
+        protected System.Windows.Forms.Button buttonEventSchedule;
         protected System.Windows.Forms.ErrorProvider errorProvider;
     }
 }

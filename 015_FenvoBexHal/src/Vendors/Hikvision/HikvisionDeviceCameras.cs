@@ -173,6 +173,33 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
+        /// <summary>
+        /// Prepares the controls for an IP camera (nothing differs on this page).
+        /// </summary>
+        protected virtual void InitControlsForIPCameras()
+        {
+            buttonMotionArea.Enabled = !_currentCameraState.IsIPCamera;
+            buttonTamperingArea.Enabled = !_currentCameraState.IsIPCamera;
+        }
+
+        protected virtual void ShowMotionSchedule()
+        {
+            using (var schedule = new HikvisionDeviceCamerasMotionSchedule(_currentCameraState.MotionSchedules))
+                schedule.ShowDialog(this);
+        }
+
+        protected virtual void ShowVideoLossSchedule()
+        {
+            using (var schedule = new HikvisionDeviceCamerasMotionSchedule(_currentCameraState.VideoLossSchedules))
+                schedule.ShowDialog(this);
+        }
+
+        protected virtual void ShowCameraTamperingSchedule()
+        {
+            using (var schedule = new HikvisionDeviceCamerasTamperingSchedule(_currentCameraState.CameraTamperingSchedules))
+                schedule.ShowDialog(this);
+        }
+
         private HikvisionStateCamera.EventRule EventRule(int eventTypeIndex)
         {
             switch (eventTypeIndex)
@@ -256,6 +283,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             groupBoxEvents.Enabled = camera.Enabled;
             groupBoxPtz.Enabled = camera.Enabled;
             groupBox_AdjustVideo.Enabled = camera.Enabled;
+            if (camera.IsIPCamera)
+                InitControlsForIPCameras();
         }
 
         protected virtual void SaveState()
@@ -344,6 +373,25 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void buttonTamperingArea_Click(object sender, EventArgs e)
         {
             ShowCameraTamperingArea();
+        }
+
+        /// <summary>
+        /// Opens the schedule of the event picked in the event type list.
+        /// </summary>
+        private void buttonEventSchedule_Click(object sender, EventArgs e)
+        {
+            switch (_currentEventType)
+            {
+                case 1:
+                    ShowVideoLossSchedule();
+                    break;
+                case 2:
+                    ShowCameraTamperingSchedule();
+                    break;
+                default:
+                    ShowMotionSchedule();
+                    break;
+            }
         }
 
         private void comboBoxCamera_SelectionChangeCommitted(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             this.labelChannel = new System.Windows.Forms.Label();
             this.comboBoxChannel = new System.Windows.Forms.ComboBox();
-            this.checkBoxRecordingVideo = new System.Windows.Forms.CheckBox();
+            this.comboBoxRecordingVideo = new System.Windows.Forms.CheckBox();
             this.buttonSchedule = new System.Windows.Forms.Button();
             this.labelStreamMode = new System.Windows.Forms.Label();
             this.comboBoxStreamMode = new System.Windows.Forms.ComboBox();
@@ -73,15 +73,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxChannel.TabIndex = 1;
             this.comboBoxChannel.SelectionChangeCommitted += new System.EventHandler(this.comboBoxChannel_SelectionChangeCommitted);
             // 
-            // checkBoxRecordingVideo
+            // comboBoxRecordingVideo
             // 
-            this.checkBoxRecordingVideo.AutoSize = true;
-            this.checkBoxRecordingVideo.Location = new System.Drawing.Point(12, 42);
-            this.checkBoxRecordingVideo.Name = "checkBoxRecordingVideo";
-            this.checkBoxRecordingVideo.Size = new System.Drawing.Size(200, 21);
-            this.checkBoxRecordingVideo.TabIndex = 2;
-            this.checkBoxRecordingVideo.Text = "Video recording";
-            this.checkBoxRecordingVideo.UseVisualStyleBackColor = true;
+            this.comboBoxRecordingVideo.AutoSize = true;
+            this.comboBoxRecordingVideo.Location = new System.Drawing.Point(12, 42);
+            this.comboBoxRecordingVideo.Name = "comboBoxRecordingVideo";
+            this.comboBoxRecordingVideo.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxRecordingVideo.TabIndex = 2;
+            this.comboBoxRecordingVideo.Text = "Video recording";
+            this.comboBoxRecordingVideo.UseVisualStyleBackColor = true;
+            this.comboBoxRecordingVideo.CheckedChanged += new System.EventHandler(this.checkBoxRecordingVideo_CheckedChanged);
             // 
             // buttonSchedule
             // 
@@ -312,7 +313,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.labelChannel);
             this.Controls.Add(this.comboBoxChannel);
-            this.Controls.Add(this.checkBoxRecordingVideo);
+            this.Controls.Add(this.comboBoxRecordingVideo);
             this.Controls.Add(this.buttonSchedule);
             this.Controls.Add(this.groupBoxCompression);
             this.Controls.Add(this.groupBoxSettings);
@@ -333,7 +334,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected System.Windows.Forms.Label labelChannel;
         protected System.Windows.Forms.ComboBox comboBoxChannel;
-        protected System.Windows.Forms.CheckBox checkBoxRecordingVideo;
+        protected System.Windows.Forms.CheckBox comboBoxRecordingVideo;
         protected System.Windows.Forms.Button buttonSchedule;
         protected System.Windows.Forms.Label labelStreamMode;
         protected System.Windows.Forms.ComboBox comboBoxStreamMode;

@@ -86,7 +86,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void LocalizeControls()
         {
             labelChannel.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelSelectCamera);
-            checkBoxRecordingVideo.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelVideoRecording);
+            comboBoxRecordingVideo.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelVideoRecording);
             groupBoxCompression.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingGroupBoxCompression);
             labelResolution.Text = CoordinatorText.GetText(TextId.CommonLabelResolution);
             labelFrameRate.Text = CoordinatorText.GetText(TextId.CommonLabelFrameRate);
@@ -282,7 +282,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void LoadStateRecordMode()
         {
-            ConfigUtilities.SetValue(checkBoxRecordingVideo, _currentCameraState.IsRecordingOn);
+            ConfigUtilities.SetValue(comboBoxRecordingVideo, _currentCameraState.IsRecordingOn);
             ConfigUtilities.SetValue(comboBoxPreEvent, _currentCameraState.PreEvent);
             ConfigUtilities.SetValue(comboBoxPostEvent, _currentCameraState.PostEvent);
             ConfigUtilities.SetValue(numericUpDownExpiredTime, _currentCameraState.ExpiredTime);
@@ -292,7 +292,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void SaveStateRecordMode()
         {
-            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(checkBoxRecordingVideo);
+            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(comboBoxRecordingVideo);
             _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent);
             _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent);
             if (numericUpDownExpiredTime.Visible)
@@ -339,7 +339,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void EnableControls(bool enable)
         {
-            checkBoxRecordingVideo.Enabled = enable;
+            comboBoxRecordingVideo.Enabled = enable;
             groupBoxCompression.Enabled = enable;
             groupBoxSettings.Enabled = enable;
         }
@@ -395,6 +395,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             SaveStateCompression();
             _currentStreamIndex = comboBoxStreamMode.SelectedIndex;
             LoadStateCompression();
+        }
+
+        /// <summary>
+        /// The recording settings apply only while video recording is on; the schedule is edited
+        /// for one camera.
+        /// </summary>
+        protected virtual void checkBoxRecordingVideo_CheckedChanged(object sender, EventArgs e)
+        {
+            buttonSchedule.Enabled = comboBoxRecordingVideo.Checked && _mode == ConfigMode.Single;
+            comboBoxPreEvent.Enabled = comboBoxRecordingVideo.Checked;
+            comboBoxPostEvent.Enabled = comboBoxRecordingVideo.Checked;
+            labelPreEvent.Enabled = comboBoxRecordingVideo.Checked;
+            labelPostEvent.Enabled = comboBoxRecordingVideo.Checked;
         }
 
         private void buttonSchedule_Click(object sender, EventArgs e)

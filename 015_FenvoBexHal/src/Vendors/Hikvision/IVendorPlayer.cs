@@ -72,7 +72,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         // 云台下俯和右转
         PresetSet = 8,
         // 设置预置点
-        PresetGoto = 39 // 转到预置点
+        PresetGoto = 39, // 转到预置点
+
+        // Second tilt commands of some TVR models: TvRecorderDriver.NormalizePtzCommand folds them into
+        // TiltUp/TiltDown before anything is sent. No SDK code is known, so they lie outside the SDK's range.
+        TiltUp2 = 1021,
+        TiltDown2 = 1022
 
     }
 

@@ -163,6 +163,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public bool EnableDHCP;
         private byte Res;
         public NET_DVR_IPADDR GatewayIpAddr;
+        public NET_DVR_IPADDR DnsServer1IpAddr;
+        public NET_DVR_IPADDR DnsServer2IpAddr;
     }
 
     [Serializable]
@@ -389,6 +391,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public DateTime FirmwareDate { get { return SdkDeviceWords.Date(SoftwareBuildDate); } }
         public string FirmwareDateYyMmDd { get { return SdkDeviceWords.DateYyMmDd(SoftwareBuildDate); } }
         public string DspFirmwareVersion { get { return SdkDeviceWords.Version(DspSoftwareVersion); } }
+        /// <summary>Encoder (DSP) version with its build date, as the MV7000 system page shows it.</summary>
+        public string EncoderVersion { get { return string.Format("{0} build {1}", DspFirmwareVersion, SdkDeviceWords.DateYyMmDd(DspSoftwareBuildDate)); } }
         public DateTime DspFirmwareDate { get { return SdkDeviceWords.Date(DspSoftwareBuildDate); } }
         public string SerialNumber { get { return SdkDeviceWords.Text(SerialNumberBytes); } }
         public int InputAlarmCount { get { return AlarmInPortNum; } }

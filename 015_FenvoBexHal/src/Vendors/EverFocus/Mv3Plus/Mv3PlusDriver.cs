@@ -2852,7 +2852,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         return;
                     }
                     SearchResultInfo videoSearch = new SearchResultInfo();
-                    // Items are read at fixed offsets; ToInt32 fits 32-bit pointers only.
+                    // Items are read at fixed offsets.
                     videoSearch = (SearchResultInfo)Marshal.PtrToStructure(new IntPtr(videoSearchResult.ToInt64() + (sizeThis * i)), typeof(SearchResultInfo));
 
                     DateTime start = _baseTime.AddSeconds((int)videoSearch.StartTime);

@@ -1,0 +1,56 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+
+namespace Hikvision.Tests
+{
+    /// <summary>
+    /// Test helpers of the native SDK stand-in (stubs/HikvisionSdk/truvnetsdk.c): the recorders it answers for,
+    /// the recordings they hold, the alarms they raise and what the drivers sent them.
+    /// </summary>
+    internal static class SdkStandIn
+    {
+        private const string Sdk = "TruVNetSDK.dll";
+
+        /// <summary>Forgets every device, session, stored setting and recording.</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_Reset")]
+        public static extern void Reset();
+
+        /// <summary>Adds a recorder answering on ip:port for user/password; returns its index.</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_AddDevice")]
+        public static extern int AddDevice(string ip, int port, string user, string password, string serial, int channels, int alarmInputs, int alarmOutputs);
+
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_AddRecording")]
+        private static extern int AddRecording(int device, int channel, long start, long stop, string name, int locked);
+
+        /// <summary>Sends an alarm of the device (NET_DVR_ALARMINFO_V30 type: 0 input, 2 video loss, 3 motion) to the SDK message callback.</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_RaiseAlarm")]
+        public static extern int RaiseAlarm(int device, int alarmType, int channel);
+
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_GetLastPtz")]
+        public static extern void GetLastPtz(out int command, out int stop, out int speed, out int presetCommand, out int presetIndex);
+
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_GetAlarmOut")]
+        public static extern int GetAlarmOut(int device, int port);
+
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_WasRebooted")]
+        public static extern int WasRebooted(int device);
+
+        /// <summary>A recording on one channel (1-based) between two times of the recorder's clock (the PC's local time).</summary>
+        public static int AddRecording(int device, int channel, DateTime start, DateTime end, string name)
+        {
+            DateTime epoch = new DateTime(1970, 1, 1);
+            return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, 0);
+        }
+
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
