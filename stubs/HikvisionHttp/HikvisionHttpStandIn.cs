@@ -20,6 +20,8 @@ namespace HikvisionHttp
         public string TrackId;
         public DateTime Start;
         public DateTime End;
+        /// <summary>Record type as ISAPI names it (timing, motion, alarm, smart...); timing when not set.</summary>
+        public string Type;
     }
 
     public class DdnsEntry
@@ -47,6 +49,10 @@ namespace HikvisionHttp
         public DateTime Clock = DateTime.Now;
         public readonly List<Recording> Recordings = new List<Recording>();
         public readonly Dictionary<string, DdnsEntry> Ddns = new Dictionary<string, DdnsEntry>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>Names of the analog inputs (System/Video/inputs/channels, ids from 1).</summary>
+        public readonly List<string> AnalogCameras = new List<string> { "Camera 01", "Camera 02", "Camera 03", "Camera 04" };
+        /// <summary>IP cameras behind the recorder (ContentMgmt/InputProxy/channels, ids from 33): name and address.</summary>
+        public readonly List<KeyValuePair<string, string>> IpCameras = new List<KeyValuePair<string, string>>();
 
         /// <summary>Path and body of the last PTZ, focus, iris or preset request.</summary>
         public string LastControlPath;
@@ -162,6 +168,24 @@ namespace HikvisionHttp
                 return;
             }
 
+            if (resource.Equals("System/Video/inputs/channels", StringComparison.OrdinalIgnoreCase))
+            {
+                Reply(context, 200, "application/xml", new XElement("VideoInputChannelList",
+                    AnalogCameras.Select((name, i) => new XElement("VideoInputChannel",
+                        new XElement("id", i + 1), new XElement("inputPort", i + 1), new XElement("videoInputEnabled", "true"), new XElement("name", name)))).ToString());
+                return;
+            }
+
+            if (resource.Equals("ContentMgmt/InputProxy/channels", StringComparison.OrdinalIgnoreCase))
+            {
+                Reply(context, 200, "application/xml", new XElement("InputProxyChannelList",
+                    IpCameras.Select((camera, i) => new XElement("InputProxyChannel",
+                        new XElement("id", 33 + i), new XElement("name", camera.Key),
+                        new XElement("sourceInputPortDescriptor", new XElement("proxyProtocol", "HIKVISION"), new XElement("addressingFormatType", "ipaddress"),
+                            new XElement("ipAddress", camera.Value), new XElement("managePortNo", 8000), new XElement("srcInputPort", 1))))).ToString());
+                return;
+            }
+
             if (resource.Equals("System/time", StringComparison.OrdinalIgnoreCase) || resource.Equals("ContentMgmt/System/time", StringComparison.OrdinalIgnoreCase))
             {
                 if (method == "PUT")
@@ -205,7 +229,8 @@ namespace HikvisionHttp
                 new XElement("trackID", r.TrackId),
                 new XElement("timeSpan", new XElement("startTime", r.Start.ToString("yyyy-MM-ddTHH:mm:ssZ")), new XElement("endTime", r.End.ToString("yyyy-MM-ddTHH:mm:ssZ"))),
                 new XElement("mediaSegmentDescriptor", new XElement("playbackURI",
-                    string.Format("rtsp://127.0.0.1/Streaming/tracks/{0}?starttime={1:yyyyMMddTHHmmssZ}&endtime={2:yyyyMMddTHHmmssZ}", r.TrackId, r.Start, r.End))))));
+                    string.Format("rtsp://127.0.0.1/Streaming/tracks/{0}?starttime={1:yyyyMMddTHHmmssZ}&endtime={2:yyyyMMddTHHmmssZ}", r.TrackId, r.Start, r.End))),
+                new XElement("metadataMatches", new XElement("metadataDescriptor", "recordType.meta.std-cgi.com/" + (r.Type ?? "timing"))))));
             return new XElement("CMSearchResult",
                 new XElement("searchID", (string)description.Element("searchID") ?? string.Empty),
                 new XElement("responseStatusStrg", "OK"),

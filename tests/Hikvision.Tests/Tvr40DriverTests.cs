@@ -11,13 +11,13 @@ namespace Hikvision.Tests
 {
     /// <summary>
     /// The HikvisionDriver family (here TVR40) against the native SDK stand-in: a 16-channel recorder on
-    /// 127.0.0.1:8000 with one hour of recording on camera 1 from 10:00 today.
+    /// 127.0.0.1:8000 with one hour of recording on camera 1 from 10:00 yesterday.
     /// </summary>
     public class Tvr40DriverTests : IDisposable
     {
         private const int SdkPort = 8000;
         private readonly int _recorder;
-        private readonly DateTime _recordingStart = DateTime.Now.Date.AddHours(10);
+        private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
         private readonly Device _device;
         private readonly Tvr40Driver _driver;
         private readonly List<Exception> _exceptions = new List<Exception>();

@@ -247,6 +247,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera = new Camera();
                 camera.Device = Device;
                 camera.Number = number;
+                // GetCamera finds cameras by Slot: this driver's slots are the ISAPI channel ids.
+                camera.Slot = number;
                 var cameraData = new CameraData(this);
                 CameraDataAdd(camera, cameraData);
                 this.Device.Cameras.Add(camera);
@@ -266,6 +268,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 camera = new Camera();
                 camera.Number = number;
+                camera.Slot = number;
                 camera.Device = this.Device;
                 var cameraData = new CameraData(this);
                 CameraDataAdd(camera, cameraData);

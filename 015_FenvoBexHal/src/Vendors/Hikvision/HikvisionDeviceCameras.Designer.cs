@@ -80,6 +80,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ((System.ComponentModel.ISupportInitialize)(this.hueNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_PTZAddress)).BeginInit();
             this.buttonEventSchedule = new System.Windows.Forms.Button();
+            this.checkBoxEnableCamera = new System.Windows.Forms.CheckBox();
             this.errorProvider = new System.Windows.Forms.ErrorProvider();
             this.errorProvider.ContainerControl = this;
             this.SuspendLayout();
@@ -481,6 +482,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxAudioOutput2.Text = "Audio output 2";
             this.checkBoxAudioOutput2.UseVisualStyleBackColor = true;
             // 
+            // checkBoxEnableCamera
+            // 
+            this.checkBoxEnableCamera.AutoSize = true;
+            this.checkBoxEnableCamera.Location = new System.Drawing.Point(360, 14);
+            this.checkBoxEnableCamera.Name = "checkBoxEnableCamera";
+            this.checkBoxEnableCamera.Size = new System.Drawing.Size(100, 17);
+            this.checkBoxEnableCamera.Text = "Enabled";
+            this.checkBoxEnableCamera.UseVisualStyleBackColor = true;
+            // 
             // buttonEventSchedule
             // 
             this.buttonEventSchedule.Location = new System.Drawing.Point(336, 21);
@@ -554,6 +564,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.labelCamera);
             this.Controls.Add(this.comboBoxCamera);
+            this.Controls.Add(this.checkBoxEnableCamera);
             this.Controls.Add(this.groupBoxCameraSettings);
             this.Controls.Add(this.groupBox_AdjustVideo);
             this.Controls.Add(this.groupBoxEvents);
@@ -629,6 +640,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.GroupBox groupBoxEvents;
         protected System.Windows.Forms.GroupBox groupBoxPtz;
         protected System.Windows.Forms.Button buttonEventSchedule;
+        protected System.Windows.Forms.CheckBox checkBoxEnableCamera;
         protected System.Windows.Forms.ErrorProvider errorProvider;
     }
 }

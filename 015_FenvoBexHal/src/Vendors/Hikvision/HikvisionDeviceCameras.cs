@@ -61,6 +61,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return new DVSRxUDeviceCameras(deviceState, mode);
                 case DeviceType.Tvr40:
                     return new Tvr40DeviceCameras(deviceState, mode);
+                case DeviceType.goVision:
+                    return new TvrR1DeviceCameras(deviceState, mode);
+                case DeviceType.goVision2:
+                    return new TvrR2DeviceCameras(deviceState, mode);
+                case DeviceType.VeDvr:
+                    return new VeDvrDeviceCameras(deviceState, mode);
                 default:
                     return new HikvisionDeviceCameras(deviceState, mode);
             }
@@ -272,6 +278,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(checkBoxCameraTampering, camera.CameraTampering.HasValue ? (bool?)(camera.CameraTampering.Value != 0) : null);
             ConfigUtilities.SetValue(comboBoxPtzProtocol, camera.PtzDecoderType);
             ConfigUtilities.SetValue(numericUpDown_PTZAddress, camera.PtzDecoderAddress);
+            ConfigUtilities.SetValue(checkBoxEnableCamera, camera.EnabledNewValue);
             ConfigUtilities.SetValue(checkBoxShowInNavigator, camera.IsCameraNotInUse);
             ConfigUtilities.SetValue(brightnessNumericUpDown, camera.Brightness);
             ConfigUtilities.SetValue(contrastNumericUpDown, camera.Contrast);
@@ -304,6 +311,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.CameraTampering = 0;
             camera.PtzDecoderType = ConfigUtilities.GetValue(comboBoxPtzProtocol);
             camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDown_PTZAddress);
+            if (checkBoxEnableCamera.Visible)
+                camera.EnabledNewValue = checkBoxEnableCamera.Checked;
             camera.IsCameraNotInUse = ConfigUtilities.GetValue(checkBoxShowInNavigator);
             camera.Brightness = ConfigUtilities.GetValue(brightnessNumericUpDown);
             camera.Contrast = ConfigUtilities.GetValue(contrastNumericUpDown);

@@ -39,6 +39,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxStreamAudio = new System.Windows.Forms.CheckBox();
             this.labelPreEvent = new System.Windows.Forms.Label();
             this.comboBoxPreEvent = new System.Windows.Forms.ComboBox();
+            this.labelEnableEventRecording = new System.Windows.Forms.Label();
+            this.checkBoxEventRecording = new System.Windows.Forms.CheckBox();
             this.labelPostEvent = new System.Windows.Forms.Label();
             this.comboBoxPostEvent = new System.Windows.Forms.ComboBox();
             this.labelExpiredTime = new System.Windows.Forms.Label();
@@ -193,6 +195,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // 
             // groupBoxSettings
             // 
+            this.groupBoxSettings.Controls.Add(this.labelEnableEventRecording);
+            this.groupBoxSettings.Controls.Add(this.checkBoxEventRecording);
             this.groupBoxSettings.Controls.Add(this.labelPreEvent);
             this.groupBoxSettings.Controls.Add(this.comboBoxPreEvent);
             this.groupBoxSettings.Controls.Add(this.labelPostEvent);
@@ -206,10 +210,26 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxSettings.Controls.Add(this.checkBoxAudioRecording);
             this.groupBoxSettings.Location = new System.Drawing.Point(12, 284);
             this.groupBoxSettings.Name = "groupBoxSettings";
-            this.groupBoxSettings.Size = new System.Drawing.Size(460, 176);
+            this.groupBoxSettings.Size = new System.Drawing.Size(460, 224);
             this.groupBoxSettings.TabIndex = 25;
             this.groupBoxSettings.TabStop = false;
             this.groupBoxSettings.Text = "Settings";
+            // 
+            // labelEnableEventRecording
+            // 
+            this.labelEnableEventRecording.AutoSize = true;
+            this.labelEnableEventRecording.Location = new System.Drawing.Point(12, 199);
+            this.labelEnableEventRecording.Name = "labelEnableEventRecording";
+            this.labelEnableEventRecording.Size = new System.Drawing.Size(120, 13);
+            this.labelEnableEventRecording.Text = "Event recording";
+            // 
+            // checkBoxEventRecording
+            // 
+            this.checkBoxEventRecording.AutoSize = true;
+            this.checkBoxEventRecording.Location = new System.Drawing.Point(148, 198);
+            this.checkBoxEventRecording.Name = "checkBoxEventRecording";
+            this.checkBoxEventRecording.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxEventRecording.UseVisualStyleBackColor = true;
             // 
             // labelPreEvent
             // 
@@ -345,6 +365,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Label labelMaxBitrate;
         protected System.Windows.Forms.ComboBox comboBoxMaxBitrate;
         protected System.Windows.Forms.CheckBox checkBoxStreamAudio;
+        protected System.Windows.Forms.Label labelEnableEventRecording;
+        protected System.Windows.Forms.CheckBox checkBoxEventRecording;
         protected System.Windows.Forms.Label labelPreEvent;
         protected System.Windows.Forms.ComboBox comboBoxPreEvent;
         protected System.Windows.Forms.Label labelPostEvent;

@@ -13,6 +13,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public partial class HikvisionDeviceRecording : UserControl
     {
         protected const int MainStreamIndex = 0;
+        protected const int EventStreamIndex = 2;
 
         protected HikvisionStateDevice _deviceState;
         protected ConfigMode _mode;
@@ -63,6 +64,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return new DVSRxUDeviceRecording(deviceState, mode);
                 case DeviceType.Tvr40:
                     return new Tvr40DeviceRecording(deviceState, mode);
+                case DeviceType.goVision:
+                    return new TvrR1DeviceRecording(deviceState, mode);
+                case DeviceType.goVision2:
+                    return new TvrR2DeviceRecording(deviceState, mode);
+                case DeviceType.VeDvr:
+                    return new VeDvrDeviceRecording(deviceState, mode);
                 default:
                     return new HikvisionDeviceRecording(deviceState, mode);
             }
@@ -100,6 +107,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             labelStreamMode.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelStreamMode);
             labelRedundant.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRedundant);
             labelAudioRecording.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRecordingAudio);
+            labelEnableEventRecording.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelEventRecording);
         }
 
         protected virtual void PopulateChannelComboBox()
@@ -288,6 +296,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(numericUpDownExpiredTime, _currentCameraState.ExpiredTime);
             ConfigUtilities.SetValue(checkBoxRedundant, _currentCameraState.IsRedundantOn);
             ConfigUtilities.SetValue(checkBoxAudioRecording, _currentCameraState.IsRecordAudio);
+            ConfigUtilities.SetValue(checkBoxEventRecording, _currentCameraState.Compressions[EventStreamIndex].IsEventRecordingOn);
         }
 
         protected virtual void SaveStateRecordMode()
@@ -301,6 +310,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 _currentCameraState.IsRedundantOn = ConfigUtilities.GetValue(checkBoxRedundant);
             if (checkBoxAudioRecording.Enabled)
                 _currentCameraState.IsRecordAudio = ConfigUtilities.GetValue(checkBoxAudioRecording);
+            if (checkBoxEventRecording.Enabled)
+                _currentCameraState.Compressions[EventStreamIndex].IsEventRecordingOn = ConfigUtilities.GetValue(checkBoxEventRecording);
         }
 
         protected virtual void LoadState()

@@ -113,7 +113,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 HDFIND_DATA findData = (HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA));
                 DateTime start = DateTime.ParseExact(findData.FileStartTime, HdFileTimeFormat, CultureInfo.InvariantCulture);
                 DateTime stop = DateTime.ParseExact(findData.FileStopTime, HdFileTimeFormat, CultureInfo.InvariantCulture);
-                _searchResults.Add(new SearchResult(start, stop, Device, camera + 1, SearchResultType.NormalVideo,
+                // The caddy's cameras are numbered from 0 (AddDefaultCameras), as the search loop's index.
+                _searchResults.Add(new SearchResult(start, stop, Device, camera, SearchResultType.NormalVideo,
                     _searchResultDescription, Path.Combine(Device.Address, findData.FileName), "", findData.FileSize));
                 return true;
             }

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.Hikvision;
+using HikvisionHttp;
+using Xunit;
+
+namespace Hikvision.Tests
+{
+    /// <summary>
+    /// The ISAPI driver (DeviceType.TvIsApi) against the HTTP stand-in hosted in-process on a free 127.0.0.1 port:
+    /// four analog inputs, one IP camera, one hour of recording on channel 1 from 10:00 yesterday.
+    /// </summary>
+    public class IsApiDriverTests : IDisposable
+    {
+        private readonly HikvisionHttpStandIn _recorder;
+        private readonly Device _device;
+        private readonly HikVisionISAPIDriver _driver;
+        private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
+
+        public IsApiDriverTests()
+        {
+            int port = SdkStandIn.FreePort();
+            _recorder = new HikvisionHttpStandIn(port) { Model = "TVN-1104", SerialNumber = "TVN1104ISAPI", Clock = new DateTime(2024, 5, 6, 7, 8, 9) };
+            _recorder.IpCameras.Add(new KeyValuePair<string, string>("Gate", "192.168.1.64"));
+            _recorder.Recordings.Add(new Recording { TrackId = "101", Start = _recordingStart, End = _recordingStart.AddHours(1), Type = "motion" });
+            _recorder.Start();
+            _device = new Device { Type = DeviceType.TvIsApi, Title = "ISAPI", Address = "127.0.0.1", Port = 8000, HttpPort = (ushort)port, UserName = "admin", Password = "1234" };
+            _driver = new HikVisionISAPIDriver(_device);
+        }
+
+        public void Dispose()
+        {
+            _recorder.Dispose();
+        }
+
+        [Fact]
+        public void ConnectReadsTheDeviceAndItsChannels()
+        {
+            _driver.ConnectSync();
+
+            Assert.True(_driver.IsConnected);
+            Assert.Equal("TVN1104ISAPI", _device.SerialNumber);
+            Assert.Equal("TVN-1104", _device.Model);
+            Assert.Equal(5, _device.Cameras.Count);
+            Assert.Equal("Camera 02", _device.Cameras.Find(c => c.Number == 2).Title);
+            Camera ipCamera = _device.Cameras.Find(c => c.Number == 33);
+            Assert.Equal("Gate", ipCamera.Title);
+            Assert.Equal("192.168.1.64", ipCamera.Address);
+            Assert.True(ipCamera.IsIpCamera);
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            _device.Password = "wrong";
+
+            Assert.False(_driver.TestCredentialsSync());
+            Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
+            Assert.False(_driver.IsConnected);
+        }
+
+        [Fact]
+        public void DeviceTimeIsReadFromTheDevice()
+        {
+            _driver.ConnectSync();
+
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), _driver.GetDeviceDateTime());
+        }
+
+        [Fact]
+        public void PanLeftIsSentAsAContinuousMoveOfTheCamera()
+        {
+            _driver.ConnectSync();
+            Video video = new Video(_device.Cameras.Find(c => c.Number == 1));
+
+            _driver.PtzPanLeft(video, 4);
+
+            Assert.Equal("PTZCtrl/channels/1/continuous", _recorder.LastControlPath);
+            Assert.Contains("<pan>-", _recorder.LastControlBody);
+        }
+
+        [Fact]
+        public void SearchFindsTheRecordingOfTheCamera()
+        {
+            _driver.ConnectSync();
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _driver.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = _recordingStart.AddHours(-2), ToDate = _recordingStart.AddHours(3) };
+            request.CameraNumbers.Add(1);
+
+            _driver.Search(request);
+
+            Assert.True(done.WaitOne(10000));
+            SearchResult result = Assert.Single(results);
+            Assert.Equal(1, result.CameraNumber);
+            Assert.Equal(SearchResultType.Motion, result.Type);
+            Assert.Equal(_recordingStart, result.StartTime);
+            Assert.Equal(_recordingStart.AddHours(1), result.EndTime);
+        }
+    }
+}
