@@ -197,6 +197,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 if (startDate != DateTime.MinValue)
                 {
                     _hal.PlaybackSeek(_video, startDate);
+                    _hal.PlaybackPlay(_video);
                 }
             }
             catch (Exception)
@@ -267,6 +268,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             try
             {
                 _hal.PlaybackSeek(_video, time);
+                _hal.PlaybackPlay(_video);
             }
             catch (Exception)
             {

@@ -13,32 +13,11 @@ namespace GeDriver.Tests
     /// DVMRe CT (legacy family) against the recorder stand-in.
     /// </summary>
     [Collection("GeDvr")]
-    public class LegacyDriverTests : GeTestBase
+    public partial class LegacyDriverTests : GeTestBase
     {
         public LegacyDriverTests()
             : base(DeviceType.DvmreCt, 0x70, "DVMRe-4CT", d => new LegacyDvmreCtDriver(d))
         {
-        }
-
-        [Fact]
-        public void ConnectReadsTheCameraTitles()
-        {
-            _driver.ConnectSync();
-
-            Assert.True(_device.IsConnected);
-            Assert.Equal(4, _device.Cameras.Count);
-            Assert.Equal("CAM2", _device.Cameras[1].Title);
-        }
-
-        [Fact]
-        public void ConnectWithAWrongPasswordFails()
-        {
-            _device.Password = "wrong";
-
-            Assert.False(_driver.TestCredentialsSync());
-            Exception ex = Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
-            Assert.Contains("invalid password", ex.Message);
-            Assert.False(_device.IsConnected);
         }
 
         [Fact]
@@ -47,49 +26,6 @@ namespace GeDriver.Tests
             Device dsr = new Device { Type = DeviceType.Dsr, Address = "127.0.0.1", Port = DevicePort, Password = "1234" };
 
             Assert.ThrowsAny<Exception>(() => new LegacyDsrDriver(dsr).ConnectSync());
-        }
-
-        [Fact]
-        public void LiveShowDrawsTheCameraImages()
-        {
-            _driver.ConnectSync();
-            Video video = NewVideo(2);
-
-            _driver.LiveVideoShow(video);
-
-            Assert.Equal(VideoState.Live, video.State);
-            Assert.True(WaitFor(() => _driver.VideoGetTime(video) > DateTime.Now.AddMinutes(-1)));
-        }
-
-        [Fact]
-        public void DiskAnalysisListsTheRecordings()
-        {
-            _driver.ConnectSync();
-            List<SearchResult> results = null;
-            ManualResetEvent done = new ManualResetEvent(false);
-            _driver.DiskAnalysisRetrieved += (device, list) => { results = list; done.Set(); };
-
-            _driver.DiskAnalysisRetrieve();
-
-            Assert.True(done.WaitOne(10000));
-            SearchResult alarm = results.Single(r => r.CameraNumber == 0 && r.Type == SearchResultType.Alarms);
-            Assert.Equal(_dvr.Recordings[0].Start.ToString("g"), alarm.StartTime.ToString("g"));
-            Assert.Contains(results, r => r.CameraNumber == 1 && r.Type == SearchResultType.Motion);
-        }
-
-        [Fact]
-        public void PlaybackSeekPlaysTheRecording()
-        {
-            _driver.ConnectSync();
-            Video video = NewVideo(0);
-            DateTime seekTime = _dvr.Recordings[0].Start.AddMinutes(10);
-
-            _driver.PlaybackSeek(video, seekTime);
-            _driver.PlaybackPlay(video);
-
-            Assert.Equal(VideoState.PlaybackPlaying, video.State);
-            Assert.True(WaitFor(() => _driver.VideoGetTime(video) > seekTime.AddSeconds(1)));
-            Assert.True(_driver.VideoGetTime(video) < _dvr.Recordings[0].End);
         }
 
         [Fact]
@@ -107,23 +43,6 @@ namespace GeDriver.Tests
             Assert.Equal("3.05", diagnostics.FirmwareVersion);
             Assert.Equal(RecordingStatus.Recording, diagnostics.RecordingStatus);
             Assert.Equal(2.0f, diagnostics.Disks[0].CapacityTb);
-        }
-
-        [Fact]
-        public void AnAlarmOfTheRecorderReachesTheNotificationEvent()
-        {
-            _driver.ConnectSync();
-            List<Notification> notifications = new List<Notification>();
-            _driver.NotificationReceived += n => { lock (notifications) notifications.Add(n); };
-            _driver.NotificationsStart();
-            Thread.Sleep(200);
-
-            _dvr.RaiseAlarm(3, _device.NotificationPort);
-
-            Assert.True(WaitFor(() => { lock (notifications) return notifications.Any(n => n.Type == NotificationType.Alarm); }));
-            Notification alarm = notifications.First(n => n.Type == NotificationType.Alarm);
-            Assert.Equal(new List<int> { 3 }, alarm.CameraNumbers);
-            Assert.Contains("CAM4", alarm.Message);
         }
     }
 }

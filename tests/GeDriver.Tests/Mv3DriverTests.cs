@@ -12,7 +12,7 @@ namespace GeDriver.Tests
     /// MV3 (legacy family, socket protocol plus web pages on port 80 of the recorder) against the stand-in.
     /// </summary>
     [Collection("GeDvr")]
-    public class Mv3DriverTests : GeTestBase
+    public partial class Mv3DriverTests : GeTestBase
     {
         private Mv3HttpPages _pages;
 
@@ -52,32 +52,6 @@ namespace GeDriver.Tests
             _driver.RebootDevice();
 
             Assert.Equal(1, _pages.Reboots);
-        }
-
-        [Fact]
-        public void ConfigurationIsReadChangedAndReadBack()
-        {
-            _driver.ConnectSync();
-            _driver.ConfigurationDeviceRetrieve();
-            using (Form form = _driver.ConfigurationDeviceGetUi())
-            {
-                form.Show();
-                ComboBox audioLevel = (ComboBox)form.Controls.Find("comboBoxAudioLevel", true).Single();
-                Assert.Equal("Q", audioLevel.SelectedValue);
-
-                audioLevel.SelectedValue = "T";
-                Assert.True(_driver.ConfigurationDeviceIsValid());
-                _driver.ConfigurationDeviceSet();
-            }
-
-            Assert.Equal("T", _pages.SystemParameters["AUDIOLEVEL"]);
-            Assert.Equal(1, _pages.Reboots);
-            _driver.ConfigurationDeviceRetrieve();
-            using (Form form = _driver.ConfigurationDeviceGetUi())
-            {
-                form.Show();
-                Assert.Equal("T", ((ComboBox)form.Controls.Find("comboBoxAudioLevel", true).Single()).SelectedValue);
-            }
         }
     }
 }

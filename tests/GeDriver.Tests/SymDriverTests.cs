@@ -11,45 +11,11 @@ namespace GeDriver.Tests
     /// Symphony DEC 4 (Sym family) against the recorder stand-in.
     /// </summary>
     [Collection("GeDvr")]
-    public class SymDriverTests : GeTestBase
+    public partial class SymDriverTests : GeTestBase
     {
         public SymDriverTests()
             : base(DeviceType.SymDec4, GeDvrStandIn.SymDec4, "SymDEC-4", d => new SymDec4Driver(d))
         {
-        }
-
-        [Fact]
-        public void ConnectAndLiveShowStreamTheCamera()
-        {
-            _driver.ConnectSync();
-            Video video = NewVideo(1);
-
-            _driver.LiveVideoShow(video);
-
-            Assert.Equal(VideoState.Live, video.State);
-            Assert.True(WaitFor(() => _driver.VideoGetTime(video) > DateTime.Now.AddMinutes(-1)));
-        }
-
-        [Fact]
-        public void ConnectWithAWrongPasswordFails()
-        {
-            _device.Password = "wrong";
-
-            Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
-            Assert.False(_device.IsConnected);
-        }
-
-        [Fact]
-        public void PlaybackSeekStreamsTheRecording()
-        {
-            _driver.ConnectSync();
-            Video video = NewVideo(0);
-            DateTime seekTime = _dvr.Recordings[0].Start.AddMinutes(5);
-
-            _driver.PlaybackSeek(video, seekTime);
-
-            Assert.Equal(VideoState.PlaybackPlaying, video.State);
-            Assert.True(WaitFor(() => _driver.VideoGetTime(video) > seekTime.AddSeconds(1)));
         }
 
         [Fact]
@@ -64,17 +30,6 @@ namespace GeDriver.Tests
 
             Assert.Equal("NoRecordedData", error);
             Assert.Equal(VideoState.Closed, video.State);
-        }
-
-        [Fact]
-        public void PtzCommandReachesTheRecorder()
-        {
-            _driver.ConnectSync();
-            Video video = NewVideo(1);
-
-            _driver.PtzPanLeft(video, 3);
-
-            Assert.True(WaitFor(() => { lock (_dvr.PtzCommands) return _dvr.PtzCommands.Contains("1:0:3"); }));
         }
 
         [Fact]

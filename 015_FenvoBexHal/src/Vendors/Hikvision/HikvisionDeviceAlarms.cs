@@ -154,7 +154,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             HikvisionStateDeviceAlarmInput input = _deviceState.Alarms.InputAlarms[_currentSelectedAlarmInput];
             input.AlarmTitle = ConfigUtilities.GetValue(textBoxAlarmInputTitle);
-            input.SensorType = ConfigUtilities.GetValue(comboBoxAlarmInputType);
+            input.SensorType = ConfigUtilities.GetValue(comboBoxAlarmInputType) ?? input.SensorType;
             input.IfActOnAlarm = ConfigUtilities.GetValue(checkBoxActOnAlarm);
             input.ExceptionTypeFullScreenOnAlarm = ConfigUtilities.GetValue(checkBoxFullScreenOnAlarm);
             input.ExceptionTypeBuzzerOnAlarm = ConfigUtilities.GetValue(checkBoxBuzzerOnAlarm);
@@ -176,7 +176,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (_currentSelectedAlarmOutput >= _deviceState.Alarms.OutputAlarms.Count)
                 return;
 
-            _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration = ConfigUtilities.GetValue(comboBoxAlarmOutputDuration);
+            _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration = ConfigUtilities.GetValue(comboBoxAlarmOutputDuration) ?? _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration;
         }
 
         protected virtual void LoadState()

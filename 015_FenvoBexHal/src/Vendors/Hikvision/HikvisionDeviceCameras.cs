@@ -309,7 +309,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.CameraTampering = 1;
             else if (!checkBoxCameraTampering.Checked)
                 camera.CameraTampering = 0;
-            camera.PtzDecoderType = ConfigUtilities.GetValue(comboBoxPtzProtocol);
+            camera.PtzDecoderType = ConfigUtilities.GetValue(comboBoxPtzProtocol) ?? camera.PtzDecoderType;
             camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDown_PTZAddress);
             if (checkBoxEnableCamera.Visible)
                 camera.EnabledNewValue = checkBoxEnableCamera.Checked;

@@ -282,9 +282,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void SaveStateCompression()
         {
-            _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution);
-            _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate);
-            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate);
+            _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution) ?? _currentCompressionState.Resolution;
+            _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate) ?? _currentCompressionState.FrameRate;
+            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate) ?? _currentCompressionState.MaxBitrate;
             _currentCompressionState.IsAudioOn = ConfigUtilities.GetValue(checkBoxStreamAudio);
         }
 
@@ -301,9 +301,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void SaveStateRecordMode()
         {
-            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(comboBoxRecordingVideo);
-            _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent);
-            _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent);
+            _currentCameraState.IsRecordingOn = ConfigUtilities.GetValue(comboBoxRecordingVideo) ?? _currentCameraState.IsRecordingOn;
+            _currentCameraState.PreEvent = ConfigUtilities.GetValue(comboBoxPreEvent) ?? _currentCameraState.PreEvent;
+            _currentCameraState.PostEvent = ConfigUtilities.GetValue(comboBoxPostEvent) ?? _currentCameraState.PostEvent;
             if (numericUpDownExpiredTime.Visible)
                 _currentCameraState.ExpiredTime = ConfigUtilities.GetValue(numericUpDownExpiredTime);
             if (checkBoxRedundant.Visible)

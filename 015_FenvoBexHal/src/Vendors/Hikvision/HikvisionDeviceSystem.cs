@@ -220,17 +220,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             HikvisionStateDeviceSystem system = _deviceState.System;
             system.DstEnable = ConfigUtilities.GetValue(checkBoxDstEnable);
-            system.DstStartOnMonth = ConfigUtilities.GetValue(comboBoxDstStartOnMonth);
-            system.DstStartOnWeek = ConfigUtilities.GetValue(comboBoxDstStartOnWeek);
-            system.DstStartOnDay = ConfigUtilities.GetValue(comboBoxDstStartOnDay);
+            system.DstStartOnMonth = ConfigUtilities.GetValue(comboBoxDstStartOnMonth) ?? system.DstStartOnMonth;
+            system.DstStartOnWeek = ConfigUtilities.GetValue(comboBoxDstStartOnWeek) ?? system.DstStartOnWeek;
+            system.DstStartOnDay = ConfigUtilities.GetValue(comboBoxDstStartOnDay) ?? system.DstStartOnDay;
             system.DstStartOnHour = ConfigUtilities.GetValue(numericUpDownDstStartOnHour);
             system.DstStartOnMinute = ConfigUtilities.GetValue(numericUpDownDstStartOnMinute);
-            system.DstEndOnMonth = ConfigUtilities.GetValue(comboBoxDstEndOnMonth);
-            system.DstEndOnWeek = ConfigUtilities.GetValue(comboBoxDstEndOnWeek);
-            system.DstEndOnDay = ConfigUtilities.GetValue(comboBoxDstEndOnDay);
+            system.DstEndOnMonth = ConfigUtilities.GetValue(comboBoxDstEndOnMonth) ?? system.DstEndOnMonth;
+            system.DstEndOnWeek = ConfigUtilities.GetValue(comboBoxDstEndOnWeek) ?? system.DstEndOnWeek;
+            system.DstEndOnDay = ConfigUtilities.GetValue(comboBoxDstEndOnDay) ?? system.DstEndOnDay;
             system.DstEndOnHour = ConfigUtilities.GetValue(numericUpDownDstEndOnHour);
             system.DstEndOnMinute = ConfigUtilities.GetValue(numericUpDownDstEndOnMinute);
-            system.DstBiasMinute = ConfigUtilities.GetValue(comboBoxDstBiasMinute);
+            system.DstBiasMinute = ConfigUtilities.GetValue(comboBoxDstBiasMinute) ?? system.DstBiasMinute;
         }
 
         protected virtual void LoadStateSerial()
@@ -249,18 +249,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void SaveStateSerial()
         {
             HikvisionStateDeviceSystem system = _deviceState.System;
-            system.BaudRate = ConfigUtilities.GetValue(comboBoxRs232BaudRate);
-            system.DataBits = ConfigUtilities.GetValue(comboBoxRs232DataBits);
-            system.StopBits = ConfigUtilities.GetValue(comboBoxRs232StopBits);
-            system.Parity = ConfigUtilities.GetValue(comboBoxRs232Parity);
-            system.FlowControl = ConfigUtilities.GetValue(comboBoxRs232FlowControl);
-            system.WorkMode = ConfigUtilities.GetValue(comboBoxRs232WorkMode);
+            system.BaudRate = ConfigUtilities.GetValue(comboBoxRs232BaudRate) ?? system.BaudRate;
+            system.DataBits = ConfigUtilities.GetValue(comboBoxRs232DataBits) ?? system.DataBits;
+            system.StopBits = ConfigUtilities.GetValue(comboBoxRs232StopBits) ?? system.StopBits;
+            system.Parity = ConfigUtilities.GetValue(comboBoxRs232Parity) ?? system.Parity;
+            system.FlowControl = ConfigUtilities.GetValue(comboBoxRs232FlowControl) ?? system.FlowControl;
+            system.WorkMode = ConfigUtilities.GetValue(comboBoxRs232WorkMode) ?? system.WorkMode;
             // The POS settings are shown only by the models that have them.
             if (checkBoxRs232PosTextOverlayEnable.Visible)
             {
                 bool? enablePos = ConfigUtilities.GetValue(checkBoxRs232PosTextOverlayEnable);
                 system.EnablePos = enablePos.HasValue ? (int?)(enablePos.Value ? 1 : 0) : null;
-                system.PosProtocol = ConfigUtilities.GetValue(comboBoxRs232PosProtocol);
+                system.PosProtocol = ConfigUtilities.GetValue(comboBoxRs232PosProtocol) ?? system.PosProtocol;
             }
         }
 
@@ -287,11 +287,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
 
             HikvisionStateCamera camera = _deviceState.Cameras[_currentRs485Channel];
-            camera.PtzBaudRate = ConfigUtilities.GetValue(comboBoxRs485BaudRate);
-            camera.PtzDataBits = ConfigUtilities.GetValue(comboBoxRs485DataBits);
-            camera.PtzStopBits = ConfigUtilities.GetValue(comboBoxRs485StopBits);
-            camera.PtzParity = ConfigUtilities.GetValue(comboBoxRs485Parity);
-            camera.PtzFlowControl = ConfigUtilities.GetValue(comboBoxRs485FlowControl);
+            camera.PtzBaudRate = ConfigUtilities.GetValue(comboBoxRs485BaudRate) ?? camera.PtzBaudRate;
+            camera.PtzDataBits = ConfigUtilities.GetValue(comboBoxRs485DataBits) ?? camera.PtzDataBits;
+            camera.PtzStopBits = ConfigUtilities.GetValue(comboBoxRs485StopBits) ?? camera.PtzStopBits;
+            camera.PtzParity = ConfigUtilities.GetValue(comboBoxRs485Parity) ?? camera.PtzParity;
+            camera.PtzFlowControl = ConfigUtilities.GetValue(comboBoxRs485FlowControl) ?? camera.PtzFlowControl;
             camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDownRs485Address);
         }
 

@@ -148,7 +148,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void SaveStateInputAlarm(HikvisionStateDeviceAlarmInput input)
         {
             input.AlarmTitle = ConfigUtilities.GetValue(textBoxAlarmInputTitle);
-            input.SensorType = ConfigUtilities.GetValue(comboBoxAlarmInputType);
+            input.SensorType = ConfigUtilities.GetValue(comboBoxAlarmInputType) ?? input.SensorType;
             input.IfActOnAlarm = ConfigUtilities.GetValue(checkBoxActOnAlarm);
             input.ExceptionTypeFullScreenOnAlarm = ConfigUtilities.GetValue(checkBoxFullScreenOnAlarm);
             input.ExceptionTypeBuzzerOnAlarm = ConfigUtilities.GetValue(checkBoxBuzzerOnAlarm);
@@ -187,7 +187,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void SaveStateOutputAlarm()
         {
             if (_currentSelectedAlarmOutput < _deviceState.Alarms.OutputAlarms.Count)
-                _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration = ConfigUtilities.GetValue(comboBoxAlarmOutputDuration);
+                _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration = ConfigUtilities.GetValue(comboBoxAlarmOutputDuration) ?? _deviceState.Alarms.OutputAlarms[_currentSelectedAlarmOutput].AlarmDuration;
         }
 
         protected virtual void LoadState()

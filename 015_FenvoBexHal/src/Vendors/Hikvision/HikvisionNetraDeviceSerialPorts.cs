@@ -103,11 +103,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
 
             HikvisionStateCamera camera = _deviceState.Cameras[_currentCamera];
-            camera.PtzBaudRate = ConfigUtilities.GetValue(comboBoxRs485BaudRate);
-            camera.PtzDataBits = ConfigUtilities.GetValue(comboBoxRs485DataBits);
-            camera.PtzStopBits = ConfigUtilities.GetValue(comboBoxRs485StopBits);
-            camera.PtzParity = ConfigUtilities.GetValue(comboBoxRs485Parity);
-            camera.PtzFlowControl = ConfigUtilities.GetValue(comboBoxRs485FlowControl);
+            camera.PtzBaudRate = ConfigUtilities.GetValue(comboBoxRs485BaudRate) ?? camera.PtzBaudRate;
+            camera.PtzDataBits = ConfigUtilities.GetValue(comboBoxRs485DataBits) ?? camera.PtzDataBits;
+            camera.PtzStopBits = ConfigUtilities.GetValue(comboBoxRs485StopBits) ?? camera.PtzStopBits;
+            camera.PtzParity = ConfigUtilities.GetValue(comboBoxRs485Parity) ?? camera.PtzParity;
+            camera.PtzFlowControl = ConfigUtilities.GetValue(comboBoxRs485FlowControl) ?? camera.PtzFlowControl;
             camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDownRs485Address);
         }
 
@@ -126,12 +126,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void SaveState()
         {
             HikvisionStateDeviceSystem system = _deviceState.System;
-            system.BaudRate = ConfigUtilities.GetValue(comboBoxRs232BaudRate);
-            system.DataBits = ConfigUtilities.GetValue(comboBoxRs232DataBits);
-            system.StopBits = ConfigUtilities.GetValue(comboBoxRs232StopBits);
-            system.Parity = ConfigUtilities.GetValue(comboBoxRs232Parity);
-            system.FlowControl = ConfigUtilities.GetValue(comboBoxRs232FlowControl);
-            system.WorkMode = ConfigUtilities.GetValue(comboBoxRs232Mode);
+            system.BaudRate = ConfigUtilities.GetValue(comboBoxRs232BaudRate) ?? system.BaudRate;
+            system.DataBits = ConfigUtilities.GetValue(comboBoxRs232DataBits) ?? system.DataBits;
+            system.StopBits = ConfigUtilities.GetValue(comboBoxRs232StopBits) ?? system.StopBits;
+            system.Parity = ConfigUtilities.GetValue(comboBoxRs232Parity) ?? system.Parity;
+            system.FlowControl = ConfigUtilities.GetValue(comboBoxRs232FlowControl) ?? system.FlowControl;
+            system.WorkMode = ConfigUtilities.GetValue(comboBoxRs232Mode) ?? system.WorkMode;
             SaveStateRs485();
         }
 

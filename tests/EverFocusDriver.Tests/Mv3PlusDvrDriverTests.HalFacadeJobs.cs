@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using FenvoBex.Hal;
+using Xunit;
+
+namespace EverFocusDriver.Tests
+{
+    /// <summary>
+    /// The MV3004 jobs through HalFacade (its factory creates the MV3004DvrDriver); they replace
+    /// Mv3PlusDvrDriverTests.DriverJobs.cs once HalFacade joins the 015 build (see the csproj).
+    /// </summary>
+    public partial class Mv3PlusDvrDriverTests
+    {
+        private readonly HalFacade _hal = new HalFacade();
+
+        private Video HalShowLive(int camera)
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[camera]);
+            video.DrawingSurface = new Panel();
+            _hal.LiveVideoShow(video);
+            return video;
+        }
+
+        [Fact]
+        public void HalConnectReadsTheRecorderAndCreatesItsCameras()
+        {
+            _hal.ConnectSync(_device);
+
+            Assert.True(_device.IsConnected);
+            Assert.Equal(4, _device.Cameras.Count);
+            Assert.Equal("CAM2", _device.Cameras[1].Title);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalConnectWithAWrongPasswordFails()
+        {
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            _device.Password = "wrong";
+
+            Assert.False(_hal.TestCredentialsSync(_device));
+            _hal.ConnectSync(_device);
+
+            Assert.Single(exceptions);
+        }
+
+        [Fact]
+        public void HalLiveShowAsksTheRecorderForThatCamera()
+        {
+            Video video = HalShowLive(2);
+
+            Assert.Equal(VideoState.Live, video.State);
+            Assert.Equal(1u << 2, StandInGetVideoMap(LiveView));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalSearchAndPlaybackSeekPlayFromARecordedTime()
+        {
+            DateTime start = DateTime.Now.AddHours(-2);
+            start = start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond));
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0x1, 1, 2, 0);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = start.AddHours(-1), ToDate = start.AddHours(1) };
+            request.CameraNumbers.Add(0);
+            request.EventTypes.Add(SearchRequestType.All);
+
+            _hal.Search(_device, request);
+
+            Assert.True(done.WaitOne(10000));
+            SearchResult alarm = Assert.Single(results);
+            Assert.Equal(SearchResultType.Alarms, alarm.Type);
+            Video video = HalShowLive(0);
+            List<string> failures = new List<string>();
+            _hal.CommandVideoFailed += (v, command, message) => failures.Add(message);
+
+            _hal.PlaybackSeek(video, alarm.StartTime.AddMinutes(5));
+
+            Assert.Empty(failures);
+            Assert.Equal(VideoState.PlaybackPlaying, video.State);
+            Assert.Equal((int)Seconds(start.AddMinutes(5)), StandInGetPlayTime());
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalCameraTitleChangeIsWrittenToTheRecorderAndReadBack()
+        {
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            _hal.ConnectSync(_device);
+            Camera camera = _device.Cameras[1];
+            _hal.ConfigurationCameraRetrieve(camera);
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                form.Show();
+                TextBox title = (TextBox)form.Controls.Find("textBoxCameraTitle", true).Single();
+                Assert.Equal("CAM2", title.Text);
+                title.Text = "Rear door";
+                // The stand-in's alternate stream has the primary's 4CIF, which the screen's alternate list
+                // (CIF, QCIF) lacks: with nothing selected there, saving the screen would fail.
+                ((ComboBox)form.Controls.Find("comboBoxResolutionAlternate", true).Single()).SelectedIndex = 0;
+
+                _hal.ConfigurationCameraSet(camera);
+            }
+            _hal.ConfigurationCameraRetrieve(camera);
+
+            Assert.Empty(exceptions);
+            Assert.Contains("POST /Camera_info.xml", _recorder.Requests);
+            Assert.Equal("Rear door", camera.Title);
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                form.Show();
+                Assert.Equal("Rear door", form.Controls.Find("textBoxCameraTitle", true).Single().Text);
+            }
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalGpsDataFromTheRecorderReachesTheGpsEvent()
+        {
+            HalShowLive(0);
+            ManualResetEvent received = new ManualResetEvent(false);
+            _hal.GpsDataReceived += device => received.Set();
+
+            // Live sessions that other tests left open in the stand-in get the block too.
+            Assert.True(StandInRaiseMetadata(0x1, "BUS-1", 0, 0, 3000) >= 1);
+
+            Assert.True(received.WaitOne(5000));
+            Assert.Equal("BUS-1", _device.GpsData.VehicleId);
+            _hal.DisconnectSync(_device);
+        }
+    }
+}

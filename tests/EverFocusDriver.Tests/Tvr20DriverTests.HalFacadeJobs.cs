@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using EverFocusSdk;
+using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.EverFocus;
+using Xunit;
+using Notification = FenvoBex.Hal.Notification;
+
+namespace EverFocusDriver.Tests
+{
+    /// <summary>
+    /// The TVR20 jobs through HalFacade (its factory creates the Tvr20Driver); they replace Tvr20DriverTests.DriverJobs.cs
+    /// once HalFacade joins the 015 build (see the csproj).
+    /// </summary>
+    public partial class Tvr20DriverTests
+    {
+        private readonly HalFacade _hal = new HalFacade();
+
+        internal static TextBox TextBoxShowing(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is TextBox && control.Text == text)
+                    return (TextBox)control;
+                TextBox found = TextBoxShowing(control, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void HalConnectReadsTheRecorderAndCreatesItsCameras()
+        {
+            _hal.ConnectSync(_device);
+
+            Assert.True(_device.IsConnected);
+            Assert.Equal(Tvr20RecorderStandIn.Cameras, _device.Cameras.Count);
+            Assert.Equal("CAM3", _device.Cameras[2].Title);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalConnectWithAWrongPasswordFails()
+        {
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            _device.Password = "wrong";
+
+            Assert.False(_hal.TestCredentialsSync(_device));
+            _hal.ConnectSync(_device);
+
+            Assert.Single(exceptions);
+        }
+
+        [Fact]
+        public void HalLiveShowRegistersAStreamAndStartsTheCameraOnIt()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[1]);
+            video.DrawingSurface = new Panel();
+
+            _hal.LiveVideoShow(video);
+
+            Assert.Equal(VideoState.Live, video.State);
+            KeyValuePair<string, int> stream = _recorder.Streams.Single();
+            Assert.Equal(1 << 1, stream.Value);
+            _hal.VideoClose(video);
+            Assert.Equal(0, _recorder.Streams[stream.Key]);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalCameraTitleChangeIsWrittenToTheRecorderAndReadBack()
+        {
+            _hal.ConnectSync(_device);
+            Camera camera = _device.Cameras[0];
+            _hal.ConfigurationCameraRetrieve(camera);
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                form.Show();
+                TextBoxShowing(form, "CAM1").Text = "Till";
+
+                _hal.ConfigurationCameraSet(camera);
+            }
+            _hal.ConfigurationCameraRetrieve(camera);
+
+            Assert.Contains("POST /Camera.xml", _recorder.Requests);
+            Assert.Equal("Till", camera.Title);
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                form.Show();
+                Assert.NotNull(TextBoxShowing(form, "Till"));
+            }
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalAlarmFromTheRecorderReachesTheNotificationEvent()
+        {
+            Notification received = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.NotificationReceived += notification => { received = notification; done.Set(); };
+            _hal.NotificationsStart(_device);
+            DateTime time = new DateTime(2026, 5, 4, 3, 2, 1);
+
+            _recorder.PushNotification(_device.NotificationPort, 0, 2, time);
+
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(NotificationType.Alarm, received.Type);
+            Assert.Equal(new List<int> { 2 }, received.CameraNumbers);
+            _hal.NotificationsStop(_device);
+        }
+    }
+}

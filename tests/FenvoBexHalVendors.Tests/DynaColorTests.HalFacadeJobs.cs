@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using DynaColorClient;
+using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.DynaColor;
+using Xunit;
+
+namespace FenvoBexHalVendors.Tests
+{
+    /// <summary>
+    /// The TVR30 jobs through HalFacade (its factory creates the Tvr30Driver); they replace DynaColorTests.DriverJobs.cs
+    /// once HalFacade joins the 015 build (see the csproj).
+    /// </summary>
+    public partial class DynaColorTests
+    {
+        private readonly HalFacade _hal = new HalFacade();
+
+        private Video HalConnectAndShowLive(int camera)
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[camera]);
+            _hal.LiveVideoShow(video);
+            return video;
+        }
+
+        [Fact]
+        public void HalConnectReadsCamerasFromTheRecorder()
+        {
+            _hal.ConnectSync(_device);
+
+            Assert.True(_device.IsConnected);
+            Assert.Equal(8, _device.Cameras.Count);
+            Assert.Equal("CAM2", _device.Cameras[1].Title);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalConnectWithAWrongPasswordFails()
+        {
+            _device.Password = "wrong";
+
+            Assert.False(_hal.TestCredentialsSync(_device));
+            Assert.ThrowsAny<Exception>(() => _hal.ConnectSync(_device));
+            Assert.False(_device.IsConnected);
+        }
+
+        [Fact]
+        public void HalLiveShowPutsTheVideoLive()
+        {
+            Video video = HalConnectAndShowLive(0);
+
+            Assert.Equal(VideoState.Live, video.State);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalSearchAndPlaybackSeekPlayFromARecording()
+        {
+            Video video = HalConnectAndShowLive(0);
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            _hal.SearchProgress += (device, percent) => { if (percent == 100) done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = DateTime.MinValue, ToDate = DateTime.MaxValue };
+            request.CameraNumbers.Add(0);
+            request.EventTypes.Add(SearchRequestType.All);
+
+            _hal.Search(_device, request);
+
+            Assert.True(done.WaitOne(20000));
+            Assert.Equal(3, results.Count);
+            Tvr30StandIn.Recording recording = _recorder.Recordings[2];
+            DateTime time = new DateTime(1970, 1, 1).AddSeconds(recording.Start + 60);
+            string failed = null;
+            _hal.CommandVideoFailed += (v, c, m) => failed = m;
+
+            _hal.PlaybackSeek(video, time);
+
+            Assert.Null(failed);
+            Assert.Equal(VideoState.PlaybackPlaying, video.State);
+            Assert.StartsWith("state=0&time=" + (recording.Start + 60) + "&speed=1&ch=0", _recorder.LastPlayback);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalPtzPanLeftReachesTheDome()
+        {
+            Video video = HalConnectAndShowLive(2);
+
+            _hal.PtzPanLeft(video, 50);
+
+            Assert.Equal("type=11&ch=2&speed=50&preset=0", _recorder.LastDomeCommand);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalCameraConfigurationChangeIsReadBack()
+        {
+            _hal.ConnectSync(_device);
+            Camera camera = _device.Cameras[0];
+            _hal.ConfigurationCameraRetrieve(camera);
+            using (FormCameraConfiguration form = (FormCameraConfiguration)_hal.ConfigurationCameraGetUi(camera))
+            {
+                Tvr30StateDevice state = ((Tvr30DeviceConfigurationUI)form.ConfigurationControl).Configuration;
+                Assert.Equal(128, state.Brightness[0]);
+                state.Brightness[0] = 200;
+
+                _hal.ConfigurationCameraSet(camera);
+            }
+
+            _hal.ConfigurationCameraRetrieve(camera);
+            using (FormCameraConfiguration form = (FormCameraConfiguration)_hal.ConfigurationCameraGetUi(camera))
+            {
+                Assert.Equal(200, ((Tvr30DeviceConfigurationUI)form.ConfigurationControl).Configuration.Brightness[0]);
+            }
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalAlarmFromTheRecorderReachesTheNotificationEvent()
+        {
+            Notification received = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.NotificationReceived += n => { received = n; done.Set(); };
+            _hal.NotificationsStart(_device);
+            Thread.Sleep(300);
+
+            _recorder.PushAlarm(_device.NotificationPort, 2);
+
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(NotificationType.Alarm, received.Type);
+            Assert.Equal(new[] { 1 }, received.CameraNumbers);
+            _hal.NotificationsStop(_device);
+        }
+    }
+}
