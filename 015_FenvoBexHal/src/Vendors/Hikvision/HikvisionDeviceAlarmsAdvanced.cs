@@ -45,6 +45,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected List<CameraEnableId> lnkrecCam = new List<CameraEnableId>();
         private bool _isStateLoaded;
 
+        /// <summary>
+        /// The cameras of the device, in the order of its state.
+        /// </summary>
+        protected List<HikvisionStateCamera> Cameras
+        {
+            get { return _cameras; }
+        }
+
         public HikvisionDeviceAlarmsAdvanced()
         {
             InitializeComponent();

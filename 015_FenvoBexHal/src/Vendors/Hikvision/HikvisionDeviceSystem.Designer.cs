@@ -63,6 +63,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelDstBias = new System.Windows.Forms.Label();
             this.comboBoxDstBiasMinute = new System.Windows.Forms.ComboBox();
             this.labelDstBiasMinutes = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
             this.labelRs232BaudRate = new System.Windows.Forms.Label();
             this.comboBoxRs232BaudRate = new System.Windows.Forms.ComboBox();
             this.labelRs232DataBits = new System.Windows.Forms.Label();
@@ -294,6 +295,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxDst.Controls.Add(this.labelDstBias);
             this.groupBoxDst.Controls.Add(this.comboBoxDstBiasMinute);
             this.groupBoxDst.Controls.Add(this.labelDstBiasMinutes);
+            this.groupBoxDst.Controls.Add(this.label1);
             this.groupBoxDst.Location = new System.Drawing.Point(12, 252);
             this.groupBoxDst.Name = "groupBoxDst";
             this.groupBoxDst.Size = new System.Drawing.Size(460, 388);
@@ -507,6 +509,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelDstBiasMinutes.Size = new System.Drawing.Size(120, 13);
             this.labelDstBiasMinutes.TabIndex = 39;
             this.labelDstBiasMinutes.Text = "minutes";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(6, 109);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(0, 13);
+            this.label1.TabIndex = 40;
             // 
             // groupBoxRs232
             // 
@@ -890,6 +900,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Label labelDstBias;
         protected System.Windows.Forms.ComboBox comboBoxDstBiasMinute;
         protected System.Windows.Forms.Label labelDstBiasMinutes;
+        protected System.Windows.Forms.Label label1;
         protected System.Windows.Forms.Label labelRs232BaudRate;
         protected System.Windows.Forms.ComboBox comboBoxRs232BaudRate;
         protected System.Windows.Forms.Label labelRs232DataBits;

@@ -131,11 +131,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Parity, Values("None", "Odd", "Even"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485FlowControl, Values("None", "Software", "Hardware"));
 
+            PopulateChannelComboBox();
+            groupBoxRs485.Enabled = _deviceState.Cameras.Count > 0;
+        }
+
+        /// <summary>
+        /// Lists the cameras whose RS-485 (PTZ) port the page edits.
+        /// </summary>
+        protected virtual void PopulateChannelComboBox()
+        {
             var cameras = new Dictionary<int, string>();
             for (int i = 0; i < _deviceState.Cameras.Count; i++)
                 cameras.Add(i, string.Format("{0} {1}", CoordinatorText.GetText(TextId.CommonLabelCamera), i + 1));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Channel, cameras);
-            groupBoxRs485.Enabled = cameras.Count > 0;
         }
 
         /// <summary>
@@ -146,11 +154,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             PopulateRs232BaudRates();
             PopulateRs232WorkModes();
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232PosProtocol, Values("Universal", "EPSON", "AVE", "NUCLEUS"));
+            PopulateRs232PosProtocols();
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs232DataBits, Values("5", "6", "7", "8"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs232StopBits, Values("1", "2"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs232Parity, Values("None", "Odd", "Even"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxRs232FlowControl, Values("None", "Software", "Hardware"));
+        }
+
+        /// <summary>
+        /// POS protocols the RS-232 port can read.
+        /// </summary>
+        protected virtual void PopulateRs232PosProtocols()
+        {
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs232PosProtocol, Values("Universal", "EPSON", "AVE", "NUCLEUS"));
         }
 
         /// <summary>

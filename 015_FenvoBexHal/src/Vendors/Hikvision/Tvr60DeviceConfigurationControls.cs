@@ -97,7 +97,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected override void PopulateCheckedListBox()
         {
-            string text = CoordinatorText.GetText(Bridator.LanguageSupport.TextId.HikvisionDeviceAlarmsAdvancedCheckBoxCamera);
+            string text = CoordinatorText.GetText(TextId.HikvisionDeviceAlarmsAdvancedCheckBoxCamera);
             this.checkedListBoxRecordCameras.Items.Clear();
             this.comboBoxPtzChannel.Items.Clear();
             for (int i = 0; i < this._numberOfCameras; i++)
