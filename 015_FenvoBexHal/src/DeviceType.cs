@@ -314,10 +314,6 @@ namespace FenvoBex.Hal
 
         Svr,
 
-        TvnGeneric,
-
-        TvrGeneric,
-
         MV4190,
 
         MV4191,

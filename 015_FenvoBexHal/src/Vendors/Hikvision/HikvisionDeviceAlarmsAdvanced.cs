@@ -89,6 +89,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 case DeviceType.Tvr10:
                     return new Tvr10DeviceAlarmsAdvanced(alarmInput, cameras, mode);
+                case DeviceType.Tvr60:
+                    return new Tvr60DeviceAlarmsAdvanced(alarmInput, cameras, mode);
                 default:
                     return new HikvisionDeviceAlarmsAdvanced(alarmInput, cameras, mode);
             }
@@ -122,7 +124,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 HikvisionStateCamera camera = _cameras[i];
                 string name = string.IsNullOrEmpty(camera.Title) ? string.Format("{0} {1}", CoordinatorText.GetText(TextId.CommonLabelCamera), i + 1) : camera.Title;
-                var item = new CameraEnableId(camera.CameraIndex, name);
+                var item = new CameraEnableId(i, name);
                 lnkrecCam.Add(item);
                 checkedListBoxRecordCameras.Items.Add(item, false);
             }

@@ -49,7 +49,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
 
             this._mode = mode;
-            if ((mode == ConfigMode.Normal) || (mode == ConfigMode.BulkFromDevice))
+            if ((mode == ConfigMode.Single) || (mode == ConfigMode.BulkFromDevice))
             {
                 this.LoadState();
             }
@@ -357,6 +357,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return new Tvr60DeviceCameraMDRules(curChannel, cameras, AlmInput, _mode);
             if (deviceType == DeviceType.Tvn20)
                 return new Tvn20DeviceCameraMDRules(curChannel, cameras, AlmInput, _mode);
+            if (deviceType == DeviceType.Tvn50)
+                return new Tvn50DeviceCameraMotionDetectionRules(curChannel, cameras, AlmInput, _mode);
+            if (deviceType == DeviceType.Tvr11)
+                return new Tvr11DeviceCameraMotionDetectionRules(curChannel, cameras, AlmInput, _mode);
             return new HikvisionDeviceCameraMDRules(curChannel, cameras, AlmInput, _mode);
         }
         protected HikvisionStateCamera _currentSelectedChannel;

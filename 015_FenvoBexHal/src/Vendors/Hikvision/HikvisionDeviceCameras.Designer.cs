@@ -83,6 +83,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxEnableCamera = new System.Windows.Forms.CheckBox();
             this.errorProvider = new System.Windows.Forms.ErrorProvider();
             this.errorProvider.ContainerControl = this;
+            this.groupBoxMisc = new System.Windows.Forms.GroupBox();
+            this.buttonMotionSchedule = new System.Windows.Forms.Button();
+            this.buttonCameraTamperingSchedule = new System.Windows.Forms.Button();
+            this.checkBoxPrivacyMasking = new System.Windows.Forms.CheckBox();
+            this.buttonPrivacyGrid = new System.Windows.Forms.Button();
+            this.labelDateTimeFormat = new System.Windows.Forms.Label();
+            this.comboBoxDateTimeFormat = new System.Windows.Forms.ComboBox();
+            this.buttonTextOverlay = new System.Windows.Forms.Button();
+            this.cmdLinkRules = new System.Windows.Forms.Button();
+            this.labelCameraHasBeenDisabled = new System.Windows.Forms.Label();
+            this.labelCameraCopyToDescription = new System.Windows.Forms.Label();
+            this.labelCopyTo = new System.Windows.Forms.Label();
+            this.groupBoxCopyTo = new System.Windows.Forms.GroupBox();
+            this.buttonCopyTo = new System.Windows.Forms.Button();
+            this.buttonSelectAll = new System.Windows.Forms.Button();
+            this.buttonClear = new System.Windows.Forms.Button();
+            this.groupBoxMisc.SuspendLayout();
             this.SuspendLayout();
             // 
             // labelCamera
@@ -179,6 +196,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxMotionDetection.Size = new System.Drawing.Size(200, 21);
             this.checkBoxMotionDetection.TabIndex = 7;
             this.checkBoxMotionDetection.Text = "Motion detection";
+            this.checkBoxMotionDetection.CheckedChanged += new System.EventHandler(this.checkBoxMotionDetection_CheckedChanged);
             this.checkBoxMotionDetection.UseVisualStyleBackColor = true;
             // 
             // labelSensitivity
@@ -225,6 +243,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxCameraTampering.Size = new System.Drawing.Size(200, 21);
             this.checkBoxCameraTampering.TabIndex = 12;
             this.checkBoxCameraTampering.Text = "Camera tampering";
+            this.checkBoxCameraTampering.CheckedChanged += new System.EventHandler(this.checkBoxCameraTampering_CheckedChanged);
             this.checkBoxCameraTampering.UseVisualStyleBackColor = true;
             // 
             // buttonTamperingArea
@@ -522,6 +541,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxPtzEnabled.Size = new System.Drawing.Size(200, 21);
             this.checkBoxPtzEnabled.TabIndex = 39;
             this.checkBoxPtzEnabled.Text = "PTZ enabled";
+            this.checkBoxPtzEnabled.CheckedChanged += new System.EventHandler(this.checkBoxPtzEnabled_CheckedChanged);
             this.checkBoxPtzEnabled.UseVisualStyleBackColor = true;
             // 
             // labelPtzProtocol
@@ -558,6 +578,151 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.numericUpDown_PTZAddress.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.numericUpDown_PTZAddress.TabIndex = 43;
             // 
+            // groupBoxMisc
+            // 
+            this.groupBoxMisc.Controls.Add(this.buttonMotionSchedule);
+            this.groupBoxMisc.Controls.Add(this.buttonCameraTamperingSchedule);
+            this.groupBoxMisc.Controls.Add(this.checkBoxPrivacyMasking);
+            this.groupBoxMisc.Controls.Add(this.buttonPrivacyGrid);
+            this.groupBoxMisc.Controls.Add(this.labelDateTimeFormat);
+            this.groupBoxMisc.Controls.Add(this.comboBoxDateTimeFormat);
+            this.groupBoxMisc.Controls.Add(this.buttonTextOverlay);
+            this.groupBoxMisc.Controls.Add(this.cmdLinkRules);
+            this.groupBoxMisc.Location = new System.Drawing.Point(480, 42);
+            this.groupBoxMisc.Name = "groupBoxMisc";
+            this.groupBoxMisc.Size = new System.Drawing.Size(210, 206);
+            // 
+            // buttonMotionSchedule
+            // 
+            this.buttonMotionSchedule.Location = new System.Drawing.Point(10, 20);
+            this.buttonMotionSchedule.Name = "buttonMotionSchedule";
+            this.buttonMotionSchedule.Size = new System.Drawing.Size(190, 23);
+            this.buttonMotionSchedule.Text = "Motion schedule";
+            this.buttonMotionSchedule.UseVisualStyleBackColor = true;
+            this.buttonMotionSchedule.Click += new System.EventHandler(this.buttonMotionSchedule_Click);
+            // 
+            // buttonCameraTamperingSchedule
+            // 
+            this.buttonCameraTamperingSchedule.Location = new System.Drawing.Point(10, 48);
+            this.buttonCameraTamperingSchedule.Name = "buttonCameraTamperingSchedule";
+            this.buttonCameraTamperingSchedule.Size = new System.Drawing.Size(190, 23);
+            this.buttonCameraTamperingSchedule.Text = "Camera tampering schedule";
+            this.buttonCameraTamperingSchedule.UseVisualStyleBackColor = true;
+            this.buttonCameraTamperingSchedule.Click += new System.EventHandler(this.buttonCameraTamperingSchedule_Click);
+            // 
+            // checkBoxPrivacyMasking
+            // 
+            this.checkBoxPrivacyMasking.AutoSize = true;
+            this.checkBoxPrivacyMasking.Location = new System.Drawing.Point(10, 82);
+            this.checkBoxPrivacyMasking.Name = "checkBoxPrivacyMasking";
+            this.checkBoxPrivacyMasking.Size = new System.Drawing.Size(110, 17);
+            this.checkBoxPrivacyMasking.Text = "Privacy masking";
+            this.checkBoxPrivacyMasking.UseVisualStyleBackColor = true;
+            this.checkBoxPrivacyMasking.CheckedChanged += new System.EventHandler(this.checkBoxPrivacyMasking_CheckedChanged);
+            // 
+            // buttonPrivacyGrid
+            // 
+            this.buttonPrivacyGrid.Location = new System.Drawing.Point(130, 78);
+            this.buttonPrivacyGrid.Name = "buttonPrivacyGrid";
+            this.buttonPrivacyGrid.Size = new System.Drawing.Size(70, 23);
+            this.buttonPrivacyGrid.Text = "Area...";
+            this.buttonPrivacyGrid.UseVisualStyleBackColor = true;
+            this.buttonPrivacyGrid.Click += new System.EventHandler(this.buttonPrivacyGrid_Click);
+            // 
+            // labelDateTimeFormat
+            // 
+            this.labelDateTimeFormat.AutoSize = true;
+            this.labelDateTimeFormat.Location = new System.Drawing.Point(10, 113);
+            this.labelDateTimeFormat.Name = "labelDateTimeFormat";
+            this.labelDateTimeFormat.Size = new System.Drawing.Size(80, 13);
+            // 
+            // comboBoxDateTimeFormat
+            // 
+            this.comboBoxDateTimeFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxDateTimeFormat.Location = new System.Drawing.Point(95, 110);
+            this.comboBoxDateTimeFormat.Name = "comboBoxDateTimeFormat";
+            this.comboBoxDateTimeFormat.Size = new System.Drawing.Size(105, 21);
+            // 
+            // buttonTextOverlay
+            // 
+            this.buttonTextOverlay.Location = new System.Drawing.Point(10, 142);
+            this.buttonTextOverlay.Name = "buttonTextOverlay";
+            this.buttonTextOverlay.Size = new System.Drawing.Size(190, 23);
+            this.buttonTextOverlay.UseVisualStyleBackColor = true;
+            this.buttonTextOverlay.Click += new System.EventHandler(this.buttonTextOverlay_Click);
+            // 
+            // cmdLinkRules
+            // 
+            this.cmdLinkRules.Location = new System.Drawing.Point(10, 172);
+            this.cmdLinkRules.Name = "cmdLinkRules";
+            this.cmdLinkRules.Size = new System.Drawing.Size(190, 23);
+            this.cmdLinkRules.UseVisualStyleBackColor = true;
+            this.cmdLinkRules.Visible = false;
+            this.cmdLinkRules.Click += new System.EventHandler(this.cmdLinkRules_Click);
+            // 
+            // labelCameraHasBeenDisabled
+            // 
+            this.labelCameraHasBeenDisabled.AutoSize = true;
+            this.labelCameraHasBeenDisabled.ForeColor = System.Drawing.Color.Red;
+            this.labelCameraHasBeenDisabled.Location = new System.Drawing.Point(480, 256);
+            this.labelCameraHasBeenDisabled.Name = "labelCameraHasBeenDisabled";
+            this.labelCameraHasBeenDisabled.Size = new System.Drawing.Size(200, 13);
+            this.labelCameraHasBeenDisabled.Visible = false;
+            // 
+            // labelCameraCopyToDescription
+            // 
+            this.labelCameraCopyToDescription.Location = new System.Drawing.Point(480, 280);
+            this.labelCameraCopyToDescription.Name = "labelCameraCopyToDescription";
+            this.labelCameraCopyToDescription.Size = new System.Drawing.Size(210, 26);
+            // 
+            // labelCopyTo
+            // 
+            this.labelCopyTo.AutoSize = true;
+            this.labelCopyTo.Location = new System.Drawing.Point(480, 310);
+            this.labelCopyTo.Name = "labelCopyTo";
+            this.labelCopyTo.Size = new System.Drawing.Size(50, 13);
+            // 
+            // groupBoxCopyTo
+            // 
+            this.groupBoxCopyTo.Location = new System.Drawing.Point(480, 326);
+            this.groupBoxCopyTo.Name = "groupBoxCopyTo";
+            this.groupBoxCopyTo.Size = new System.Drawing.Size(210, 140);
+            for (int i = 0; i < MaxCopyToChannels; i++)
+            {
+                System.Windows.Forms.CheckBox checkBoxCopyTo = new System.Windows.Forms.CheckBox();
+                checkBoxCopyTo.AutoSize = true;
+                checkBoxCopyTo.Location = new System.Drawing.Point(6 + (i % 5) * 40, 14 + (i / 5) * 18);
+                checkBoxCopyTo.Name = "checkBoxCopyTo" + (i + 1);
+                checkBoxCopyTo.Tag = i;
+                checkBoxCopyTo.Text = (i + 1).ToString();
+                checkBoxCopyTo.Visible = false;
+                this.groupBoxCopyTo.Controls.Add(checkBoxCopyTo);
+            }
+            // 
+            // buttonCopyTo
+            // 
+            this.buttonCopyTo.Location = new System.Drawing.Point(480, 472);
+            this.buttonCopyTo.Name = "buttonCopyTo";
+            this.buttonCopyTo.Size = new System.Drawing.Size(66, 23);
+            this.buttonCopyTo.UseVisualStyleBackColor = true;
+            this.buttonCopyTo.Click += new System.EventHandler(this.buttonCopyTo_Click);
+            // 
+            // buttonSelectAll
+            // 
+            this.buttonSelectAll.Location = new System.Drawing.Point(552, 472);
+            this.buttonSelectAll.Name = "buttonSelectAll";
+            this.buttonSelectAll.Size = new System.Drawing.Size(66, 23);
+            this.buttonSelectAll.UseVisualStyleBackColor = true;
+            this.buttonSelectAll.Click += new System.EventHandler(this.buttonSelectAll_Click);
+            // 
+            // buttonClear
+            // 
+            this.buttonClear.Location = new System.Drawing.Point(624, 472);
+            this.buttonClear.Name = "buttonClear";
+            this.buttonClear.Size = new System.Drawing.Size(66, 23);
+            this.buttonClear.UseVisualStyleBackColor = true;
+            this.buttonClear.Click += new System.EventHandler(this.buttonClear_Click);
+            // 
             // HikvisionDeviceCameras
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -569,6 +734,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.Controls.Add(this.groupBox_AdjustVideo);
             this.Controls.Add(this.groupBoxEvents);
             this.Controls.Add(this.groupBoxPtz);
+            this.Controls.Add(this.groupBoxMisc);
+            this.Controls.Add(this.labelCameraHasBeenDisabled);
+            this.Controls.Add(this.labelCameraCopyToDescription);
+            this.Controls.Add(this.labelCopyTo);
+            this.Controls.Add(this.groupBoxCopyTo);
+            this.Controls.Add(this.buttonCopyTo);
+            this.Controls.Add(this.buttonSelectAll);
+            this.Controls.Add(this.buttonClear);
             this.AutoScroll = true;
             this.Name = "HikvisionDeviceCameras";
             this.Size = new System.Drawing.Size(754, 628);
@@ -581,6 +754,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxEvents.PerformLayout();
             this.groupBoxPtz.ResumeLayout(false);
             this.groupBoxPtz.PerformLayout();
+            this.groupBoxMisc.ResumeLayout(false);
+            this.groupBoxMisc.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSensitivity)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.brightnessNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.contrastNumericUpDown)).EndInit();
@@ -595,6 +770,22 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         #endregion
 
         protected System.Windows.Forms.Label labelCamera;
+        protected System.Windows.Forms.GroupBox groupBoxMisc;
+        protected System.Windows.Forms.Button buttonMotionSchedule;
+        protected System.Windows.Forms.Button buttonCameraTamperingSchedule;
+        protected System.Windows.Forms.CheckBox checkBoxPrivacyMasking;
+        protected System.Windows.Forms.Button buttonPrivacyGrid;
+        protected System.Windows.Forms.Label labelDateTimeFormat;
+        protected System.Windows.Forms.ComboBox comboBoxDateTimeFormat;
+        protected System.Windows.Forms.Button buttonTextOverlay;
+        protected System.Windows.Forms.Button cmdLinkRules;
+        protected System.Windows.Forms.Label labelCameraHasBeenDisabled;
+        protected System.Windows.Forms.Label labelCameraCopyToDescription;
+        protected System.Windows.Forms.Label labelCopyTo;
+        protected System.Windows.Forms.GroupBox groupBoxCopyTo;
+        protected System.Windows.Forms.Button buttonCopyTo;
+        protected System.Windows.Forms.Button buttonSelectAll;
+        protected System.Windows.Forms.Button buttonClear;
         protected System.Windows.Forms.ComboBox comboBoxCamera;
         protected System.Windows.Forms.Label labelTitle;
         protected System.Windows.Forms.TextBox textBoxTitle;

@@ -26,6 +26,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected HikvisionStateCamera _currentCameraState;
         protected int _currentEventType;
 
+        /// <summary>
+        /// Copy-to check boxes of the designer; the Tag of each is a camera position.
+        /// </summary>
+        protected const int MaxCopyToChannels = 32;
+        protected int _cameraCount;
+
+        /// <summary>
+        /// Enabled flag per camera as a model page counts it against its camera limit.
+        /// </summary>
+        protected List<bool> _cameraVisibleList;
+
+        /// <summary>
+        /// PTZ switches a model page keeps apart from the camera states; while null the switch is
+        /// the camera state's IsPtzEnabled.
+        /// </summary>
+        protected List<bool> _ptzEnabledList;
+
         public HikvisionDeviceCameras()
         {
             InitializeComponent();
@@ -41,6 +58,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             _deviceState = deviceState;
             _mode = mode;
+            _cameraCount = deviceState.Cameras.Count;
         }
 
         /// <summary>
@@ -67,6 +85,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return new TvrR2DeviceCameras(deviceState, mode);
                 case DeviceType.VeDvr:
                     return new VeDvrDeviceCameras(deviceState, mode);
+                case DeviceType.Tvr60:
+                    return new Tvr60DeviceCameras(deviceState, mode);
                 default:
                     return new HikvisionDeviceCameras(deviceState, mode);
             }
@@ -75,6 +95,66 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public HikvisionStateDevice DeviceState
         {
             get { return _deviceState; }
+        }
+
+        // The names the model pages use for controls of this page.
+        protected ComboBox comboBoxChannel
+        {
+            get { return comboBoxCamera; }
+        }
+
+        protected Label labelChannel
+        {
+            get { return labelCamera; }
+        }
+
+        protected Button buttonMotionGrid
+        {
+            get { return buttonMotionArea; }
+        }
+
+        protected Button buttonCameraTamperingGrid
+        {
+            get { return buttonTamperingArea; }
+        }
+
+        protected CheckBox checkBoxEnablePtz
+        {
+            get { return checkBoxPtzEnabled; }
+        }
+
+        protected ComboBox comboBoxPTZType
+        {
+            get { return comboBoxPtzProtocol; }
+        }
+
+        protected GroupBox groupBoxAdjustVideo
+        {
+            get { return groupBox_AdjustVideo; }
+        }
+
+        protected GroupBox groupBoxDisplay
+        {
+            get { return groupBoxCameraSettings; }
+        }
+
+        protected GroupBox groupBoxRules
+        {
+            get { return groupBoxEvents; }
+        }
+
+        /// <summary>
+        /// Titles of the cameras, in the order of the device state.
+        /// </summary>
+        public virtual string[] CameraTitles
+        {
+            get
+            {
+                string[] titles = new string[_deviceState.Cameras.Count];
+                for (int i = 0; i < titles.Length; i++)
+                    titles[i] = _deviceState.Cameras[i].Title;
+                return titles;
+            }
         }
 
         /// <summary>
@@ -119,6 +199,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             labelContrast.Text = CoordinatorText.GetText(TextId.CommonLabelContrast);
             labelSaturation.Text = CoordinatorText.GetText(TextId.CommonLabelSaturation);
             labelHue.Text = CoordinatorText.GetText(TextId.CommonLabelHue);
+            checkBoxPrivacyMasking.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxPrivacyMasking);
+            labelDateTimeFormat.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelDateTimeFormat);
+            buttonTextOverlay.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCameraCommandTextOverlay);
+            cmdLinkRules.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasGroupBoxRules);
+            labelCameraHasBeenDisabled.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCameraHasBeenDisabled);
+            labelCameraCopyToDescription.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelCopyToDescription);
+            labelCopyTo.Text = CoordinatorText.GetText(TextId.CommonLabelCopyTo);
+            buttonCopyTo.Text = CoordinatorText.GetText(TextId.CommonButtonCopy);
+            buttonSelectAll.Text = CoordinatorText.GetText(TextId.CommonButtonSelectAll);
+            buttonClear.Text = CoordinatorText.GetText(TextId.CommonButtonClear);
         }
 
         /// <summary>
@@ -147,6 +237,143 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             eventTypes.Add(2, CoordinatorText.GetText(TextId.HikvisionDeviceCamerasCheckBoxCameraTampering));
             ConfigUtilities.BindComboBoxWithValues(comboBoxEventType, eventTypes);
             ConfigUtilities.BindComboBoxWithValues(comboBoxPtzProtocol, GetPTZProtocols());
+
+            // OSD date formats of the device (byOSDType).
+            var dateFormats = new Dictionary<int, string>();
+            dateFormats.Add(0, "YYYY-MM-DD");
+            dateFormats.Add(1, "MM-DD-YYYY");
+            dateFormats.Add(2, "YYYY MMM DD");
+            dateFormats.Add(3, "MMM DD YYYY");
+            dateFormats.Add(4, "DD-MM-YYYY");
+            dateFormats.Add(5, "DD MMM YYYY");
+            ConfigUtilities.BindComboBoxWithValues(comboBoxDateTimeFormat, dateFormats);
+        }
+
+        /// <summary>
+        /// The settings of a camera are editable while the camera is enabled.
+        /// </summary>
+        protected virtual void EnableControls(bool enable)
+        {
+            groupBoxMisc.Enabled = enable;
+            groupBoxCameraSettings.Enabled = enable;
+            groupBoxEvents.Enabled = enable;
+            groupBoxPtz.Enabled = enable;
+            groupBox_AdjustVideo.Enabled = enable;
+        }
+
+        /// <summary>
+        /// The motion area, sensitivity and schedule follow the motion detection switch.
+        /// </summary>
+        protected virtual void EnableMotionDetection(bool enable)
+        {
+            numericUpDownSensitivity.Enabled = enable;
+            buttonMotionArea.Enabled = enable && !_currentCameraState.IsIPCamera;
+            buttonMotionSchedule.Enabled = enable;
+        }
+
+        /// <summary>
+        /// The tampering area and schedule follow the tampering switch.
+        /// </summary>
+        protected virtual void EnableCameraTampering(bool enable)
+        {
+            buttonTamperingArea.Enabled = enable && !_currentCameraState.IsIPCamera;
+            buttonCameraTamperingSchedule.Enabled = enable;
+        }
+
+        /// <summary>
+        /// The privacy areas follow the privacy masking switch.
+        /// </summary>
+        protected virtual void EnablePrivacyMasking(bool enable)
+        {
+            buttonPrivacyGrid.Enabled = enable;
+        }
+
+        /// <summary>
+        /// Protocol and address follow the PTZ switch.
+        /// </summary>
+        protected virtual void EnablePTZ(bool enable)
+        {
+            labelPtzProtocol.Enabled = enable;
+            comboBoxPtzProtocol.Enabled = enable;
+            labelPtzAddress.Enabled = enable;
+            numericUpDown_PTZAddress.Enabled = enable;
+        }
+
+        /// <summary>
+        /// Shows the PTZ switch, protocol and address of the shown camera.
+        /// </summary>
+        protected virtual void LoadStatePTZ(bool isEncoderCamera)
+        {
+            ConfigUtilities.SetValue(checkBoxPtzEnabled, _currentCameraState.IsPtzEnabled);
+            ConfigUtilities.SetValue(comboBoxPtzProtocol, _currentCameraState.PtzDecoderType);
+            ConfigUtilities.SetValue(numericUpDown_PTZAddress, _currentCameraState.PtzDecoderAddress);
+            EnablePTZ(checkBoxPtzEnabled.Checked);
+        }
+
+        /// <summary>
+        /// Keeps the shown camera's changes and shows another camera.
+        /// </summary>
+        protected virtual void SelectCamera(int newCameraIndex)
+        {
+            SaveState();
+            _currentChannel = newCameraIndex;
+            LoadState();
+        }
+
+        /// <summary>
+        /// Edits the privacy areas of the shown camera.
+        /// </summary>
+        protected virtual void ShowPrivacyArea()
+        {
+            using (var dlg = new HikvisionDeviceCamerasPrivacyZones(_deviceState.DeviceDriver, _currentCameraState.CameraIndex, _currentCameraState.PrivacyZones))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    _currentCameraState.PrivacyZones = dlg.PrivacyZones;
+            }
+        }
+
+        /// <summary>
+        /// Edits the text overlays of the shown camera.
+        /// </summary>
+        protected virtual void ShowTextOverlay()
+        {
+            using (var dlg = new HikvisionDeviceCamerasTextOverlay())
+            {
+                dlg.TextOverlayConfig = _currentCameraState.TextOverlayList;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    _currentCameraState.TextOverlayList = dlg.TextOverlayConfig;
+            }
+        }
+
+        /// <summary>
+        /// Opens the event rules (actions of motion, video loss and tampering) of the shown camera.
+        /// </summary>
+        protected virtual void ShowRules()
+        {
+            HikvisionStateDeviceAlarmInput alarmInput = _deviceState.AlarmState.InputAlarms.Find(input => input != null);
+            if (alarmInput == null)
+                return;
+            using (HikvisionDeviceCameraMDRules rules = HikvisionDeviceCameraMDRules.GetUI(_deviceState.DeviceType, _currentChannel, _deviceState.Cameras, alarmInput, _mode))
+                rules.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Copies the shown camera's settings to the cameras checked in the copy-to group.
+        /// </summary>
+        protected virtual void CopyToCheckedCameras()
+        {
+            if (!IsValidData())
+                return;
+            SaveState();
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                CheckBox checkBox = control as CheckBox;
+                if (checkBox == null || !checkBox.Visible || !checkBox.Checked)
+                    continue;
+                int index = Convert.ToInt32(checkBox.Tag);
+                if (index < _deviceState.Cameras.Count && _deviceState.Cameras[index] != _currentCameraState)
+                    _deviceState.Cameras[index].CopyCameraProperties(_currentCameraState);
+            }
         }
 
         /// <summary>
@@ -274,10 +501,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(checkBoxMotionDetection, camera.IsMotionDetectionEnabled);
             ConfigUtilities.SetValue(numericUpDownSensitivity, camera.MotionDetectionSensitivity);
             ConfigUtilities.SetValue(checkBoxVideoLoss, camera.IsVideoLossEnabled);
-            ConfigUtilities.SetValue(checkBoxPtzEnabled, camera.IsPtzEnabled);
             ConfigUtilities.SetValue(checkBoxCameraTampering, camera.CameraTampering.HasValue ? (bool?)(camera.CameraTampering.Value != 0) : null);
-            ConfigUtilities.SetValue(comboBoxPtzProtocol, camera.PtzDecoderType);
-            ConfigUtilities.SetValue(numericUpDown_PTZAddress, camera.PtzDecoderAddress);
             ConfigUtilities.SetValue(checkBoxEnableCamera, camera.EnabledNewValue);
             ConfigUtilities.SetValue(checkBoxShowInNavigator, camera.IsCameraNotInUse);
             ConfigUtilities.SetValue(brightnessNumericUpDown, camera.Brightness);
@@ -286,12 +510,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(hueNumericUpDown, camera.Hue);
             ConfigUtilities.SetValue(comboBoxEventType, _currentEventType);
             LoadStateEventRules(_currentEventType);
-            groupBoxCameraSettings.Enabled = camera.Enabled;
-            groupBoxEvents.Enabled = camera.Enabled;
-            groupBoxPtz.Enabled = camera.Enabled;
-            groupBox_AdjustVideo.Enabled = camera.Enabled;
+            LoadStatePTZ(camera.IsEncoderCamera);
+            ConfigUtilities.SetValue(comboBoxDateTimeFormat, camera.DateTimeFormat);
+            ConfigUtilities.SetValue(checkBoxPrivacyMasking, camera.PrivacyMask.HasValue ? (bool?)(camera.PrivacyMask.Value != 0) : null);
+            labelCameraHasBeenDisabled.Visible = !camera.Enabled;
+            EnableControls(camera.Enabled);
             if (camera.IsIPCamera)
                 InitControlsForIPCameras();
+            EnableMotionDetection(checkBoxMotionDetection.Checked);
+            EnableCameraTampering(checkBoxCameraTampering.Checked);
+            EnablePrivacyMasking(checkBoxPrivacyMasking.Checked);
         }
 
         protected virtual void SaveState()
@@ -311,6 +539,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.CameraTampering = 0;
             camera.PtzDecoderType = ConfigUtilities.GetValue(comboBoxPtzProtocol) ?? camera.PtzDecoderType;
             camera.PtzDecoderAddress = ConfigUtilities.GetValue(numericUpDown_PTZAddress);
+            camera.DateTimeFormat = ConfigUtilities.GetValue(comboBoxDateTimeFormat) ?? camera.DateTimeFormat;
+            if (checkBoxPrivacyMasking.Checked && (camera.PrivacyMask ?? 0) == 0)
+                camera.PrivacyMask = 1;
+            else if (!checkBoxPrivacyMasking.Checked)
+                camera.PrivacyMask = 0;
             if (checkBoxEnableCamera.Visible)
                 camera.EnabledNewValue = checkBoxEnableCamera.Checked;
             camera.IsCameraNotInUse = ConfigUtilities.GetValue(checkBoxShowInNavigator);
@@ -362,6 +595,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             LocalizeControls();
             InitControls();
             PopulateCameraComboBox();
+            foreach (Control control in groupBoxCopyTo.Controls)
+                control.Visible = Convert.ToInt32(control.Tag) < _cameraCount;
             ConfigUtilities.SetValue(comboBoxCamera, _currentChannel);
             LoadState();
             _isStateLoaded = true;
@@ -410,9 +645,79 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ConfigUtilities.SetValue(comboBoxCamera, _currentChannel);
                 return;
             }
-            SaveState();
-            _currentChannel = ConfigUtilities.GetValue(comboBoxCamera).Value;
-            LoadState();
+            SelectCamera(ConfigUtilities.GetValue(comboBoxCamera).Value);
+        }
+
+        private void checkBoxMotionDetection_CheckedChanged(object sender, EventArgs e)
+        {
+            if (_currentCameraState != null)
+                EnableMotionDetection(checkBoxMotionDetection.Checked);
+        }
+
+        private void checkBoxCameraTampering_CheckedChanged(object sender, EventArgs e)
+        {
+            if (_currentCameraState != null)
+                EnableCameraTampering(checkBoxCameraTampering.Checked);
+        }
+
+        private void checkBoxPrivacyMasking_CheckedChanged(object sender, EventArgs e)
+        {
+            if (_currentCameraState != null)
+                EnablePrivacyMasking(checkBoxPrivacyMasking.Checked);
+        }
+
+        private void checkBoxPtzEnabled_CheckedChanged(object sender, EventArgs e)
+        {
+            if (_currentCameraState != null)
+                EnablePTZ(checkBoxPtzEnabled.Checked);
+        }
+
+        private void buttonMotionSchedule_Click(object sender, EventArgs e)
+        {
+            ShowMotionSchedule();
+        }
+
+        private void buttonCameraTamperingSchedule_Click(object sender, EventArgs e)
+        {
+            ShowCameraTamperingSchedule();
+        }
+
+        private void buttonPrivacyGrid_Click(object sender, EventArgs e)
+        {
+            ShowPrivacyArea();
+        }
+
+        private void buttonTextOverlay_Click(object sender, EventArgs e)
+        {
+            ShowTextOverlay();
+        }
+
+        private void cmdLinkRules_Click(object sender, EventArgs e)
+        {
+            ShowRules();
+        }
+
+        private void buttonCopyTo_Click(object sender, EventArgs e)
+        {
+            CopyToCheckedCameras();
+        }
+
+        private void buttonSelectAll_Click(object sender, EventArgs e)
+        {
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                if (control is CheckBox && control.Visible)
+                    ((CheckBox)control).Checked = true;
+            }
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                if (control is CheckBox)
+                    ((CheckBox)control).Checked = false;
+            }
         }
     }
 }

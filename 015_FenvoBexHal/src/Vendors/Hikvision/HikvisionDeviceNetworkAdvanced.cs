@@ -109,7 +109,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public void SaveState()
         {
             // destinations
-            if (_mode == ConfigMode.Base) // only on Base mode
+            if (_mode == ConfigMode.Single) // only on Base mode
             {
                 // Only Base mode writes these values; in other modes the stored network settings
                 // stay untouched by this form.
@@ -148,7 +148,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _emailReceivers[_currentEmailReceiverIndex].name = ConfigUtilities.GetValue(textBoxEmailReceiverName);
             _emailReceivers[_currentEmailReceiverIndex].email = ConfigUtilities.GetValue(textBoxEmailReceiverEmail);
 
-            if (_mode == ConfigMode.Base) // only on Base mode
+            if (_mode == ConfigMode.Single) // only on Base mode
             {
                 _deviceState.Network.EmailReceiverName1 = _emailReceivers[(int)EmailNumber.ONE].name;
                 _deviceState.Network.EmailReceiverAddress1 = _emailReceivers[(int)EmailNumber.ONE].email;

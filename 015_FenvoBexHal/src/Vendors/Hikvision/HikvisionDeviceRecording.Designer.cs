@@ -37,6 +37,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelMaxBitrate = new System.Windows.Forms.Label();
             this.comboBoxMaxBitrate = new System.Windows.Forms.ComboBox();
             this.checkBoxStreamAudio = new System.Windows.Forms.CheckBox();
+            this.labelCustomBitrate = new System.Windows.Forms.Label();
+            this.numericUpDownCustomMaxBitrate = new System.Windows.Forms.NumericUpDown();
             this.labelPreEvent = new System.Windows.Forms.Label();
             this.comboBoxPreEvent = new System.Windows.Forms.ComboBox();
             this.labelEnableEventRecording = new System.Windows.Forms.Label();
@@ -52,9 +54,27 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxAudioRecording = new System.Windows.Forms.CheckBox();
             this.groupBoxCompression = new System.Windows.Forms.GroupBox();
             this.groupBoxSettings = new System.Windows.Forms.GroupBox();
+            this.labelCompressionSettings = new System.Windows.Forms.Label();
+            this.labelStreamModeDescription = new System.Windows.Forms.Label();
+            this.labelQuality = new System.Windows.Forms.Label();
+            this.comboBoxQuality = new System.Windows.Forms.ComboBox();
+            this.labelBitrateType = new System.Windows.Forms.Label();
+            this.comboBoxBitrateType = new System.Windows.Forms.ComboBox();
+            this.labelStreamAudio = new System.Windows.Forms.Label();
+            this.labelRecordingMode = new System.Windows.Forms.Label();
+            this.checkBoxCircularRecording = new System.Windows.Forms.CheckBox();
+            this.label_VideoRecording_RequireReboot = new System.Windows.Forms.Label();
+            this.labelHikvisionRebootWarning = new System.Windows.Forms.Label();
+            this.labelCameraCopyToDescription = new System.Windows.Forms.Label();
+            this.labelCopyTo = new System.Windows.Forms.Label();
+            this.groupBoxCopyTo = new System.Windows.Forms.GroupBox();
+            this.buttonCopyTo = new System.Windows.Forms.Button();
+            this.buttonSelectAll = new System.Windows.Forms.Button();
+            this.buttonClear = new System.Windows.Forms.Button();
             this.groupBoxCompression.SuspendLayout();
             this.groupBoxSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownExpiredTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCustomMaxBitrate)).BeginInit();
             this.SuspendLayout();
             // 
             // labelChannel
@@ -106,6 +126,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxCompression.Controls.Add(this.labelMaxBitrate);
             this.groupBoxCompression.Controls.Add(this.comboBoxMaxBitrate);
             this.groupBoxCompression.Controls.Add(this.checkBoxStreamAudio);
+            this.groupBoxCompression.Controls.Add(this.labelCustomBitrate);
+            this.groupBoxCompression.Controls.Add(this.numericUpDownCustomMaxBitrate);
             this.groupBoxCompression.Location = new System.Drawing.Point(12, 98);
             this.groupBoxCompression.Name = "groupBoxCompression";
             this.groupBoxCompression.Size = new System.Drawing.Size(460, 178);
@@ -182,6 +204,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxMaxBitrate.Name = "comboBoxMaxBitrate";
             this.comboBoxMaxBitrate.Size = new System.Drawing.Size(180, 21);
             this.comboBoxMaxBitrate.TabIndex = 11;
+            this.comboBoxMaxBitrate.SelectedIndexChanged += new System.EventHandler(this.comboBoxMaxBitrate_SelectedIndexChanged);
+            // 
+            // labelCustomBitrate
+            // 
+            this.labelCustomBitrate.AutoSize = true;
+            this.labelCustomBitrate.Location = new System.Drawing.Point(334, 100);
+            this.labelCustomBitrate.Name = "labelCustomBitrate";
+            this.labelCustomBitrate.Size = new System.Drawing.Size(60, 13);
+            this.labelCustomBitrate.Text = "Kbps";
+            this.labelCustomBitrate.Visible = false;
+            // 
+            // numericUpDownCustomMaxBitrate
+            // 
+            this.numericUpDownCustomMaxBitrate.Location = new System.Drawing.Point(334, 116);
+            this.numericUpDownCustomMaxBitrate.Name = "numericUpDownCustomMaxBitrate";
+            this.numericUpDownCustomMaxBitrate.Size = new System.Drawing.Size(110, 20);
+            this.numericUpDownCustomMaxBitrate.Visible = false;
             // 
             // checkBoxStreamAudio
             // 
@@ -327,6 +366,143 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.checkBoxAudioRecording.TabIndex = 24;
             this.checkBoxAudioRecording.UseVisualStyleBackColor = true;
             // 
+            // labelCompressionSettings
+            // 
+            this.labelCompressionSettings.AutoSize = true;
+            this.labelCompressionSettings.Location = new System.Drawing.Point(490, 98);
+            this.labelCompressionSettings.Name = "labelCompressionSettings";
+            this.labelCompressionSettings.Size = new System.Drawing.Size(120, 13);
+            this.labelCompressionSettings.Visible = false;
+            // 
+            // labelStreamModeDescription
+            // 
+            this.labelStreamModeDescription.Location = new System.Drawing.Point(490, 118);
+            this.labelStreamModeDescription.Name = "labelStreamModeDescription";
+            this.labelStreamModeDescription.Size = new System.Drawing.Size(200, 26);
+            // 
+            // labelQuality
+            // 
+            this.labelQuality.AutoSize = true;
+            this.labelQuality.Location = new System.Drawing.Point(490, 153);
+            this.labelQuality.Name = "labelQuality";
+            this.labelQuality.Size = new System.Drawing.Size(70, 13);
+            // 
+            // comboBoxQuality
+            // 
+            this.comboBoxQuality.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxQuality.Location = new System.Drawing.Point(562, 150);
+            this.comboBoxQuality.Name = "comboBoxQuality";
+            this.comboBoxQuality.Size = new System.Drawing.Size(120, 21);
+            // 
+            // labelBitrateType
+            // 
+            this.labelBitrateType.AutoSize = true;
+            this.labelBitrateType.Location = new System.Drawing.Point(490, 183);
+            this.labelBitrateType.Name = "labelBitrateType";
+            this.labelBitrateType.Size = new System.Drawing.Size(70, 13);
+            // 
+            // comboBoxBitrateType
+            // 
+            this.comboBoxBitrateType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBitrateType.Location = new System.Drawing.Point(562, 180);
+            this.comboBoxBitrateType.Name = "comboBoxBitrateType";
+            this.comboBoxBitrateType.Size = new System.Drawing.Size(120, 21);
+            // 
+            // labelStreamAudio
+            // 
+            this.labelStreamAudio.AutoSize = true;
+            this.labelStreamAudio.Location = new System.Drawing.Point(490, 213);
+            this.labelStreamAudio.Name = "labelStreamAudio";
+            this.labelStreamAudio.Size = new System.Drawing.Size(90, 13);
+            this.labelStreamAudio.Visible = false;
+            // 
+            // labelRecordingMode
+            // 
+            this.labelRecordingMode.AutoSize = true;
+            this.labelRecordingMode.Location = new System.Drawing.Point(490, 288);
+            this.labelRecordingMode.Name = "labelRecordingMode";
+            this.labelRecordingMode.Size = new System.Drawing.Size(70, 13);
+            this.labelRecordingMode.Visible = false;
+            // 
+            // checkBoxCircularRecording
+            // 
+            this.checkBoxCircularRecording.AutoSize = true;
+            this.checkBoxCircularRecording.Location = new System.Drawing.Point(562, 287);
+            this.checkBoxCircularRecording.Name = "checkBoxCircularRecording";
+            this.checkBoxCircularRecording.Size = new System.Drawing.Size(120, 17);
+            this.checkBoxCircularRecording.Text = "Circular recording";
+            this.checkBoxCircularRecording.UseVisualStyleBackColor = true;
+            this.checkBoxCircularRecording.Visible = false;
+            // 
+            // label_VideoRecording_RequireReboot
+            // 
+            this.label_VideoRecording_RequireReboot.AutoSize = true;
+            this.label_VideoRecording_RequireReboot.Location = new System.Drawing.Point(218, 45);
+            this.label_VideoRecording_RequireReboot.Name = "label_VideoRecording_RequireReboot";
+            this.label_VideoRecording_RequireReboot.Size = new System.Drawing.Size(11, 13);
+            this.label_VideoRecording_RequireReboot.Text = "*";
+            // 
+            // labelHikvisionRebootWarning
+            // 
+            this.labelHikvisionRebootWarning.AutoSize = true;
+            this.labelHikvisionRebootWarning.Location = new System.Drawing.Point(12, 624);
+            this.labelHikvisionRebootWarning.Name = "labelHikvisionRebootWarning";
+            this.labelHikvisionRebootWarning.Size = new System.Drawing.Size(300, 13);
+            // 
+            // labelCameraCopyToDescription
+            // 
+            this.labelCameraCopyToDescription.Location = new System.Drawing.Point(12, 514);
+            this.labelCameraCopyToDescription.Name = "labelCameraCopyToDescription";
+            this.labelCameraCopyToDescription.Size = new System.Drawing.Size(460, 13);
+            // 
+            // labelCopyTo
+            // 
+            this.labelCopyTo.AutoSize = true;
+            this.labelCopyTo.Location = new System.Drawing.Point(12, 536);
+            this.labelCopyTo.Name = "labelCopyTo";
+            this.labelCopyTo.Size = new System.Drawing.Size(50, 13);
+            // 
+            // groupBoxCopyTo
+            // 
+            this.groupBoxCopyTo.Location = new System.Drawing.Point(70, 528);
+            this.groupBoxCopyTo.Name = "groupBoxCopyTo";
+            this.groupBoxCopyTo.Size = new System.Drawing.Size(330, 90);
+            for (int i = 0; i < MaxCopyToChannels; i++)
+            {
+                System.Windows.Forms.CheckBox checkBoxCopyTo = new System.Windows.Forms.CheckBox();
+                checkBoxCopyTo.AutoSize = true;
+                checkBoxCopyTo.Location = new System.Drawing.Point(6 + (i % 8) * 40, 14 + (i / 8) * 18);
+                checkBoxCopyTo.Name = "checkBoxCopyTo" + (i + 1);
+                checkBoxCopyTo.Tag = i;
+                checkBoxCopyTo.Text = (i + 1).ToString();
+                checkBoxCopyTo.Visible = false;
+                this.groupBoxCopyTo.Controls.Add(checkBoxCopyTo);
+            }
+            // 
+            // buttonCopyTo
+            // 
+            this.buttonCopyTo.Location = new System.Drawing.Point(410, 530);
+            this.buttonCopyTo.Name = "buttonCopyTo";
+            this.buttonCopyTo.Size = new System.Drawing.Size(90, 23);
+            this.buttonCopyTo.UseVisualStyleBackColor = true;
+            this.buttonCopyTo.Click += new System.EventHandler(this.buttonCopyTo_Click);
+            // 
+            // buttonSelectAll
+            // 
+            this.buttonSelectAll.Location = new System.Drawing.Point(410, 556);
+            this.buttonSelectAll.Name = "buttonSelectAll";
+            this.buttonSelectAll.Size = new System.Drawing.Size(90, 23);
+            this.buttonSelectAll.UseVisualStyleBackColor = true;
+            this.buttonSelectAll.Click += new System.EventHandler(this.buttonSelectAll_Click);
+            // 
+            // buttonClear
+            // 
+            this.buttonClear.Location = new System.Drawing.Point(410, 582);
+            this.buttonClear.Name = "buttonClear";
+            this.buttonClear.Size = new System.Drawing.Size(90, 23);
+            this.buttonClear.UseVisualStyleBackColor = true;
+            this.buttonClear.Click += new System.EventHandler(this.buttonClear_Click);
+            // 
             // HikvisionDeviceRecording
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -337,6 +513,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.Controls.Add(this.buttonSchedule);
             this.Controls.Add(this.groupBoxCompression);
             this.Controls.Add(this.groupBoxSettings);
+            this.Controls.Add(this.labelCompressionSettings);
+            this.Controls.Add(this.labelStreamModeDescription);
+            this.Controls.Add(this.labelQuality);
+            this.Controls.Add(this.comboBoxQuality);
+            this.Controls.Add(this.labelBitrateType);
+            this.Controls.Add(this.comboBoxBitrateType);
+            this.Controls.Add(this.labelStreamAudio);
+            this.Controls.Add(this.labelRecordingMode);
+            this.Controls.Add(this.checkBoxCircularRecording);
+            this.Controls.Add(this.label_VideoRecording_RequireReboot);
+            this.Controls.Add(this.labelHikvisionRebootWarning);
+            this.Controls.Add(this.labelCameraCopyToDescription);
+            this.Controls.Add(this.labelCopyTo);
+            this.Controls.Add(this.groupBoxCopyTo);
+            this.Controls.Add(this.buttonCopyTo);
+            this.Controls.Add(this.buttonSelectAll);
+            this.Controls.Add(this.buttonClear);
             this.Name = "HikvisionDeviceRecording";
             this.Size = new System.Drawing.Size(754, 628);
             this.Load += new System.EventHandler(this.HikvisionDeviceRecording_Load);
@@ -345,6 +538,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxSettings.ResumeLayout(false);
             this.groupBoxSettings.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownExpiredTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCustomMaxBitrate)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -353,6 +547,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         #endregion
 
         protected System.Windows.Forms.Label labelChannel;
+        protected System.Windows.Forms.Label labelCompressionSettings;
+        protected System.Windows.Forms.Label labelStreamModeDescription;
+        protected System.Windows.Forms.Label labelQuality;
+        protected System.Windows.Forms.ComboBox comboBoxQuality;
+        protected System.Windows.Forms.Label labelBitrateType;
+        protected System.Windows.Forms.ComboBox comboBoxBitrateType;
+        protected System.Windows.Forms.Label labelStreamAudio;
+        protected System.Windows.Forms.Label labelRecordingMode;
+        protected System.Windows.Forms.CheckBox checkBoxCircularRecording;
+        protected System.Windows.Forms.Label label_VideoRecording_RequireReboot;
+        protected System.Windows.Forms.Label labelHikvisionRebootWarning;
+        protected System.Windows.Forms.Label labelCameraCopyToDescription;
+        protected System.Windows.Forms.Label labelCopyTo;
+        protected System.Windows.Forms.GroupBox groupBoxCopyTo;
+        protected System.Windows.Forms.Button buttonCopyTo;
+        protected System.Windows.Forms.Button buttonSelectAll;
+        protected System.Windows.Forms.Button buttonClear;
         protected System.Windows.Forms.ComboBox comboBoxChannel;
         protected System.Windows.Forms.CheckBox comboBoxRecordingVideo;
         protected System.Windows.Forms.Button buttonSchedule;
@@ -365,6 +576,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Label labelMaxBitrate;
         protected System.Windows.Forms.ComboBox comboBoxMaxBitrate;
         protected System.Windows.Forms.CheckBox checkBoxStreamAudio;
+        protected System.Windows.Forms.Label labelCustomBitrate;
+        protected System.Windows.Forms.NumericUpDown numericUpDownCustomMaxBitrate;
         protected System.Windows.Forms.Label labelEnableEventRecording;
         protected System.Windows.Forms.CheckBox checkBoxEventRecording;
         protected System.Windows.Forms.Label labelPreEvent;

@@ -29,6 +29,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected Dictionary<int, string> _preEventRecordDuration;
         protected Dictionary<int, string> _postEventRecordDuration;
 
+        /// <summary>
+        /// High bit of a max bitrate: the rest is a custom bitrate in bit/s.
+        /// </summary>
+        protected const uint MaxUint = 0x80000000;
+
+        /// <summary>
+        /// Copy-to check boxes of the designer; the Tag of each is a camera position.
+        /// </summary>
+        protected const int MaxCopyToChannels = 32;
+        protected int _cameraCount;
+        protected int _numberOfIpCameras;
+
         public HikvisionDeviceRecording()
         {
             InitializeComponent();
@@ -44,6 +56,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             _deviceState = deviceState;
             _mode = mode;
+            _cameraCount = deviceState.Cameras.Count;
         }
 
         /// <summary>
@@ -51,6 +64,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         public static HikvisionDeviceRecording GetUI(HikvisionStateDevice deviceState)
         {
+            if (deviceState.DeviceType == DeviceType.Tvn20)
+                return new Tvn20DeviceRecording(deviceState);
             return GetBulkConfigurationUI(deviceState, ConfigMode.Single);
         }
 
@@ -70,6 +85,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return new TvrR2DeviceRecording(deviceState, mode);
                 case DeviceType.VeDvr:
                     return new VeDvrDeviceRecording(deviceState, mode);
+                case DeviceType.Tvr60:
+                    return new Tvr60DeviceRecording(deviceState, mode);
                 default:
                     return new HikvisionDeviceRecording(deviceState, mode);
             }
@@ -108,6 +125,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             labelRedundant.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRedundant);
             labelAudioRecording.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRecordingAudio);
             labelEnableEventRecording.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelEventRecording);
+            labelQuality.Text = CoordinatorText.GetText(TextId.CommonLabelImageQuality);
+            labelBitrateType.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelBitrateType);
+            labelStreamAudio.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelStreamAudio);
+            labelStreamModeDescription.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelStreamModeDescription);
+            labelCompressionSettings.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingGroupBoxCompression);
+            labelRecordingMode.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRecordMode);
+            labelHikvisionRebootWarning.Text = CoordinatorText.GetText(TextId.HikvisionDeviceRecordingLabelRebootWarning);
+            labelCameraCopyToDescription.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCamerasLabelCopyToDescription);
+            labelCopyTo.Text = CoordinatorText.GetText(TextId.CommonLabelCopyTo);
+            buttonCopyTo.Text = CoordinatorText.GetText(TextId.CommonButtonCopy);
+            buttonSelectAll.Text = CoordinatorText.GetText(TextId.CommonButtonSelectAll);
+            buttonClear.Text = CoordinatorText.GetText(TextId.CommonButtonClear);
         }
 
         protected virtual void PopulateChannelComboBox()
@@ -119,6 +148,163 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 channels.Add(i, string.IsNullOrEmpty(camera.Title) ? string.Format("{0} {1}", CoordinatorText.GetText(TextId.CommonLabelCamera), i + 1) : camera.Title);
             }
             ConfigUtilities.BindComboBoxWithValues(comboBoxChannel, channels);
+
+            // The copy-to boxes of the analog cameras; subclasses show those of IP cameras.
+            _numberOfIpCameras = 0;
+            for (int i = 0; i < _deviceState.Cameras.Count; i++)
+            {
+                if (_deviceState.Cameras[i].IsIPCamera)
+                    _numberOfIpCameras++;
+            }
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                int index = Convert.ToInt32(control.Tag);
+                control.Visible = index < _deviceState.Cameras.Count && !_deviceState.Cameras[index].IsIPCamera;
+            }
+        }
+
+        /// <summary>
+        /// Fills the lists that do not depend on the camera.
+        /// </summary>
+        protected virtual void InitControls()
+        {
+            PopulateChannelComboBox();
+            PopulatePreEventComboBox();
+            PopulatePostEventComboBox();
+            PopulateImageQualityComboBox();
+        }
+
+        /// <summary>
+        /// Picture quality codes of the device (used with a variable bitrate).
+        /// </summary>
+        protected virtual void PopulateImageQualityComboBox()
+        {
+            var qualities = new Dictionary<int, string>();
+            qualities.Add(0, "Highest");
+            qualities.Add(1, "Higher");
+            qualities.Add(2, "Medium");
+            qualities.Add(3, "Low");
+            qualities.Add(4, "Lower");
+            qualities.Add(5, "Lowest");
+            ConfigUtilities.BindComboBoxWithValues(comboBoxQuality, qualities);
+        }
+
+        /// <summary>
+        /// Bitrate types the camera reported, else variable (0) and constant (1).
+        /// </summary>
+        protected virtual void PopulateBitrateTypeComboBox()
+        {
+            var bitrateTypes = new Dictionary<int, string>();
+            if (_currentCameraState.BitrateTypeAbilities.Count > 0)
+            {
+                foreach (var pair in _currentCameraState.BitrateTypeAbilities)
+                    bitrateTypes[pair.Key] = pair.Value;
+            }
+            else
+            {
+                bitrateTypes.Add(0, "Variable");
+                bitrateTypes.Add(1, "Constant");
+            }
+            ConfigUtilities.BindComboBoxWithValues(comboBoxBitrateType, bitrateTypes);
+        }
+
+        /// <summary>
+        /// The picture quality applies to a variable bitrate (type 0) only.
+        /// </summary>
+        protected virtual void EnableQuality()
+        {
+            bool variable = ConfigUtilities.GetValue(comboBoxBitrateType) == 0;
+            labelQuality.Enabled = variable;
+            comboBoxQuality.Enabled = variable;
+        }
+
+        /// <summary>
+        /// Selects the max bitrate of the stream; a custom one (high bit set) selects the last
+        /// (custom) entry and shows its value in kbit/s.
+        /// </summary>
+        protected virtual void LoadStateMaxBitrate(HikvisionStateCamera.HikvisionStateCameraCompression compression)
+        {
+            if ((compression.MaxBitrate & MaxUint) > 0)
+            {
+                long customBitrate = (compression.MaxBitrate.Value - MaxUint) / 1024;
+                if (customBitrate > (long)numericUpDownCustomMaxBitrate.Maximum || customBitrate < (long)numericUpDownCustomMaxBitrate.Minimum)
+                    numericUpDownCustomMaxBitrate.Value = numericUpDownCustomMaxBitrate.Minimum;
+                else
+                    numericUpDownCustomMaxBitrate.Value = customBitrate;
+                comboBoxMaxBitrate.SelectedIndex = comboBoxMaxBitrate.Items.Count - 1;
+                EnableCustomMaxBitrate(true);
+            }
+            else
+            {
+                ConfigUtilities.SetValue(comboBoxMaxBitrate, (int?)compression.MaxBitrate);
+                EnableCustomMaxBitrate(false);
+            }
+        }
+
+        /// <summary>
+        /// Event recording controls follow the camera's enabled state.
+        /// </summary>
+        protected virtual void EnableEventControls(bool enabled)
+        {
+            labelEnableEventRecording.Enabled = enabled;
+            checkBoxEventRecording.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Editing a field restores its normal background.
+        /// </summary>
+        protected void InputControls_OnChange(object sender, EventArgs e)
+        {
+            Control control = (Control)sender;
+            if ((control as CheckBox) == null)
+                control.BackColor = System.Drawing.SystemColors.Window;
+        }
+
+        /// <summary>
+        /// Copies the shown camera's recording settings (and, between analog cameras, its stream
+        /// settings) to the cameras checked in the copy-to group.
+        /// </summary>
+        protected virtual void CopyToCheckedCameras()
+        {
+            SaveState();
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                CheckBox checkBox = control as CheckBox;
+                if (checkBox == null || !checkBox.Visible || !checkBox.Checked)
+                    continue;
+                int index = Convert.ToInt32(checkBox.Tag);
+                if (index >= _deviceState.Cameras.Count || _deviceState.Cameras[index] == _currentCameraState)
+                    continue;
+
+                HikvisionStateCamera target = _deviceState.Cameras[index];
+                if (target.IsIPCamera || _currentCameraState.IsIPCamera)
+                    target.CopyIPCameraRecordingProperties(_currentCameraState);
+                else
+                    target.CopyCameraRecordingProperties(_currentCameraState);
+            }
+        }
+
+        private void buttonCopyTo_Click(object sender, EventArgs e)
+        {
+            CopyToCheckedCameras();
+        }
+
+        private void buttonSelectAll_Click(object sender, EventArgs e)
+        {
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                if (control is CheckBox && control.Visible)
+                    ((CheckBox)control).Checked = true;
+            }
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            foreach (Control control in groupBoxCopyTo.Controls)
+            {
+                if (control is CheckBox)
+                    ((CheckBox)control).Checked = false;
+            }
         }
 
         /// <summary>
@@ -205,7 +391,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         continue;
 
                     Dictionary<int, string> abilities;
-                    if (_currentCameraState.FrameratesAbilities.TryGetValue(resolution, out abilities) && abilities.Count > 0)
+                    if (_currentCameraState != null && _currentCameraState.FrameratesAbilities.TryGetValue(resolution, out abilities) && abilities.Count > 0)
                     {
                         _framerateDropdownValues.Add(resolution, new Dictionary<int, string>(abilities));
                         continue;
@@ -276,7 +462,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(comboBoxResolution, _currentCompressionState.Resolution);
             PopulateFrameRates();
             ConfigUtilities.SetValue(comboBoxFrameRate, (int?)_currentCompressionState.FrameRate);
-            ConfigUtilities.SetValue(comboBoxMaxBitrate, (int?)_currentCompressionState.MaxBitrate);
+            ConfigUtilities.SetValue(comboBoxQuality, _currentCompressionState.ImageQuality);
+            ConfigUtilities.SetValue(comboBoxBitrateType, _currentCompressionState.BitrateType);
+            LoadStateMaxBitrate(_currentCompressionState);
+            EnableQuality();
             ConfigUtilities.SetValue(checkBoxStreamAudio, _currentCompressionState.IsAudioOn);
         }
 
@@ -284,7 +473,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             _currentCompressionState.Resolution = ConfigUtilities.GetValue(comboBoxResolution) ?? _currentCompressionState.Resolution;
             _currentCompressionState.FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxFrameRate) ?? _currentCompressionState.FrameRate;
-            _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate) ?? _currentCompressionState.MaxBitrate;
+            if (ConfigUtilities.GetValue(comboBoxMaxBitrate) == -1)
+                _currentCompressionState.MaxBitrate = MaxUint + Convert.ToUInt32(numericUpDownCustomMaxBitrate.Value) * 1024;
+            else
+                _currentCompressionState.MaxBitrate = (uint?)ConfigUtilities.GetValue(comboBoxMaxBitrate) ?? _currentCompressionState.MaxBitrate;
+            _currentCompressionState.ImageQuality = ConfigUtilities.GetValue(comboBoxQuality) ?? _currentCompressionState.ImageQuality;
+            _currentCompressionState.BitrateType = ConfigUtilities.GetValue(comboBoxBitrateType) ?? _currentCompressionState.BitrateType;
             _currentCompressionState.IsAudioOn = ConfigUtilities.GetValue(checkBoxStreamAudio);
         }
 
@@ -312,6 +506,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 _currentCameraState.IsRecordAudio = ConfigUtilities.GetValue(checkBoxAudioRecording);
             if (checkBoxEventRecording.Enabled)
                 _currentCameraState.Compressions[EventStreamIndex].IsEventRecordingOn = ConfigUtilities.GetValue(checkBoxEventRecording);
+            // Circular recording is a device setting, shown here by the pages that offer it.
+            if (checkBoxCircularRecording.Visible)
+                _deviceState.System.CircularRecording = ConfigUtilities.GetValue(checkBoxCircularRecording);
         }
 
         protected virtual void LoadState()
@@ -323,6 +520,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             InitializeFrameratesDictionary();
             PopulateStreamModeComboBox();
             PopulateMaxBitrateComboBox();
+            PopulateBitrateTypeComboBox();
             if (comboBoxStreamMode.Items.Count > 0)
                 comboBoxStreamMode.SelectedIndex = MainStreamIndex;
 
@@ -353,6 +551,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             comboBoxRecordingVideo.Enabled = enable;
             groupBoxCompression.Enabled = enable;
             groupBoxSettings.Enabled = enable;
+            EnableEventControls(enable);
         }
 
         public virtual bool IsValidData()
@@ -381,9 +580,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
 
             LocalizeControls();
-            PopulateChannelComboBox();
-            PopulatePreEventComboBox();
-            PopulatePostEventComboBox();
+            InitControls();
             ConfigUtilities.SetValue(comboBoxChannel, _currentChannel);
             LoadState();
             _isStateLoaded = true;
@@ -401,7 +598,60 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             PopulateFrameRates();
         }
 
+        /// <summary>
+        /// Shows the custom bitrate box when the custom entry (-1) of the max bitrate list is
+        /// selected.
+        /// </summary>
+        protected virtual void EnableCustomMaxBitrate(bool theValue)
+        {
+            numericUpDownCustomMaxBitrate.Visible = theValue;
+            labelCustomBitrate.Visible = theValue;
+        }
+
+        /// <summary>
+        /// An encoder camera's compression is set on the recorder: all compression controls are
+        /// editable.
+        /// </summary>
+        protected virtual void InitCompressionControlsForEncoderCamera()
+        {
+            comboBoxResolution.Enabled = true;
+            comboBoxFrameRate.Enabled = true;
+            comboBoxMaxBitrate.Enabled = true;
+            checkBoxStreamAudio.Enabled = true;
+        }
+
+        /// <summary>
+        /// Whether the encoder camera of the channel offers audio: its main stream reports more
+        /// than one encode stream type (video and video with audio). Without reported types the
+        /// recorder's setting applies.
+        /// </summary>
+        protected bool AudioEncoderCameraEnable(int cameraIndex)
+        {
+            foreach (HikvisionStateCamera camera in _deviceState.Cameras)
+            {
+                if (camera.CameraIndex != cameraIndex)
+                    continue;
+
+                SerializableListKeyValuePairIntString streamTypes = camera.EncodeStreamTypeAbilities[MainStreamIndex];
+                return streamTypes == null || streamTypes.Count == 0 || streamTypes.Count > 1;
+            }
+            return false;
+        }
+
+        private void comboBoxMaxBitrate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            EnableCustomMaxBitrate(comboBoxMaxBitrate.SelectedValue is int && (int)comboBoxMaxBitrate.SelectedValue == -1);
+        }
+
         private void comboBoxStreamMode_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ChangeStreamMode();
+        }
+
+        /// <summary>
+        /// Keeps the shown stream's settings and shows the stream picked in the stream mode list.
+        /// </summary>
+        protected virtual void ChangeStreamMode()
         {
             SaveStateCompression();
             _currentStreamIndex = comboBoxStreamMode.SelectedIndex;

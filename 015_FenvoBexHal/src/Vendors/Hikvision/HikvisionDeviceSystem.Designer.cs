@@ -30,6 +30,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelEncoderVersionValue = new System.Windows.Forms.Label();
             this.labelSerialNumber = new System.Windows.Forms.Label();
             this.labelSerialNumberValue = new System.Windows.Forms.Label();
+            this.labelDeviceTime = new System.Windows.Forms.Label();
+            this.dateTimePickerDeviceTime = new System.Windows.Forms.DateTimePicker();
             this.labelInputAlarmsCount = new System.Windows.Forms.Label();
             this.labelInputAlarmsCountValue = new System.Windows.Forms.Label();
             this.labelOutputAlarmsCount = new System.Windows.Forms.Label();
@@ -127,6 +129,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.groupBoxSystemInformation.Controls.Add(this.labelDvrId);
             this.groupBoxSystemInformation.Controls.Add(this.numericUpDownDeviceId);
             this.groupBoxSystemInformation.Controls.Add(this.checkBoxCircularRecording);
+            this.groupBoxSystemInformation.Controls.Add(this.labelDeviceTime);
+            this.groupBoxSystemInformation.Controls.Add(this.dateTimePickerDeviceTime);
             this.groupBoxSystemInformation.Location = new System.Drawing.Point(12, 12);
             this.groupBoxSystemInformation.Name = "groupBoxSystemInformation";
             this.groupBoxSystemInformation.Size = new System.Drawing.Size(460, 232);
@@ -187,6 +191,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelSerialNumberValue.Size = new System.Drawing.Size(120, 13);
             this.labelSerialNumberValue.TabIndex = 5;
             this.labelSerialNumberValue.Text = "-";
+            // 
+            // labelDeviceTime
+            // 
+            this.labelDeviceTime.AutoSize = true;
+            this.labelDeviceTime.Location = new System.Drawing.Point(280, 25);
+            this.labelDeviceTime.Name = "labelDeviceTime";
+            this.labelDeviceTime.Size = new System.Drawing.Size(120, 13);
+            this.labelDeviceTime.Text = "Device time";
+            // 
+            // dateTimePickerDeviceTime
+            // 
+            this.dateTimePickerDeviceTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+            this.dateTimePickerDeviceTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePickerDeviceTime.Location = new System.Drawing.Point(280, 45);
+            this.dateTimePickerDeviceTime.Name = "dateTimePickerDeviceTime";
+            this.dateTimePickerDeviceTime.Size = new System.Drawing.Size(165, 21);
+            this.dateTimePickerDeviceTime.TabIndex = 20;
             // 
             // labelInputAlarmsCount
             // 
@@ -867,6 +888,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected System.Windows.Forms.Label labelEncoderVersionValue;
         protected System.Windows.Forms.Label labelSerialNumber;
         protected System.Windows.Forms.Label labelSerialNumberValue;
+        protected System.Windows.Forms.Label labelDeviceTime;
+        protected System.Windows.Forms.DateTimePicker dateTimePickerDeviceTime;
         protected System.Windows.Forms.Label labelInputAlarmsCount;
         protected System.Windows.Forms.Label labelInputAlarmsCountValue;
         protected System.Windows.Forms.Label labelOutputAlarmsCount;

@@ -55,6 +55,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return new TvrR1DeviceSystem(deviceState, mode);
                 case DeviceType.goVision2:
                     return new TvrR2DeviceSystem(deviceState, mode);
+                case DeviceType.Tvr60:
+                    return new Tvr60DeviceSystem(deviceState, mode);
+                case DeviceType.Tvn20:
+                    return new Tvn20DeviceSystem(deviceState, mode);
                 default:
                     return new HikvisionDeviceSystem(deviceState, mode);
             }
@@ -110,6 +114,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void InitControls()
         {
+            PopulateDaylightSavingsTimeDropDowns();
+
+            PopulateRs232DropDowns();
+            PopulateRs485BaudRates();
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485DataBits, Values("5", "6", "7", "8"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485StopBits, Values("1", "2"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Parity, Values("None", "Odd", "Even"));
+            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485FlowControl, Values("None", "Software", "Hardware"));
+
+            PopulateChannelComboBox();
+            groupBoxRs485.Enabled = _deviceState.Cameras.Count > 0;
+        }
+
+        /// <summary>
+        /// Fills the daylight saving time lists: months, weeks, days and the bias minutes.
+        /// </summary>
+        protected virtual void PopulateDaylightSavingsTimeDropDowns()
+        {
             ConfigUtilities.BindComboBoxWithValues(comboBoxDstStartOnMonth, Values("January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxDstEndOnMonth, Values("January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December"));
             ConfigUtilities.BindComboBoxWithValues(comboBoxDstStartOnWeek, Values("First", "Second", "Third", "Fourth", "Last"));
@@ -123,16 +145,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             bias.Add(90, "90");
             bias.Add(120, "120");
             ConfigUtilities.BindComboBoxWithValues(comboBoxDstBiasMinute, bias);
-
-            PopulateRs232DropDowns();
-            PopulateRs485BaudRates();
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485DataBits, Values("5", "6", "7", "8"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485StopBits, Values("1", "2"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485Parity, Values("None", "Odd", "Even"));
-            ConfigUtilities.BindComboBoxWithValues(comboBoxRs485FlowControl, Values("None", "Software", "Hardware"));
-
-            PopulateChannelComboBox();
-            groupBoxRs485.Enabled = _deviceState.Cameras.Count > 0;
         }
 
         /// <summary>
@@ -322,6 +334,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void SaveState()
         {
             SaveStateDeviceInfo();
+            SaveStateDeviceDateTime();
             SaveStateDst();
             SaveStateSerial();
             SaveStatePtz();
@@ -338,9 +351,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(labelHardDrivesCountValue, system.HardDrivesCount);
             ConfigUtilities.SetValue(numericUpDownDeviceId, system.DeviceId);
             ConfigUtilities.SetValue(checkBoxCircularRecording, system.CircularRecording);
+            ConfigUtilities.SetValue(dateTimePickerDeviceTime, system.DeviceDateTime);
 
             // The device id belongs to one device, so a bulk configuration leaves it alone.
             numericUpDownDeviceId.Enabled = _mode == ConfigMode.Single;
+            dateTimePickerDeviceTime.Enabled = _mode == ConfigMode.Single;
         }
 
         protected virtual void SaveStateDeviceInfo()
@@ -349,6 +364,35 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (_mode == ConfigMode.Single)
                 system.DeviceId = ConfigUtilities.GetValue(numericUpDownDeviceId);
             system.CircularRecording = ConfigUtilities.GetValue(checkBoxCircularRecording);
+        }
+
+        /// <summary>
+        /// An edited clock is kept in the state and marked changed, so the driver sets the
+        /// device clock on save. Like the device id it belongs to one device.
+        /// </summary>
+        protected virtual void SaveStateDeviceDateTime()
+        {
+            if (_mode != ConfigMode.Single)
+                return;
+
+            HikvisionStateDeviceSystem system = _deviceState.System;
+            DateTime? deviceTime = ConfigUtilities.GetValue(dateTimePickerDeviceTime);
+            if (deviceTime.HasValue && deviceTime != system.DeviceDateTime)
+            {
+                system.DeviceDateTime = deviceTime;
+                system.DeviceDateTimeChanged = true;
+            }
+        }
+
+        /// <summary>
+        /// Editing a field restores the normal window background, clearing any highlight. Check
+        /// boxes keep their own colour.
+        /// </summary>
+        protected void InputControls_OnChange(object sender, EventArgs e)
+        {
+            Control control = (Control)sender;
+            if ((control as CheckBox) == null)
+                control.BackColor = System.Drawing.SystemColors.Window;
         }
 
         public virtual bool IsValidData()

@@ -100,12 +100,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         /// <summary>
         /// The output list is built again here, after the subclass constructor set
-        /// _numberOfAlarmOutputs, before the state is loaded.
+        /// _numberOfAlarmOutputs, before the state is loaded. The added controls are localized
+        /// here too: the base constructor localizes before they exist.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             if (!DesignMode && _alarmInputState != null)
             {
+                checkBoxPlayAudio.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxPlayAudioOnAlarm);
+                checkBoxUploadToFTP.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxUploadToFTPOnAlarm);
                 PopulateCheckedListBoxTriggerAlarm();
                 EnableAudioEventTypes(_alarmInputState.ExceptionTypePlayAudioOn.HasValue);
             }

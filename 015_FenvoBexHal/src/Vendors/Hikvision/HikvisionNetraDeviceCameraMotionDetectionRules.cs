@@ -70,8 +70,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             base.LocalizeControls();
 
-            checkBoxPlayAudio.Text = "Play audio";
-            checkBoxUploadToFTP.Text = "Upload to FTP";
+            checkBoxPlayAudio.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxPlayAudioOnAlarm);
+            checkBoxUploadToFTP.Text = CoordinatorText.GetText(TextId.HikvisionDeviceCommonCheckBoxUploadToFTPOnAlarm);
             comboBoxAlarmAudioFile.Items.Clear();
             for (int i = 0; i < NumberOfAlarmAudioFiles; i++)
             {

@@ -8,6 +8,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 {
     public class HikvisionStateCamera
     {
+        /// <summary>
+        /// Position of each stream in Compressions.
+        /// </summary>
+        public enum StreamIndex
+        {
+            MainStream = 0,
+            SubStream = 1,
+            MainStreamEvent = 2,
+            MainStreamSchedule = 3,
+            MainStreamAlarm = 4,
+            MainStreamManual = 5
+        }
+
         public class HikvisionStateCameraCompression
         {
             public bool? IsEventRecordingOn;

@@ -410,4 +410,139 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             return hddPropertyAsString;
         }
     }
+    public static class DateTimeFormatTextConverter
+    {
+        public static Dictionary<MV7000DateFormat, string> DateFormats
+        {
+            get
+            {
+                return new Dictionary<MV7000DateFormat, string>
+                {
+                    { MV7000DateFormat.yyyy_mmm_dd, "YYYY MMM DD"},
+                    { MV7000DateFormat.mmm_dd_yyyy, "MMM DD YYYY"},
+                    { MV7000DateFormat.yyyymmmdd, "YYYYMMMDD"},
+                    { MV7000DateFormat.mmmddyyyy, "MMMDDYYYY"},
+                    { MV7000DateFormat.dd_mmm_yyyy, "DD MMM YYYY"},
+                    { MV7000DateFormat.ddmmmyyyy, "DDMMMYYYY"},
+                };
+            }
+        }
+
+        public static Dictionary<MV7000TimeFormat, string> TimeFormats
+        {
+            get
+            {
+                return new Dictionary<MV7000TimeFormat, string>
+                {
+                    { MV7000TimeFormat.TwentyFourHours, "24 Hours"},
+                    { MV7000TimeFormat.TwelveHours, "12 Hours"},
+                };
+            }
+        }
+    }
+
+    /// <summary>
+    /// Image adjustments in VideoAdjustMode order (the camera page selects them by index).
+    /// </summary>
+    public static class MV7000VideoAdjustModeTextConverter
+    {
+        public static Dictionary<VideoAdjustMode, string> VideoAdjustModes
+        {
+            get
+            {
+                return new Dictionary<VideoAdjustMode, string>
+                {
+                    { VideoAdjustMode.None, "Normal"},
+                    { VideoAdjustMode.Rotate0AndMirror, "Mirror"},
+                    { VideoAdjustMode.Rotate90, "Rotate 90"},
+                    { VideoAdjustMode.Rotate90AndMirror, "Rotate 90 and mirror"},
+                    { VideoAdjustMode.Rotate180, "Rotate 180"},
+                    { VideoAdjustMode.Rotate180AndMirror, "Rotate 180 and mirror"},
+                    { VideoAdjustMode.Rotate270, "Rotate 270"},
+                    { VideoAdjustMode.Rotate270AndMirror, "Rotate 270 and mirror"},
+                };
+            }
+        }
+    }
+
+    public static class MV7000EventPrioritiesTextConverter
+    {
+        public static Dictionary<MV7000EventPriority, string> Priorities
+        {
+            get
+            {
+                return new Dictionary<MV7000EventPriority, string>
+                {
+                    { MV7000EventPriority.High, CoordinatorText.GetText(TextId.MV7000EventPrioritiesHigh)},
+                    { MV7000EventPriority.Medium, CoordinatorText.GetText(TextId.MV7000EventPrioritiesMeduim)},
+                    { MV7000EventPriority.Low, CoordinatorText.GetText(TextId.MV7000EventPrioritiesLow)},
+                };
+            }
+        }
+    }
+
+    public static class MV7000AlarmOutputModeTextConverter
+    {
+        public static Dictionary<MV7000AlarmOutputMode, string> AlarmOutputModes
+        {
+            get
+            {
+                return new Dictionary<MV7000AlarmOutputMode, string>
+                {
+                    { MV7000AlarmOutputMode.Timeout, CoordinatorText.GetText(TextId.MV7000EventAlarmOutputTimeout)},
+                    { MV7000AlarmOutputMode.Latched, CoordinatorText.GetText(TextId.MV7000EventAlarmOutputLatched)},
+                    { MV7000AlarmOutputMode.Follow, CoordinatorText.GetText(TextId.MV7000EventAlarmOutputFollow)},
+                };
+            }
+        }
+    }
+
+    /// <summary>
+    /// How long the G-sensor keeps the hard drive disabled: the alarm output modes.
+    /// </summary>
+    public static class MV7000HddModeTextConverter
+    {
+        public static Dictionary<MV7000AlarmOutputMode, string> HddModes
+        {
+            get { return MV7000AlarmOutputModeTextConverter.AlarmOutputModes; }
+        }
+    }
+
+    /// <summary>
+    /// Keys are the tile counts (MV7000MultiplexDisplayMode values) as stored in the event state.
+    /// </summary>
+    public static class MV7000MultiplexDisplayModeTextConverter
+    {
+        public static Dictionary<int, string> MultiplexDisplayModes
+        {
+            get
+            {
+                return new Dictionary<int, string>
+                {
+                    { (int)MV7000MultiplexDisplayMode.OneUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeOneUp)},
+                    { (int)MV7000MultiplexDisplayMode.FourUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeFourUp)},
+                    { (int)MV7000MultiplexDisplayMode.SixUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeSixUp)},
+                    { (int)MV7000MultiplexDisplayMode.EightUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeEightUp)},
+                    { (int)MV7000MultiplexDisplayMode.NineUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeNineUp)},
+                    { (int)MV7000MultiplexDisplayMode.TwelveUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeTwelveUp)},
+                    { (int)MV7000MultiplexDisplayMode.SixteenthUp, CoordinatorText.GetText(TextId.MultiplexDisplayModeSixteenthUp)},
+                };
+            }
+        }
+    }
+
+    public static class MV7000AlarmServerTypeTextConverter
+    {
+        public static Dictionary<MV7000AlarmServerType, string> AlarmServerTypes
+        {
+            get
+            {
+                return new Dictionary<MV7000AlarmServerType, string>
+                {
+                    { MV7000AlarmServerType.IpAddress, CoordinatorText.GetText(TextId.MV7000ConfigurationLabelServerIP)},
+                    { MV7000AlarmServerType.String, CoordinatorText.GetText(TextId.MV7000ConfigurationLabelServerName)},
+                };
+            }
+        }
+    }
 }

@@ -1629,5 +1629,26 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
     #endregion
 
+    /// <summary>
+    /// Install orientation code of the G-sensor notification configuration.
+    /// </summary>
+    public enum MV7000_INSTALL_ORIENTATION
+    {
+        INSTALL_ORIENTATION_NOT_HORIZONTAL = 0,
+        INSTALL_ORIENTATION_SIDE_X = 1,
+        INSTALL_ORIENTATION_FRONT_Y = 2
+    }
+
+    /// <summary>
+    /// Position of each G-sensor reaction in the notification state's GSensorAlarmHandle list.
+    /// </summary>
+    public enum HikAlarmGsensorPosition
+    {
+        ALARM_HANDLE_GSENSOR_BUZZER = 0,
+        ALARM_HANDLE_GSENSOR_FAULTLED = 1,
+        ALARM_HANDLE_GSENSOR_DISABLE_HDD = 2,
+        ALARM_HANDLE_GSENSOR_COUNT = 3
+    }
+
     #endregion // Mobotix Definitions    
 }

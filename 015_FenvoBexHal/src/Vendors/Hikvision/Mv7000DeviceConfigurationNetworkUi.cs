@@ -296,7 +296,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // The IP and name boxes sit at the same spot in the layout. Exactly one of them must
             // be visible, or they overlap.
-            if (((MV7000AlarmServerType)comboBoxDiscoveryServerType.SelectedValue) == MV7000AlarmServerType.ServerIp)
+            if (((MV7000AlarmServerType)comboBoxDiscoveryServerType.SelectedValue) == MV7000AlarmServerType.IpAddress)
             {
                 labelDiscoveryServerIp.Visible = true;
                 textBoxDiscoveryServerIp.Visible = true;

@@ -37,7 +37,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ConfigUtilities.SetValue(this.labelMacAddressValue, this._deviceState.Network.MacAddress);
 
             this.LoadDHCP();
-            if (this._mode == ConfigMode.Advanced)
+            if (this._mode == ConfigMode.Single)
             {
                 ConfigUtilities.SetValue(this.textBoxIpAddress, this._deviceState.Network.IpAddress);
                 ConfigUtilities.SetValue(this.numericUpDownControlPort, this._deviceState.Network.ControlPort);
@@ -85,7 +85,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected override void ShowAdvanceConfiguration()
         {
-            if (this._mode == ConfigMode.Advanced)
+            if (this._mode == ConfigMode.Single)
                 this._advConfigForm = HikvisionDeviceNetworkAdvanced.GetUI(this._deviceState, this._mode);
 
             if (this._advConfigForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -94,7 +94,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Replace the device info with the one edited on the _advConfigForm.
                 this._deviceState = this._advConfigForm.DeviceState;
-                if (this._advConfigForm.Mode == ConfigMode.Advanced)
+                if (this._advConfigForm.Mode == ConfigMode.Single)
                 {
                     this._advConfigForm.SaveState();
 
@@ -109,7 +109,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected override void ChangeIPControls()
         {
-            if (this._mode != ConfigMode.Advanced)
+            if (this._mode != ConfigMode.Single)
                 return;
 
             if (this._deviceState.NetworkState.EnablePppoe == 1)

@@ -69,7 +69,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 		{
             // The outgoing input must be saved before the index changes. Otherwise the open
             // controls would be written into the newly selected input.
-            if (_mode == ConfigMode.FromDevice || _mode == ConfigMode.BulkFromDevice)
+            if (_mode == ConfigMode.Single || _mode == ConfigMode.BulkFromDevice)
             {
                 this.SaveStateInputAlarm(_deviceState.Alarms.InputAlarms[_currentSelectedAlarmInput]);
 

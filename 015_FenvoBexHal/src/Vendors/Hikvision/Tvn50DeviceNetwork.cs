@@ -280,7 +280,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected override void ChangeIPControls()
         {
-            if ((ConfigMode.Local != _mode))
+            if ((ConfigMode.Single != _mode))
             {
                 return;
             }

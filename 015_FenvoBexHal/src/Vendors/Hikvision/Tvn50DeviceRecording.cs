@@ -377,7 +377,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			{
 				HikvisionStateCamera state = _deviceState.Cameras[i];
 				// Cameras are listed when they are not IP cameras, or when the mode is FromDevice.
-				if(!state.IsIPCamera || (_mode == ConfigMode.FromDevice)   )
+				if(!state.IsIPCamera || (_mode == ConfigMode.Single)   )
 				{
                     // The camera index starts from 32
                     camIndex = state.CameraIndex - 32;

@@ -68,7 +68,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             
             // The IP address and control port are filled only when a single device is being
             // configured.
-            if (_mode == ConfigMode.SingleConfiguration)
+            if (_mode == ConfigMode.Single)
             {
                 ConfigUtilities.SetValue(textBoxIpAddress, _deviceState.Network.IpAddress);
                 ConfigUtilities.SetValue(numericUpDownControlPort, _deviceState.Network.ControlPort);

@@ -208,7 +208,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.errorProvider.Clear();
         }
 
-        internal override void SetSingleCameraMode(int cameraNumber)
+        public override void SetSingleCameraMode(int cameraNumber)
         {
             // Numbers below IP_OFFSET go to the base class. Higher numbers lock the channel
             // selector and show camera 0's state.
@@ -321,7 +321,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             HikvisionDeviceCamerasMotionGrid dlg = new HikvisionDeviceCamerasMotionGrid(_deviceState.DeviceDriver, _currentCameraState.CameraIndex, _currentCameraState.MotionScope, (int)_currentCameraState.MotionDetectionSensitivity);
             // VideoFormat 2 selects NTSC; any other value selects PAL.
-            dlg.VideoFormat = _currentCameraState.VideoFormat == 2 ? FenvoBex.Hal.Vendors.Hikvision.VideoStandard.Ntsc : FenvoBex.Hal.Vendors.Hikvision.VideoStandard.Pal;
+            dlg.VideoFormat = _currentCameraState.VideoFormat == 2 ? VideoStandard.Ntsc : VideoStandard.Pal;
             Cursor = Cursors.WaitCursor;
 
             dlg.SupportTargetSize = true;
