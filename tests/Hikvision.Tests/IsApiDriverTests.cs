@@ -9,14 +9,14 @@ using Xunit;
 namespace Hikvision.Tests
 {
     /// <summary>
-    /// The ISAPI driver (DeviceType.TvIsApi) against the HTTP stand-in hosted in-process on a free 127.0.0.1 port:
+    /// The ISAPI driver (DeviceType.TvIsApi) through HalFacade, whose factory creates it, against the HTTP stand-in hosted in-process on a free 127.0.0.1 port:
     /// four analog inputs, one IP camera, one hour of recording on channel 1 from 10:00 yesterday.
     /// </summary>
     public class IsApiDriverTests : IDisposable
     {
         private readonly HikvisionHttpStandIn _recorder;
         private readonly Device _device;
-        private readonly HikVisionISAPIDriver _driver;
+        private readonly HalFacade _hal = new HalFacade();
         private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
 
         public IsApiDriverTests()
@@ -27,20 +27,20 @@ namespace Hikvision.Tests
             _recorder.Recordings.Add(new Recording { TrackId = "101", Start = _recordingStart, End = _recordingStart.AddHours(1), Type = "motion" });
             _recorder.Start();
             _device = new Device { Type = DeviceType.TvIsApi, Title = "ISAPI", Address = "127.0.0.1", Port = 8000, HttpPort = (ushort)port, UserName = "admin", Password = "1234" };
-            _driver = new HikVisionISAPIDriver(_device);
         }
 
         public void Dispose()
         {
+            _hal.Dispose();
             _recorder.Dispose();
         }
 
         [Fact]
         public void ConnectReadsTheDeviceAndItsChannels()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
 
-            Assert.True(_driver.IsConnected);
+            Assert.True(_device.IsConnected);
             Assert.Equal("TVN1104ISAPI", _device.SerialNumber);
             Assert.Equal("TVN-1104", _device.Model);
             Assert.Equal(5, _device.Cameras.Count);
@@ -56,26 +56,26 @@ namespace Hikvision.Tests
         {
             _device.Password = "wrong";
 
-            Assert.False(_driver.TestCredentialsSync());
-            Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
-            Assert.False(_driver.IsConnected);
+            Assert.False(_hal.TestCredentialsSync(_device));
+            Assert.ThrowsAny<Exception>(() => _hal.ConnectSync(_device));
+            Assert.False(_device.IsConnected);
         }
 
         [Fact]
         public void DeviceTimeIsReadFromTheDevice()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
 
-            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), _driver.GetDeviceDateTime());
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), _hal.GetDeviceDateTime(_device));
         }
 
         [Fact]
         public void PanLeftIsSentAsAContinuousMoveOfTheCamera()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
             Video video = new Video(_device.Cameras.Find(c => c.Number == 1));
 
-            _driver.PtzPanLeft(video, 4);
+            _hal.PtzPanLeft(video, 4);
 
             Assert.Equal("PTZCtrl/channels/1/continuous", _recorder.LastControlPath);
             Assert.Contains("<pan>-", _recorder.LastControlBody);
@@ -84,14 +84,14 @@ namespace Hikvision.Tests
         [Fact]
         public void SearchFindsTheRecordingOfTheCamera()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
             List<SearchResult> results = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            _driver.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
+            _hal.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
             SearchRequest request = new SearchRequest { FromDate = _recordingStart.AddHours(-2), ToDate = _recordingStart.AddHours(3) };
             request.CameraNumbers.Add(1);
 
-            _driver.Search(request);
+            _hal.Search(_device, request);
 
             Assert.True(done.WaitOne(10000));
             SearchResult result = Assert.Single(results);

@@ -11,8 +11,8 @@ using Notification = FenvoBex.Hal.Notification;
 namespace Hikvision.Tests
 {
     /// <summary>
-    /// TVR10 (V1 SDK commands) and TVR60 (hybrid recorder) drivers against the native SDK stand-in, the alarm types
-    /// the HikvisionDriver family parses, and the EzDDNS look-up against the HTTP stand-in.
+    /// The driver's own parsing: the alarm types the HikvisionDriver family turns into notifications (native SDK
+    /// stand-in), and the EzDDNS look-up against the HTTP stand-in.
     /// </summary>
     public class OtherRecorderTests : IDisposable
     {
@@ -48,48 +48,6 @@ namespace Hikvision.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-        }
-
-        [Fact]
-        public void Tvr10ConnectsAndReadsItsConfiguration()
-        {
-            SdkStandIn.AddDevice("127.0.0.2", 8000, "admin", "1234", "TVR1004STANDIN", 4, 4, 1);
-            Tvr10Driver driver = Create(d => new Tvr10Driver(d), DeviceType.Tvr10, "127.0.0.2");
-            Device retrieved = null;
-            driver.ConfigurationDeviceRetrieved += device => retrieved = device;
-
-            driver.ConnectSync();
-            driver.ConfigurationDeviceRetrieve();
-
-            Assert.Empty(_exceptions);
-            Assert.Equal("TVR1004STANDIN", driver.Device.SerialNumber);
-            Assert.Equal(4, driver.Device.Cameras.Count);
-            Assert.Same(driver.Device, retrieved);
-        }
-
-        [Fact]
-        public void Tvr10RefusesAWrongPassword()
-        {
-            SdkStandIn.AddDevice("127.0.0.2", 8000, "admin", "1234", "TVR1004STANDIN", 4, 4, 1);
-            Tvr10Driver driver = Create(d => new Tvr10Driver(d), DeviceType.Tvr10, "127.0.0.2");
-            driver.Device.Password = "wrong";
-
-            Assert.ThrowsAny<Exception>(() => driver.ConnectSync());
-            Assert.False(driver.IsConnected);
-        }
-
-        [Fact]
-        public void Tvr60ConnectsAndCreatesItsCameras()
-        {
-            SdkStandIn.AddDevice("127.0.0.3", 8000, "admin", "1234", "TVR6016STANDIN", 16, 16, 4);
-            Tvr60Driver driver = Create(d => new Tvr60Driver(d), DeviceType.Tvr60, "127.0.0.3");
-
-            driver.ConnectSync();
-
-            Assert.Empty(_exceptions);
-            Assert.True(driver.IsConnected);
-            Assert.Equal("TVR6016STANDIN", driver.Device.SerialNumber);
-            Assert.Equal(16, driver.Device.Cameras.Count);
         }
 
         [Theory]

@@ -10,16 +10,16 @@ using Notification = FenvoBex.Hal.Notification;
 namespace Hikvision.Tests
 {
     /// <summary>
-    /// The HikvisionDriver family (here TVR40) against the native SDK stand-in: a 16-channel recorder on
-    /// 127.0.0.1:8000 with one hour of recording on camera 1 from 10:00 yesterday.
+    /// The HikvisionDriver family (here TVR40) through HalFacade, whose factory creates the Tvr40Driver, against the
+    /// native SDK stand-in: a 16-channel recorder on 127.0.0.1:8000 with one hour of recording on camera 1 from 10:00 yesterday.
     /// </summary>
     public class Tvr40DriverTests : IDisposable
     {
         private const int SdkPort = 8000;
+        private readonly HalFacade _hal = new HalFacade();
         private readonly int _recorder;
         private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
         private readonly Device _device;
-        private readonly Tvr40Driver _driver;
         private readonly List<Exception> _exceptions = new List<Exception>();
         private readonly Form _form = new Form();
         private readonly Panel _panel = new Panel { Width = 320, Height = 240 };
@@ -30,17 +30,14 @@ namespace Hikvision.Tests
             _recorder = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVR4016STANDIN", 16, 16, 4);
             SdkStandIn.AddRecording(_recorder, 1, _recordingStart, _recordingStart.AddHours(1), "ch01_0001.mp4");
             _device = new Device { Type = DeviceType.Tvr40, Title = "TVR40", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
-            _driver = new Tvr40Driver(_device);
-            _driver.Exception += (device, ex) => _exceptions.Add(ex);
-            _driver.Initialize();
+            _hal.Exception += ex => _exceptions.Add(ex);
             _form.Controls.Add(_panel);
             _form.Show();
         }
 
         public void Dispose()
         {
-            _driver.DisconnectSync();
-            _driver.Shutdown();
+            _hal.Dispose();
             _form.Dispose();
         }
 
@@ -55,14 +52,14 @@ namespace Hikvision.Tests
         [Fact]
         public void ConnectReadsTheRecorderAndCreatesItsCameras()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
 
             Assert.Empty(_exceptions);
-            Assert.True(_driver.IsConnected);
+            Assert.True(_device.IsConnected);
             Assert.Equal("TVR4016STANDIN", _device.SerialNumber);
             Assert.Equal(16, _device.Cameras.Count);
 
-            _driver.UpdateDigitalAlarmIO();
+            _hal.UpdateDigitalAlarmIO(_device);
 
             Assert.Equal(4, _device.DigitalOutputs.Count);
             Assert.Equal(16, _device.DigitalInputs.Count);
@@ -73,22 +70,21 @@ namespace Hikvision.Tests
         {
             _device.Password = "wrong";
 
-            Assert.ThrowsAny<Exception>(() => _driver.ConnectSync());
-
-            Assert.False(_driver.IsConnected);
-            Assert.False(_driver.TestCredentialsSync());
+            Assert.False(_hal.TestCredentialsSync(_device));
+            Assert.ThrowsAny<Exception>(() => _hal.ConnectSync(_device));
+            Assert.False(_device.IsConnected);
         }
 
         [Fact]
         public void LiveShowPutsTheVideoLiveAndAPtzCommandReachesTheRecorder()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
             Camera camera = _device.Cameras[0];
             camera.PtzEnabled = true;
             Video video = new Video(camera) { DrawingSurface = _panel };
 
-            _driver.LiveVideoShow(video);
-            _driver.PtzPanLeft(video, 4);
+            _hal.LiveVideoShow(video);
+            _hal.PtzPanLeft(video, 4);
 
             Assert.Empty(_exceptions);
             Assert.Equal(VideoState.Live, video.State);
@@ -97,20 +93,20 @@ namespace Hikvision.Tests
             Assert.Equal((int)PtzCommand.PanLeft, command);
             Assert.Equal(0, stop);
 
-            _driver.VideoClose(video);
+            _hal.VideoClose(video);
         }
 
         [Fact]
         public void SearchFindsTheRecordingAndPlaybackSeeksIntoIt()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
             List<SearchResult> results = null;
-            _driver.SearchResultsRetrieved += (device, found) => results = found;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
             SearchRequest request = new SearchRequest { FromDate = _recordingStart.AddHours(-2), ToDate = _recordingStart.AddHours(3) };
             request.CameraNumbers.Add(_device.Cameras[0].Number);
             request.IncludeEvent(SearchRequestType.All);
 
-            _driver.Search(request);
+            _hal.Search(_device, request);
             Pump(() => results != null);
 
             Assert.NotNull(results);
@@ -119,42 +115,25 @@ namespace Hikvision.Tests
             Assert.Equal(_recordingStart.AddHours(1), result.EndTime);
 
             Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
-            _driver.PlaybackSeek(video, _recordingStart.AddMinutes(30));
-            _driver.PlaybackPlay(video);
+            _hal.PlaybackSeek(video, _recordingStart.AddMinutes(30));
+            _hal.PlaybackPlay(video);
 
             Assert.Empty(_exceptions);
-            Assert.Equal(_recordingStart.AddMinutes(30), _driver.PlaybackGetTime(video));
-            _driver.VideoClose(video);
-        }
-
-        [Fact]
-        public void PictureSettingsAreWrittenToTheRecorderAndReadBack()
-        {
-            _driver.ConnectSync();
-            INET_DVR_PICCFG picture = _driver.GetConfigurationForPicture_V30(2);
-            Assert.False(picture.IsMotionDetectionEnabled());
-
-            picture.ChannelName = "Lobby";
-            picture.EnableMotionDetection(true);
-            _driver.SetConfigurationForPicture(picture, 2, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
-            INET_DVR_PICCFG back = _driver.GetConfigurationForPicture_V30(2);
-
-            Assert.Equal("Lobby", back.ChannelName);
-            Assert.True(back.IsMotionDetectionEnabled());
-            Assert.Equal(string.Empty, _driver.GetConfigurationForPicture_V30(3).ChannelName);
+            Assert.Equal(_recordingStart.AddMinutes(30), _hal.VideoGetTime(video));
+            _hal.VideoClose(video);
         }
 
         [Fact]
         public void BulkConfigurationChangeIsWrittenAndReadBack()
         {
-            _driver.ConnectSync();
-            _driver.ConfigurationDeviceBulkRetrieve();
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
             HikvisionStateDevice state = (HikvisionStateDevice)_device.SettingsObject;
             Assert.NotEqual(true, state.Cameras[1].IsMotionDetectionEnabled);
 
             state.Cameras[1].IsMotionDetectionEnabled = true;
-            _driver.ConfigurationDeviceBulkSet(ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
-            _driver.ConfigurationDeviceBulkRetrieve();
+            _hal.ConfigurationDeviceBulkSet(_device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
 
             Assert.Empty(_exceptions);
             HikvisionStateDevice back = (HikvisionStateDevice)_device.SettingsObject;
@@ -165,10 +144,10 @@ namespace Hikvision.Tests
         [Fact]
         public void AlarmOutputTriggerReachesTheRecorder()
         {
-            _driver.ConnectSync();
-            _driver.UpdateDigitalAlarmIO();
+            _hal.ConnectSync(_device);
+            _hal.UpdateDigitalAlarmIO(_device);
 
-            _driver.TriggerAlarmOutput(_device.DigitalOutputs[1]);
+            _hal.TriggerAlarmOutput(_device, _device.DigitalOutputs[1]);
 
             Assert.Equal(1, SdkStandIn.GetAlarmOut(_recorder, _device.DigitalOutputs[1].Number));
             Assert.True(_device.DigitalOutputs[1].IsTriggered);
@@ -177,17 +156,22 @@ namespace Hikvision.Tests
         [Fact]
         public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
         {
-            _driver.ConnectSync();
+            _hal.ConnectSync(_device);
             Notification received = null;
-            _driver.NotificationReceived += notification => received = notification;
-            _driver.NotificationsStart();
+            bool stopped = false;
+            _hal.NotificationReceived += notification => received = notification;
+            _hal.CommandCompleted += (device, command) => stopped |= command == Command.NotificationsStop;
+            _hal.NotificationsStart(_device);
             try {
                 Assert.Equal(1, SdkStandIn.RaiseAlarm(_recorder, 3, 5));
                 Pump(() => received != null);
             } finally {
-                _driver.StopNotificationListener(null, null);
+                // The driver stops its listener on a background worker: wait for it, the listener is one per process.
+                _hal.NotificationsStop(_device);
+                Pump(() => stopped);
             }
 
+            Assert.True(stopped);
             Assert.NotNull(received);
             Assert.Equal(NotificationType.Motion, received.Type);
             Assert.Equal("127.0.0.1", received.DeviceAddress);

@@ -113,16 +113,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
         }
 
         /// <summary>
-        /// Posts an XML nickname query to the dynamic-DNS service and returns the raw response
-        /// body. Network or HTTP failures propagate as exceptions from GetRequestStream or
-        /// GetResponse.
-        /// </summary>
-        /// <summary>
         /// Address of the EzDDNS service that turns a device nickname (<nickname>.ddns-service.example)
         /// into its address and ports. A setting: tests point it at a local stand-in.
         /// </summary>
         public static string EzDdnsServiceUrl = "http://www.ddns-service.example/deviceService/queryDeviceInfoByNickName.do";
 
+        /// <summary>
+        /// Posts an XML nickname query to the dynamic-DNS service and returns the raw response
+        /// body. Network or HTTP failures propagate as exceptions from GetRequestStream or
+        /// GetResponse.
+        /// </summary>
         private string SendRequestMessage(string url) {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(EzDdnsServiceUrl);
             request.Method = "POST";
