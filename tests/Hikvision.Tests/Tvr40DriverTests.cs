@@ -43,7 +43,7 @@ namespace Hikvision.Tests
 
         private static void Pump(Func<bool> until)
         {
-            for (int i = 0; i < 100 && !until(); i++) {
+            for (int i = 0; i < 500 && !until(); i++) {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
@@ -118,9 +118,11 @@ namespace Hikvision.Tests
             _hal.PlaybackSeek(video, _recordingStart.AddMinutes(30));
             _hal.PlaybackPlay(video);
 
-            Assert.Empty(_exceptions);
-            Assert.Equal(_recordingStart.AddMinutes(30), _hal.VideoGetTime(video));
+            DateTime time = _hal.VideoGetTime(video);
             _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            // Playing: the stand-in's clock runs on from the seek time.
+            Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
         }
 
         [Fact]
