@@ -16,6 +16,13 @@ namespace Hikvision.Tests
     {
         private const int SdkPort = 8000;
 
+        // A control made on xunit's pool thread would install a WinForms context there, and xunit's own continuations
+        // posted to it would never run (the run hangs); the tests pump their windows with DoEvents instead.
+        static ConfigurationScreenTests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
         private static void Pump(int milliseconds)
         {
             for (int i = 0; i < milliseconds / 20; i++) {

@@ -16,6 +16,13 @@ namespace Hikvision.Tests
     public class Tvr40DriverTests : IDisposable
     {
         private const int SdkPort = 8000;
+
+        // A control made on xunit's pool thread would install a WinForms context there, and xunit's own continuations
+        // posted to it would never run (the run hangs); the tests pump their windows with DoEvents instead.
+        static Tvr40DriverTests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
         private readonly HalFacade _hal = new HalFacade();
         private readonly int _recorder;
         private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
