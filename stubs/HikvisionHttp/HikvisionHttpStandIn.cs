@@ -1,11 +1,13 @@
 // Stand-in for the HTTP side of Hikvision recorders, cameras and services that the drivers of
 // 015_FenvoBexHal/src/Vendors/Hikvision call: the ISAPI device (System/deviceInfo, System/time,
-// PTZCtrl continuous/presets, focus/iris, ContentMgmt/search), the camera restart pages and the
+// PTZCtrl continuous/presets, focus/iris, ContentMgmt/search, a channel's snapshot: a blank frame), the camera restart pages and the
 // Legend camera command.xml, the EzDDNS nickname look-up, and the device's web page.
 // It keeps what a device would: its identity and credentials, its clock, the recordings made for
 // the test, the DDNS entries, the last PTZ/focus/iris/preset request and the restarts it received.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -205,6 +207,24 @@ namespace HikvisionHttp
                 return;
             }
 
+            if (resource.StartsWith("Streaming/channels/", StringComparison.OrdinalIgnoreCase) && resource.EndsWith("/picture", StringComparison.OrdinalIgnoreCase))
+            {
+                // Stream id = camera id * 100 + stream number; analog cameras from 1, IP cameras from 33.
+                int stream;
+                int.TryParse(resource.Split('/')[2], out stream);
+                int camera = stream / 100;
+                if (camera >= 1 && camera <= AnalogCameras.Count || camera >= 33 && camera < 33 + IpCameras.Count)
+                {
+                    using (var frame = new Bitmap(704, 576))
+                    using (var jpeg = new MemoryStream())
+                    {
+                        frame.Save(jpeg, ImageFormat.Jpeg);
+                        Reply(context, 200, "image/jpeg", jpeg.ToArray());
+                    }
+                    return;
+                }
+            }
+
             if (resource.Equals("ContentMgmt/search", StringComparison.OrdinalIgnoreCase))
             {
                 Reply(context, 200, "application/xml", Search(XElement.Parse(body)));
@@ -240,7 +260,11 @@ namespace HikvisionHttp
 
         private static void Reply(HttpListenerContext context, int status, string contentType, string text)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            Reply(context, status, contentType, Encoding.UTF8.GetBytes(text));
+        }
+
+        private static void Reply(HttpListenerContext context, int status, string contentType, byte[] bytes)
+        {
             context.Response.StatusCode = status;
             if (status == 401)
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"ISAPI\"");

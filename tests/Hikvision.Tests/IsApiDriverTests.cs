@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Threading;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.Hikvision;
@@ -62,11 +63,18 @@ namespace Hikvision.Tests
         }
 
         [Fact]
-        public void DeviceTimeIsReadFromTheDevice()
+        public void LiveShowGivesTheCameraSnapshotAtTheDeviceTime()
         {
             _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras.Find(c => c.Number == 1));
+            DateTime time = DateTime.MinValue;
 
-            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), _hal.GetDeviceDateTime(_device));
+            _hal.LiveVideoShow(video);
+            Image snapshot = _hal.ExportSnapshotLive(video.Camera, ref time);
+
+            Assert.Equal(VideoState.Live, video.State);
+            Assert.NotNull(snapshot);
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), time);
         }
 
         [Fact]
