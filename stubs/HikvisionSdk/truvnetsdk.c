@@ -9,6 +9,7 @@
  * recordings, raise alarms and read the last PTZ command.
  * Struct layouts follow the C# declarations of the same names in Vendors/Hikvision.
  */
+#define _GNU_SOURCE   /* dladdr */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -132,6 +133,50 @@ static BLOB *find_blob(int dev, uint32_t cmd, int chan)
     return NULL;
 }
 
+/* ---- IP channels of an NVR or mobile recorder: the IP cameras bound to its channels, as
+   NET_DVR_GET_IPPARACFG (1060) answers them in NET_DVR_IPPARACFG_V31 (one IP device per channel) ---- */
+typedef struct {                                                                          /* NET_DVR_IPDEVINFO_V31 */
+    uint8_t enable, protocolType, enableQuickAdd, ipcValue; char user[32]; char pass[16]; char domain[64];
+    char ip[16]; uint8_t ipv6[128]; uint16_t port; uint8_t linkMode, poePort, res[32];
+} IPDEVINFO_V31;
+
+typedef struct {                                                                          /* NET_DVR_IPCHANINFO */
+    uint8_t enable, ipId, channel, ipIdHigh, transProtocol, res[29], supportHue, updateCompressCfg;
+} IPCHANINFO;
+
+typedef struct { uint32_t size; IPDEVINFO_V31 dev[32]; uint8_t analogChanEnable[32]; IPCHANINFO chan[32]; } IPPARACFG_V31;
+
+typedef struct { int used; char ip[16]; int port; char user[32]; char pass[16]; } IPCHAN;
+static IPCHAN ipchans[MAX_DEVS][32];
+
+/* Binds an IP camera (ip:port, user/password) to the next free IP channel; returns its 0-based index. */
+EXPORT int HIKSTUB_AddIpChannel(int dev, const char *ip, int port, const char *user, const char *pass)
+{
+    for (int i = 0; i < 32; i++) {
+        IPCHAN *c = &ipchans[dev][i];
+        if (c->used) continue;
+        c->used = 1; c->port = port;
+        strncpy(c->ip, ip, sizeof c->ip - 1); strncpy(c->user, user, sizeof c->user - 1); strncpy(c->pass, pass, sizeof c->pass - 1);
+        return i;
+    }
+    return -1;
+}
+
+static void ip_para_config(int d, uint8_t *out, uint32_t size)
+{
+    if (size < sizeof(IPPARACFG_V31)) return;
+    IPPARACFG_V31 *cfg = (IPPARACFG_V31 *)out;
+    cfg->size = sizeof *cfg;
+    for (int i = 0; i < 32; i++) {
+        IPCHAN *c = &ipchans[d][i];
+        if (!c->used) continue;
+        cfg->dev[i].enable = 1;
+        memcpy(cfg->dev[i].user, c->user, sizeof c->user); memcpy(cfg->dev[i].pass, c->pass, sizeof c->pass);
+        memcpy(cfg->dev[i].ip, c->ip, sizeof c->ip); cfg->dev[i].port = (uint16_t)c->port;
+        cfg->chan[i].enable = 1; cfg->chan[i].ipId = (uint8_t)(i + 1); cfg->chan[i].channel = 1;
+    }
+}
+
 /* Default answer of a GET that was never set: zeros, with the device identity where the
    command carries it (NET_DVR_GET_DEVICECFG 100 and NET_DVR_GET_DEVICECFG_V40 1100). */
 static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
@@ -150,14 +195,21 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
         c->startChannel = 1;
         c->disks = 1;
     }
+    if (cmd == 1060) ip_para_config(d, out, size);
+    /* NET_MV_GET_IPC_SPECIAL_FUNC_CFG: the camera's video output is on (EnableCamera). */
+    if (cmd == 51053 && size >= 14) { *(uint32_t *)out = size; out[13] = 1; }
 }
 
 /* ---- test helpers ---- */
+static void player_stop(int h);
+
 EXPORT void HIKSTUB_Reset(void)
 {
+    for (int h = 0; h < MAX_HANDLES; h++) player_stop(h);
     for (int i = 0; i < nblobs; i++) free(blobs[i].data);
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
     memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
+    memset(ipchans, 0, sizeof ipchans);
     nblobs = nrecs = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
     lastPtzCommand = lastPtzStop = lastPtzSpeed = lastPresetCommand = lastPresetIndex = -1;
 }
@@ -274,6 +326,33 @@ EXPORT BOOL NET_DVR_Logout(int userId)
     return 1;
 }
 
+/* NET_DVR_GET_IPPARACFG_V40 (1062) of one group of 64 channels: size, group count, analog and IP
+   channel counts, zero channels, res; 64 NET_DVR_IPDEVINFO_V31, analog enables[32], 64 NET_DVR_IPCHANINFO.
+   The recorder's IP channels are all in group 0. */
+typedef struct { uint32_t size; int32_t groups, analogChans, ipChans; uint32_t zeroChans, res;
+                 IPDEVINFO_V31 dev[64]; uint8_t analogChanEnable[32]; IPCHANINFO chan[64]; } IPPARACFG_V40;
+
+static BOOL ip_para_config_v40(int d, int group, uint8_t *out, uint32_t size)
+{
+    if (size < sizeof(IPPARACFG_V40)) return fail(43);
+    memset(out, 0, size);
+    IPPARACFG_V40 *cfg = (IPPARACFG_V40 *)out;
+    cfg->size = sizeof *cfg;
+    cfg->groups = 1;
+    cfg->analogChans = devs[d].channels;
+    for (int i = 0; i < devs[d].channels && i < 32; i++) cfg->analogChanEnable[i] = 1;
+    for (int i = 0; i < 32 && group == 0; i++) {
+        IPCHAN *c = &ipchans[d][i];
+        if (!c->used) continue;
+        cfg->ipChans++;
+        cfg->dev[i].enable = 1;
+        memcpy(cfg->dev[i].user, c->user, sizeof c->user); memcpy(cfg->dev[i].pass, c->pass, sizeof c->pass);
+        memcpy(cfg->dev[i].ip, c->ip, sizeof c->ip); cfg->dev[i].port = (uint16_t)c->port;
+        cfg->chan[i].enable = 1; cfg->chan[i].ipId = (uint8_t)(i + 1); cfg->chan[i].channel = 1;
+    }
+    return 1;
+}
+
 EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void *out, uint32_t outSize, uint32_t *returned)
 {
     int d = session_dev(userId);
@@ -285,6 +364,8 @@ EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void
     } else if (command == 118) {                               /* NET_DVR_GET_TIMECFG: the device clock */
         if (outSize < sizeof(DVR_TIME)) return fail(17);
         from_epoch(time(NULL), (DVR_TIME *)out);
+    } else if (command == 1062) {                              /* NET_DVR_GET_IPPARACFG_V40: the IP channel table */
+        if (!ip_para_config_v40(d, channel, (uint8_t *)out, outSize)) return 0;
     } else {
         default_config(d, command, (uint8_t *)out, outSize);
     }
@@ -427,6 +508,7 @@ EXPORT BOOL NET_DVR_GetDeviceAbility(int userId, int type, void *in, int inLengt
     const char *xml = type == 14 ? "<VideoPicAbility version=\"2.0\"></VideoPicAbility>" : "";
     if (session_dev(userId) < 0) return fail(17);
     if (!out || outLength <= (int)strlen(xml)) return fail(43);
+    memset(out, 0, outLength);
     strcpy(out, xml);
     return 1;
 }
@@ -633,7 +715,7 @@ EXPORT BOOL NET_DVR_GetPlayBackOsdTime(int h, DVR_TIME *osd)
     return 1;
 }
 
-EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); p->used = 0; return 1; }
+EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); player_stop(h); p->used = 0; return 1; }
 
 /* ---- export: the download is complete at once ---- */
 EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
@@ -719,7 +801,6 @@ EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetFileByTime_V40(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
-EXPORT int NET_DVR_GetPlayBackPlayerIndex(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_GetRealPlayerIndex(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
@@ -735,7 +816,6 @@ EXPORT int NET_DVR_SearchNextInfo(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_SetPlayDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_SetSyncDownloadCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
@@ -752,3 +832,81 @@ EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
+
+/* ---- the SDK's own player of a playback: the PlayCtrl.dll port (NET_DVR_GetPlayBackPlayerIndex)
+   the SDK opens with the stream header and feeds in real time, one packet each 40 ms holding the
+   playback clock's time (read back by PlayM4_GetSystemTime of playctrl_stream.c); the stream
+   header also goes to the play data callback as soon as one is set ---- */
+#include <dlfcn.h>
+#include <pthread.h>
+#include <unistd.h>
+
+typedef void (*PLAYDATACallBack)(int handle, uint32_t type, void *buffer, uint32_t size, intptr_t user);
+typedef struct { int32_t magic; int32_t year, month, day, hour, minute, second, ms; } PLAY_PACKET;   /* playctrl_stream.c */
+
+static struct { int open, port; pthread_t thread; volatile int stop; } players[MAX_HANDLES];
+static const char streamHeader[40] = "IMKH";
+static int (*playGetPort)(int *);
+static int (*playOpenStream)(intptr_t, const void *, intptr_t, uint32_t);
+static int (*playInputData)(intptr_t, const void *, intptr_t);
+static int (*playFreePort)(intptr_t);
+
+/* PlayCtrl.dll from this library's own folder (the one the drivers load). */
+static int load_playctrl(void)
+{
+    Dl_info self; char path[1024]; void *lib;
+    if (playInputData) return 1;
+    if (!dladdr((void *)load_playctrl, &self) || !self.dli_fname || strlen(self.dli_fname) >= sizeof path - 16) return 0;
+    strcpy(path, self.dli_fname);
+    strcpy(strrchr(path, '/') ? strrchr(path, '/') + 1 : path, "PlayCtrl.dll");
+    if (!(lib = dlopen(path, RTLD_NOW))) return 0;
+    playGetPort = (int (*)(int *))dlsym(lib, "PlayM4_GetPort");
+    playOpenStream = (int (*)(intptr_t, const void *, intptr_t, uint32_t))dlsym(lib, "PlayM4_OpenStream");
+    playFreePort = (int (*)(intptr_t))dlsym(lib, "PlayM4_FreePort");
+    playInputData = (int (*)(intptr_t, const void *, intptr_t))dlsym(lib, "PlayM4_InputData");
+    return playGetPort && playOpenStream && playFreePort && playInputData;
+}
+
+/* The playback clock read without moving it: the time reached, and on from there while playing. */
+static void *player_run(void *arg)
+{
+    int h = (int)(intptr_t)arg;
+    while (!players[h].stop) {
+        HANDLE *p = &handles[h];
+        time_t t = p->cur;
+        if (!p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
+        DVR_TIME d; from_epoch(t, &d);
+        PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
+        playInputData(players[h].port, &packet, sizeof packet);
+        usleep(40000);
+    }
+    return NULL;
+}
+
+static void player_stop(int h)
+{
+    if (!players[h].open) return;
+    players[h].stop = 1;
+    pthread_join(players[h].thread, NULL);
+    playFreePort(players[h].port);
+    players[h].open = 0;
+}
+
+EXPORT int NET_DVR_GetPlayBackPlayerIndex(int h)
+{
+    if (!get_handle(h, H_PLAY)) return fail(17), -1;
+    if (!players[h].open) {
+        int port = -1;
+        if (!load_playctrl() || !playGetPort(&port) || !playOpenStream(port, streamHeader, sizeof streamHeader, 0)) return fail(41), -1;
+        players[h].port = port; players[h].stop = 0; players[h].open = 1;
+        pthread_create(&players[h].thread, NULL, player_run, (void *)(intptr_t)h);
+    }
+    return players[h].port;
+}
+
+EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)
+{
+    if (!get_handle(h, H_PLAY)) return fail(17);
+    if (callback) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
+    return 1;
+}

@@ -21,6 +21,10 @@ namespace Hikvision.Tests
         [DllImport(Sdk, EntryPoint = "HIKSTUB_AddDevice")]
         public static extern int AddDevice(string ip, int port, string user, string password, string serial, int channels, int alarmInputs, int alarmOutputs);
 
+        /// <summary>Binds an IP camera to the recorder's next free IP channel; returns the channel's 0-based index.</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_AddIpChannel")]
+        public static extern int AddIpChannel(int device, string ip, int port, string user, string password);
+
         [DllImport(Sdk, EntryPoint = "HIKSTUB_AddRecording")]
         private static extern int AddRecording(int device, int channel, long start, long stop, string name, int locked);
 

@@ -3865,6 +3865,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             camera.Password = devInfo.Password;
             camera.Address = address;
             camera.Port = devInfo.Port;
+            camera.Manufacturer = GetManufacturerFromProtocol(devInfo.ProtocolType);
+            camera.Model = GetModelFromProtocol(devInfo.ProtocolType);
             camera.IsOnline = Convert.ToBoolean(chanInfo.Enable);
             camera.IsEnabled = enabled;
         }

@@ -275,7 +275,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public NET_DVR_HANDLEEXCEPTION_V30 HandleType;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_ALARMOUT_V30)]
         public byte[] RelAlarmOut;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS * HikvisionInterop.MAX_TIMESEGMENT_V30)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS_WITHHOLIDAY * HikvisionInterop.MAX_TIMESEGMENT_V30)]
         public NET_DVR_SCHEDTIME[] AlarmInTime;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_CHANNUM_V30)]
         public byte[] RelRecordChan;
@@ -494,7 +494,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = HikvisionInterop.NAME_LEN)]
         public string AlarmOutName;
         public uint AlarmOutDelay;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS * HikvisionInterop.MAX_TIMESEGMENT_V30)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS_WITHHOLIDAY * HikvisionInterop.MAX_TIMESEGMENT_V30)]
         public NET_DVR_SCHEDTIME[] AlarmOutTime;
 
         public string Name { get { return AlarmOutName; } set { AlarmOutName = value; } }

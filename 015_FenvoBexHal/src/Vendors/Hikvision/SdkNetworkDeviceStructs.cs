@@ -513,7 +513,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public NET_DVR_IPDEVINFO_V31[] IPDevInfoList;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_ANALOG_CHANNUM)]
         public byte[] AnalogChanEnableList;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_IP_CHANNEL)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_CHANNUM_V30)]
         public NET_DVR_IPCHANINFO[] IPChanInfoList;
 
         public NET_DVR_IPDEVINFO_V31[] IPDevInfo { get { return IPDevInfoList; } set { IPDevInfoList = value; } }

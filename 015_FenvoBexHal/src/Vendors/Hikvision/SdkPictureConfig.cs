@@ -87,7 +87,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
         private byte[] Res;
         public NET_DVR_HANDLEEXCEPTION_V30 MotionHandleType;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS * HikvisionInterop.MAX_TIMESEGMENT_V30)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS_WITHHOLIDAY * HikvisionInterop.MAX_TIMESEGMENT_V30)]
         public NET_DVR_SCHEDTIME[] AlarmTime;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_CHANNUM_V30)]
         public byte[] RelRecordChan;
@@ -153,7 +153,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
         private byte[] Res;
         public NET_DVR_HANDLEEXCEPTION_V30 HandleType;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS * HikvisionInterop.MAX_TIMESEGMENT_V30)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = HikvisionInterop.MAX_DAYS_WITHHOLIDAY * HikvisionInterop.MAX_TIMESEGMENT_V30)]
         public NET_DVR_SCHEDTIME[] AlarmTime;
 
         public void GetSchedules(int day, out NET_DVR_SCHEDTIME[] periods)

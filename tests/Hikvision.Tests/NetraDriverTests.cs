@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.Hikvision;
+using Xunit;
+using Notification = FenvoBex.Hal.Notification;
+
+namespace Hikvision.Tests
+{
+    /// <summary>
+    /// The Netra driver family (here TVN50: HalFacade's factory creates the Tvn50Driver, which runs through
+    /// HikvisionNetraTvnDriver and HikvisionNetraDriver) against the native SDK stand-in: a network recorder on
+    /// 127.0.0.1:8000 with one IP camera on its first IP channel (device channel 33) and one hour of recording on
+    /// it from 10:00 yesterday.
+    /// </summary>
+    public class NetraDriverTests : IDisposable
+    {
+        private const int SdkPort = 8000;
+
+        // No WinForms context on xunit's pool thread (see Tvr40DriverTests).
+        static NetraDriverTests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+        private readonly HalFacade _hal = new HalFacade();
+        private readonly int _recorder;
+        private readonly DateTime _recordingStart = DateTime.Now.Date.AddDays(-1).AddHours(10);
+        private readonly Device _device;
+        private readonly List<Exception> _exceptions = new List<Exception>();
+        private readonly Form _form = new Form();
+        private readonly Panel _panel = new Panel { Width = 320, Height = 240 };
+
+        public NetraDriverTests()
+        {
+            SdkStandIn.Reset();
+            _recorder = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 8, 4);
+            SdkStandIn.AddIpChannel(_recorder, "127.0.0.2", 80, "admin", "1234");
+            SdkStandIn.AddRecording(_recorder, 33, _recordingStart, _recordingStart.AddHours(1), "ch01_0001.mp4");
+            _device = new Device { Type = DeviceType.Tvn50, Title = "TVN50", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            _hal.Exception += ex => _exceptions.Add(ex);
+            _form.Controls.Add(_panel);
+            _form.Show();
+        }
+
+        public void Dispose()
+        {
+            _hal.Dispose();
+            _form.Dispose();
+        }
+
+        private static void Pump(Func<bool> until)
+        {
+            for (int i = 0; i < 500 && !until(); i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void LiveShowPutsTheVideoLiveAndAPtzCommandReachesTheRecorder()
+        {
+            _hal.ConnectSync(_device);
+            // The camera comes from the recorder's IP channel table.
+            Camera camera = Assert.Single(_device.Cameras);
+            Assert.Equal("127.0.0.2", camera.Address);
+            Assert.Equal(80, camera.Port);
+            camera.PtzEnabled = true;
+            Video video = new Video(camera) { DrawingSurface = _panel };
+
+            _hal.LiveVideoShow(video);
+            _hal.PtzPanLeft(video, 4);
+
+            Assert.Empty(_exceptions);
+            Assert.Equal(VideoState.Live, video.State);
+            int command, stop, speed, presetCommand, presetIndex;
+            SdkStandIn.GetLastPtz(out command, out stop, out speed, out presetCommand, out presetIndex);
+            Assert.Equal((int)PtzCommand.PanLeft, command);
+            Assert.Equal(0, stop);
+
+            _hal.VideoClose(video);
+        }
+
+        [Fact]
+        public void SearchFindsTheRecordingAndPlaybackSeeksIntoIt()
+        {
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            SearchRequest request = new SearchRequest { FromDate = _recordingStart.AddHours(-2), ToDate = _recordingStart.AddHours(3) };
+            // The IP camera's slot (32): the driver searches device channel 33 for it.
+            request.CameraNumbers.Add(_device.Cameras[0].Slot);
+            request.IncludeEvent(SearchRequestType.All);
+
+            _hal.Search(_device, request);
+            Pump(() => results != null);
+
+            Assert.NotNull(results);
+            SearchResult result = Assert.Single(results);
+            Assert.Equal(_recordingStart, result.StartTime);
+            Assert.Equal(_recordingStart.AddHours(1), result.EndTime);
+
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.PlaybackSeek(video, _recordingStart.AddMinutes(30));
+            _hal.PlaybackPlay(video);
+
+            // Playing: the stand-in's clock runs on from the seek time.
+            DateTime time = _hal.VideoGetTime(video);
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
+        }
+
+        [Fact]
+        public void BulkConfigurationChangeIsWrittenAndReadBack()
+        {
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
+            HikvisionStateDevice state = (HikvisionStateDevice)_device.SettingsObject;
+            Assert.NotEqual("Back door", state.Alarms.InputAlarms[1].AlarmTitle);
+
+            state.Alarms.InputAlarms[1].AlarmTitle = "Back door";
+            _hal.ConfigurationDeviceBulkSet(_device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
+
+            Assert.Empty(_exceptions);
+            HikvisionStateDevice back = (HikvisionStateDevice)_device.SettingsObject;
+            Assert.Equal("Back door", back.Alarms.InputAlarms[1].AlarmTitle);
+            Assert.NotEqual("Back door", back.Alarms.InputAlarms[2].AlarmTitle);
+        }
+
+        [Fact]
+        public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
+        {
+            _hal.ConnectSync(_device);
+            Notification received = null;
+            bool stopped = false;
+            _hal.NotificationReceived += notification => received = notification;
+            _hal.CommandCompleted += (device, command) => stopped |= command == Command.NotificationsStop;
+            _hal.NotificationsStart(_device);
+            try {
+                Assert.Equal(1, SdkStandIn.RaiseAlarm(_recorder, 3, 33));
+                Pump(() => received != null);
+            } finally {
+                _hal.NotificationsStop(_device);
+                Pump(() => stopped);
+            }
+
+            Assert.True(stopped);
+            Assert.NotNull(received);
+            Assert.Equal(NotificationType.Motion, received.Type);
+            Assert.Equal("127.0.0.1", received.DeviceAddress);
+            // Device channel 33, the first IP channel: the camera in slot 32 (camera numbers of this driver are slots).
+            Assert.Equal(new List<int> { Assert.Single(_device.Cameras).Slot }, received.CameraNumbers);
+        }
+    }
+}
