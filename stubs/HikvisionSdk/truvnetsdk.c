@@ -63,7 +63,7 @@ typedef void (*MSGCallBack)(int command, void *alarmer, void *alarmInfo, uint32_
 #define MAX_HANDLES 64
 
 typedef struct { int used; char ip[64]; int port; char user[32]; char pass[32]; char serial[48];
-                 int channels, alarmIn, alarmOut; uint8_t alarmOutState[96]; int rebooted, restored; } DEV;
+                 int channels, alarmIn, alarmOut; uint8_t alarmOutState[96]; int rebooted, restored, ipChannels; } DEV;
 typedef struct { int used; int dev; } SESSION;
 typedef struct { int dev; uint32_t cmd; int chan; uint32_t size; uint8_t *data; } BLOB;
 typedef struct { int dev; int chan; time_t start, stop; char name[100]; uint32_t size; int locked; uint8_t type; } REC;
@@ -192,6 +192,7 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
         c->alarmIn = (uint8_t)devs[d].alarmIn;
         c->alarmOut = (uint8_t)devs[d].alarmOut;
         c->channels = (uint8_t)devs[d].channels;
+        c->ipChannels = (uint8_t)devs[d].ipChannels;
         c->startChannel = 1;
         c->disks = 1;
     }
@@ -246,6 +247,9 @@ EXPORT void HIKSTUB_GetLastPtz(int *command, int *stop, int *speed, int *presetC
 
 EXPORT int HIKSTUB_GetAlarmOut(int dev, int port) { return devs[dev].alarmOutState[port]; }
 EXPORT int HIKSTUB_WasRebooted(int dev) { return devs[dev].rebooted; }
+
+/* An NVR or hybrid recorder takes this many IP cameras (byIPChanNum of its device info and configuration). */
+EXPORT void HIKSTUB_SetIpChannels(int dev, int count) { devs[dev].ipChannels = count; }
 
 /* Sends an alarm of the device (COMM_ALARM_V30, 0x4000) to the message callback: alarmType
    as NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
@@ -314,7 +318,7 @@ EXPORT int NET_DVR_Login_V30(const char *ip, int port, const char *user, const c
         memset(info, 0, 80);
         memcpy(info, d->serial, 48);
         info[48] = (uint8_t)d->alarmIn; info[49] = (uint8_t)d->alarmOut; info[50] = 1;
-        info[52] = (uint8_t)d->channels; info[53] = 1; info[66] = 33;
+        info[52] = (uint8_t)d->channels; info[53] = 1; info[55] = (uint8_t)d->ipChannels; info[66] = 33;
     }
     return s;
 }
@@ -340,11 +344,12 @@ static BOOL ip_para_config_v40(int d, int group, uint8_t *out, uint32_t size)
     cfg->size = sizeof *cfg;
     cfg->groups = 1;
     cfg->analogChans = devs[d].channels;
+    cfg->ipChans = devs[d].ipChannels;                         /* the IP cameras it takes, at least those bound */
     for (int i = 0; i < devs[d].channels && i < 32; i++) cfg->analogChanEnable[i] = 1;
     for (int i = 0; i < 32 && group == 0; i++) {
         IPCHAN *c = &ipchans[d][i];
         if (!c->used) continue;
-        cfg->ipChans++;
+        if (cfg->ipChans < i + 1) cfg->ipChans = i + 1;
         cfg->dev[i].enable = 1;
         memcpy(cfg->dev[i].user, c->user, sizeof c->user); memcpy(cfg->dev[i].pass, c->pass, sizeof c->pass);
         memcpy(cfg->dev[i].ip, c->ip, sizeof c->ip); cfg->dev[i].port = (uint16_t)c->port;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
@@ -9,8 +11,11 @@ using Xunit;
 namespace Hikvision.Tests
 {
     /// <summary>
-    /// The device configuration window a host shows through HalFacade, against the native SDK stand-in: it shows the
-    /// recorder's camera 1 title, and a title typed on its Cameras page reaches the recorder when OK is pressed.
+    /// The configuration windows a host shows through HalFacade, one per window class, against the native SDK stand-in:
+    /// each shows a setting the recorder holds, and a value typed on it reaches the recorder through the driver's set
+    /// call when OK is pressed. Device windows: HikvisionDeviceConfigurationUi (TVR40, TVR60), the Netra hub (TVR12), the
+    /// TVN20 and TVN50 hubs; camera windows: the TVR40's, the Netra hub's (TVR12), the TVN50's (connection page), the
+    /// IP camera window (goVision2); the TVN50's encoder window.
     /// </summary>
     public class ConfigurationScreenTests
     {
@@ -31,29 +36,185 @@ namespace Hikvision.Tests
             }
         }
 
+        /// <summary>A control of the window by its field name (for designer code that names none).</summary>
+        private static Control Field(Control control, string name)
+        {
+            for (Type type = control.GetType(); type != null; type = type.BaseType) {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (Control)field.GetValue(control);
+            }
+            return control.Controls.Cast<Control>().Select(child => Field(child, name)).FirstOrDefault(found => found != null);
+        }
+
         [Fact]
         public void Tvr40WindowShowsAndSavesTheCameraTitle()
         {
-            ShowChangeAndSaveCameraTitle(DeviceType.Tvr40, "TVR4016STANDIN", d => new Tvr40Driver(d));
+            ShowChangeAndSaveCameraTitle(DeviceType.Tvr40, "TVR4016STANDIN");
         }
 
         [Fact]
         public void Tvr60WindowShowsAndSavesTheCameraTitle()
         {
-            ShowChangeAndSaveCameraTitle(DeviceType.Tvr60, "TVR6016STANDIN", d => new Tvr60Driver(d));
+            ShowChangeAndSaveCameraTitle(DeviceType.Tvr60, "TVR6016STANDIN");
         }
 
-        private static void ShowChangeAndSaveCameraTitle(DeviceType type, string serial, Func<Device, HikvisionDriver> createDriver)
+        [Fact]
+        public void Tvr40CameraWindowShowsAndSavesTheCameraTitle()
+        {
+            ShowChangeAndSaveCameraTitle(DeviceType.Tvr40, "TVR4016STANDIN", cameraWindow: true);
+        }
+
+        [Fact]
+        public void Tvr12WindowShowsAndSavesTheCameraTitle()
+        {
+            ShowChangeAndSaveCameraTitle(DeviceType.Tvr12, "TVR1216STANDIN");
+        }
+
+        [Fact]
+        public void Tvr12CameraWindowShowsAndSavesTheCameraTitle()
+        {
+            ShowChangeAndSaveCameraTitle(DeviceType.Tvr12, "TVR1216STANDIN", cameraWindow: true);
+        }
+
+        [Fact]
+        public void Tvn20WindowShowsAndSavesTheDnsServer()
+        {
+            ShowChangeAndSaveDnsServer(DeviceType.Tvn20, "TVN2016STANDIN");
+        }
+
+        [Fact]
+        public void Tvn50WindowShowsAndSavesTheBondMtu()
+        {
+            // The TVN50's two network cards work bonded (work mode 0): the Network page edits the bond's MTU.
+            ShowChangeAndSave(DeviceType.Tvn50, "TVN5016STANDIN", 0, -1, "numericUpDownMTU", "1500", "1400",
+                (recorder, mtu) => {
+                    NET_DVR_NETWORK_BONDING bonding = recorder.GetConfigForNetworkBonding();
+                    bonding.BondMTU = ushort.Parse(mtu);
+                    recorder.SetConfigurationForNetworkBonding(bonding);
+                },
+                recorder => recorder.GetConfigForNetworkBonding().BondMTU.ToString());
+        }
+
+        [Fact]
+        public void GoVision2IpCameraWindowShowsAndSavesThePassword()
+        {
+            // An IP camera bound to the recorder's fifth channel (after its 4 analog ones) through the driver's own call; its
+            // title (the window requires one) is the channel name of its channel.
+            ShowChangeAndSave(DeviceType.goVision2, "2NVEF04STANDIN", 4, 4, "textBoxPassword", "cam", "gate",
+                (recorder, password) => {
+                    Camera gate = new Camera { Address = "127.0.0.9", Port = SdkPort, UserName = "admin", Password = password, Manufacturer = "Hikvision" };
+                    recorder.CameraIpAdd(new List<Camera> { gate });
+                    int channel = recorder.DeviceChannelIndex(gate.Slot);
+                    INET_DVR_PICCFG picture = recorder.GetConfigurationForPicture_V30(channel);
+                    picture.ChannelName = "Gate";
+                    ((TvrR2Driver)recorder).SetConfigurationForPicture_V30(picture, channel);
+                },
+                recorder => recorder.CamerasIpGet().Single(c => c.Address == "127.0.0.9").Password);
+        }
+
+        [Fact]
+        public void Tvn50CameraWindowShowsAndSavesThePassword()
+        {
+            // An IP camera bound to the network recorder's first IP channel through the driver's own call.
+            ShowChangeAndSave(DeviceType.Tvn50, "TVN5016STANDIN", 0, 0, "textBoxPassword", "cam", "gate",
+                (recorder, password) => recorder.CameraIpAdd(new List<Camera> { new Camera { Device = recorder.Device, Slot = -1, Title = "Gate", Address = "127.0.0.9", Port = SdkPort, UserName = "admin", Password = password, Manufacturer = "Hikvision" } }),
+                recorder => recorder.Device.Cameras.Single(c => c.Address == "127.0.0.9").Password);
+        }
+
+        [Fact]
+        public void Tvn50EncoderWindowShowsAndSavesTheChannelsInUse()
+        {
+            // An encoder bound to the network recorder (through the driver's own call) with its channel 1 in use.
+            SdkStandIn.Reset();
+            SdkStandIn.SetIpChannels(SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 16, 4), 16);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.Tvn50, Title = "TVN", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HalFacade hal = new HalFacade();
+            Device recorder = newDevice();
+            hal.ConnectSync(recorder);
+            hal.EncoderAdd(recorder, new Encoder { Title = "Yard", Address = "127.0.0.8", Port = SdkPort, UserName = "admin", Password = "enc" }, new List<int> { 0 });
+            hal.Dispose();
+
+            // What the host does: connect, show the encoder's window, OK, hand the window to the set call.
+            hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                Encoder encoder = device.Encoders.Single();
+                hal.ConfigurationEncoderRetrieve(encoder);
+                using (Form form = hal.ConfigurationEncoderGetUi(encoder)) {
+                    form.Show();
+                    Pump(300);
+                    CheckedListBox channels = (CheckedListBox)Field(form, "checkedListBoxChannels");
+                    Assert.Equal(new[] { 0 }, channels.CheckedIndices.Cast<int>());
+
+                    channels.SetItemChecked(0, false);
+                    ((Button)Field(form, "buttonOk")).PerformClick();
+                    hal.ConfigurationEncoderSet(device, form);
+                }
+            } finally {
+                hal.Dispose();
+            }
+
+            hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                Assert.Empty(device.Encoders.Single().Cameras);
+            } finally {
+                hal.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A network recorder with no IP camera bound: its device window shows the recorder's first DNS server on the
+        /// Network page, and another address typed there and OK reach the recorder.
+        /// </summary>
+        private static void ShowChangeAndSaveDnsServer(DeviceType type, string serial)
+        {
+            ShowChangeAndSave(type, serial, 0, -1, "textBoxDnsServer", "127.0.0.1", "127.0.0.3",
+                (recorder, address) => { }, recorder => recorder.GetConfigurationForNetwork_V30().DnsServer1);
+        }
+
+        /// <summary>
+        /// Camera 1 of a 16-channel recorder gets a title through the driver's SDK setter; the window (the device's, or
+        /// camera 1's) shows it, a new title typed on its Cameras page and OK reach the recorder.
+        /// </summary>
+        private static void ShowChangeAndSaveCameraTitle(DeviceType type, string serial, bool cameraWindow = false)
+        {
+            ShowChangeAndSave(type, serial, 16, cameraWindow ? 0 : -1, "textBoxTitle", "Entrance", "Lobby",
+                (recorder, title) => {
+                    INET_DVR_PICCFG picture = recorder.GetConfigurationForPicture_V30(1);
+                    picture.ChannelName = title;
+                    recorder.SetConfigurationForPicture(picture, 1, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
+                },
+                recorder => recorder.GetConfigurationForPicture_V30(1).ChannelName);
+        }
+
+        /// <summary>
+        /// Writes a setting into the stand-in recorder through the driver's SDK setter, opens the window as a host does
+        /// (connect, read the configuration, get the window through HalFacade), checks the control shows the setting,
+        /// types another value, presses OK and reads the setting back from the recorder.
+        /// </summary>
+        private static void ShowChangeAndSave(DeviceType type, string serial, int channels, int camera, string controlName,
+            string shown, string typed, Action<HikvisionDriver, string> write, Func<HikvisionDriver, string> read)
         {
             SdkStandIn.Reset();
-            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, 16, 16, 4);
+            int standIn = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, channels, 16, 4);
+            // A network recorder (no analog channel) takes 16 IP cameras.
+            if (channels == 0)
+                SdkStandIn.SetIpChannels(standIn, 16);
             Func<Device> newDevice = () => new Device { Type = type, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
 
             // The recorder's own settings, written through the driver's SDK setters: the network page rejects the
-            // stand-in's empty network configuration, and camera 1 gets a title for the window to show.
-            HikvisionDriver recorder = createDriver(newDevice());
-            recorder.Initialize();
-            recorder.ConnectSync();
+            // stand-in's empty network configuration, and the setting under test gets its value.
+            Func<HikvisionDriver> connect = () => {
+                HikvisionDriver driver = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+                driver.Initialize();
+                driver.ConnectSync();
+                return driver;
+            };
+            HikvisionDriver recorder = connect();
             INET_DVR_NETCFG network = recorder.GetConfigurationForNetwork_V30();
             network.Ethernet1.IpAddress = "127.0.0.1";
             network.Ethernet1.IpAddressMask = "255.255.255.0";
@@ -61,14 +222,17 @@ namespace Hikvision.Tests
             network.DnsServer1 = "127.0.0.1";
             network.DnsServer2 = "127.0.0.1";
             recorder.SetConfigurationForNetwork_V30(network);
-            INET_DVR_PICCFG picture = recorder.GetConfigurationForPicture_V30(1);
-            picture.ChannelName = "Entrance";
-            recorder.SetConfigurationForPicture(picture, 1, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30);
+            write(recorder, shown);
+            recorder.DisconnectSync();
 
             // What the host does: connect, read the configuration, show the window, OK.
             Device device = newDevice();
             HalFacade hal = new HalFacade();
-            // Answers Yes when OK asks whether the recorder may restart (TVR60).
+            // A fault of a page while the window builds it (in its Load) comes to Application.ThreadException.
+            List<Exception> windowFaults = new List<Exception>();
+            ThreadExceptionEventHandler onWindowFault = (o, e) => windowFaults.Add(e.Exception);
+            Application.ThreadException += onWindowFault;
+            // Answers Yes when OK asks whether the recorder may restart (TVR60, TVN50).
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += (o, e) => {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
@@ -76,14 +240,26 @@ namespace Hikvision.Tests
             };
             try {
                 hal.ConnectSync(device);
-                hal.ConfigurationDeviceRetrieve(device);
-                using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                if (camera >= 0)
+                    hal.ConfigurationCameraRetrieve(device.Cameras[camera]);
+                else
+                    hal.ConfigurationDeviceRetrieve(device);
+                using (Form form = camera >= 0 ? hal.ConfigurationCameraGetUi(device.Cameras[camera]) : hal.ConfigurationDeviceGetUi(device)) {
                     form.Show();
                     Pump(500);
-                    TextBox title = (TextBox)form.Controls.Find("textBoxTitle", true)[0];
-                    Assert.Equal("Entrance", title.Text);
+                    Control setting = form.Controls.Find(controlName, true).FirstOrDefault() ?? Field(form, controlName);
+                    // Its page fills in when shown.
+                    Control page = setting.Parent;
+                    while (!(page is TabPage))
+                        page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    Pump(300);
+                    Assert.Equal(shown, setting.Text);
 
-                    title.Text = "Lobby";
+                    if (setting is NumericUpDown)
+                        ((NumericUpDown)setting).Value = decimal.Parse(typed);
+                    else
+                        setting.Text = typed;
                     answer.Start();
                     ((Button)form.Controls.Find("buttonSave", true)[0]).PerformClick();
                     Pump(500);
@@ -91,9 +267,13 @@ namespace Hikvision.Tests
             } finally {
                 answer.Dispose();
                 hal.Dispose();
+                Application.ThreadException -= onWindowFault;
             }
+            Assert.Empty(windowFaults);
 
-            Assert.Equal("Lobby", recorder.GetConfigurationForPicture_V30(1).ChannelName);
+            // Read back through a new connection.
+            recorder = connect();
+            Assert.Equal(typed, read(recorder));
             recorder.DisconnectSync();
         }
     }

@@ -41,6 +41,10 @@ namespace Hikvision.Tests
         [DllImport(Sdk, EntryPoint = "HIKSTUB_WasRebooted")]
         public static extern int WasRebooted(int device);
 
+        /// <summary>Makes the device an NVR or hybrid recorder taking this many IP cameras.</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_SetIpChannels")]
+        public static extern void SetIpChannels(int device, int count);
+
         /// <summary>A recording on one channel (1-based) between two times of the recorder's clock (the PC's local time).</summary>
         public static int AddRecording(int device, int channel, DateTime start, DateTime end, string name)
         {

@@ -198,7 +198,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_NETCFG_COMPLEX : INET_DVR_NETCFG
+    public class NET_DVR_NETCFG_COMPLEX : INET_DVR_NETCFG
     {
         public NET_DVR_NETCFG_V30 NetGenCfg;
         public NET_DVR_NETCFG_MULTI NicCards;

@@ -427,6 +427,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			// _currentStreamIndex.
 			_currentCompressionState = _currentCameraState.Compressions[0];
 			_currentStreamIndex = 0;
+			PopulateStreamModeComboBox();
 			comboBoxStreamMode.SelectedIndex = 0;
 			InitControlsForIPCameras();
 		}
