@@ -226,6 +226,122 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
+        /// <summary>
+        /// Maps the SDK protocol name to a manufacturer name. Unknown names give an empty string.
+        /// </summary>
+        protected virtual string GetManufacturerFromProtocol(byte protocolType)
+        {
+            string protocol = FindProtocolByType(protocolType);
+            if (string.IsNullOrEmpty(protocol)) return string.Empty;
+
+            switch (protocol.ToUpperInvariant())
+            {
+                case "CAMPLUS2 IP":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge);
+                case "LEGEND IP":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge);
+                case "TRUVISION":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Lorreria);
+                case "ULTRAVIEW(105)":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge);
+                case "ULTRAVIEW":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Lorreria);
+                case "ACTI":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Acti);
+                case "ARECONT":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.ArecontVision);
+                case "AXIS":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Axis);
+                case "ONVIF":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Onvif);
+                case "PANASONIC":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Panasonic);
+                case "PSIA":
+                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Psia);
+                default:
+                    return string.Empty;
+            }
+        }
+
+        protected virtual string GetModelFromProtocol(byte protocolType)
+        {
+            string protocol = FindProtocolByType(protocolType);
+            if (string.IsNullOrEmpty(protocol)) return string.Empty;
+
+            switch (protocol.ToUpperInvariant())
+            {
+                case "CAMPLUS2 IP":
+                    return "CamPlus2";
+                case "TRUVISION":
+                    return "TruVision";
+                case "ULTRAVIEW(105)":
+                    return "UltraView(105)";
+                case "ULTRAVIEW":
+                    return "UltraView";
+                default:
+                    return protocol;
+            }
+        }
+
+        /// <summary>
+        /// Maps the manufacturer and model back to an SDK protocol type. Returns -1 when there is
+        /// no manufacturer.
+        /// </summary>
+        protected virtual int FindCameraProtocolType(Camera camera)
+        {
+            if (string.IsNullOrEmpty(camera.Manufacturer)) return -1;
+
+            switch (camera.Manufacturer.ToUpperInvariant())
+            {
+                case "ARECONT VISION":
+                    return FindProtocolTypeByName("Arecont");
+                case "GE":
+                    switch (camera.Model)
+                    {
+                        case "Legend IP":
+                            return FindProtocolTypeByName("Legend IP");
+                        case "CamPlus2":
+                            return FindProtocolTypeByName("CamPlus2 IP");
+                        // Both video format variants of UltraView(105) use the same protocol.
+                        case "UltraView(105) NTSC":
+                        case "UltraView(105) PAL":
+                            return FindProtocolTypeByName("UltraView(105)");
+                        default:
+                            return FindProtocolTypeByName(camera.Model);
+                    }
+                case "LORRERIA":
+                    return FindProtocolTypeByName("TruVision");
+                default:
+                    return FindProtocolTypeByName(camera.Manufacturer);
+            }
+        }
+
+        /// <summary>
+        /// Only GE cameras whose model starts with "UltraView(105)" count, including the PAL and
+        /// NTSC variants.
+        /// </summary>
+        protected bool IsDiscovery105BasedCamera(Camera camera)
+        {
+            if (camera.Manufacturer != EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge)) return false;
+            return camera.Model.StartsWith("UltraView(105)");
+        }
+
+        protected virtual void SetEncoderCameraManufacturer(Camera camera)
+        {
+            camera.Manufacturer = "Lorreria";
+            int protocolType = FindCameraProtocolType(camera);
+            camera.Type = FindProtocolByType(protocolType);
+        }
+
+        /// <summary>
+        /// Searches only cameras that have camera data.
+        /// </summary>
+        protected Camera FindCamera(int slot)
+        {
+            List<Camera> knownDeviceCameras = new List<Camera>(_cameraData.Keys);
+            return knownDeviceCameras.Find(c => c.Slot == slot);
+        }
+
         protected virtual string FindProtocolByType(int protocolType)
         {
             if (protocolType < 0)

@@ -292,15 +292,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// The camera this driver knows at a slot, or null.
-        /// </summary>
-        protected Camera FindCamera(int slot)
-        {
-            List<Camera> knownDeviceCameras = new List<Camera>(_cameraData.Keys);
-            return knownDeviceCameras.Find(c => c.Slot == slot);
-        }
-
-        /// <summary>
         /// Index of the enabled IP device entry with this address, or -1.
         /// </summary>
         protected int FindCameraIpDeviceInfoIndex(NET_DVR_IPDEVINFO_V31[] devInfos, string address)
@@ -349,83 +340,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             throw new HalException(String.Format(CoordinatorText.GetText(TextId.HikvisionDeviceReachedMaximumCameras), maxCameraLimit));
         }
 
-        protected virtual string GetManufacturerFromProtocol(byte protocolType)
-        {
-            string protocol = FindProtocolByType(protocolType);
-            if (string.IsNullOrEmpty(protocol)) return string.Empty;
-
-            switch (protocol.ToUpperInvariant())
-            {
-                case "CAMPLUS2 IP":
-                case "LEGEND IP":
-                case "ULTRAVIEW(105)":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge);
-                case "TRUVISION":
-                case "ULTRAVIEW":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Lorreria);
-                case "ACTI":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Acti);
-                case "ARECONT":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.ArecontVision);
-                case "AXIS":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Axis);
-                case "ONVIF":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Onvif);
-                case "PANASONIC":
-                    return EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Panasonic);
-                default:
-                    return string.Empty;
-            }
-        }
-
-        protected virtual string GetModelFromProtocol(byte protocolType)
-        {
-            string protocol = FindProtocolByType(protocolType);
-            if (string.IsNullOrEmpty(protocol)) return string.Empty;
-
-            switch (protocol.ToUpperInvariant())
-            {
-                case "CAMPLUS2 IP":
-                    return "CamPlus2";
-                case "TRUVISION":
-                    return "TruVision";
-                case "ULTRAVIEW(105)":
-                    return "UltraView(105)";
-                case "ULTRAVIEW":
-                    return "UltraView";
-                default:
-                    return protocol;
-            }
-        }
-
-        protected virtual int FindCameraProtocolType(Camera camera)
-        {
-            if (string.IsNullOrEmpty(camera.Manufacturer)) return -1;
-
-            switch (camera.Manufacturer.ToUpperInvariant())
-            {
-                case "ARECONT VISION":
-                    return FindProtocolTypeByName("Arecont");
-                case "GE":
-                    switch (camera.Model)
-                    {
-                        case "Legend IP":
-                            return FindProtocolTypeByName("Legend IP");
-                        case "CamPlus2":
-                            return FindProtocolTypeByName("CamPlus2 IP");
-                        case "UltraView(105) NTSC":
-                        case "UltraView(105) PAL":
-                            return FindProtocolTypeByName("UltraView(105)");
-                        default:
-                            return FindProtocolTypeByName(camera.Model);
-                    }
-                case "LORRERIA":
-                    return FindProtocolTypeByName("TruVision");
-                default:
-                    return FindProtocolTypeByName(camera.Manufacturer);
-            }
-        }
-
         /// <summary>
         /// Sets the stream, PTZ and format capabilities of an IP camera from its model's entry in
         /// the IP camera catalog.
@@ -472,12 +386,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
         }
 
-        protected bool IsDiscovery105BasedCamera(Camera camera)
-        {
-            if (camera.Manufacturer != EquipmentManufacturerConverter.GetDisplayText(EquipmentManufacturer.Ge)) return false;
-            return camera.Model.StartsWith("UltraView(105)");
-        }
-
         /// <summary>
         /// True for the TVE encoder kinds of HikDeviceType.
         /// </summary>
@@ -493,11 +401,5 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             return false;
         }
 
-        protected virtual void SetEncoderCameraManufacturer(Camera camera)
-        {
-            camera.Manufacturer = "Lorreria";
-            int protocolType = FindCameraProtocolType(camera);
-            camera.Type = FindProtocolByType(protocolType);
-        }
     }
 }
