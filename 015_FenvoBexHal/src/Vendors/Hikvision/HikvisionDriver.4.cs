@@ -342,6 +342,26 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             return knownDeviceCameras.Find(c => c.Slot == slot);
         }
 
+        protected NET_DVR_IPC_PROTO_LIST GetProtocolList()
+        {
+            NET_DVR_IPC_PROTO_LIST proto = new NET_DVR_IPC_PROTO_LIST();
+            int size = Marshal.SizeOf(typeof(NET_DVR_IPC_PROTO_LIST));
+            IntPtr pproto = IntPtr.Zero;
+            try
+            {
+                pproto = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+                if (!HikvisionInterop.NET_DVR_GetIPCProtoList(_userId, pproto))
+                    HandlingErrorMessage();
+                else
+                    proto = (NET_DVR_IPC_PROTO_LIST)System.Runtime.InteropServices.Marshal.PtrToStructure(pproto, typeof(NET_DVR_IPC_PROTO_LIST));
+                return proto;
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pproto);
+            }
+        }
+
         protected virtual string FindProtocolByType(int protocolType)
         {
             if (protocolType < 0)

@@ -2421,26 +2421,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
         #endregion
 
-        protected NET_DVR_IPC_PROTO_LIST GetProtocolList()
-        {
-            NET_DVR_IPC_PROTO_LIST proto = new NET_DVR_IPC_PROTO_LIST();
-            int size = Marshal.SizeOf(typeof(NET_DVR_IPC_PROTO_LIST));
-            IntPtr pproto = IntPtr.Zero;
-            try
-            {
-                pproto = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
-                if (!HikvisionInterop.NET_DVR_GetIPCProtoList(_userId, pproto))
-                    HandlingErrorMessage();
-                else
-                    proto = (NET_DVR_IPC_PROTO_LIST)System.Runtime.InteropServices.Marshal.PtrToStructure(pproto, typeof(NET_DVR_IPC_PROTO_LIST));
-                return proto;
-            }
-            finally
-            {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(pproto);
-            }
-        }
-
         // Check whether the device need to reboot
         private bool ShouldRebootDevice(HikvisionStateDevice changedDeviceState)
         {

@@ -305,29 +305,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// The IP camera protocols the recorder supports. A failed read is reported and an empty
-        /// list returned.
-        /// </summary>
-        protected NET_DVR_IPC_PROTO_LIST GetProtocolList()
-        {
-            NET_DVR_IPC_PROTO_LIST proto = new NET_DVR_IPC_PROTO_LIST();
-            int size = Marshal.SizeOf(typeof(NET_DVR_IPC_PROTO_LIST));
-            IntPtr pproto = Marshal.AllocHGlobal(size);
-            try
-            {
-                if (!HikvisionInterop.NET_DVR_GetIPCProtoList(_userId, pproto))
-                    FireLogWarning("SDK call NET_DVR_GetIPCProtoList failed: " + GetErrorMessage());
-                else
-                    proto = (NET_DVR_IPC_PROTO_LIST)Marshal.PtrToStructure(pproto, typeof(NET_DVR_IPC_PROTO_LIST));
-                return proto;
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(pproto);
-            }
-        }
-
-        /// <summary>
         /// Throws when adding newCameraCount cameras would pass the device's IP camera limit; the
         /// cameras are read from the device again first.
         /// </summary>
