@@ -155,6 +155,24 @@ namespace ImportExportWizard.Tests
         }
 
         [Fact]
+        public void ImportOfRecordsWithPhotosReportsThemAsSucceeded()
+        {
+            DataSetTemplate import = Template(ImportExportConstants.DATASET.InsertOrUpdate_PersonAndCard, "photos.csv",
+                "First", ImportExportConstants.FIRSTNAME, true,
+                "Last", ImportExportConstants.LASTNAME, true,
+                "Photo", ImportExportConstants.PERSON_PHOTO, false);
+            File.WriteAllBytes(Path.Combine(_directory, "face.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            File.WriteAllLines(import.ExportImportDataFile, new[] { "First,Last,Photo", "Pho,One,face.jpg", "Pho,Two,face.jpg" });
+
+            Progress progress = Run(import);
+
+            Assert.Equal(2, progress.TotalSuccesses);
+            Assert.Equal(0, progress.RecordFailures);
+            Assert.Empty(_reports.ErrorRecords);
+            Assert.NotNull(FindUser("Pho", "Two").person.picture);
+        }
+
+        [Fact]
         public void RecordWithBadDateGoesToErrorReport()
         {
             DataSetTemplate import = PersonAndCardTemplate(ImportExportConstants.DATASET.InsertOrUpdate_PersonAndCard, "bad.csv");

@@ -441,7 +441,7 @@ namespace ImportExportWizard.Model
         private void RecordDone(Progress progress, IReports report, string error, string record)
         {
             progress.TotalMetrics++;
-            if (error == null)
+            if (string.IsNullOrEmpty(error))
             {
                 progress.TotalSuccesses++;
             }
