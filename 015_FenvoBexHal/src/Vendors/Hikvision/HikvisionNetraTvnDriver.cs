@@ -3772,7 +3772,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             camera.IsEnabled = enabled;
         }
 
-        private Form ConfigurationCameraGetUiDiscovery105(Camera camera)
+        protected Form ConfigurationCameraGetUiDiscovery105(Camera camera)
         {
             VisioWaveConfiguration vosConfig = null;
 

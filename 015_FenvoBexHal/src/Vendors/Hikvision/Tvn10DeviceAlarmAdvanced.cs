@@ -48,7 +48,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
                 else
                 {
-                    name = _currentSelectedAlarmInput.IPAlmOutName[i - 1].Value;
+                    name = _alarmInputState.IPAlmOutName[i - 1].Value;
                 }
                 chkListBoxTriggerAlmOut.Items.Add(name);
             }

@@ -11,6 +11,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public class Tvn10DeviceConfigurationUi : Tvn50DeviceConfigurationUi
     {
         private IContainer components;
+        private HikvisionNetraCameraConnection _netraConnectionUi;
 
         #region Constructor
 
@@ -54,7 +55,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 StateNetraPoEPowerPort powerPort = stateNetraPoePower.PowerPortList[i];
                 if (_currentCamera.Slot == powerPort.IpcId)
                 {
-                    _cameraConnectionUI.UseInternalSwitchNetwork = powerPort.IpcAddMode == (int?)HikvisionStateNetraPoEPowerSwitch.IpcAddModesTypes.Internal;
+                    _netraConnectionUi.UseInternalSwitchNetwork = powerPort.IpcAddMode == (int?)HikvisionStateNetraPoEPowerSwitch.IpcAddModesTypes.Internal;
                     break;
                 }
             }
@@ -69,22 +70,22 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
             }
 
-            _cameraConnectionUI.ShowPlug = false;
+            _netraConnectionUi.ShowPlug = false;
         }
 
         protected void EnablePoeCamera()
         {
-            _cameraConnectionUI.ShowPlug = true;
+            _netraConnectionUi.ShowPlug = true;
             // The plug number is read from the first camera in the list, not from the camera
             // matched by slot.
-            _cameraConnectionUI.PlugNumber = _deviceState.Cameras[0].PoePortNum;
+            _netraConnectionUi.PlugNumber = _deviceState.Cameras[0].PoePortNum;
 
             // Keeps the PoE address up to and including its last dot and appends "*", so "a.b.c.d"
             // shows as "a.b.c.*". With no dot, LastIndexOf gives -1 and the result is just "*".
             var lastFoundChar = _deviceState.StateNetraAdvNet.PoeIpAddress.LastIndexOf('.');
             var newNetworkUsed = _deviceState.StateNetraAdvNet.PoeIpAddress.Substring(0, lastFoundChar + 1) + "*";
             
-            _cameraConnectionUI.NetworkUsed = newNetworkUsed;
+            _netraConnectionUi.NetworkUsed = newNetworkUsed;
         }
 
         /// <summary>
@@ -102,7 +103,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 StateNetraPoEPowerPort powerPort = stateNetraPoePower.PowerPortList[i];
                 if (_currentCamera.Slot == powerPort.IpcId)
                 {
-                    powerPort.IpcAddMode = (int?)(_cameraConnectionUI.UseInternalSwitchNetwork
+                    powerPort.IpcAddMode = (int?)(_netraConnectionUi.UseInternalSwitchNetwork
                         ? (int)HikvisionStateNetraPoEPowerSwitch.IpcAddModesTypes.Internal
                         : (int)HikvisionStateNetraPoEPowerSwitch.IpcAddModesTypes.Normal);
                     break;
@@ -115,6 +116,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         #region -- Protected Methods --
 
+        /// <summary>
+        /// The camera tab shows the PoE plug and network of the camera.
+        /// </summary>
+        protected override CameraIpAddUi NewCameraConnectionUi()
+        {
+            _netraConnectionUi = new HikvisionNetraCameraConnection();
+            return _netraConnectionUi;
+        }
+
         protected override void SetupUI()
         {
             // The base runs first, so the values assigned below override any the base set for the
@@ -122,8 +132,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             base.SetupUI();
             if (_currentCamera != null)
             {
-                _cameraConnectionUI.ProtocolList = _deviceState.DeviceDriver.ProtocolList;
-                _cameraConnectionUI.UseCommonProtocol = true;
+                _netraConnectionUi.ProtocolList = _deviceState.DeviceDriver.ProtocolList;
+                _netraConnectionUi.UseCommonProtocol = true;
 
                 if (_deviceState.StateNetraPoePower.IsPoEPowerSwitch)
                 {

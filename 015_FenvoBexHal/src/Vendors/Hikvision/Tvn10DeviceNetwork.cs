@@ -24,8 +24,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected override void InitControls()
         {
             base.InitControls();
-            // The internal NIC field is shown only for a PoE power switch in LiveView mode.
-            bool isPoE = _deviceState.StateNetraPoePower.IsPoEPowerSwitch && _mode == ConfigMode.LiveView;
+            // The internal NIC field is shown only for a PoE power switch in Single mode.
+            bool isPoE = _deviceState.StateNetraPoePower.IsPoEPowerSwitch && _mode == ConfigMode.Single;
             if (isPoE)
             {
                 labelPoeSwitchIP.Text = CoordinatorText.GetText(TextId.HikvisionDeviceNetworkLabelInternalNicIpv4);

@@ -52,14 +52,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             PopulateDaylightSavingsTimeDropDowns();
 
-            if (_mode != ConfigMode.Normal)
+            if (_mode != ConfigMode.Single)
             {
                 buttonStorageMode.Enabled = false;
                 buttonSystemLog.Enabled = false;
             }
             else
             {
-                // In normal mode the storage mode button is enabled only when the device reported
+                // In Single mode the storage mode button is enabled only when the device reported
                 // a disk state, because the rest of this page can still be used without one.
                 buttonStorageMode.Enabled = _deviceState.SystemState.HDDState != null;
             }

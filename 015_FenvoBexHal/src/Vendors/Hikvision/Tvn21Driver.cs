@@ -373,7 +373,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         {
                             _configurationDevice.DeviceConfig.RecycleRecord = Convert.ToUInt32(currentDeviceState.SystemState.CircularRecording);
                         }
-                        SetDeviceConfiguration_V40(_configurationDevice.DeviceConfig);
+                        SetDeviceConfiguration_V40((NET_DVR_DEVICECFG_V40)_configurationDevice.DeviceConfig);
                     }
                 }
 
@@ -430,15 +430,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// A camera on a PoE port in AUTO add mode is left alone. Otherwise its protocol is
-        /// refreshed from the manufacturer mapping before the IP update. An unmatched camera gives
-        /// -1, which becomes 255 after the byte cast.
+        /// A camera on a PoE port in AUTO (Internal) add mode is left alone. Otherwise its protocol
+        /// is refreshed from the manufacturer mapping before the IP update. An unmatched camera
+        /// gives -1, which becomes 255 after the byte cast.
         /// </summary>
         private void CameraIPConfigUpdate(Camera camera, HikvisionDriver.CameraData cd)
         {
             if (cd.PoEPortNumber > 0)
             {
-                if (_currentDeviceState.StateNetraPoePower.PowerPortList[cd.PoEPortNumber - 1].IpcAddMode == (int)HikvisionNetraPoePowerConfigurationPortList_IpcAddmode.AUTO)
+                if (_currentDeviceState.StateNetraPoePower.PowerPortList[cd.PoEPortNumber - 1].IpcAddMode == (int)HikvisionStateNetraPoEPowerSwitch.IpcAddModesTypes.Internal)
                 {
                     return;
                 }

@@ -61,7 +61,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
             }
 
-            _cameraConnectionUI = new CameraIpAddUi();
+            _cameraConnectionUI = NewCameraConnectionUi();
             _cameraConnectionUI.CameraManufacturers = CameraManufacturers;
             _cameraConnectionUI.Camera = _currentCamera;
             // The manufacturer stays fixed for a camera already attached to this recorder.
@@ -88,6 +88,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 tabControlMain.TabPages.Add(tabPageCameras);
                 tabControlMain.TabPages.Add(tabPageRecording);
             }
+        }
+
+        /// <summary>
+        /// The connection control of a single camera's tab.
+        /// </summary>
+        protected virtual CameraIpAddUi NewCameraConnectionUi()
+        {
+            return new CameraIpAddUi();
         }
 
         public override bool IsDeviceValidData()
