@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -69,6 +70,50 @@ namespace EverFocusDriver.Tests
             Assert.Empty(failures);
             Assert.Equal(VideoState.PlaybackPlaying, video.State);
             Assert.Equal((int)Seconds(alarm.StartTime), StandInGetPlayTime());
+            _hal.DisconnectSync(_caddy);
+        }
+
+        [Fact]
+        public void HalExportVideoWritesTheAskedCameraAndPeriodFromTheDrive()
+        {
+            StandInAddRecording(Seconds(RecordedFrom), Seconds(RecordedTo), 0xF, 0, 0, 0);
+            InsertDrive();
+            _hal.ConnectSync(_caddy);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".MV3004.video");
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.ExportProgress += (video, percent) => { if (percent == 100) done.Set(); };
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[1]) }, file, RecordedFrom.AddHours(1), RecordedFrom.AddHours(2));
+
+            Assert.True(done.WaitOne(10000));
+            VideoFileTag tag = _hal.GetVideoFileTag(_caddy, file);
+            Assert.Equal(new[] { 1 }, tag.CameraNumbers);
+            Assert.Equal(RecordedFrom.AddHours(1), tag.VideoStartTime);
+            Assert.Equal(RecordedFrom.AddHours(2), tag.VideoEndTime);
+            File.Delete(file);
+            _hal.DisconnectSync(_caddy);
+        }
+
+        [Fact]
+        public void HalExportDeviceLogWritesTheDriveAndItsRecordings()
+        {
+            StandInAddRecording(Seconds(RecordedFrom.AddHours(3)), Seconds(RecordedFrom.AddHours(3).AddMinutes(5)), 0x1, 1, 1, 0);
+            InsertDrive();
+            _hal.ConnectSync(_caddy);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            ManualResetEvent done = new ManualResetEvent(false);
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            _hal.CommandCompleted += (device, command) => { if (command == Command.ExportDeviceLog) done.Set(); };
+
+            _hal.ExportDeviceLog(_caddy, file);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Empty(exceptions);
+            string[] log = File.ReadAllLines(file);
+            Assert.Contains("BUS-7", log[0]);
+            Assert.Equal("2026/02/01 11:00:00 - 11:05:00 Alarm, channels 0x1", log.Single(line => line.Contains("Alarm")));
+            File.Delete(file);
             _hal.DisconnectSync(_caddy);
         }
     }

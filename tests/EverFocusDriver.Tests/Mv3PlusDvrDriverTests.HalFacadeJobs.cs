@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -59,11 +61,16 @@ namespace EverFocusDriver.Tests
             _hal.DisconnectSync(_device);
         }
 
+        private static DateTime RecordedStart()
+        {
+            DateTime start = DateTime.Now.AddHours(-2);
+            return start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond));
+        }
+
         [Fact]
         public void HalSearchAndPlaybackSeekPlayFromARecordedTime()
         {
-            DateTime start = DateTime.Now.AddHours(-2);
-            start = start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond));
+            DateTime start = RecordedStart();
             StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0x1, 1, 2, 0);
             _hal.ConnectSync(_device);
             List<SearchResult> results = null;
@@ -86,7 +93,72 @@ namespace EverFocusDriver.Tests
 
             Assert.Empty(failures);
             Assert.Equal(VideoState.PlaybackPlaying, video.State);
-            Assert.Equal((int)Seconds(start.AddMinutes(5)), StandInGetPlayTime());
+            // The recorder reports the play position on its own clock after the seek.
+            DateTime played = DateTime.MinValue;
+            for (int i = 0; i < 50 && played == DateTime.MinValue; i++)
+            {
+                Thread.Sleep(100);
+                played = _hal.VideoGetTime(video);
+            }
+            Assert.InRange(played, start.AddMinutes(5), start.AddMinutes(5).AddSeconds(5));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalSearchResultsCarryTheAskedCamera()
+        {
+            DateTime start = RecordedStart();
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0xF, 0, 0, 0);
+            StandInAddRecording(Seconds(start.AddMinutes(10)), Seconds(start.AddMinutes(12)), 0xF, 2, 2, 0);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.SearchResultsRetrieved += (device, found) => { results = found; done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = start.AddHours(-1), ToDate = start.AddHours(1) };
+            request.CameraNumbers.Add(2);
+            request.EventTypes.Add(SearchRequestType.All);
+
+            _hal.Search(_device, request);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal(2, results.Count);
+            Assert.Contains(results, r => r.Type == SearchResultType.VideoLoss);
+            Assert.All(results, r => Assert.Equal(2, r.CameraNumber));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalExportVideoWritesTheAskedCameraAndPeriod()
+        {
+            DateTime start = RecordedStart();
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0xF, 0, 0, 0);
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".MV3004.video");
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.ExportProgress += (video, percent) => { if (percent == 100) done.Set(); };
+
+            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[2]) }, file, start.AddMinutes(5), start.AddMinutes(10));
+
+            Assert.True(done.WaitOne(10000));
+            VideoFileTag tag = _hal.GetVideoFileTag(_device, file);
+            Assert.Equal(new[] { 2 }, tag.CameraNumbers);
+            Assert.Equal(start.AddMinutes(5), tag.VideoStartTime);
+            Assert.Equal(start.AddMinutes(10), tag.VideoEndTime);
+            File.Delete(file);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalExportSnapshotLiveIsAnImage()
+        {
+            _hal.ConnectSync(_device);
+            DateTime taken = DateTime.MinValue;
+
+            Image image = _hal.ExportSnapshotLive(_device.Cameras[1], ref taken);
+
+            Assert.NotNull(image);
+            Assert.True(image.Width > 0 && image.Height > 0);
+            Assert.InRange(taken, DateTime.Now.AddMinutes(-1), DateTime.Now);
             _hal.DisconnectSync(_device);
         }
 

@@ -178,6 +178,64 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         #endregion
 
+        #region Status
+
+        /// <summary>
+        /// The SDK's reports on this recorder's connections, read as the caddy driver reads them: the
+        /// play position of the playback connection, and the progress and end of a video export.
+        /// </summary>
+        protected override void Device_StatusRetrieved(IntPtr hInstance, IntPtr hDevice, int iType, ref IntPtr pData)
+        {
+            try
+            {
+                StatusCallbackType type = (StatusCallbackType)iType;
+                if (type == StatusCallbackType.VideoTimeNormal)
+                {
+                    DvrLocalTime time = (DvrLocalTime)Marshal.PtrToStructure(pData, typeof(DvrLocalTime));
+                    if (time.DVRTime != 0 && _playbackConnectionPointer.Equals(hDevice))
+                    {
+                        _currentPlaybackTime = ConvertSecondsSince1970ToDateTime(ConvertPridevioTimeToLocalTime(time)).AddMilliseconds(time.DVRMilliSeconds);
+                    }
+                    return;
+                }
+
+                if (!CompareVideoExportPointer(hDevice))
+                {
+                    return;
+                }
+
+                Video video = _videoExportData.Videos[0];
+                switch (type)
+                {
+                    case StatusCallbackType.ArchiveProgress:
+                        GetCameraData(video).VideoExportPercentage = Math.Min(pData.ToInt32(), 99);
+                        return;
+                    case StatusCallbackType.ArchiveProgressEnd:
+                        PrepareAndWriteVideoFileFooter(_videoExportData.VideoFile.Filepath);
+                        FireExportProgress(video, pData.ToInt32());
+                        break;
+                    case StatusCallbackType.ArchiveCancel:
+                        FireCommandVideoCompleted(video, Command.ExportStop);
+                        break;
+                    case StatusCallbackType.ArchiveError:
+                    case StatusCallbackType.ArchiveNoData:
+                        FireException(new Exception("Couldn't export video"));
+                        break;
+                    default:
+                        return;
+                }
+
+                ConnectionClose(_videoExportData.ArchiveConnectionPointer);
+                _videoExportData = null;
+            }
+            catch (Exception ex)
+            {
+                FireLogWarning(string.Format("Error in Dvr Status callback {0}", ex.Message));
+            }
+        }
+
+        #endregion
+
         #region Live
 
         public override void LiveVideoShow(Video video)
