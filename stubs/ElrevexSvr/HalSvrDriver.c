@@ -2,14 +2,17 @@
  * Stand-in for HalSvrDriver.dll, the Elrevex SVR recorder SDK that 015's SvrDriver calls through
  * SvrInterop (only the functions the driver calls). It plays the recorder itself and keeps its state
  * in this process:
- *   - connection: Connect answers "Online" when the recorder's service port is reachable on the
- *     given address (a TCP connect to ELREVEX_SVR_PORT, default 554, where the RTSP stand-in
- *     server of this folder listens), "Offline" otherwise;
+ *   - connection: Connect logs in to the recorder on the given address: it sends the user and
+ *     password (RTSP OPTIONS with Basic authorization) to ELREVEX_SVR_PORT, default 554, where the
+ *     RTSP stand-in server of this folder listens and checks them against its account; it answers
+ *     "Online" when the recorder accepts them, "Unauthorized" when it refuses them, "Offline"
+ *     when the port doesn't answer;
  *   - configuration: one LNR-API XML document (recorder settings + channels), read by GetConfig2
  *     and replaced (whole, or one <Channel>) by SetConfigInfo; AddChannel/RemoveChannel edit it;
  *   - recordings and events made for the test: per channel two recorded segments, and on channel 1
  *     a motion and an alarm (each a start/end pair) in the hours before the first use, answered by GetGapMaps and
- *     SearchHistoricalEvents (JSON, as the SDK's callbacks deliver them);
+ *     SearchHistoricalEvents (JSON, as the SDK's callbacks deliver them); the RTSP stand-in server streams
+ *     the recordings (SvrStandIn_RecordedFrom);
  *   - live events: SubScribeEvents keeps the callback; SvrStandIn_RaiseEvent (called by a test,
  *     as the recorder raising an alarm) sends an event to it and adds it to the searchable events;
  *   - PTZ: the last Move / GotoPreset per channel (SvrStandIn_GetLastMove reads it back);
@@ -169,29 +172,52 @@ int DestroyLnvrInstance(void *instance)
     return 0;
 }
 
-static int recorder_reachable(const char *address)
+static void base64(const char *text, char *out)
+{
+    static const char digits[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
+    size_t length = strlen(text);
+    for (size_t i = 0; i < length; i += 3) {
+        unsigned int bits = (unsigned char)text[i] << 16;
+        if (i + 1 < length) bits |= (unsigned char)text[i + 1] << 8;
+        if (i + 2 < length) bits |= (unsigned char)text[i + 2];
+        *out++ = digits[(bits >> 18) & 63];
+        *out++ = digits[(bits >> 12) & 63];
+        *out++ = i + 1 < length ? digits[(bits >> 6) & 63] : '=';
+        *out++ = i + 2 < length ? digits[bits & 63] : '=';
+    }
+    *out = 0;
+}
+
+/* The recorder's answer to a login with the user and password: 200 accepted, 401 refused, -1 no answer. */
+static int recorder_login(const char *address, const char *user, const char *password)
 {
     const char *port = getenv("ELREVEX_SVR_PORT");
     struct addrinfo hints, *found;
-    int reachable = 0;
+    char credentials[256], encoded[352], request[512], reply[64] = "";
+    int status = -1;
     memset(&hints, 0, sizeof hints);
     hints.ai_family = AF_INET;
     hints.ai_socktype = SOCK_STREAM;
-    if (address == NULL || *address == 0) return 0;
-    if (getaddrinfo(address, port != NULL ? port : "554", &hints, &found) != 0) return 0;
+    if (address == NULL || *address == 0) return -1;
+    if (getaddrinfo(address, port != NULL ? port : "554", &hints, &found) != 0) return -1;
     int fd = socket(found->ai_family, found->ai_socktype, found->ai_protocol);
-    if (fd >= 0) {
-        reachable = connect(fd, found->ai_addr, found->ai_addrlen) == 0;
-        close(fd);
+    if (fd >= 0 && connect(fd, found->ai_addr, found->ai_addrlen) == 0) {
+        snprintf(credentials, sizeof credentials, "%s:%s", user != NULL ? user : "", password != NULL ? password : "");
+        base64(credentials, encoded);
+        snprintf(request, sizeof request, "OPTIONS rtsp://%s/ RTSP/1.0\r\nCSeq: 1\r\nAuthorization: Basic %s\r\n\r\n", address, encoded);
+        if (write(fd, request, strlen(request)) == (ssize_t)strlen(request) && read(fd, reply, sizeof reply - 1) > 0)
+            sscanf(reply, "RTSP/1.0 %d", &status);
     }
+    if (fd >= 0) close(fd);
     freeaddrinfo(found);
-    return reachable;
+    return status;
 }
 
 int Connect(lnvr *instance, const char *ipAddress, const char *domain, const char *user, const char *password, status_cb status)
 {
-    instance->connected = recorder_reachable(ipAddress);
-    if (status != NULL) status(instance->connected ? "Online" : "Offline");
+    int answer = recorder_login(ipAddress, user, password);
+    instance->connected = answer == 200;
+    if (status != NULL) status(instance->connected ? "Online" : answer == 401 ? "Unauthorized" : "Offline");
     return instance->connected ? 0 : -1;
 }
 
@@ -396,6 +422,24 @@ int GotoPreset(lnvr *instance, int channelId, int preset, unsigned char *access)
     pthread_mutex_unlock(&lock);
     *access = 1;
     return 0;
+}
+
+/* The first recorded second of the channel not before the given time (UTC seconds), 0 when nothing is
+ * recorded from then on: the RTSP stand-in server streams a recorded range from this. */
+unsigned int SvrStandIn_RecordedFrom(int channelId, unsigned int time)
+{
+    unsigned int found = 0;
+    if (channelId < 0 || channelId >= MAX_CHANNELS) return 0;
+    pthread_mutex_lock(&lock);
+    initialize();
+    for (int s = 0; s < 2; s++) {
+        unsigned int from = (unsigned int)segments[channelId][s][0], to = (unsigned int)segments[channelId][s][1];
+        if (time >= to) continue;
+        unsigned int at = time < from ? from : time;
+        if (found == 0 || at < found) found = at;
+    }
+    pthread_mutex_unlock(&lock);
+    return found;
 }
 
 /* The last PTZ command the recorder received for the channel (for tests). */

@@ -1,16 +1,20 @@
 // Stand-in for the streaming service of an Elrevex SVR recorder (its RTSP server, RTP interleaved over the
 // RTSP TCP connection), as 015's RtspClient talks to it. It answers OPTIONS, DESCRIBE, SETUP, PLAY, PAUSE and
 // TEARDOWN on 127.0.0.1 and sends, for each playing session, a short made-up stream: 10 RTP video packets a
-// second whose payload starts with the frame time (UTC seconds since 1970, 4 bytes big-endian). A live url
-// (/media/live/<channel>) streams the current time; a recorded url (/media/<begin>/<end>/<channel>, times
-// yyyyMMddTHHmmssZ) streams from <begin> on, one second of video per second.
-// Its port is also the recorder's service port the HalSvrDriver stand-in checks when connecting.
+// second whose payload is the frame time (UTC seconds since 1970) and the channel (4 bytes big-endian each).
+// A live url (/media/live/<channel>) streams the current time; a recorded url (/media/<begin>/<end>/<channel>,
+// times yyyyMMddTHHmmssZ) streams the channel's recordings (those the HalSvrDriver.dll stand-in keeps) from
+// <begin> to <end>, one second of video per second, and nothing after them.
+// Its port is also the recorder's service port the HalSvrDriver stand-in logs in to: the recorder has one account
+// (user and password, admin/admin unless given), and a request carrying Basic authorization for another is
+// answered 401 Unauthorized.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 
@@ -22,9 +26,11 @@ namespace ElrevexSvr
         private readonly List<TcpClient> _clients = new List<TcpClient>();
         private volatile bool _stopped;
         private int _nextSession;
+        private readonly string _credentials;
 
-        public RtspStandInServer(int port)
+        public RtspStandInServer(int port, string user = "admin", string password = "admin")
         {
+            _credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
@@ -42,6 +48,8 @@ namespace ElrevexSvr
             public int Interleaved;
             public bool Playing;
             public DateTime NextFrameTime;
+            public DateTime End = DateTime.MaxValue;
+            public int Channel;
             public bool Live;
         }
 
@@ -135,6 +143,9 @@ namespace ElrevexSvr
             string sessionId = Header(request, "Session");
             Session session = null;
             if (sessionId != null) sessions.TryGetValue(sessionId, out session);
+            string authorization = Header(request, "Authorization");
+            if (authorization != null && authorization != "Basic " + _credentials)
+                return Reply(cseq, null, null, "401 Unauthorized");
 
             switch (method)
             {
@@ -173,15 +184,20 @@ namespace ElrevexSvr
         {
             string[] parts = url.Split('/');
             int media = Array.IndexOf(parts, "media");
-            DateTime begin;
-            if (media >= 0 && media + 1 < parts.Length && parts[media + 1] != "live"
+            DateTime begin, end;
+            if (media >= 0 && media + 3 < parts.Length && parts[media + 1] != "live"
                 && DateTime.TryParseExact(parts[media + 1], "yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture,
-                    DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out begin))
+                    DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out begin)
+                && DateTime.TryParseExact(parts[media + 2], "yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture,
+                    DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out end))
             {
                 session.NextFrameTime = begin;
+                session.End = end;
+                int.TryParse(parts[media + 3], out session.Channel);
                 return;
             }
             session.Live = true;
+            if (media >= 0 && media + 2 < parts.Length) int.TryParse(parts[media + 2], out session.Channel);
         }
 
         private static string Reply(string cseq, string headers, string body, string status = "200 OK")
@@ -211,9 +227,10 @@ namespace ElrevexSvr
                     }
                     foreach (var session in playing)
                     {
+                        if (!session.Live && !NextRecordedFrame(session)) continue;
                         DateTime frameTime = session.Live ? DateTime.UtcNow : session.NextFrameTime;
                         session.NextFrameTime = session.NextFrameTime.AddMilliseconds(100);
-                        byte[] packet = RtpPacket(++sequence, frameTime);
+                        byte[] packet = RtpPacket(++sequence, frameTime, session.Channel);
                         var frame = new byte[4 + packet.Length];
                         frame[0] = (byte)'$';
                         frame[1] = (byte)session.Interleaved;
@@ -232,10 +249,26 @@ namespace ElrevexSvr
             }
         }
 
-        private static byte[] RtpPacket(ushort sequence, DateTime frameTime)
+        private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        // The first recorded second of the channel not before the given one; 0 when nothing is recorded from then on.
+        [DllImport("HalSvrDriver.dll")]
+        private static extern uint SvrStandIn_RecordedFrom(int channelId, uint time);
+
+        /// <summary>Moves a recorded session to its next recorded frame; false when none is left before its end.</summary>
+        private static bool NextRecordedFrame(Session session)
         {
-            uint seconds = (uint)(frameTime - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
-            var packet = new byte[12 + 4];
+            uint seconds = (uint)(session.NextFrameTime - UnixEpoch).TotalSeconds;
+            uint recorded = SvrStandIn_RecordedFrom(session.Channel, seconds);
+            if (recorded == 0) return false;
+            if (recorded > seconds) session.NextFrameTime = UnixEpoch.AddSeconds(recorded);
+            return session.NextFrameTime <= session.End;
+        }
+
+        private static byte[] RtpPacket(ushort sequence, DateTime frameTime, int channel)
+        {
+            uint seconds = (uint)(frameTime - UnixEpoch).TotalSeconds;
+            var packet = new byte[12 + 8];
             packet[0] = 0x80;
             packet[1] = 96;
             packet[2] = (byte)(sequence >> 8);
@@ -244,6 +277,7 @@ namespace ElrevexSvr
             packet[4] = (byte)(timestamp >> 24); packet[5] = (byte)(timestamp >> 16); packet[6] = (byte)(timestamp >> 8); packet[7] = (byte)timestamp;
             packet[8] = 0x12; packet[9] = 0x34; packet[10] = 0x56; packet[11] = 0x78;
             packet[12] = (byte)(seconds >> 24); packet[13] = (byte)(seconds >> 16); packet[14] = (byte)(seconds >> 8); packet[15] = (byte)seconds;
+            packet[16] = (byte)(channel >> 24); packet[17] = (byte)(channel >> 16); packet[18] = (byte)(channel >> 8); packet[19] = (byte)channel;
             return packet;
         }
 
@@ -260,11 +294,11 @@ namespace ElrevexSvr
 
     public static class Program
     {
-        /// <summary>ElrevexSvr.exe [port]: serves until Enter is pressed (port 554 by default).</summary>
+        /// <summary>ElrevexSvr.exe [port [user password]]: serves until Enter is pressed (port 554, admin/admin by default).</summary>
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 554;
-            using (var server = new RtspStandInServer(port))
+            using (var server = args.Length > 2 ? new RtspStandInServer(port, args[1], args[2]) : new RtspStandInServer(port))
             {
                 Console.WriteLine("Elrevex SVR RTSP stand-in listening on 127.0.0.1:{0}", server.Port);
                 Console.ReadLine();

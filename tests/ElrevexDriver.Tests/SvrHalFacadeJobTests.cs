@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -127,6 +128,92 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
             Assert.Contains(device.Cameras[0].Number, received.CameraNumbers);
             hal.NotificationsStop(device);
             hal.DisconnectSync(device);
+        }
+
+        [Fact]
+        public void Connect_WrongPassword_IsRefused()
+        {
+            var hal = new HalFacade();
+            var device = _recorder.NewDevice();
+            device.Password = "wrong";
+
+            Assert.ThrowsAny<Exception>(() => hal.ConnectSync(device));
+            Assert.False(device.IsConnected);
+        }
+
+        [Fact]
+        public void Capabilities_SayWhatTheDriverDoes()
+        {
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            var capabilities = device.Capabilities;
+
+            Assert.True(capabilities.Live && capabilities.LivePause && capabilities.LiveLocalRecording);
+            Assert.True(capabilities.PtzPan && capabilities.PtzTilt && capabilities.PtzZoom);
+            Assert.True(capabilities.Search && capabilities.SearchForAlarms && capabilities.SearchForMotion && capabilities.DiskAnalysis);
+            Assert.True(capabilities.ConfigurationGet && capabilities.ConfigurationSet && capabilities.Diagnostics);
+            Assert.True(capabilities.ExportVideo);
+            Assert.False(capabilities.PlaybackPlay || capabilities.PlaybackSeek);
+            hal.DisconnectSync(device);
+        }
+
+        [Fact]
+        public void Search_AllTypesOverFourHours_FindsTheRecordedMotionAndAlarm()
+        {
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            List<SearchResult> results = null;
+            hal.SearchResultsRetrieved += (d, found) => results = found;
+            var request = new SearchRequest { FromDate = DateTime.Now.AddHours(-4), ToDate = DateTime.Now };
+            request.CameraNumbers.Add(device.Cameras[0].Number);
+            request.IncludeEvent(SearchRequestType.All);
+
+            hal.Search(device, request);
+
+            Assert.True(SvrRecorderFixture.WaitFor(() => results != null));
+            Assert.Contains(results, r => r.Type == SearchResultType.Motion);
+            Assert.Contains(results, r => r.Type == SearchResultType.Alarms);
+            hal.DisconnectSync(device);
+        }
+
+        [Fact]
+        public void ExportVideo_FileHoldsTheAskedChannelAndRange()
+        {
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            var finished = new ManualResetEvent(false);
+            string failure = null;
+            hal.CommandVideoCompleted += (v, command) => { if (command == Command.ExportVideo) finished.Set(); };
+            hal.CommandVideoFailed += (v, command, message) => { failure = message; finished.Set(); };
+            var path = Path.Combine(Path.GetTempPath(), "svr-export-" + Guid.NewGuid().ToString("N") + ".Svr.video");
+            // 3 s inside the recorder's recording of the last hour (1 h to 30 min ago)
+            var start = DateTime.Now.AddMinutes(-45);
+            var end = start.AddSeconds(3);
+
+            hal.ExportVideo(new List<Video> { new Video(device.Cameras[0]) }, path, start, end);
+
+            Assert.True(finished.WaitOne(30000));
+            Assert.Null(failure);
+            var tag = new VideoFileTag();
+            tag.LoadFromFile(path);
+            Assert.Equal(new[] { device.Cameras[0].Number }, tag.CameraNumbers);
+            // The frames before the footer (its size is 9 bytes from the end): frame time and channel, big-endian.
+            var bytes = File.ReadAllBytes(path);
+            int frames = (bytes.Length - ReadBigEndian(bytes, bytes.Length - 9)) / 8;
+            Assert.True(frames >= 20);
+            uint from = (uint)(start.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
+            for (int frame = 0; frame < frames; frame++)
+            {
+                Assert.InRange((uint)ReadBigEndian(bytes, frame * 8), from, from + 3);
+                Assert.Equal(1, ReadBigEndian(bytes, frame * 8 + 4));
+            }
+            File.Delete(path);
+            hal.DisconnectSync(device);
+        }
+
+        private static int ReadBigEndian(byte[] bytes, int offset)
+        {
+            return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
         }
     }
 }

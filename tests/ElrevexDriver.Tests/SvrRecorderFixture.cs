@@ -10,7 +10,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 {
     /// <summary>
     /// One SVR recorder for the tests: the RTSP stand-in server on a free 127.0.0.1 port (also the service port
-    /// the HalSvrDriver.dll stand-in connects to) and the SVR SDK marked installed in a test-local registry.
+    /// the HalSvrDriver.dll stand-in logs in to, account admin/admin) and the SVR SDK marked installed in a test-local registry.
     /// </summary>
     public class SvrRecorderFixture : IDisposable
     {
@@ -30,7 +30,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 
         public Device NewDevice()
         {
-            return new Device { Type = DeviceType.Svr, Title = "SVR", Address = "127.0.0.1", Port = Server.Port };
+            return new Device { Type = DeviceType.Svr, Title = "SVR", Address = "127.0.0.1", Port = Server.Port,
+                                UserName = "admin", Password = "admin" };
         }
 
         /// <summary>A connected driver with the recorder's configuration read.</summary>

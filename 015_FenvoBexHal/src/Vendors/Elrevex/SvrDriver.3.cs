@@ -352,7 +352,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     {
                         _connectionPointerForTestConnection = SvrInterop.InitializeLnvrInstance();
                         SvrInterop.Connect(_connectionPointerForTestConnection, this.Device.Address, string.Empty,
-                                string.Empty, string.Empty, this._delegateConnectTested);
+                                this.Device.UserName, this.Device.Password, this._delegateConnectTested);
                     });
 
                 Thread mainThread = new Thread(ts);
@@ -776,6 +776,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _searchInProgress = true;
             _searchAborted = false;
             _searchRequest = searchRequest;
+            _isDiskAnalysis = false;
             ClearSearchResults();
             int n;
             if (_searchRequest.ContainsEvent(SearchRequestType.Other))
@@ -842,6 +843,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             
             _searchInProgress = true;
+            _isDiskAnalysis = true;
             _searchRequest = null;
             _searchRequest = new SearchRequest();
             _searchRequest.FromDate = _baseTime;

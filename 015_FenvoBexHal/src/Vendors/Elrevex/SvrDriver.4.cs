@@ -44,9 +44,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 DateTime endDateTime = Convert.ToDateTime(camera.EndTime.Value).ToLocalTime();
 
 
-                // For an All request these segments are reported as normal video in the disk
-                // analysis; for any other request they are typed as Other.
-                if (_searchRequest.ContainsEvent(SearchRequestType.All))
+                // In a disk analysis these segments are reported as normal video; in a search they
+                // are typed as Other.
+                if (_isDiskAnalysis)
                 {
                    _normalResults.Add(new SearchResult(startDateTime, endDateTime, Device, channelId, SearchResultType.NormalVideo));
                 }
@@ -111,9 +111,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 searchResults.AddRange(ProcessEventTamperingSearchResults());
                 
             }
-            // An All request is a disk analysis and gets no progress event; other requests report
-            // results and then progress 100.
-            if (_searchRequest.ContainsEvent(SearchRequestType.All))
+            // A disk analysis gets no progress event; a search (All included) reports results and
+            // then progress 100.
+            if (_isDiskAnalysis)
             {
 
                 FireDiskAnalysisRetrieved(Device, searchResults);

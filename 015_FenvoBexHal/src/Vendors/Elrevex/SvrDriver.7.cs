@@ -579,7 +579,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             Thread thread = new Thread(() => {
                                                 if (_connectionPointer == IntPtr.Zero)
                                                     _connectionPointer = SvrInterop.InitializeLnvrInstance();
-                                                SvrInterop.Connect(_connectionPointer, Device.Address, string.Empty, string.Empty, string.Empty, _delegateConnected);
+                                                SvrInterop.Connect(_connectionPointer, Device.Address, string.Empty, Device.UserName, Device.Password, _delegateConnected);
                                            }
                                         );
             thread.SetApartmentState(ApartmentState.MTA);

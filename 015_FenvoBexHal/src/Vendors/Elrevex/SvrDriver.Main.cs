@@ -48,7 +48,29 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         public SvrDriver(Device device)
             : base(device)
         {
+            // What the SvrDriver pieces implement; none of them plays recorded video back.
             _deviceCapabilities = new DeviceCapabilities();
+            _deviceCapabilities.IsNvr = true;
+            _deviceCapabilities.Live = true;
+            _deviceCapabilities.LivePause = true;
+            _deviceCapabilities.LiveLocalRecording = true;
+            _deviceCapabilities.PtzPan = true;
+            _deviceCapabilities.PtzTilt = true;
+            _deviceCapabilities.PtzZoom = true;
+            _deviceCapabilities.PtzFocus = true;
+            _deviceCapabilities.PtzIris = true;
+            _deviceCapabilities.PtzCombined = true;
+            _deviceCapabilities.ConfigurationGet = true;
+            _deviceCapabilities.ConfigurationSet = true;
+            _deviceCapabilities.Diagnostics = true;
+            _deviceCapabilities.DiskAnalysis = true;
+            _deviceCapabilities.SearchForAlarms = true;
+            _deviceCapabilities.SearchForEvents = true;
+            _deviceCapabilities.SearchForMotion = true;
+            _deviceCapabilities.SearchForOther = true;
+            _deviceCapabilities.ExportVideoFromDevice = true;
+            _deviceCapabilities.ExportVideoProgressUpdates = true;
+            _deviceCapabilities.ExportedVideoFileExtensions = new[] { "Svr.video" };
             device.Capabilities = _deviceCapabilities;
             _rtpsController = new RtspController(this);
             LoadCameraCapabilities();
@@ -111,8 +133,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             return cameraData;
         }
 
+        /// <summary>
+        /// The export channel (RtspChannelNumber.VideoExportChannel) belongs to the camera whose export is running.
+        /// </summary>
         public CameraData GetCameraDataByChannelId(int channelId)
         {
+            if (RtspChannelNumber.IsVideoExport(channelId))
+            {
+                return _cameraData.Values.FirstOrDefault(cameraData => cameraData.ExportingVideo);
+            }
+
             return _cameraData.Values.FirstOrDefault(cameraData => cameraData.ChannelId == channelId);
         }
 

@@ -119,6 +119,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         private SearchRequest _searchRequest;
         private bool _searchInProgress;
         private bool _searchAborted;
+        // true while the running search is a disk analysis (DiskAnalysisRetrieve), not a user's Search
+        private bool _isDiskAnalysis;
 
         /// <summary>
         /// 
