@@ -313,7 +313,7 @@ namespace FenvoBex.Hal
         /// <summary>
         /// Populates the manufacturers.
         /// </summary>
-        public void PopulateManufacturers()
+        public virtual void PopulateManufacturers()
         {
             // The manufacturer combo is usable only with a choice of two or more.
             comboBoxManufacturers.Enabled = (_cameraManufacturers.Count > 1);
@@ -499,7 +499,7 @@ namespace FenvoBex.Hal
         /// Manufacturers the selected.
         /// </summary>
         /// <param name="index">The index.</param>
-        public void ManufacturerSelected(int index)
+        public virtual void ManufacturerSelected(int index)
         {
             PopulateModels(Manufacturer);
         }

@@ -145,6 +145,14 @@ namespace FenvoBex.Hal
             return port >= minimum && port <= maximum;
         }
 
+        /// <summary>
+        /// The same check for times given as text (e.g. "HH:mm").
+        /// </summary>
+        public static bool IsStartTimeLessThanEndTime(string startTime, string endTime, out string errorMessage)
+        {
+            return IsStartTimeLessThanEndTime(DateTime.Parse(startTime), DateTime.Parse(endTime), out errorMessage);
+        }
+
         public static bool IsStartTimeLessThanEndTime(DateTime startTime, DateTime endTime, out string errorMessage)
         {
             errorMessage = string.Empty;

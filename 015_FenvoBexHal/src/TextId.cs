@@ -2654,6 +2654,7 @@ namespace FenvoBex.Hal
         ElrevexSVRDeviceConfigurationAlarmOnCameraInputs,
         ElrevexSVRDeviceConfigurationAlarmInputNumber,
         ElrevexSVRDeviceConfigurationAlarmType,
+        ElrevexSVRDeviceConfigurationAlarmSuperVision,
         ElrevexSVRCommonLabelForTriggerAlarm,
         ElrevexSVRCommonLabelForTriggerEventRecording,
         ElrevexSVRDeviceConfigurationAlarmAddInput,
@@ -2681,6 +2682,7 @@ namespace FenvoBex.Hal
         ElrevexSVRDeviceConfigurationRecordingAudioRecording,
         ElrevexSVRDeviceConfigurationRecordingBitrate,
         ElrevexSVRDeviceConfigurationRecordingCompression,
+        ElrevexSVRDeviceConfigurationRecordingQuality,
         ElrevexSVRDeviceConfigurationRecordingRotation,
         ElrevexSVRDeviceConfigurationRecordingEventMode,
         ElrevexSVRDeviceConfigurationRecordingEventRecording,
@@ -2690,6 +2692,7 @@ namespace FenvoBex.Hal
         ElrevexSVRDeviceConfigurationRecordingKeyFrameOnly,
 
         ElrevexSVRDeviceConfigurationVideoCamera,
+        ElrevexSVRDeviceConfigurationVideoCameraData,
         ElrevexSVRDeviceConfigurationVideoVideoStandard,
         ElrevexSVRDeviceConfigurationVideoInputNumbers,
         ElrevexSVRDeviceConfigurationVideoLinkTextToConfigureCamera,

@@ -107,6 +107,19 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public bool IsInVideoLoss = false;
 
+        /// <summary>
+        /// State the SVR settings screens edit: this camera's, its recorder's and the camera's
+        /// driver settings document.
+        /// </summary>
+        public SvrStateCamera SvrStateCamera = null;
+        public SvrStateDevice SvrStateDevice = null;
+        public SvrCameraDriverSettings CameraDriverSettings = null;
+
+        public string Title
+        {
+            get { return this.Camera != null ? this.Camera.Title : null; }
+        }
+
 
         /// <summary>
         /// Clears the last-frame fields, so the next read of TimeWhenLastFrameWasRendered records

@@ -10,6 +10,15 @@ namespace FenvoBex.Hal.Vendors.Elrevex
     public partial class ConfigurationUtil
     {
         /// <summary>
+        /// The form the settings screens call, naming the class that holds the capability
+        /// lists; the lists are this class's, so it sets the control as the 3-argument form does.
+        /// </summary>
+        public static void SetDynamicControl(System.Type type, string property, dynamic configSetting, CustomNumericUpDown customControl)
+        {
+            SetDynamicControl(property, configSetting, customControl);
+        }
+
+        /// <summary>
         /// Sets the dynamic control (this will dynamically set the data on the control in usage).
         /// </summary>
         /// <param name="property">The property decides how the discrete values are listed</param>

@@ -34,10 +34,12 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public bool NumericMode { get; set; }
 
+        public bool IsNumeric { get { return NumericMode; } }
+
         public int MinValue { get; set; }
         public int MaxValue { get; set; }
-        public int CapMin { get; set; }
-        public int CapMax { get; set; }
+        public int? CapMin { get; set; }
+        public int? CapMax { get; set; }
         public int Current { get; set; }
         public int? Default { get; set; }
 

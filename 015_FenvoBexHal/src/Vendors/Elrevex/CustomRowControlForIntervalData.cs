@@ -15,6 +15,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         private readonly DateTimePicker dateTimePickerStart = new DateTimePicker();
         private readonly DateTimePicker dateTimePickerEnd = new DateTimePicker();
         private readonly ErrorProvider errorProvider = new ErrorProvider();
+        private readonly CheckBox[] checkBoxHolidays = new CheckBox[8];
         private LnrApi.TimeZonesTypeTZInterval _interval = new LnrApi.TimeZonesTypeTZInterval();
 
         public CustomRowControlForIntervalData(SvrDriver driver)
@@ -42,7 +43,61 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             dateTimePickerEnd.SetBounds(430, 2, 70, 22);
             Controls.Add(dateTimePickerStart);
             Controls.Add(dateTimePickerEnd);
+            for (int i = 0; i < 8; i++)
+            {
+                checkBoxHolidays[i] = new CheckBox { Text = "H" + (i + 1) };
+                checkBoxHolidays[i].SetBounds(510 + i * 40, 2, 40, 22);
+            }
         }
+
+        /// <summary>
+        /// The row of the recorder-state schedules screen: it also shows the holidays H1 to H8.
+        /// </summary>
+        public CustomRowControlForIntervalData() : this(null)
+        {
+            Controls.AddRange(checkBoxHolidays);
+        }
+
+        /// <summary>
+        /// Start and end as "HH:mm" text.
+        /// </summary>
+        public string StartTime
+        {
+            get { return dateTimePickerStart.Text; }
+            set { dateTimePickerStart.Value = DateTime.Today.Add(DateTime.Parse(value).TimeOfDay); }
+        }
+
+        public string EndTime
+        {
+            get { return dateTimePickerEnd.Text; }
+            set { dateTimePickerEnd.Value = DateTime.Today.Add(DateTime.Parse(value).TimeOfDay); }
+        }
+
+        public bool IsSunChecked { get { return checkBoxDays[0].Checked; } set { checkBoxDays[0].Checked = value; } }
+        public bool IsMonChecked { get { return checkBoxDays[1].Checked; } set { checkBoxDays[1].Checked = value; } }
+        public bool IsTueChecked { get { return checkBoxDays[2].Checked; } set { checkBoxDays[2].Checked = value; } }
+        public bool IsWedChecked { get { return checkBoxDays[3].Checked; } set { checkBoxDays[3].Checked = value; } }
+        public bool IsThuChecked { get { return checkBoxDays[4].Checked; } set { checkBoxDays[4].Checked = value; } }
+        public bool IsFriChecked { get { return checkBoxDays[5].Checked; } set { checkBoxDays[5].Checked = value; } }
+        public bool IsSatChecked { get { return checkBoxDays[6].Checked; } set { checkBoxDays[6].Checked = value; } }
+
+        public CheckBox CheckboxH1 { get { return checkBoxHolidays[0]; } }
+        public CheckBox CheckboxH2 { get { return checkBoxHolidays[1]; } }
+        public CheckBox CheckboxH3 { get { return checkBoxHolidays[2]; } }
+        public CheckBox CheckboxH4 { get { return checkBoxHolidays[3]; } }
+        public CheckBox CheckboxH5 { get { return checkBoxHolidays[4]; } }
+        public CheckBox CheckboxH6 { get { return checkBoxHolidays[5]; } }
+        public CheckBox CheckboxH7 { get { return checkBoxHolidays[6]; } }
+        public CheckBox CheckboxH8 { get { return checkBoxHolidays[7]; } }
+
+        public bool IsH1Checked { get { return checkBoxHolidays[0].Checked; } set { checkBoxHolidays[0].Checked = value; } }
+        public bool IsH2Checked { get { return checkBoxHolidays[1].Checked; } set { checkBoxHolidays[1].Checked = value; } }
+        public bool IsH3Checked { get { return checkBoxHolidays[2].Checked; } set { checkBoxHolidays[2].Checked = value; } }
+        public bool IsH4Checked { get { return checkBoxHolidays[3].Checked; } set { checkBoxHolidays[3].Checked = value; } }
+        public bool IsH5Checked { get { return checkBoxHolidays[4].Checked; } set { checkBoxHolidays[4].Checked = value; } }
+        public bool IsH6Checked { get { return checkBoxHolidays[5].Checked; } set { checkBoxHolidays[5].Checked = value; } }
+        public bool IsH7Checked { get { return checkBoxHolidays[6].Checked; } set { checkBoxHolidays[6].Checked = value; } }
+        public bool IsH8Checked { get { return checkBoxHolidays[7].Checked; } set { checkBoxHolidays[7].Checked = value; } }
 
         public string RowNumber
         {

@@ -27,7 +27,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         #endregion
         #region Controls On Design
 
-        SvrDriver.CameraData _cameraData;
+        CameraData _cameraData;
         private System.ComponentModel.IContainer components;
         private SvrMotionGridControl _motionGrid;
         protected ComboBox comboBoxMotionSensitivity;
@@ -51,7 +51,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// defaults when it has none, so opening the dialog can change device state even if the
         /// user cancels.
         /// </summary>
-        public FormSvrCameraBlindGrid(SvrDriver.CameraData cameraData)
+        public FormSvrCameraBlindGrid(CameraData cameraData)
         {
             _deviceState = cameraData.SvrStateDevice;
             _cameraData = cameraData;
@@ -299,7 +299,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // ScheduleId holds the dictionary key of the chosen schedule. EventMode and Alarm hold
             // list indexes, and Threshold holds the chosen sensitivity string.
             svrStateCamera.CameraEvent.BlindRoi.ScheduleId = Convert.ToString(comboBoxSchedule.SelectedValue);
-            svrStateCamera.CameraEvent.BlindRoi.EventMode = Convert.ToString(comboBoxRecording.SelectedIndex);
+            svrStateCamera.CameraEvent.BlindRoi.EventMode = comboBoxRecording.SelectedIndex == 1;
             svrStateCamera.CameraEvent.BlindRoi.Alarm = Convert.ToString(comboBoxAlarm.SelectedIndex);
             svrStateCamera.CameraEvent.BlindRoi.Threshold = Convert.ToString(comboBoxMotionSensitivity.SelectedValue);
         }

@@ -23,7 +23,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         private List<string> _polygonPoints = new List<string>();
         private SvrStateDevice _deviceState;
-        private SvrDriver.CameraData _cameraData;
+        private CameraData _cameraData;
         private SvrCameraDriverSettings cameraDriverSettings;
         #region WindowsFormsCode
 
@@ -32,7 +32,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// control used below is created there. Missing schedules are replaced with defaults and
         /// written back into the shared device settings, so later dialogs find them.
         /// </summary>
-        public FormSvrCameraBrightnessChangeGrid(SvrDriver.CameraData cameraData)
+        public FormSvrCameraBrightnessChangeGrid(CameraData cameraData)
         {
             _deviceState = cameraData.SvrStateDevice;
             _cameraData = cameraData;
@@ -293,7 +293,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // Everything is stored as strings, and LoadData converts them back with
             // Convert.ToInt32.
             BrightnessRoi.ScheduleId = Convert.ToString(comboBoxSchedule.SelectedValue);
-            BrightnessRoi.EventMode = Convert.ToString(comboBoxRecording.SelectedIndex);
+            BrightnessRoi.EventMode = comboBoxRecording.SelectedIndex == 1;
             BrightnessRoi.Alarm = Convert.ToString(comboBoxAlarm.SelectedIndex);
             BrightnessRoi.Threshold = comboBoxMotionSensitivity.Text;
             BrightnessRoi.Direction = Convert.ToString(comboBoxDirection.SelectedIndex);

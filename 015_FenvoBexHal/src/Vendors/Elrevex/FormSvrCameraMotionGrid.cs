@@ -28,7 +28,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <summary>
         /// Constructor
         /// </summary>
-        public FormSvrCameraMotionGrid(SvrDriver.CameraData cameraData)
+        public FormSvrCameraMotionGrid(CameraData cameraData)
         {
             InitializeComponent();
 
@@ -119,7 +119,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         #region Private Members
         private SvrStateDevice _deviceState;
-        private SvrDriver.CameraData _cameraData;
+        private CameraData _cameraData;
         private SvrCameraDriverSettings cameraDriverSettings;        
         #endregion
         #region Windows Generated Code
@@ -547,7 +547,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             
             // The schedule is stored as the string form of the selected dictionary key.
             stateData.CameraEvent.MotionRoi.ScheduleId = Convert.ToString(comboBoxSchedule.SelectedValue);
-            stateData.CameraEvent.MotionRoi.EventMode = Convert.ToString(comboRecording.SelectedIndex);
+            stateData.CameraEvent.MotionRoi.EventMode = comboRecording.SelectedIndex == 1;
             stateData.CameraEvent.MotionRoi.Alarm = Convert.ToString(comboBoxAlarm.SelectedIndex);
             stateData.CameraEvent.MotionRoi.Threshold = comboBoxMotionSensitivity.Text;
             #endregion

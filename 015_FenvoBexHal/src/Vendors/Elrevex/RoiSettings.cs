@@ -12,6 +12,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         public string ScheduleId;
         public bool EventMode;
         public bool GenerateAlarm;
+        public string Alarm;
+        public string Value;
         public string ServerId;
         public string InstanceId;
         public string ProcessorId;

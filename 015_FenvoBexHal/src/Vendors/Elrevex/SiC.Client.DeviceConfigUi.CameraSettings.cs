@@ -9,57 +9,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
     {
         private SvrStateDevice _deviceState;
         private NumericUpDown _numericDropDowntimeLapseFrameRates;
-        private SvrDriver.CameraData _cameraData;
+        private CameraData _cameraData;
 
         // Source type of each camera that has a camera configuration.
         private Dictionary<SvrStateCamera, string> _cameraList;
         private string _videoStandard = string.Empty;
         private string _newSourceType = string.Empty;
-        private object _newCapabilities;
+        private dynamic _newCapabilities;
         private bool _codecChanged;
         private UniversalHandler _universalHandler;
         private AudioRecording _audioHandler;
-
-        private IContainer components;
-        protected CheckBox checkBoxAudioRecording;
-        protected Label labelCompressionSettings;
-        private Label labelRecordSettings;
-        protected CheckBox checkBoxContinuousRecording;
-        protected Label labelContinuousSchedule;
-        protected ComboBox comboBoxRecordingTimeZone;
-        private GroupBox groupBoxContinousMode;
-        protected ComboBox comboBoxLiveFrameRates;
-        protected Label labelLiveFrameRate;
-        private GroupBox groupBoxEventMode;
-        protected ComboBox comboBoxEventFrameRates;
-        protected Label labelEventFrameRates;
-        protected Label labelPreEvent;
-        protected Label labelPostEvent;
-        protected CheckBox checkBoxEventRecording;
-        protected Label labelPostEventSeconds;
-        protected NumericUpDown numericUpDownpreEventValue;
-        protected Label labelPreEventSeconds;
-        protected NumericUpDown numericUpDownPostEventValue;
-        protected Label labelRecordingFrameRates;
-        private Panel panelFrameRates;
-        protected CheckBox checkBoxTimelapseRecording;
-        private GroupBox groupBoxVideo;
-        private CustomNumericUpDown customNumericQuality;
-        private CustomNumericUpDown customNumericBitrate;
-        protected Label labelRotation;
-        protected ComboBox comboBoxRotationValue;
-        protected Label labelCompression;
-        protected Label labelBitrateType;
-        protected Label labelResolution;
-        protected ComboBox comboBoxResolution;
-        private GroupBox groupBox1;
-        protected ComboBox comboBoxEventTimzone;
-        protected CheckBox checkBoxTriggerEventRecording;
-        protected CheckBox checkBoxTriggerAlarm;
-        protected Label labelEventTimeZone;
-        private ErrorProvider errorProviderTimeZone;
-        private ErrorProvider errorProvider;
-        protected ComboBox comboBoxcontinousFrameRates;
 
         public SvrDeviceConfigurationRecordingUi(SvrStateDevice deviceState)
         {
@@ -198,7 +157,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             LoadData(firstCamera);
         }
 
-        public void LoadData(SvrDriver.CameraData cameraData)
+        public void LoadData(CameraData cameraData)
         {
             _cameraData = cameraData;
             // Recording counts as on only when RecordingState is exactly "1". Any other value,
@@ -222,7 +181,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
 
-        private void Driver_CameraTypeChanged(SvrDriver.CameraData cameraData)
+        private void Driver_CameraTypeChanged(CameraData cameraData)
         {
 
             // SaveData runs before _cameraData is replaced, so the edits shown for the previous
@@ -234,7 +193,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             BindVideoSettings(false);
         }
 
-        private void CameraCodecChanged(SvrDriver.CameraData cameraData, string source, string codec, object capabilities)
+        private void CameraCodecChanged(CameraData cameraData, string source, string codec, object capabilities)
         {
             _cameraData = cameraData;
             if (_cameraData == null) return;

@@ -57,7 +57,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <summary>
         /// Constructor to be used when creating a new Elrevex dialog
         /// </summary>
-        public SvrCameraConnectionUi(SvrDriver.CameraData cameraData)
+        public SvrCameraConnectionUi(CameraData cameraData)
         {
             InitializeComponent();
             this._cameraData = cameraData;            
@@ -70,7 +70,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
         Dictionary<string, object> models;
-        SvrDriver.CameraData _cameraData;
+        CameraData _cameraData;
 
         public override void PopulateManufacturers()
         {
@@ -177,7 +177,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 if (_camera.SettingsObject != null && _camera.Number >= 0)
                 {
                     comboBoxManufacturers.Text = _camera.Manufacturer;
-                    string cameraConfig = ((SvrDriver.CameraData)_camera.SettingsObject).SvrStateCamera.JsonCameraConfig.VideoSource.SourceType;
+                    string cameraConfig = ((CameraData)_camera.SettingsObject).SvrStateCamera.JsonCameraConfig.VideoSource.SourceType;
                     string oldType;
                     if (this.comboBoxCodecs.Text != string.Empty && this.comboBoxCodecs.Text.ToUpper() != "MJPEG")
                     {
@@ -221,7 +221,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
         }
 
-        public override void CodecSelected(int index)
+        public void CodecSelected(int index)
         {
             // Called with false so programmatic codec changes do not reach the driver.
             CodecSelected(false);
@@ -268,7 +268,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             else
             {
-                string cameraConfig = ((SvrDriver.CameraData)_camera.SettingsObject).SvrStateCamera.JsonCameraConfig.VideoSource.SourceType;
+                string cameraConfig = ((CameraData)_camera.SettingsObject).SvrStateCamera.JsonCameraConfig.VideoSource.SourceType;
                 if (comboBoxCodecs.Text.ToUpper() != "MJPEG")
                 {
                     cameraConfig = ConfigurationUtil.GetSeparatedCameraType(cameraConfig);
@@ -295,14 +295,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 // The driver is told of the codec change only on a committed user selection or on
                 // LoadState, not when CodecSelected(int) is called.
                 if (fireCodecChange)
-                    this._cameraData.SvrStateDevice.Driver.FireCodecChanged((SvrDriver.CameraData)_camera.SettingsObject, cameraConfig, this.comboBoxCodecs.Text.ToUpper(), cameraModel);
+                    this._cameraData.SvrStateDevice.Driver.FireCodecChanged((CameraData)_camera.SettingsObject, cameraConfig, this.comboBoxCodecs.Text.ToUpper(), cameraModel);
             }
         }
 
         /// <summary>
         /// Retrieves the final camera
         /// </summary>
-        public override Camera GetCamera()
+        public Camera GetCamera()
         {
             Camera camera = new Camera();            
             camera.Device = this._cameraData.SvrStateDevice.Driver.Device;            
@@ -327,7 +327,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <summary>
         /// Checks whether data has been entered for all fields
         /// </summary>
-        public override bool IsValidData()
+        public bool IsValidData()
         {
             errorProvider.Clear();
             int error = 0;
@@ -389,7 +389,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             this.CodecSelected(true);
         }
 
-        public override void LoadState()
+        public void LoadState()
         {
             if (!string.IsNullOrEmpty(_camera.Title))
                 textBoxTitle.Text = _camera.Title;

@@ -134,13 +134,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		#endregion Code Created By Designer
 
 		private SvrStateDevice _deviceState;
-		private SvrDriver.CameraData _cameraData;
+		private CameraData _cameraData;
 
 		/// <summary>
 		/// Only the constructor leaves _cameraData null, so SaveData does nothing until LoadData or
 		/// a driver event has run.
 		/// </summary>
-		public SvrCameraInStorageUi(SvrDriver.CameraData cameraData)
+		public SvrCameraInStorageUi(CameraData cameraData)
 		{
 			InitializeComponent();
 			LocalizeControls();
@@ -214,7 +214,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		}
 
 
-		private void Driver_CameraTypeChanged(SvrDriver.CameraData cameraData)
+		private void Driver_CameraTypeChanged(CameraData cameraData)
 		{
 			if (cameraData == null)
 			{
@@ -227,7 +227,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			LoadData(_cameraData);
 		}
 
-		private void CameraCodecChanged(SvrDriver.CameraData cameraData, string source, string codec, dynamic capabilities)
+		private void CameraCodecChanged(CameraData cameraData, string source, string codec, dynamic capabilities)
 		{
 			if (cameraData == null)
 			{
@@ -244,7 +244,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		/// <summary>
 		/// Loads the device configuration data
 		/// </summary>
-		public void LoadData(SvrDriver.CameraData cameraData)
+		public void LoadData(CameraData cameraData)
 		{
 			if (cameraData == null)
 			{
@@ -258,7 +258,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			LoadCameraMemoryData(_cameraData, _cameraData.SvrStateCamera.JsonCameraCaps);
 		}
 
-		private void LoadCameraMemoryData(SvrDriver.CameraData cameraData, dynamic capabilities)
+		private void LoadCameraMemoryData(CameraData cameraData, dynamic capabilities)
 		{
 			var cameraState = _cameraData.SvrStateCamera;
 

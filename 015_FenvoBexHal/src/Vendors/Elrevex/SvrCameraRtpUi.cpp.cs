@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SvrDriver;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -38,8 +37,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		private void InitializeControls()
 		{
 			SvrStateDevice device = this._cameraData.SvrStateDevice;
-			device.Driver.CodecChanged += new CodecChangedCallbackDelegate(this.CameraCodecChanged);
-			device.Driver.CameraTypeChanged += new CameraDataHandler(Driver_CameraTypeChanged);
+			device.Driver.CodecChanged += new SvrDriver.CodecChangedCallbackDelegate(this.CameraCodecChanged);
+			device.Driver.CameraTypeChanged += new SvrDriver.CameraDataHandler(Driver_CameraTypeChanged);
 		}
 
 		void Driver_CameraTypeChanged(CameraData cameraData)

@@ -1,4 +1,3 @@
-using FenvoBex.Core;
 using FenvoBex.Hal;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

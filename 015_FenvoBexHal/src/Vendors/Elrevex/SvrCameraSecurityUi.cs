@@ -1,22 +1,20 @@
 using System;
 using System.Windows.Forms;
-using FenvoBex.Core;
 using FenvoBex.Hal;
-using FenvoBex.Hal.Messages;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
     public partial class SvrCameraSecurityUi : UserControl
     {
         SvrStateDevice _deviceState;
-        private SvrDriver.CameraData _cameraData;
+        private CameraData _cameraData;
         private Camera _camera;
 
         /// <summary>
         /// Requires a non-null cameraData, because its SvrStateDevice is read here and its driver's
         /// events are subscribed to during construction.
         /// </summary>
-        public SvrCameraSecurityUi(SvrDriver.CameraData cameraData)
+        public SvrCameraSecurityUi(CameraData cameraData)
         {
             InitializeComponent();
             
@@ -40,7 +38,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _deviceState.Driver.CameraTypeChanged += Driver_CameraTypeChanged;
         }
 
-        private void Driver_CameraTypeChanged(SvrDriver.CameraData cameraData)
+        private void Driver_CameraTypeChanged(CameraData cameraData)
         {
             if (cameraData == null)
             {
@@ -50,13 +48,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _cameraData = cameraData;
             LoadData(_cameraData);
         }
-        private void CameraCodecChanged(SvrDriver.CameraData cameraData, string source, string codec, object capabilities)
+        private void CameraCodecChanged(CameraData cameraData, string source, string codec, object capabilities)
         {
             // A codec change only swaps the stored data and leaves the shown fields as they are.
             _cameraData = cameraData;
         }
         #region "Load, Save Functions"
-        public void LoadData(SvrDriver.CameraData cameraData)
+        public void LoadData(CameraData cameraData)
         {
             // The field is assigned before the null check, so a null argument clears the stored
             // data and makes SaveData do nothing.

@@ -11,12 +11,12 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		/// Both alarm output events use this signature and carry the camera whose request was just
 		/// filled in.
 		/// </summary>
-		public delegate void CameraDataHandler(SvrDriver.CameraData cameraData);
+		public delegate void CameraDataHandler(CameraData cameraData);
 
 		#region PrivateMembers
 
 		private SvrStateDevice _deviceState;
-		private SvrDriver.CameraData _cameraData;
+		private CameraData _cameraData;
 		private SvrCameraDriverSettings cameraDriverSettings;
 		private int _selectedAlarmInput;
 		private int _selectedAlarmOutputIndex;
@@ -31,7 +31,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		private List<List<string>> _newOutputs = new List<List<string>>();
 		#endregion
 
-		public SvrDeviceConfigurationAlarmUi(SvrDriver.CameraData cameraData)
+		public SvrDeviceConfigurationAlarmUi(CameraData cameraData)
 		{
 			InitializeComponent();
 
@@ -156,7 +156,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			comboBox.SelectedValue = selectedValue;
 		}
 
-		void Driver_CameraTypeChanged(SvrDriver.CameraData cameraData)
+		void Driver_CameraTypeChanged(CameraData cameraData)
 		{
 			if (cameraData == null)
 			{
@@ -166,7 +166,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			LoadData(_cameraData);
 		}
 
-		private void CameraCodecChanged(SvrDriver.CameraData cameraData, string source, string codec, dynamic capabilities)
+		private void CameraCodecChanged(CameraData cameraData, string source, string codec, dynamic capabilities)
 		{
 			if (cameraData == null)
 			{
@@ -205,7 +205,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			_newOutputs = new List<List<string>>(_existingOutputs);
 		}
 
-		public void LoadData(SvrDriver.CameraData cameraData)
+		public void LoadData(CameraData cameraData)
 		{
 			_cameraData = cameraData;
 			_deviceState = cameraData.SvrStateDevice;
@@ -1013,7 +1013,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 		public event CameraDataHandler AlarmOutputActivated;
 
-		private void FireAlarmOutputActivated(SvrDriver.CameraData cameraData)
+		private void FireAlarmOutputActivated(CameraData cameraData)
 		{
 			// The null check covers the case where nothing has subscribed.
 			if (AlarmOutputActivated != null)
@@ -1024,7 +1024,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 		public event CameraDataHandler AlarmOutputDeactivated;
 
-		private void FireAlarmOutputDeactivated(SvrDriver.CameraData cameraData)
+		private void FireAlarmOutputDeactivated(CameraData cameraData)
 		{
 			if (AlarmOutputDeactivated != null)
 			{

@@ -1,7 +1,6 @@
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using FenvoBex.Hal.Shared.Common;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -76,7 +76,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _cameraState.Recording.ProcessorId = DironClassicImageServerID;
             if (_cameraState.CameraAlarmInputSettings.IVServerId != null)
             {
-                for (var index = _cameraState.CameraAlarmInputSettings.IVServerId.Length, count = 0; count < index; count++)
+                for (int index = _cameraState.CameraAlarmInputSettings.IVServerId.Length, count = 0; count < index; count++)
                 {
                     if (_cameraState.CameraAlarmInputSettings.IVServerId[count] == null)
                     {
@@ -223,10 +223,6 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 		#region Recording Settings Changed event
 		/// <summary>
-		/// Event handler for RecordingSettingsChanged event.
-		/// </summary>
-		public delegate void UniversalHandler();
-		/// <summary>
 		/// Occurs when the recording settings are changed by the user.
 		/// </summary>
 		public event UniversalHandler RecordingSettingsChanged
@@ -234,39 +230,35 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			add
 			{
 				UniversalHandler prevHandler;
-				UniversalHandler curHandler = rl;
+				UniversalHandler curHandler = _universalHandler;
 				do
 				{
 					prevHandler = curHandler;
 					UniversalHandler newHandler = (UniversalHandler)Delegate.Combine(prevHandler, value);
-					curHandler = System.Threading.Interlocked.CompareExchange<UniversalHandler>(ref rl, newHandler, prevHandler);
+					curHandler = System.Threading.Interlocked.CompareExchange<UniversalHandler>(ref _universalHandler, newHandler, prevHandler);
 				} while ((object)curHandler != (object)prevHandler);
 			}
 			remove
 			{
 				UniversalHandler prevHandler;
-				UniversalHandler curHandler = rl;
+				UniversalHandler curHandler = _universalHandler;
 				do
 				{
 					prevHandler = curHandler;
 					UniversalHandler newHandler = (UniversalHandler)Delegate.Remove(prevHandler, value);
-					curHandler = System.Threading.Interlocked.CompareExchange<UniversalHandler>(ref rl, newHandler, prevHandler);
+					curHandler = System.Threading.Interlocked.CompareExchange<UniversalHandler>(ref _universalHandler, newHandler, prevHandler);
 				} while ((object)curHandler != (object)prevHandler);
 			}
 		}
 
 		private void FireRecordingSettingsChanged()
 		{
-			if (rl != null)
-				rl();
+			if (_universalHandler != null)
+				_universalHandler();
         }
 		#endregion
 
 		#region Audio Recording Changed event
-		/// <summary>
-		/// Event handler for AudioRecordingChanged event.
-		/// </summary>
-		public delegate void AudioRecording();
 		/// <summary>
 		/// Occurs when audio recording is switched on.
 		/// </summary>
@@ -275,31 +267,31 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			add
 			{
 				AudioRecording prevHandler;
-				AudioRecording curHandler = rm;
+				AudioRecording curHandler = _audioHandler;
 				do
 				{
 					prevHandler = curHandler;
 					AudioRecording newHandler = (AudioRecording)Delegate.Combine(prevHandler, value);
-					curHandler = System.Threading.Interlocked.CompareExchange<AudioRecording>(ref rm, newHandler, prevHandler);
+					curHandler = System.Threading.Interlocked.CompareExchange<AudioRecording>(ref _audioHandler, newHandler, prevHandler);
 				} while ((object)curHandler != (object)prevHandler);
 			}
 			remove
 			{
 				AudioRecording prevHandler;
-				AudioRecording curHandler = rm;
+				AudioRecording curHandler = _audioHandler;
 				do
 				{
 					prevHandler = curHandler;
 					AudioRecording newHandler = (AudioRecording)Delegate.Remove(prevHandler, value);
-					curHandler = System.Threading.Interlocked.CompareExchange<AudioRecording>(ref rm, newHandler, prevHandler);
+					curHandler = System.Threading.Interlocked.CompareExchange<AudioRecording>(ref _audioHandler, newHandler, prevHandler);
 				} while ((object)curHandler != (object)prevHandler);
 			}
 		}
 
 		private void FireAudioRecordingSettingsChanged()
 		{
-			if (rm != null)
-				rm();
+			if (_audioHandler != null)
+				_audioHandler();
 		}
 		#endregion
 

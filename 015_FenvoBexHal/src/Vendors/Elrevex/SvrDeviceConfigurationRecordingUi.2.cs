@@ -1,12 +1,9 @@
-using FenvoBex.Hal.Recording;
-using FenvoBex.Hal.Vendors.Elrevex.Providers.Vendor.Monitor;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using FenvoBex.Hal.Recording.Devices;
     using FenvoBex.Hal.Vendors.Elrevex;
 
     /// <summary>

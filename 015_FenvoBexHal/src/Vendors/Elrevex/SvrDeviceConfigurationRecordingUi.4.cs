@@ -2,7 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using FenvoBex.Hal.Vendors.AutoCam;
 
 #endregion
 

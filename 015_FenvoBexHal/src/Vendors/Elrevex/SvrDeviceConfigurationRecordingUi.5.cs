@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using FenvoBex.Hal.Vendors.Elrevex.Utils;
 
 
 namespace FenvoBex.Hal.Vendors.Elrevex

@@ -4,14 +4,7 @@ using System.Timers;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using UltraViewEVP.Configuration.XmlTranslator;
 using FenvoBex.Hal.Properties;
-using Pridevio.Vca.CardAccess;
-using VWCameraSvrLib;
-using Relay = FenvoBex.Hal.Vendors.Elrevex.xml.Relay;
-using Pridevio.Utility;
-using VwOle2;
-using Pridevio.Vms.EventDispatcher;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

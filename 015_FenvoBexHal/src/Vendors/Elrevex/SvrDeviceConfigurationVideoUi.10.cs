@@ -11,12 +11,6 @@ namespace FenvoBex.Hal.Vendors.Elrevex
     /// </summary>
     public partial class SvrDeviceConfigurationVideoUi : UserControl
     {
-        #region DelegatesEvents
-        public delegate void AudioCapture();
-
-        public delegate void VideoStandardType(bool isNtsc);
-        #endregion
-
         #region Methods
         /// <summary>
         ///     Get video configuration data
@@ -217,7 +211,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // SelectedItem is cast without a null check, so this handler assumes a camera is
             // already selected; the cast throws if the combo box holds no item or an item of
             // another type.
-            KeyValuePair<SvrDriver.CameraData, string> c = (KeyValuePair<SvrDriver.CameraData, string>)comboBoxCamera.SelectedItem;
+            KeyValuePair<CameraData, string> c = (KeyValuePair<CameraData, string>)comboBoxCamera.SelectedItem;
 
             #region Enable/Disable editing the audio input
             // Enable only of camera supports audio
@@ -255,7 +249,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 return;
             }
-            KeyValuePair<SvrDriver.CameraData, string> c = (KeyValuePair<SvrDriver.CameraData, string>)comboBoxCamera.SelectedItem;
+            KeyValuePair<CameraData, string> c = (KeyValuePair<CameraData, string>)comboBoxCamera.SelectedItem;
             // A null VideoSource is taken to mean the camera's state has not been read yet, so it
             // is loaded once on first selection and reused on later selections.
             if (c.Key.SvrStateCamera.VideoSource == null)
@@ -287,7 +281,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _deviceState.Driver.GetCameraStatus(channelId);
         }
 
-        private void Driver_CameraStatusChanged(SvrDriver.CameraData cameraData)
+        private void Driver_CameraStatusChanged(CameraData cameraData)
         {
             // This shows the status of whichever camera raised the event, not necessarily the one
             // selected in the panel.

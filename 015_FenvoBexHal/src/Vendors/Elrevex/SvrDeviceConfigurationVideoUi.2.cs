@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Standard;
-using Common;
-using SVRAPPLib;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -30,7 +27,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _deviceState = deviceState;
             // Keyed by camera data with the title as value, so two cameras with the same title
             // still get separate entries.
-            _cameraList = new Dictionary<SvrDriver.CameraData, string>();
+            _cameraList = new Dictionary<CameraData, string>();
             // The handlers are attached before any camera is bound, so a change raised during
             // setup still reaches this panel.
             _deviceState.Driver.CodecChanged += CameraCodecChanged;
@@ -45,7 +42,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// Raised by the driver when a camera's source or codec changes. The camera and
         /// capabilities are stored even when nothing is rebound.
         /// </summary>
-        private void CameraCodecChanged(SvrDriver.CameraData cameraData, string source, string codec, dynamic capabilities)
+        private void CameraCodecChanged(CameraData cameraData, string source, string codec, dynamic capabilities)
         {
             _cameraData = cameraData;
             _newCapabilities = capabilities;
@@ -114,9 +111,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             // The driver's full camera list. Only cameras with a JSON configuration are offered
             // for selection.
-            Dictionary<Camera, SvrDriver.CameraData> cameraDataList = _deviceState.Driver.GetCameraDataList();
+            Dictionary<Camera, CameraData> cameraDataList = _deviceState.Driver.GetCameraDataList();
 
-            foreach (SvrDriver.CameraData cameraData in cameraDataList.Values)
+            foreach (CameraData cameraData in cameraDataList.Values)
             {
                 SvrStateCamera stateCamera = cameraData.SvrStateCamera;
 
@@ -180,7 +177,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             // Loads the first entry of the driver's camera list.
-            SvrDriver.CameraData cameraData = _deviceState.Driver.GetCameraDataList().First().Value;
+            CameraData cameraData = _deviceState.Driver.GetCameraDataList().First().Value;
 
             LoadData(cameraData); 
         }

@@ -16,7 +16,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         // Public Methods (4) 
 
-        public void LoadData(SvrDriver.CameraData cameraData)
+        public void LoadData(CameraData cameraData)
         {
             try
             {
@@ -164,7 +164,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <param name="cameraData"></param>
         /// <param name="caps"></param>
         /// <param name="defaultSettings"></param>
-        private void BindCameraData(SvrDriver.CameraData cameraData, dynamic caps, bool defaultSettings)
+        private void BindCameraData(CameraData cameraData, dynamic caps, bool defaultSettings)
         {
             // The camera is looked up again so this method stays correct when called without
             // LoadData.

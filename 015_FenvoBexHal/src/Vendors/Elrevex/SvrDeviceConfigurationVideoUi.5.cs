@@ -1,10 +1,7 @@
 using System.Timers;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using FenvoBex.Hal.Vendors.Elrevex.ConfigurationCSharp;
-using FenvoBex.Hal.Vendors.Elrevex.ConfigurationXSD;
 using Microsoft.CSharp;
-using UtilityLog;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

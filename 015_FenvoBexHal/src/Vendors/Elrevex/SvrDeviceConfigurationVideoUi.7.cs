@@ -1,5 +1,3 @@
-using FenvoBex.Hal.Core;
-using FenvoBex.Hal.Vendors.Elrevex.Helpers;
 using System.Windows.Forms;
 
 namespace FenvoBex.Hal.Vendors.Elrevex {

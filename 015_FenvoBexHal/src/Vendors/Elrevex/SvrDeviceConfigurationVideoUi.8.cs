@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FenvoBex.Hal.DatabaseTableInterface;
-using FenvoBex.Hal.Vendors.Elrevex.VendorToCoordinatorProtocol;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -3,7 +3,6 @@ using System.Resources;
 using System.Windows.Forms;
 using AxXVWDISPLAYLib;
 using VWVIDEOEQUIPMENTMANAGERCONTROLLERLib;
-using XVWDISPLAYLib;
 using XVWTIMELINELib;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SvrDriver;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -16,7 +15,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		/// Description text can be read through reflection, and editing it changes only that text,
 		/// not the stored number.
 		/// </summary>
-		private enum AudioCapture
+		private enum AudioCaptureValue
 		{
 			[Description("Audio (But not capture enabled)")]
 			AudioDeactive = 0,
@@ -31,7 +30,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		/// Every number is set explicitly and starts at 1, so reordering members keeps their
 		/// values, and the default value 0 matches no member.
 		/// </summary>
-		private enum VideoStandardType
+		private enum VideoStandardTypeValue
 		{
 			qNTSC_M = 1,								// North America, Aruba, Burma, Liberia, Philippines, most of South America, South Korea, Taiwan
 			qNTSC_M_J = 2,								// Japan
@@ -109,24 +108,24 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		private System.Windows.Forms.Label labelCameraStatusLabel;
 
 		private SvrStateDevice _deviceState;
-		private SvrDriver.CameraData _cameraData;
+		private CameraData _cameraData;
 		/// <summary>
 		/// The lookup uses CameraData's Equals and GetHashCode. Add throws on a key that is already
 		/// present, and a null key is rejected.
 		/// </summary>
-		private Dictionary<SvrDriver.CameraData, string> _cameraList;
+		private Dictionary<CameraData, string> _cameraList;
 		private Camera _camera;
-		private object _newCapabilities;
+		private dynamic _newCapabilities;
 		/// <summary>
 		/// Until it is assigned, this holds 0, which is AudioDeactive.
 		/// </summary>
-		private AudioCapture _audioCapture;
-		private AudioCapture _savedAudioCapture;
+		private AudioCaptureValue _audioCapture;
+		private AudioCaptureValue _savedAudioCapture;
 		/// <summary>
-		/// Until it is assigned, this holds 0, which is not a defined VideoStandardType.
+		/// Until it is assigned, this holds 0, which is not a defined VideoStandardTypeValue.
 		/// Enum.IsDefined returns false for it.
 		/// </summary>
-		private VideoStandardType _videoStandard;
+		private VideoStandardTypeValue _videoStandard;
 
 		/// <summary> 
 		/// Clean up any resources being used.

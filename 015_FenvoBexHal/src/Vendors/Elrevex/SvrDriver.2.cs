@@ -609,6 +609,25 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             FireCommandVideoCompleted(video, Command.LivePause);
 
         }
+
+        /// <summary>
+        /// The camera's current picture from the recorder (ExportSnapshotLive); null when there is
+        /// none.
+        /// </summary>
+        public System.Drawing.Image DoGetSnapshotFromDevice(CameraData cameraData)
+        {
+            DateTime snapshotTime = DateTime.Now;
+            return ExportSnapshotLive(cameraData.Camera, ref snapshotTime);
+        }
+
+        /// <summary>
+        /// The channel's current picture sized to the region grid it is drawn under.
+        /// </summary>
+        public System.Drawing.Image GetSnapshotForGrid(int channelId, System.Windows.Forms.Control grid)
+        {
+            System.Drawing.Image snapshot = DoGetSnapshotFromDevice(GetCameraDataByChannelId(channelId));
+            return snapshot == null ? null : new System.Drawing.Bitmap(snapshot, grid.Size);
+        }
         
         /// <summary>
         /// Here only for backwards compatibility since driver API unfortunately exposes Elrevex SVR specific MobileCameraController

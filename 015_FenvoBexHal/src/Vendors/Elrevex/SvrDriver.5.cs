@@ -605,6 +605,15 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 		#region Camera Specific Status 
 
+		/// <summary>
+		/// Queries the channel's status and raises CameraStatusChanged with its camera data.
+		/// </summary>
+		public void GetCameraStatus(int channelId)
+		{
+			GetStatusCamera(channelId);
+			FireCameraStatusChanged(GetCameraDataByChannelId(channelId));
+		}
+
 		public void GetStatusCamera(int channelId)
 		{
 			IntPtr ptrStatusInfo = IntPtr.Zero;

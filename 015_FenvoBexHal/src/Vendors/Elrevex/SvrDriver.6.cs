@@ -25,6 +25,39 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             gp(camera);
         }
 
+        public delegate void CameraDataHandler(CameraData cameraData);
+
+        /// <summary>
+        /// capabilities: the channel capabilities of the new source type (parsed JSON).
+        /// </summary>
+        public delegate void CodecChangedCallbackDelegate(CameraData cameraData, string source, string codec, dynamic capabilities);
+
+        /// <summary>
+        /// A settings screen changed a camera's source type and codec; the other screens of the
+        /// camera follow the new capabilities.
+        /// </summary>
+        public event CodecChangedCallbackDelegate CodecChanged;
+        public event CameraDataHandler CameraTypeChanged;
+        public event CameraDataHandler CameraStatusChanged;
+
+        public void FireCodecChanged(CameraData cameraData, string source, string codec, dynamic capabilities)
+        {
+            if (CodecChanged == null) return;
+            CodecChanged(cameraData, source, codec, capabilities);
+        }
+
+        public void FireCameraTypeChanged(CameraData cameraData)
+        {
+            if (CameraTypeChanged == null) return;
+            CameraTypeChanged(cameraData);
+        }
+
+        private void FireCameraStatusChanged(CameraData cameraData)
+        {
+            if (CameraStatusChanged == null || cameraData == null) return;
+            CameraStatusChanged(cameraData);
+        }
+
         #region Device Driver functions
 
         private void ParseStatusCamera(dynamic statusData)

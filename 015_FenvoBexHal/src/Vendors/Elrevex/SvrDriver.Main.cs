@@ -121,7 +121,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             return _cameraData;
         }
 
-        private Camera GetCameraByChannelId(int channelId)
+        public Camera GetCameraByChannelId(int channelId)
         {
             var cameraData = GetCameraDataByChannelId(channelId);
             return cameraData != null ? cameraData.Camera : null;

@@ -2,12 +2,7 @@
 
 using Microsoft.Win32;
 using System.Timers;
-using Trinity.Config;
-using Trinity.Events;
-using Trinity.Integration;
 using UltraViewEVP.Configuration;
-using UltraViewEVP.Collections.Generic;
-using UltraViewEVP.Configuration.XSL;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -1,5 +1,3 @@
-using WebAPIReference;
-using FenvoBex.Hal.Information;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

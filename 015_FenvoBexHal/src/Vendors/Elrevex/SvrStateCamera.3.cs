@@ -2,7 +2,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using FenvoBex.Hal.Mobility;
 using Timer = System.Timers.Timer;
 
 namespace FenvoBex.Hal.Vendors.Elrevex

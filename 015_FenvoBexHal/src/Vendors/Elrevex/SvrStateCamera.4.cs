@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using Microsoft.CSharp.RuntimeBinder;
 using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
-using FenvoBex.Hal.ServerSDKs.Elrevex;
 
 namespace FenvoBex.Hal.Vendors.Elrevex {
       public partial class SvrStateCamera {

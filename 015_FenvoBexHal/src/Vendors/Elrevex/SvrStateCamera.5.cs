@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using FenvoBex.Hal.Core.Events;
-using FenvoBex.Hal.Core.StateObjects;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using FenvoBex.Hal.Types.Enums.Elrevex;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
