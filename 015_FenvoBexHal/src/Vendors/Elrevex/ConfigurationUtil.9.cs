@@ -10,8 +10,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
     public partial class ConfigurationUtil
     {
         /// <summary>
-        /// The form the settings screens call, naming the class that holds the capability
-        /// lists; the lists are this class's, so it sets the control as the 3-argument form does.
+        /// The form the settings screens call (they pass typeof(ConfigurationUtil)); sets the
+        /// control as the 3-argument form does.
         /// </summary>
         public static void SetDynamicControl(System.Type type, string property, dynamic configSetting, CustomNumericUpDown customControl)
         {

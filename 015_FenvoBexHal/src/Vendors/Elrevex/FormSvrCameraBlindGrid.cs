@@ -221,7 +221,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _motionScope = _motionGrid.GetMotionScope();
 
             textBoxTitle.Text = cameraDriverSettings.RoiCameraBlind.Blindcamera.Title;
-            // An empty or null EventMode or Alarm converts to 0, which selects the first enum
+            // EventMode false, or an empty or null Alarm, converts to 0, which selects the first enum
             // name. A number past the last item makes SelectedIndex throw.
             int recEventModeIndex = Convert.ToInt32(svrStateCamera.CameraEvent.BlindRoi.EventMode);
             comboBoxRecording.SelectedIndex = recEventModeIndex;
@@ -296,8 +296,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 cameraDriverSettings.RoiCameraBlind.Blindcamera.Title = textBoxTitle.Text;
             }
 
-            // ScheduleId holds the dictionary key of the chosen schedule. EventMode and Alarm hold
-            // list indexes, and Threshold holds the chosen sensitivity string.
+            // ScheduleId holds the dictionary key of the chosen schedule, EventMode whether Event
+            // (index 1) is chosen, Alarm the list index, and Threshold the chosen sensitivity string.
             svrStateCamera.CameraEvent.BlindRoi.ScheduleId = Convert.ToString(comboBoxSchedule.SelectedValue);
             svrStateCamera.CameraEvent.BlindRoi.EventMode = comboBoxRecording.SelectedIndex == 1;
             svrStateCamera.CameraEvent.BlindRoi.Alarm = Convert.ToString(comboBoxAlarm.SelectedIndex);

@@ -290,8 +290,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
            
             RoiSettings BrightnessRoi = cameraState.CameraEvent.BrightnessRoi;
-            // Everything is stored as strings, and LoadData converts them back with
-            // Convert.ToInt32.
+            // Everything but EventMode (whether Event, index 1, is chosen) is stored as strings, and
+            // LoadData converts them back with Convert.ToInt32.
             BrightnessRoi.ScheduleId = Convert.ToString(comboBoxSchedule.SelectedValue);
             BrightnessRoi.EventMode = comboBoxRecording.SelectedIndex == 1;
             BrightnessRoi.Alarm = Convert.ToString(comboBoxAlarm.SelectedIndex);

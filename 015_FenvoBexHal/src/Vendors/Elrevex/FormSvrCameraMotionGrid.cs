@@ -479,8 +479,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             #region Load Motion Control Properties
             textBoxTitle.Text = cameraDriverSettings.RoiCameraMotion.MotionDetection.Title;
             int recording = Convert.ToInt32(stateData.CameraEvent.MotionRoi.EventMode);
-            // The stored EventMode is used as an index into the RecordingType names. SaveData
-            // writes the index back, so the enum's order defines the stored values. An index
+            // The stored EventMode (true for Event) is used as an index into the RecordingType
+            // names (Normal 0, Event 1); SaveData writes it back the same way. An alarm index
             // outside the list throws.
             comboRecording.SelectedIndex = recording;
             int alarm = Convert.ToInt32(stateData.CameraEvent.MotionRoi.Alarm);

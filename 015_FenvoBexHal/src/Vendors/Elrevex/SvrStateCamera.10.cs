@@ -9,7 +9,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             CameraEvent.BrightnessRoi = new RoiSettings();
             CameraEvent.BrightnessRoi.ConditionId = condition.ID.Value;
             CameraEvent.BrightnessRoi.Alarm = condition.GenerateAlarm.text.Value;
-            CameraEvent.BrightnessRoi.EventMode = condition.EventMode.Value;
+            CameraEvent.BrightnessRoi.EventMode = System.Convert.ToBoolean(condition.EventMode.Value);
             CameraEvent.BrightnessRoi.ScheduleId = condition.TzId.Value;
             CameraEvent.BrightnessRoi.ServerId = condition.IVServerId.text.Value;
             CameraEvent.BrightnessRoi.Value = condition.Value.Value;

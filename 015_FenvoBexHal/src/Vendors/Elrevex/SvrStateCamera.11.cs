@@ -26,7 +26,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             CameraEvent.BlindRoi.Alarm = condition.GenerateAlarm.text.Value;
 
-            CameraEvent.BlindRoi.EventMode = condition.EventMode.Value;
+            CameraEvent.BlindRoi.EventMode = System.Convert.ToBoolean(condition.EventMode.Value);
 
             CameraEvent.BlindRoi.ScheduleId = condition.TzId.Value;
 

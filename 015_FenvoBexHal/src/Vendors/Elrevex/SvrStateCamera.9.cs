@@ -16,7 +16,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             CameraEvent.MotionRoi = new RoiSettings();
             CameraEvent.MotionRoi.ConditionId = condition.ID.Value;
             CameraEvent.MotionRoi.Alarm = condition.GenerateAlarm.text.Value;
-            CameraEvent.MotionRoi.EventMode = condition.EventMode.Value;
+            CameraEvent.MotionRoi.EventMode = System.Convert.ToBoolean(condition.EventMode.Value);
             CameraEvent.MotionRoi.ScheduleId = condition.TzId.Value;
             CameraEvent.MotionRoi.ServerId = condition.IVServerId.text.Value;
             CameraEvent.MotionRoi.Value = condition.Value.Value;
