@@ -63,13 +63,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// </summary>
         public string StartTime
         {
-            get { return dateTimePickerStart.Text; }
+            get { return dateTimePickerStart.Value.ToString("HH:mm"); }
             set { dateTimePickerStart.Value = DateTime.Today.Add(DateTime.Parse(value).TimeOfDay); }
         }
 
         public string EndTime
         {
-            get { return dateTimePickerEnd.Text; }
+            get { return dateTimePickerEnd.Value.ToString("HH:mm"); }
             set { dateTimePickerEnd.Value = DateTime.Today.Add(DateTime.Parse(value).TimeOfDay); }
         }
 
