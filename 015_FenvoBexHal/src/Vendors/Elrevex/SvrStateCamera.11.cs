@@ -2,12 +2,7 @@
 
 using Microsoft.Win32;
 using System.Timers;
-using Trinity.Config;
-using Trinity.Events;
-using Trinity.Integration;
 using UltraViewEVP.Configuration;
-using UltraViewEVP.Collections.Generic;
-using UltraViewEVP.Configuration.XSL;
 
 namespace FenvoBex.Hal.Vendors.Elrevex
 {
@@ -31,7 +26,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             CameraEvent.BlindRoi.Alarm = condition.GenerateAlarm.text.Value;
 
-            CameraEvent.BlindRoi.EventMode = condition.EventMode.Value;
+            CameraEvent.BlindRoi.EventMode = System.Convert.ToBoolean(condition.EventMode.Value);
 
             CameraEvent.BlindRoi.ScheduleId = condition.TzId.Value;
 
