@@ -23,12 +23,13 @@ namespace GeDvr
         public DateTime End;
         public bool Alarm;
         public bool Motion;
+        public bool Event;
     }
 
     public class GeDvrStandIn : IDisposable
     {
         private static readonly DateTime BaseDate = new DateTime(1960, 1, 1);
-        public const byte SymDec1 = 0x80, SymDec4 = 0x81, SymDec16 = 0x85, SymSafe = 0x87;
+        public const byte SymDec1 = 0x80, SymDec4 = 0x81, SymDec16 = 0x85, SymSafe = 0x87, Mv3 = 0x40;
 
         private readonly object _lock = new object();
         private readonly List<TcpClient> _clients = new List<TcpClient>();
@@ -366,7 +367,11 @@ namespace GeDvr
             return titles;
         }
 
-        /// <summary>One 32-byte clip header per recording.</summary>
+        /// <summary>
+        /// One 32-byte clip header per recording: session, start and end time, index, then 16-bit
+        /// camera, alarm, event and motion maps at 18, 20, 22 and 28; an MV3 (unit id 0x40) has
+        /// 8-bit camera, alarm, video loss and event maps at 27..30 instead.
+        /// </summary>
         private byte[] MiniHeaders()
         {
             byte[] headers = new byte[32 * Recordings.Count];
@@ -379,8 +384,16 @@ namespace GeDvr
                 WriteInt(headers, offset + 4, Seconds(recording.Start));
                 WriteInt(headers, offset + 8, Seconds(recording.End));
                 WriteInt(headers, offset + 12, i);
+                if (UnitId == Mv3)
+                {
+                    headers[offset + 27] = (byte)bit;
+                    headers[offset + 28] = (byte)(recording.Alarm ? bit : 0);
+                    headers[offset + 30] = (byte)(recording.Event ? bit : 0);
+                    continue;
+                }
                 WriteShort(headers, offset + 18, bit);
                 WriteShort(headers, offset + 20, recording.Alarm ? bit : 0);
+                WriteShort(headers, offset + 22, recording.Event ? bit : 0);
                 WriteShort(headers, offset + 28, recording.Motion ? bit : 0);
             }
             return headers;

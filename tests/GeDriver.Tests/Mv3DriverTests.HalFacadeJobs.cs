@@ -1,16 +1,79 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
+using GeDvr;
 using Xunit;
 
 namespace GeDriver.Tests
 {
     /// <summary>
-    /// The MV3 configuration job through HalFacade (its factory creates the LegacyMv3Driver); it replaces
-    /// Mv3DriverTests.DriverJobs.cs once HalFacade joins the 015 build (see the csproj).
+    /// The MV3 jobs through HalFacade (its factory creates the LegacyMv3Driver).
     /// </summary>
     public partial class Mv3DriverTests
     {
+        private readonly HalFacade _hal = new HalFacade();
+
+        [Fact]
+        public void HalLiveTimeFollowsTheRecorderAndTheSnapshotIsAnImage()
+        {
+            _hal.ConnectSync(_device);
+            Video video = NewVideo(0);
+
+            _hal.LiveVideoShow(video);
+
+            Assert.True(WaitFor(() => _hal.VideoGetTime(video) > DateTime.Now.AddMinutes(-1)));
+            System.Drawing.Bitmap snapshot = _hal.ExportSnapshot(video);
+            Assert.True(snapshot.Width > 0 && snapshot.Height > 0);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalPlaybackTimeFollowsTheSeek()
+        {
+            _hal.ConnectSync(_device);
+            Video video = NewVideo(0);
+            DateTime seekTime = _dvr.Recordings[0].Start.AddMinutes(10);
+
+            _hal.PlaybackSeek(video, seekTime);
+            _hal.PlaybackPlay(video);
+
+            Assert.True(WaitFor(() => _hal.VideoGetTime(video) > seekTime.AddSeconds(1)));
+            Assert.True(_hal.VideoGetTime(video) < seekTime.AddMinutes(1));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalDiskAnalysisGivesTheClipTypesAndSearchTheRequestedOnes()
+        {
+            _dvr.Recordings.Add(new Recording { Camera = 2, Start = DateTime.Now.AddHours(-3), End = DateTime.Now.AddMinutes(-150), Event = true });
+            _hal.ConnectSync(_device);
+            List<SearchResult> analysis = null, found = null;
+            _hal.DiskAnalysisRetrieved += (device, list) => analysis = list;
+            _hal.SearchResultsRetrieved += (device, list) => found = list;
+
+            _hal.DiskAnalysisRetrieve(_device);
+
+            Assert.True(WaitFor(() => analysis != null));
+            Assert.Equal(SearchResultType.Alarms, analysis.Single(r => r.CameraNumber == 0 && r.Type != SearchResultType.NormalVideo).Type);
+            Assert.Equal(SearchResultType.Event, analysis.Single(r => r.CameraNumber == 2 && r.Type != SearchResultType.NormalVideo).Type);
+            Assert.DoesNotContain(analysis, r => r.CameraNumber == 1 && r.Type != SearchResultType.NormalVideo);
+
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-4), ToDate = DateTime.Now };
+            request.CameraNumbers.AddRange(new[] { 1, 2, 3 });
+            request.IncludeEvent(SearchRequestType.Alarms);
+            request.IncludeEvent(SearchRequestType.Event);
+            _hal.Search(_device, request);
+
+            Assert.True(WaitFor(() => found != null));
+            SearchResult result = found.Single();
+            Assert.Equal(2, result.CameraNumber);
+            Assert.Equal(SearchResultType.Event, result.Type);
+            _hal.DisconnectSync(_device);
+        }
+
         [Fact]
         public void HalConfigurationIsReadChangedAndReadBack()
         {

@@ -26,6 +26,20 @@ namespace GeDriver.Tests
         }
 
         [Fact]
+        public void HalExportSnapshotIsAnImageOfTheShownCamera()
+        {
+            _hal.ConnectSync(_device);
+            Video video = NewVideo(1);
+            _hal.LiveVideoShow(video);
+            Assert.True(WaitFor(() => _hal.VideoGetTime(video) > DateTime.Now.AddMinutes(-1)));
+
+            System.Drawing.Bitmap snapshot = _hal.ExportSnapshot(video);
+
+            Assert.True(snapshot.Width > 0 && snapshot.Height > 0);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
         public void HalConnectWithAWrongPasswordFails()
         {
             _device.Password = "wrong";

@@ -714,6 +714,29 @@ namespace FenvoBex.Hal.Vendors.GE
         }
 
         /// <summary>
+        /// Current picture of the camera (for the motion grid background or a snapshot export);
+        /// null when the camera is not shown.
+        /// </summary>
+        public System.Drawing.Bitmap GetSnapshot(int cameraNumber, System.Windows.Forms.Control motionGrid)
+        {
+            CameraData cameraData = GetCameraData(cameraNumber);
+            if (cameraData.VideoRenderer == null)
+                return null;
+            byte[] snapshot = cameraData.VideoRenderer.GetSnapshot();
+            if (snapshot == null)
+                return null;
+            using (MemoryStream stream = new MemoryStream(snapshot))
+            {
+                return new System.Drawing.Bitmap(System.Drawing.Image.FromStream(stream));
+            }
+        }
+
+        public override System.Drawing.Bitmap ExportSnapshot(Video video)
+        {
+            return GetSnapshot(video.Camera.Number, video.DrawingSurface);
+        }
+
+        /// <summary>
         /// Draws a playback image on the renderer of the camera it belongs to.
         /// </summary>
         protected void ParseLegacyForwardAndRewindVideoStream(byte[] videoData)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
@@ -101,6 +103,76 @@ namespace FenvoBex.Hal.Vendors.GE
                 throw new Exception(string.Format("No answer from {0}.", Device.Address));
             return message.MessageData;
         }
+
+        #region Video Time
+
+        /// <summary>
+        /// The live time VideoGetTime gives is that of the last image the camera's renderer drew.
+        /// </summary>
+        public override void ParseLegacyLiveVideoStream(byte[] videoData)
+        {
+            base.ParseLegacyLiveVideoStream(videoData);
+            long time = GetRendererTimeInSeconds(videoData);
+            if (time != 0)
+                _currentLiveTimeInSeconds = time;
+        }
+
+        /// <summary>
+        /// The playback time VideoGetTime gives is that of the last image the camera's renderer drew.
+        /// </summary>
+        protected override void _playbackProcessor_RequestPlayback(ref byte[] videoData)
+        {
+            base._playbackProcessor_RequestPlayback(ref videoData);
+            long time = GetRendererTimeInSeconds(videoData);
+            if (time != 0)
+                _currentPlaybackTimeInSeconds = time;
+        }
+
+        /// <summary>
+        /// Seconds since 1 Jan 1960 of the last image drawn for the camera of the image; 0 when the
+        /// camera has no renderer.
+        /// </summary>
+        private long GetRendererTimeInSeconds(byte[] videoData)
+        {
+            VideoRenderer renderer = GetCameraData(GetCameraNumber(videoData)).VideoRenderer;
+            return renderer == null ? 0 : renderer.GetVideoTime();
+        }
+
+        #endregion
+
+        #region Search
+
+        /// <summary>
+        /// Reads the clip headers as the disk analysis does and reports, through
+        /// SearchResultsRetrieved, the alarm and event clips of the requested cameras in the
+        /// requested time range.
+        /// </summary>
+        public override void Search(SearchRequest searchRequest)
+        {
+            _searchRequest = searchRequest;
+            BackgroundWorker searchWorker = new BackgroundWorker();
+            searchWorker.DoWork += new DoWorkEventHandler(_diskAnalysisWorker_DoWork);
+            searchWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(searchWorker_RunWorkerCompleted);
+            searchWorker.RunWorkerAsync(searchRequest);
+        }
+
+        private void searchWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            List<SearchResult> results = new List<SearchResult>();
+            foreach (SearchResult result in (e.Result as List<SearchResult>) ?? results)
+            {
+                bool wanted = (result.Type == SearchResultType.Alarms && _searchRequest.ContainsEvent(SearchRequestType.Alarms)) ||
+                    (result.Type == SearchResultType.Event && _searchRequest.ContainsEvent(SearchRequestType.Event));
+                if (wanted && _searchRequest.CameraNumbers.Contains(result.CameraNumber) &&
+                    result.StartTime <= _searchRequest.ToDate && result.EndTime >= _searchRequest.FromDate)
+                {
+                    results.Add(result);
+                }
+            }
+            FireSearchResultsRetrieved(Device, results);
+        }
+
+        #endregion
 
         protected bool IsValidMv3CaddyDevice(string deviceAddress)
         {

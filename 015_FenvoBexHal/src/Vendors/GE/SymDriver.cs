@@ -381,24 +381,6 @@ namespace FenvoBex.Hal.Vendors.GE
 
         #endregion
 
-        /// <summary>
-        /// Current picture of the camera for the motion grid background; null when the camera is
-        /// not shown.
-        /// </summary>
-        public Bitmap GetSnapshot(int cameraNumber, Control motionGrid)
-        {
-            CameraData cameraData = GetCameraData(cameraNumber);
-            if (cameraData.VideoRenderer == null)
-                return null;
-            byte[] snapshot = cameraData.VideoRenderer.GetSnapshot();
-            if (snapshot == null)
-                return null;
-            using (MemoryStream stream = new MemoryStream(snapshot))
-            {
-                return new Bitmap(Image.FromStream(stream));
-            }
-        }
-
         protected void SetSymSupportedFeatures(int cameras, bool ptz)
         {
             _deviceCapabilities = new DeviceCapabilities();
