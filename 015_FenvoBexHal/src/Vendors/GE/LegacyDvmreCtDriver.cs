@@ -69,7 +69,7 @@ namespace FenvoBex.Hal.Vendors.GE
         /// Exports the recording of the first video's camera from start to end (whole seconds) into
         /// the file: the playback connection is put in export mode at the start time and the
         /// camera's images are read one by one into the renderer's export file. ExportStart is
-        /// reported at once; ExportVideo (or ExportStop after an abort) when the worker ends.
+        /// reported at once; ExportVideo (or ExportStop after an abort or a failure) when the worker ends.
         /// </summary>
         public override void ExportVideo(Video[] videos, string filePath, DateTime videoStartTime, DateTime videoEndTime)
         {
