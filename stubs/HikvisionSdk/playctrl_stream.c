@@ -4,11 +4,18 @@
  * recordings: PlayM4_SetStreamOpenMode, PlayM4_OpenStream and PlayM4_InputData. It includes
  * playctrl.c and is built into PlayCtrl.dll in its place. A port remembers the time of the last
  * stream packet it was given (the packets of hdfilesdk_caddy.c), and PlayM4_GetSystemTime answers
- * that time; a port with no such packet answers as playctrl.c does.
+ * that time; a port with no such packet answers as playctrl.c does. Such a port has a picture
+ * (CIF, 352 x 288) that PlayM4_GetPictureSize and PlayM4_GetBMP (a grey 24-bit bitmap) hand out:
+ * the snapshot of the drivers' FrameExportSnapshot.
  */
 #define PlayM4_GetSystemTime PlayM4_GetSystemTime_NoStream
+#define PlayM4_GetPictureSize PlayM4_GetPictureSize_NoStream
+#define PlayM4_GetBMP PlayM4_GetBMP_NoStream
 #include "playctrl.c"
 #undef PlayM4_GetSystemTime
+#undef PlayM4_GetPictureSize
+#undef PlayM4_GetBMP
+#include <string.h>
 
 typedef struct { int32_t year, month, day, hour, minute, second, ms; } PLAYM4_SYSTEM_TIME;
 typedef struct { int32_t magic; PLAYM4_SYSTEM_TIME time; } STREAM_PACKET;   /* hdfilesdk_caddy.c */
@@ -44,5 +51,40 @@ EXPORT int PlayM4_GetSystemTime(intptr_t port, PLAYM4_SYSTEM_TIME *time)
     if (port < 0 || portTimes[slot].port != (int)port || !portTimes[slot].set)
         return PlayM4_GetSystemTime_NoStream(port, (intptr_t)time);
     *time = portTimes[slot].time;
+    return 1;
+}
+
+#define PICTURE_WIDTH 352
+#define PICTURE_HEIGHT 288
+
+static int has_picture(intptr_t port)
+{
+    int slot = (int)(port % MAX_TIMED_PORTS);
+    return port >= 0 && portTimes[slot].port == (int)port && portTimes[slot].set;
+}
+
+EXPORT int PlayM4_GetPictureSize(intptr_t port, int32_t *width, int32_t *height)
+{
+    if (!has_picture(port)) return 0;
+    *width = PICTURE_WIDTH;
+    *height = PICTURE_HEIGHT;
+    return 1;
+}
+
+/* BITMAPFILEHEADER (14 bytes) and BITMAPINFOHEADER (40 bytes), then the rows bottom-up. */
+EXPORT int PlayM4_GetBMP(intptr_t port, uint8_t *buffer, uint32_t size, uint32_t *written)
+{
+    const uint32_t pixels = PICTURE_WIDTH * PICTURE_HEIGHT * 3, total = 54 + pixels;
+    if (!has_picture(port) || size < total) return 0;
+    memset(buffer, 0, 54);
+    buffer[0] = 'B'; buffer[1] = 'M';
+    memcpy(buffer + 2, &total, 4);
+    buffer[10] = 54; buffer[14] = 40;
+    int32_t w = PICTURE_WIDTH, h = PICTURE_HEIGHT;
+    memcpy(buffer + 18, &w, 4); memcpy(buffer + 22, &h, 4);
+    buffer[26] = 1; buffer[28] = 24;
+    memcpy(buffer + 34, &pixels, 4);
+    memset(buffer + 54, 0x80, pixels);
+    *written = total;
     return 1;
 }

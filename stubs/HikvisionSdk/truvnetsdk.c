@@ -14,6 +14,9 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <stdio.h>
+#include <pthread.h>
+#include <unistd.h>
 
 #define EXPORT __attribute__((visibility("default")))
 typedef int BOOL;
@@ -203,10 +206,11 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
 
 /* ---- test helpers ---- */
 static void player_stop(int h);
+static void download_stop(int h);
 
 EXPORT void HIKSTUB_Reset(void)
 {
-    for (int h = 0; h < MAX_HANDLES; h++) player_stop(h);
+    for (int h = 0; h < MAX_HANDLES; h++) { player_stop(h); download_stop(h); }
     for (int i = 0; i < nblobs; i++) free(blobs[i].data);
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
     memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
@@ -461,19 +465,24 @@ static void protocol_list(uint8_t *base, const char *const *names, int count)
 {
     for (int i = 0; i < count; i++) {
         *(uint32_t *)(base + i * 20) = (uint32_t)i;
-        strncpy((char *)base + i * 20 + 4, names[i], 15);
+        strncpy((char *)base + i * 20 + 4, names[i], 16);   /* description[16], no terminator when full */
     }
 }
 
-/* NET_DVR_IPC_PROTO_LIST (1016 bytes): size, count, protocols[50] of (type, description[16]). */
+/* NET_DVR_IPC_PROTO_LIST (1016 bytes): size, count, protocols[50] of (type, description[16]).
+   A TVN20 (serial TVN20...) names its own protocols with a leading '_' as its driver reads them. */
 EXPORT BOOL NET_DVR_GetIPCProtoList(int userId, uint8_t *list)
 {
     static const char *const names[] = { "TruVision", "UltraView", "UltraView(105)", "CamPlus2 IP", "Legend IP", "ACTi", "Arecont", "Axis", "ONVIF", "Panasonic", "PSIA" };
-    if (session_dev(userId) < 0) return fail(17);
+    static const char *const tvn20Names[] = { "_TruVision IP", "_UltraView IP", "_UltraView ENC10", "_CamPlus2", "ACTi", "Arecont Vision", "Axis", "ONVIF", "Panasonic" };
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    int tvn20 = strncmp(devs[d].serial, "TVN20", 5) == 0;
+    int count = tvn20 ? (int)(sizeof tvn20Names / sizeof tvn20Names[0]) : (int)(sizeof names / sizeof names[0]);
     memset(list, 0, 1016);
     *(uint32_t *)list = 1016;
-    *(uint32_t *)(list + 4) = sizeof names / sizeof names[0];
-    protocol_list(list + 8, names, sizeof names / sizeof names[0]);
+    *(uint32_t *)(list + 4) = (uint32_t)count;
+    protocol_list(list + 8, tvn20 ? tvn20Names : names, count);
     return 1;
 }
 
@@ -541,7 +550,42 @@ EXPORT int NET_DVR_RealPlay_V40(int userId, void *previewInfo, void *callback, v
     return h;
 }
 
-EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); x->used = 0; return 1; }
+EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); player_stop(h); x->used = 0; return 1; }
+
+/* ---- JPEG capture: a baseline JPEG of a flat grey picture of the asked size (NET_DVR_JPEGPARA
+   PicSize 0 CIF, 1 QCIF, 2 D1), one component whose blocks all code as DC difference 0 and end of
+   block (two bits a block) ---- */
+static uint32_t grey_jpeg(uint8_t *out, uint32_t size, int w, int h)
+{
+    uint8_t head[] = {
+        0xFF, 0xD8,                                                                          /* SOI */
+        0xFF, 0xDB, 0, 67, 0, [7 ... 70] = 1,                                               /* DQT 0: all 1 */
+        0xFF, 0xC0, 0, 11, 8, h >> 8, h & 0xFF, w >> 8, w & 0xFF, 1, 1, 0x11, 0,            /* SOF0: grey */
+        0xFF, 0xC4, 0, 20, 0x00, 1, [105] = 0,                                              /* DHT DC 0: category 0 */
+        0xFF, 0xC4, 0, 20, 0x10, 1, [127] = 0,                                              /* DHT AC 0: end of block */
+        0xFF, 0xDA, 0, 8, 1, 1, 0x00, 0, 63, 0                                              /* SOS */
+    };
+    uint32_t bits = (uint32_t)((w + 7) / 8) * ((h + 7) / 8) * 2, data = (bits + 7) / 8;
+    if (sizeof head + data + 2 > size) return 0;
+    memcpy(out, head, sizeof head);
+    memset(out + sizeof head, 0, data);
+    if (bits % 8) out[sizeof head + data - 1] = (uint8_t)(0xFF >> (bits % 8));                /* 1-bit padding */
+    out[sizeof head + data] = 0xFF; out[sizeof head + data + 1] = 0xD9;                      /* EOI */
+    return sizeof head + data + 2;
+}
+
+EXPORT BOOL NET_DVR_CaptureJPEGPicture_NEW(int userId, int channel, int16_t *jpegPara, uint8_t *buffer, uint32_t size, uint32_t *returned)
+{
+    static const int sizes[][2] = { { 352, 288 }, { 176, 144 }, { 704, 576 } };
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4);
+    int s = jpegPara && jpegPara[0] >= 0 && jpegPara[0] <= 2 ? jpegPara[0] : 0;
+    uint32_t length = grey_jpeg(buffer, size, sizes[s][0], sizes[s][1]);
+    if (!length) return fail(43);                                                           /* NET_DVR_NOENOUGH_BUF */
+    if (returned) *returned = length;
+    return 1;
+}
 
 /* ---- PTZ ---- */
 EXPORT BOOL NET_DVR_PTZControl(int h, int command, int stop)
@@ -697,10 +741,18 @@ static BOOL playback_control(int h, int code, uint32_t in, void *out)
     return 1;
 }
 
-EXPORT BOOL NET_DVR_PlayBackControl(int h, int code, uint32_t in, void *out) { return playback_control(h, code, in, out); }
+static BOOL download_start(int h);
+
+/* On a download handle: NET_DVR_PLAYSTART (1) starts it. */
+EXPORT BOOL NET_DVR_PlayBackControl(int h, int code, uint32_t in, void *out)
+{
+    if (get_handle(h, H_FILE)) return code == 1 ? download_start(h) : fail(17);
+    return playback_control(h, code, in, out);
+}
 
 EXPORT BOOL NET_DVR_PlayBackControl_V40(int h, int code, void *in, int inLen, void *out, int outLen)
 {
+    if (get_handle(h, H_FILE)) return code == 1 || code == 153 ? download_start(h) : fail(17);   /* 153: the MV sync download */
     if (code == 26 && in && inLen >= (int)sizeof(DVR_TIME)) {               /* set absolute time */
         HANDLE *p = get_handle(h, H_PLAY);
         if (!p) return fail(17);
@@ -722,18 +774,103 @@ EXPORT BOOL NET_DVR_GetPlayBackOsdTime(int h, DVR_TIME *osd)
 
 EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); player_stop(h); p->used = 0; return 1; }
 
-/* ---- export: the download is complete at once ---- */
-EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
+/* ---- export: a download copies the recorded seconds of the asked channels and range into the
+   caller's file, one CLIP_PACKET a second (channel and time), in ten steps on the SDK's download
+   thread once started (NET_DVR_PLAYSTART, or 153 of the MV sync download); NET_DVR_GetDownloadPos
+   and the sync download callback tell the percent written ---- */
+typedef struct { int32_t magic; int32_t channel; DVR_TIME time; } CLIP_PACKET;
+#define CLIP_MAGIC 0x50494c43                                                                /* "CLIP" */
+typedef struct { uint32_t size; uint8_t percent, error, res[2]; uint32_t fileNo; char path[256]; uint8_t offsets[160]; } SYNC_STATUS;   /* NET_DVR_SYNCDOWNLOAND_STATUS */
+typedef void (*SYNCDOWNLOADCallBack)(int handle, SYNC_STATUS *status, int user);
+
+static struct { FILE *file; char path[256]; uint64_t chans; volatile int percent; int started; volatile int stop; pthread_t thread;
+                SYNCDOWNLOADCallBack callback; int user; } downloads[MAX_HANDLES];
+
+static int recorded(int d, int chan, time_t t)
+{
+    for (int i = 0; i < nrecs; i++) if (recs[i].dev == d && recs[i].chan == chan && recs[i].start <= t && t < recs[i].stop) return 1;
+    return 0;
+}
+
+static void *download_run(void *arg)
+{
+    int h = (int)(intptr_t)arg;
+    HANDLE *f = &handles[h];
+    int d = sessions[f->session].dev;
+    for (int step = 1; step <= 10 && !downloads[h].stop; step++) {
+        for (time_t until = f->from + (f->to - f->from) * step / 10; f->cur < until; f->cur++)
+            for (int c = 1; c <= 64; c++) {
+                if (!(downloads[h].chans >> (c - 1) & 1) || !recorded(d, c, f->cur)) continue;
+                CLIP_PACKET packet = { CLIP_MAGIC, c };
+                from_epoch(f->cur, &packet.time);
+                fwrite(&packet, sizeof packet, 1, downloads[h].file);
+            }
+        fflush(downloads[h].file);
+        if (step == 10) { fclose(downloads[h].file); downloads[h].file = NULL; }
+        downloads[h].percent = step * 10;
+        if (downloads[h].callback) {
+            SYNC_STATUS status; memset(&status, 0, sizeof status);
+            status.size = sizeof status; status.percent = (uint8_t)(step * 10);
+            strncpy(status.path, downloads[h].path, sizeof status.path - 1);
+            downloads[h].callback(h, &status, downloads[h].user);
+        }
+        usleep(50000);
+    }
+    return NULL;
+}
+
+static void download_stop(int h)
+{
+    if (downloads[h].started) { downloads[h].stop = 1; pthread_join(downloads[h].thread, NULL); }
+    if (downloads[h].file) fclose(downloads[h].file);
+    memset(&downloads[h], 0, sizeof downloads[h]);
+}
+
+static int get_file(int userId, uint64_t chans, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
 {
     if (session_dev(userId) < 0) return fail(17), -1;
     int h = new_handle(H_FILE, userId);
     if (h < 0) return fail(5), -1;
-    handles[h].chan = channel;
+    if (!fileName || !(downloads[h].file = fopen(fileName, "wb"))) { handles[h].used = 0; return fail(34), -1; }   /* NET_DVR_CREATEFILE_ERROR */
+    strncpy(downloads[h].path, fileName, sizeof downloads[h].path - 1);
+    downloads[h].chans = chans;
+    handles[h].from = handles[h].cur = to_epoch(start);
+    handles[h].to = to_epoch(stop);
     return h;
 }
 
-EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? 100 : (fail(17), -1); }
-EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); f->used = 0; return 1; }
+EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
+{
+    if (channel < 1 || channel > 64) return fail(4), -1;                                             /* NET_DVR_CHANNEL_ERROR */
+    return get_file(userId, 1ULL << (channel - 1), start, stop, fileName);
+}
+
+/* NET_DVR_PLAYCOND: channel, start and stop time. A channel with the high bit set is a map of
+   channels (bit 0 the first), as the MV sync download asks. */
+EXPORT int NET_DVR_GetFileByTime_V40(int userId, const char *fileName, uint8_t *playCond)
+{
+    uint32_t channel = *(uint32_t *)playCond;
+    if (channel & 0x80000000u) return get_file(userId, channel & 0x7fffffffu, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
+    return NET_DVR_GetFileByTime(userId, (int)channel, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
+}
+
+static BOOL download_start(int h)
+{
+    if (downloads[h].started) return 1;
+    downloads[h].started = 1;
+    pthread_create(&downloads[h].thread, NULL, download_run, (void *)(intptr_t)h);
+    return 1;
+}
+
+EXPORT int NET_DVR_SetSyncDownloadCallBack(int h, SYNCDOWNLOADCallBack callback, int user)
+{
+    if (!get_handle(h, H_FILE)) return fail(17), -1;
+    downloads[h].callback = callback; downloads[h].user = user;
+    return 1;
+}
+
+EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? downloads[h].percent : (fail(17), -1); }
+EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); download_stop(h); f->used = 0; return 1; }
 
 /* ---- firmware upgrade: done at once ---- */
 EXPORT int NET_DVR_Upgrade(int userId, const char *fileName)
@@ -791,7 +928,6 @@ EXPORT BOOL NET_DVR_CloseAlarmChan_V30(int h) { HANDLE *a = get_handle(h, H_ALAR
 
 /* ---- the other calls the drivers make: accepted, nothing to keep ---- */
 EXPORT int NET_DVR_AddDVR_V30(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_CaptureJPEGPicture_NEW(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, void * a5) { return 1; }
 EXPORT int NET_DVR_CapturePicture(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
@@ -805,8 +941,6 @@ EXPORT int NET_DVR_FindNextEvent(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetFileByTime_V40(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
-EXPORT int NET_DVR_GetRealPlayerIndex(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
@@ -823,7 +957,6 @@ EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { r
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
-EXPORT int NET_DVR_SetSyncDownloadCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
@@ -843,8 +976,6 @@ EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
    playback clock's time (read back by PlayM4_GetSystemTime of playctrl_stream.c); the stream
    header also goes to the play data callback as soon as one is set ---- */
 #include <dlfcn.h>
-#include <pthread.h>
-#include <unistd.h>
 
 typedef void (*PLAYDATACallBack)(int handle, uint32_t type, void *buffer, uint32_t size, intptr_t user);
 typedef struct { int32_t magic; int32_t year, month, day, hour, minute, second, ms; } PLAY_PACKET;   /* playctrl_stream.c */
@@ -872,18 +1003,24 @@ static int load_playctrl(void)
     return playGetPort && playOpenStream && playFreePort && playInputData;
 }
 
-/* The playback clock read without moving it: the time reached, and on from there while playing. */
+/* One packet of the clock: a live view's is the recorder's clock; a playback's is its clock read
+   without moving it, the time reached and on from there while playing. */
+static void player_feed(int h)
+{
+    HANDLE *p = &handles[h];
+    time_t t = p->kind == H_LIVE ? time(NULL) : p->cur;
+    if (p->kind == H_PLAY && !p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
+    DVR_TIME d; from_epoch(t, &d);
+    PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
+    playInputData(players[h].port, &packet, sizeof packet);
+}
+
 static void *player_run(void *arg)
 {
     int h = (int)(intptr_t)arg;
     while (!players[h].stop) {
-        HANDLE *p = &handles[h];
-        time_t t = p->cur;
-        if (!p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
-        DVR_TIME d; from_epoch(t, &d);
-        PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
-        playInputData(players[h].port, &packet, sizeof packet);
         usleep(40000);
+        player_feed(h);
     }
     return NULL;
 }
@@ -897,16 +1034,29 @@ static void player_stop(int h)
     players[h].open = 0;
 }
 
-EXPORT int NET_DVR_GetPlayBackPlayerIndex(int h)
+static int player_port(int h)
 {
-    if (!get_handle(h, H_PLAY)) return fail(17), -1;
     if (!players[h].open) {
         int port = -1;
         if (!load_playctrl() || !playGetPort(&port) || !playOpenStream(port, streamHeader, sizeof streamHeader, 0)) return fail(41), -1;
         players[h].port = port; players[h].stop = 0; players[h].open = 1;
+        player_feed(h);
         pthread_create(&players[h].thread, NULL, player_run, (void *)(intptr_t)h);
     }
     return players[h].port;
+}
+
+EXPORT int NET_DVR_GetPlayBackPlayerIndex(int h)
+{
+    if (!get_handle(h, H_PLAY)) return fail(17), -1;
+    return player_port(h);
+}
+
+/* The SDK's player of a live view, fed with the recorder's clock. */
+EXPORT int NET_DVR_GetRealPlayerIndex(int h)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17), -1;
+    return player_port(h);
 }
 
 EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -50,6 +52,19 @@ namespace Hikvision.Tests
         {
             DateTime epoch = new DateTime(1970, 1, 1);
             return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, 0);
+        }
+
+        /// <summary>The channel and time of each recorded second an export file of the stand-in holds (its CLIP_PACKETs).</summary>
+        public static List<KeyValuePair<int, DateTime>> ReadClip(string path)
+        {
+            List<KeyValuePair<int, DateTime>> seconds = new List<KeyValuePair<int, DateTime>>();
+            using (BinaryReader reader = new BinaryReader(File.OpenRead(path))) {
+                while (reader.BaseStream.Length - reader.BaseStream.Position >= 32 && reader.ReadInt32() == 0x50494c43) {
+                    int channel = reader.ReadInt32();
+                    seconds.Add(new KeyValuePair<int, DateTime>(channel, new DateTime(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32())));
+                }
+            }
+            return seconds;
         }
 
         public static int FreePort()

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
@@ -130,6 +132,48 @@ namespace Hikvision.Tests
             Assert.Empty(_exceptions);
             // Playing: the stand-in's clock runs on from the seek time.
             Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
+        }
+
+        [Fact]
+        public void ExportWritesTheAskedChannelAndRangeFromTheRecording()
+        {
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), "tvr40-export-" + Guid.NewGuid().ToString("N") + ".mp4");
+            bool completed = false;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            DateTime from = _recordingStart.AddMinutes(10);
+
+            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[0]) }, file, from, from.AddMinutes(2));
+            Pump(() => completed);
+
+            try {
+                Assert.Empty(_exceptions);
+                Assert.True(completed);
+                List<KeyValuePair<int, DateTime>> clip = SdkStandIn.ReadClip(file);
+                Assert.Equal(120, clip.Count);
+                Assert.All(clip, second => Assert.Equal(1, second.Key));
+                Assert.Equal(from, clip[0].Value);
+                Assert.Equal(from.AddMinutes(2).AddSeconds(-1), clip[119].Value);
+            } finally {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SnapshotsOfALiveVideoAndOfTheDeviceArePictures()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.LiveVideoShow(video);
+
+            Bitmap live = _hal.ExportSnapshot(video);
+            _hal.VideoClose(video);
+            // No video open: the recorder's JPEG capture.
+            Bitmap device = _hal.ExportSnapshot(new Video(_device.Cameras[1]));
+
+            Assert.Empty(_exceptions);
+            Assert.Equal(new Size(352, 288), live.Size);
+            Assert.Equal(new Size(352, 288), device.Size);
         }
 
         [Fact]

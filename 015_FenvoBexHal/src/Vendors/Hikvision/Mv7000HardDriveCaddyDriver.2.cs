@@ -486,8 +486,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(start, startPtr, false);
                 Marshal.StructureToPtr(stop, stopPtr, false);
                 cd.PlaybackHandle = reverse
-                    ? HikvisionMvHardDriveInterop.HD_FILE_GetMultiStreamReverseByTime(CaddyDirectories, startPtr, stopPtr, video.Camera.Number + 1, _caddyStreamCallback, user)
-                    : HikvisionMvHardDriveInterop.HD_FILE_GetMultiStreamByTime(CaddyDirectories, startPtr, stopPtr, video.Camera.Number + 1, _caddyStreamCallback, user);
+                    ? HikvisionMvHardDriveInterop.HD_FILE_GetMultiStreamReverseByTime(CaddyDirectories, startPtr, stopPtr, video.Camera.Slot + 1, _caddyStreamCallback, user)
+                    : HikvisionMvHardDriveInterop.HD_FILE_GetMultiStreamByTime(CaddyDirectories, startPtr, stopPtr, video.Camera.Slot + 1, _caddyStreamCallback, user);
             }
             finally
             {
