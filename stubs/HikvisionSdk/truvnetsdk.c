@@ -512,8 +512,6 @@ EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zero
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
-/* A recording file made by the stand-in carries no metadata block (HARD_DRIVE_METADATA_EXTRA, 124 bytes). */
-EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, void *data) { memset(data, 0, 124); return 1; }
 
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
    tampering or privacy options; other abilities are empty. */
@@ -852,6 +850,30 @@ EXPORT int NET_DVR_GetFileByTime_V40(int userId, const char *fileName, uint8_t *
     uint32_t channel = *(uint32_t *)playCond;
     if (channel & 0x80000000u) return get_file(userId, channel & 0x7fffffffu, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
     return NET_DVR_GetFileByTime(userId, (int)channel, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
+}
+
+/* HARD_DRIVE_METADATA_EXTRA (124 bytes) of an export file, from its packets: the map of its
+   channels (bit 0 the first), their count, and the times of its first and last second. */
+EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, uint8_t *data)
+{
+    FILE *file = path ? fopen(path, "rb") : NULL;
+    CLIP_PACKET packet, first, last;
+    int count = 0;
+    uint32_t map = 0;
+    if (!file) return fail(35);                                                               /* NET_DVR_OPENFILE_ERROR */
+    memset(data, 0, 124);
+    while (fread(&packet, sizeof packet, 1, file) == 1 && packet.magic == CLIP_MAGIC) {
+        if (count++ == 0) first = packet;
+        last = packet;
+        if (packet.channel <= 32) map |= 1u << (packet.channel - 1);
+    }
+    fclose(file);
+    if (!count) return fail(35);
+    memcpy(data, &map, 4);
+    data[8] = (uint8_t)__builtin_popcount(map);
+    memcpy(data + 12, &first.time, sizeof first.time);
+    memcpy(data + 36, &last.time, sizeof last.time);
+    return 1;
 }
 
 static BOOL download_start(int h)

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.Hikvision;
 using Xunit;
 
 namespace Hikvision.Tests
@@ -13,6 +17,12 @@ namespace Hikvision.Tests
     public class DriverFamilyTests : IDisposable
     {
         private readonly HalFacade _hal = new HalFacade();
+
+        // No WinForms context on xunit's pool thread (see Tvr40DriverTests).
+        static DriverFamilyTests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
 
         public DriverFamilyTests()
         {
@@ -70,6 +80,72 @@ namespace Hikvision.Tests
             _hal.ConfigurationDeviceRetrieve(device);
 
             Assert.Same(device, retrieved);
+        }
+    
+        [Theory]
+        [InlineData(DeviceType.Tvr10, "TVR1004STANDIN", 4, 2)]
+        [InlineData(DeviceType.Tvr60, "TVR6016STANDIN", 16, 2)]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 0, 33)]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 0, 33)]
+        [InlineData(DeviceType.MV7000, "MVN7008STANDIN", 0, 1)]
+        public void ExportWritesTheAskedChannelAndRangeFromTheRecording(DeviceType type, string serial, int channels, int recordedChannel)
+        {
+            // NVRs get an IP camera on their first IP channel; the camera exported is the one of the recorded channel.
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, channels, 4, 2);
+            if (channels == 0) {
+                SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            }
+            DateTime start = DateTime.Now.Date.AddDays(-1).AddHours(10);
+            SdkStandIn.AddRecording(recorder, recordedChannel, start, start.AddHours(1), "ch_0001.mp4");
+            SdkStandIn.AddRecording(recorder, recordedChannel + 1, start, start.AddHours(1), "ch_0002.mp4");
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            bool completed = false;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            Device device = NewDevice(type, "127.0.0.1");
+            _hal.ConnectSync(device);
+            string file = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".mp4");
+            DateTime from = start.AddMinutes(59);
+
+            _hal.ExportVideo(new List<Video> { new Video(channels == 0 ? device.Cameras[0] : device.Cameras[recordedChannel - 1]) }, file, from, from.AddMinutes(2));
+            for (int i = 0; i < 500 && !completed; i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            try {
+                Assert.Empty(exceptions);
+                Assert.True(completed);
+                // The recording ends a minute into the range asked.
+                List<KeyValuePair<int, DateTime>> clip = SdkStandIn.ReadClip(file);
+                Assert.Equal(60, clip.Count);
+                Assert.All(clip, second => Assert.Equal(recordedChannel, second.Key));
+                Assert.Equal(from, clip[0].Value);
+                Assert.Equal(start.AddHours(1).AddSeconds(-1), clip[59].Value);
+            } finally {
+                File.Delete(file);
+            }
+        }
+
+        [Theory]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
+        [InlineData(DeviceType.MV7000, "MVN7008STANDIN")]
+        public void ConfigurationIsReadFromARecorderWithAnIpCamera(DeviceType type, string serial)
+        {
+            int recorder = SdkStandIn.AddDevice("127.0.0.3", 8000, "admin", "1234", serial, 0, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            Device device = NewDevice(type, "127.0.0.3");
+            Device retrieved = null;
+            _hal.ConfigurationDeviceBulkRetrieved += d => retrieved = d;
+            _hal.ConnectSync(device);
+
+            _hal.ConfigurationDeviceBulkRetrieve(device);
+
+            Assert.Empty(exceptions);
+            Assert.Same(device, retrieved);
+            Assert.IsType<HikvisionStateDevice>(device.SettingsObject);
         }
     }
 }

@@ -162,6 +162,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
+        /// The configuration state (HikvisionStateDevice) reads the mobile recorder's network
+        /// settings as one NET_DVR_NETCFG_V30, as the other single-network Netra recorders': not the
+        /// cards and bonding of the network recorders.
+        /// </summary>
+        protected override NetworkConfiguration GetNetworkConfig()
+        {
+            NetworkConfiguration networkConfig = base.GetNetworkConfig();
+            networkConfig.NetworkSettings = GetConfigurationForNetwork_V30();
+            return networkConfig;
+        }
+
+        /// <summary>
         /// The player has built the index of an opened hard drive file.
         /// </summary>
         private void OnFileRefCallback(int port, int user)

@@ -57,10 +57,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 foreach (var video in videos)
                 {
                     _videoExportData.Videos.Add(video);
-                    // Camera bits are relative to the device's IP camera start index: with index
-                    // 1, cameras 1, 9 and 14 set bits 0, 8 and 13, on top of the high bit set
-                    // above. A camera number below that index gives a negative shift.
-                    playcond.ChannelNumber |= (uint)(1 << ((int)video.Camera.Number - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for cameras 0,8,13)
+                    // Camera bits are relative to the device's IP camera start channel: the camera
+                    // number is its 0-based channel index (channel = number + 1), so with start
+                    // channel 33 cameras 32, 40 and 45 set bits 0, 8 and 13, on top of the high
+                    // bit set above.
+                    playcond.ChannelNumber |= (uint)(1 << ((int)video.Camera.Number + 1 - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for cameras 0,8,13)
                 }
                 _videoExportData.VideoFile.StartTime = startTime;
                 _videoExportData.VideoFile.EndTime = endTime;
