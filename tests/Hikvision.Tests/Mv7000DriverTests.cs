@@ -266,6 +266,24 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void EachCameraPlaysItsOwnChannel()
+        {
+            // Camera 2 has recordings of its own from noon: a seek there plays them (camera 1 has none then).
+            DateTime noon = _recordingStart.AddHours(2);
+            HDSTUB_AddRecording(_drive, 2, Seconds(noon), Seconds(noon.AddHours(1)), "hiv00002.mp4", 3600000);
+            _hal.ConnectSync(_caddy);
+            Video video = new Video(_caddy.Cameras[1]) { DrawingSurface = new Panel() };
+
+            _hal.PlaybackSeek(video, noon.AddMinutes(5));
+            DateTime time = DateTime.MinValue;
+            Pump(() => (time = _hal.VideoGetTime(video)) != DateTime.MinValue);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.InRange(time, noon.AddMinutes(5), noon.AddMinutes(5).AddSeconds(5));
+        }
+
+        [Fact]
         public void RewindPlaysTheRecordingBackwards()
         {
             _hal.ConnectSync(_caddy);
