@@ -84,7 +84,13 @@ static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
 
-enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST };
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD };
+
+/* The alarms a recorder raised (HIKSTUB_RaiseAlarm), as its event search finds them. */
+#define MAX_EVENTS 256
+typedef struct { int dev; int type; int channel; time_t when; } EVENT;
+static EVENT events[MAX_EVENTS];
+static int nevents;
 
 static int fail(uint32_t error) { lastError = error; return 0; }
 
@@ -215,7 +221,7 @@ EXPORT void HIKSTUB_Reset(void)
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
     memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
     memset(ipchans, 0, sizeof ipchans);
-    nblobs = nrecs = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
+    nblobs = nrecs = nevents = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
     lastPtzCommand = lastPtzStop = lastPtzSpeed = lastPresetCommand = lastPresetIndex = -1;
 }
 
@@ -260,7 +266,9 @@ EXPORT void HIKSTUB_SetIpChannels(int dev, int count) { devs[dev].ipChannels = c
    (1-based) or alarm input. */
 EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
 {
-    if (!msgCallback || dev < 0 || dev >= MAX_DEVS || !devs[dev].used) return 0;
+    if (dev < 0 || dev >= MAX_DEVS || !devs[dev].used) return 0;
+    if (nevents < MAX_EVENTS) events[nevents++] = (EVENT){ dev, alarmType, channel, time(NULL) };
+    if (!msgCallback) return 0;
     ALARMER a; memset(&a, 0, sizeof a);
     a.userIdValid = a.serialValid = a.deviceIpValid = 1;
     a.userId = -1;
@@ -664,7 +672,56 @@ EXPORT int NET_DVR_FindNextFile_V30(int h, FINDDATA_V30 *data)
     return 1003;
 }
 
-EXPORT int NET_DVR_FindClose_V30(int h) { HANDLE *f = get_handle(h, H_FIND); if (!f) return fail(17); f->used = 0; return 1; }
+EXPORT int NET_DVR_FindClose_V30(int h)
+{
+    HANDLE *f = get_handle(h, H_FIND);
+    if (!f && !(f = get_handle(h, H_EVENTFIND))) return fail(17);
+    f->used = 0;
+    return 1;
+}
+
+/* ---- event search over the alarms raised: NET_DVR_SEARCH_EVENT_PARAM is major and minor type,
+   start and end time, then at 184 the flags of the inputs (alarm input search, major 1) or of the
+   channels (motion search, major 0) asked, 0-based ---- */
+static uint8_t eventFlags[MAX_HANDLES][160];
+
+static int event_major(int alarmType) { return alarmType == 0 ? 1 : alarmType == 3 ? 0 : -1; }   /* input, motion */
+
+EXPORT int NET_DVR_FindFileByEvent(int userId, uint8_t *param)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_EVENTFIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = *(uint16_t *)param;                                                     /* the major type */
+    handles[h].from = to_epoch((DVR_TIME *)(param + 4));
+    handles[h].to = to_epoch((DVR_TIME *)(param + 28));
+    memcpy(eventFlags[h], param + 184, sizeof eventFlags[h]);
+    return h;
+}
+
+/* NET_DVR_SEARCH_EVENT_RET: major and minor type, start and end time, channels[64] at 52, then at 152
+   the alarm result (input number, pre and post minutes, name). 1000 found, 1003 no more. */
+EXPORT int NET_DVR_FindNextEvent(int h, uint8_t *ret)
+{
+    HANDLE *f = get_handle(h, H_EVENTFIND);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents; f->next++) {
+        EVENT *e = &events[f->next];
+        int index = e->channel - 1;
+        if (e->dev != d || event_major(e->type) != f->chan || index < 0 || index >= 160 || !eventFlags[h][index]
+            || e->when < f->from || e->when > f->to) continue;
+        memset(ret, 0, 452);
+        *(uint16_t *)ret = (uint16_t)f->chan;
+        from_epoch(e->when, (DVR_TIME *)(ret + 4));
+        from_epoch(e->when, (DVR_TIME *)(ret + 28));
+        if (e->type == 3 && index < 64) ret[52 + index] = 1;
+        if (e->type == 0) *(int32_t *)(ret + 152) = index;
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
 
 static REC *rec_by_name(int d, const char *name)
 {
@@ -926,8 +983,35 @@ EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETE
 EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return 1002; }
 /* 1: the upload (alarm sound file) is complete. */
 EXPORT int NET_DVR_GetUploadFileState(int h) { return 1; }
-/* 1: the download (device log) is complete, at 100 percent. */
-EXPORT int NET_DVR_GetDownloadState(int h, int32_t *progress) { if (progress) *progress = 100; return 1; }
+/* ---- device log download (command 99, NET_MV_LOG_DOWNLOAD_COND: size, start and end time): a
+   line a raised alarm of the range, written at once; the download is then complete (1) ---- */
+EXPORT int NET_DVR_StartDownload(int userId, uint32_t command, uint8_t *cond, uint32_t condSize, const char *fileName)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    if (command != 99 || condSize < 52) return fail(17), -1;
+    FILE *file = fileName ? fopen(fileName, "w") : NULL;
+    if (!file) return fail(34), -1;
+    time_t from = to_epoch((DVR_TIME *)(cond + 4)), to = to_epoch((DVR_TIME *)(cond + 28));
+    for (int i = 0; i < nevents; i++) {
+        EVENT *e = &events[i];
+        if (e->dev != d || e->when < from || e->when > to) continue;
+        DVR_TIME t; from_epoch(e->when, &t);
+        fprintf(file, "%04d-%02d-%02d %02d:%02d:%02d,%s,%d\n", t.year, t.month, t.day, t.hour, t.minute, t.second,
+                e->type == 0 ? "Alarm input" : e->type == 2 ? "Video loss" : e->type == 3 ? "Motion" : "Alarm", e->channel);
+    }
+    fclose(file);
+    return new_handle(H_LOGDOWNLOAD, userId);
+}
+
+EXPORT int NET_DVR_GetDownloadState(int h, int32_t *progress)
+{
+    if (!get_handle(h, H_LOGDOWNLOAD)) return fail(17), -1;
+    if (progress) *progress = 100;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_StopDownload(int h) { HANDLE *l = get_handle(h, H_LOGDOWNLOAD); if (!l) return fail(17); l->used = 0; return 1; }
 
 /* ---- alarms ---- */
 EXPORT BOOL NET_DVR_SetDVRMessageCallBack_V30(MSGCallBack callback, void *user) { msgCallback = callback; msgUser = user; return 1; }
@@ -956,10 +1040,8 @@ EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
-EXPORT int NET_DVR_FindFileByEvent(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindFileByText(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_FindNextEvent(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
@@ -982,11 +1064,9 @@ EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_StartDownload(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
 EXPORT int NET_DVR_StartRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 0; }
 EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
-EXPORT int NET_DVR_StopDownload(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_StopRemoteConfig(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }

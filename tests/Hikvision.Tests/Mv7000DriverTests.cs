@@ -122,6 +122,38 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void AlarmSearchAndDeviceLogHoldTheAlarmTheRecorderRaised()
+        {
+            // No listener: the recorder keeps the alarm of its input 3 all the same.
+            SdkStandIn.RaiseAlarm(_recorder, 0, 3);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1) };
+            request.IncludeEvent(SearchRequestType.Alarms);
+
+            _hal.Search(_device, request);
+            Pump(() => results != null);
+            string log = Path.Combine(Path.GetTempPath(), "mv7000-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            bool logged = false;
+            _hal.CommandCompleted += (device, command) => logged |= command == Command.ExportDeviceLog;
+            _hal.ExportDeviceLog(_device, log);
+            Pump(() => logged);
+
+            try {
+                Assert.Empty(_exceptions);
+                Assert.NotNull(results);
+                SearchResult alarm = Assert.Single(results);
+                Assert.Equal(SearchResultType.Alarms, alarm.Type);
+                Assert.InRange(alarm.StartTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
+                Assert.True(logged);
+                Assert.Contains("Alarm input,3", File.ReadAllText(log));
+            } finally {
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
         public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);
