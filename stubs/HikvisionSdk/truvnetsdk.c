@@ -84,7 +84,7 @@ static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
 
-enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD };
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD, H_SMARTSEARCH, H_REMOTECONFIG };
 
 /* The alarms a recorder raised (HIKSTUB_RaiseAlarm), as its event search finds them. */
 #define MAX_EVENTS 256
@@ -680,6 +680,18 @@ EXPORT int NET_DVR_FindClose_V30(int h)
     return 1;
 }
 
+/* Text (POS) search: the stand-in's recordings carry no text, so the search of a channel's
+   recordings (NET_DVR_FindNextFile_V30 on this handle) finds none. */
+EXPORT int NET_DVR_FindFileByText(int userId, int32_t *cond)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_FIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = cond ? cond[0] : 0;
+    handles[h].next = nrecs;
+    return h;
+}
+
 /* ---- event search over the alarms raised: NET_DVR_SEARCH_EVENT_PARAM is major and minor type,
    start and end time, then at 184 the flags of the inputs (alarm input search, major 1) or of the
    channels (motion search, major 0) asked, 0-based ---- */
@@ -979,10 +991,52 @@ EXPORT BOOL NET_DVR_GetRemoteTestProgress(int h, int32_t *state)
 EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETEST); if (!t) return fail(17); t->used = 0; return 1; }
 
 /* ---- long operations the drivers poll: over at once ---- */
-/* NET_SDK_GET_NEXT_STATUS_FINISH: the recorder has no (more) hot-spare devices to list. */
-EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return 1002; }
+/* A remote configuration of a session: the N+1 (hot spare) device status list (6222), the MV
+   metadata download (21303). The stand-in's recorders have no N+1 devices and no metadata: a list
+   ends at once with NET_SDK_GET_NEXT_STATUS_FINISH (1002). */
+EXPORT int NET_DVR_StartRemoteConfig(int userId, uint32_t command, void *in, uint32_t inSize, void *callback, void *user)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    return new_handle(H_REMOTECONFIG, userId);
+}
+
+EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return get_handle(h, H_REMOTECONFIG) ? 1002 : (fail(17), -1); }
+EXPORT BOOL NET_DVR_StopRemoteConfig(int h) { HANDLE *r = get_handle(h, H_REMOTECONFIG); if (!r) return fail(17); r->used = 0; return 1; }
 /* 1: the upload (alarm sound file) is complete. */
 EXPORT int NET_DVR_GetUploadFileState(int h) { return 1; }
+/* ---- smart (motion) search of a channel (NET_DVR_SMART_SEARCH_PARAM: channel, start time at 4, end
+   time at 28): the motion alarms the channel raised in the range, each as NET_DVR_SMART_SEARCH_RET
+   (start and end time); 1000 found, 1003 no more ---- */
+EXPORT int NET_DVR_SmartSearch(int userId, uint8_t *param)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_SMARTSEARCH, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = param[0];
+    handles[h].from = to_epoch((DVR_TIME *)(param + 4));
+    handles[h].to = to_epoch((DVR_TIME *)(param + 28));
+    return h;
+}
+
+EXPORT int NET_DVR_SearchNextInfo(int h, uint8_t *ret)
+{
+    HANDLE *f = get_handle(h, H_SMARTSEARCH);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents; f->next++) {
+        EVENT *e = &events[f->next];
+        if (e->dev != d || e->type != 3 || e->channel != f->chan || e->when < f->from || e->when > f->to) continue;
+        memset(ret, 0, 112);
+        from_epoch(e->when, (DVR_TIME *)ret);
+        from_epoch(e->when, (DVR_TIME *)(ret + 24));
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
+
+EXPORT BOOL NET_DVR_StopSearch(int h) { HANDLE *f = get_handle(h, H_SMARTSEARCH); if (!f) return fail(17); f->used = 0; return 1; }
+
 /* ---- device log download (command 99, NET_MV_LOG_DOWNLOAD_COND: size, start and end time): a
    line a raised alarm of the range, written at once; the download is then complete (1) ---- */
 EXPORT int NET_DVR_StartDownload(int userId, uint32_t command, uint8_t *cond, uint32_t condSize, const char *fileName)
@@ -1040,7 +1094,6 @@ EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
-EXPORT int NET_DVR_FindFileByText(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
@@ -1055,7 +1108,6 @@ EXPORT int NET_DVR_RemoteControl(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t
 EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_SearchNextInfo(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
@@ -1063,13 +1115,9 @@ EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { 
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
-EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_StartRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 0; }
 EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
-EXPORT int NET_DVR_StopRemoteConfig(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
 
