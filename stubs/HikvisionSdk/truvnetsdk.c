@@ -84,7 +84,7 @@ static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
 
-enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD, H_SMARTSEARCH, H_REMOTECONFIG };
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD, H_SMARTSEARCH, H_REMOTECONFIG, H_LOGFIND };
 
 /* The alarms a recorder raised (HIKSTUB_RaiseAlarm), as its event search finds them. */
 #define MAX_EVENTS 256
@@ -1037,6 +1037,44 @@ EXPORT int NET_DVR_SearchNextInfo(int h, uint8_t *ret)
 
 EXPORT BOOL NET_DVR_StopSearch(int h) { HANDLE *f = get_handle(h, H_SMARTSEARCH); if (!f) return fail(17); f->used = 0; return 1; }
 
+/* ---- log search: the alarms raised (major type 1 Alarm; minor 1 input, 3 motion start) in the
+   range, by major type (mode 0, 0 all) or by major and minor type (mode 1), each as NET_DVR_LOG_V30
+   (time, major and minor type, channel at 212, alarm input at 220); 1000 found, 1003 no more ---- */
+static int log_minor(int alarmType) { return alarmType == 0 ? 1 : alarmType == 3 ? 3 : -1; }
+
+EXPORT int NET_DVR_FindDVRLog_V30(int userId, int mode, uint32_t major, uint32_t minor, DVR_TIME *start, DVR_TIME *end, BOOL smart)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_LOGFIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = major > 1 ? -1 : mode == 1 && minor != 0 ? (int)minor : 0;             /* the minor asked, 0 any, -1 none */
+    handles[h].from = to_epoch(start);
+    handles[h].to = to_epoch(end);
+    return h;
+}
+
+EXPORT int NET_DVR_FindNextLog_V30(int h, uint8_t *log)
+{
+    HANDLE *f = get_handle(h, H_LOGFIND);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents && f->chan >= 0; f->next++) {
+        EVENT *e = &events[f->next];
+        int minor = log_minor(e->type);
+        if (e->dev != d || minor < 0 || (f->chan && minor != f->chan) || e->when < f->from || e->when > f->to) continue;
+        memset(log, 0, 232);
+        from_epoch(e->when, (DVR_TIME *)log);
+        *(uint32_t *)(log + 24) = 1;
+        *(uint32_t *)(log + 28) = (uint32_t)minor;
+        *(uint32_t *)(log + (e->type == 0 ? 220 : 212)) = (uint32_t)e->channel;
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
+
+EXPORT BOOL NET_DVR_FindLogClose_V30(int h) { HANDLE *f = get_handle(h, H_LOGFIND); if (!f) return fail(17); f->used = 0; return 1; }
+
 /* ---- device log download (command 99, NET_MV_LOG_DOWNLOAD_COND: size, start and end time): a
    line a raised alarm of the range, written at once; the download is then complete (1) ---- */
 EXPORT int NET_DVR_StartDownload(int userId, uint32_t command, uint8_t *cond, uint32_t condSize, const char *fileName)
@@ -1088,14 +1126,10 @@ EXPORT BOOL NET_DVR_CloseAlarmChan_V30(int h) { HANDLE *a = get_handle(h, H_ALAR
 
 /* ---- the other calls the drivers make: accepted, nothing to keep ---- */
 EXPORT int NET_DVR_AddDVR_V30(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_CapturePicture(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
-EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
@@ -1136,6 +1170,7 @@ static int (*playGetPort)(int *);
 static int (*playOpenStream)(intptr_t, const void *, intptr_t, uint32_t);
 static int (*playInputData)(intptr_t, const void *, intptr_t);
 static int (*playFreePort)(intptr_t);
+static int (*playGetBMP)(intptr_t, uint8_t *, uint32_t, uint32_t *);
 
 /* PlayCtrl.dll from this library's own folder (the one the drivers load). */
 static int load_playctrl(void)
@@ -1150,7 +1185,8 @@ static int load_playctrl(void)
     playOpenStream = (int (*)(intptr_t, const void *, intptr_t, uint32_t))dlsym(lib, "PlayM4_OpenStream");
     playFreePort = (int (*)(intptr_t))dlsym(lib, "PlayM4_FreePort");
     playInputData = (int (*)(intptr_t, const void *, intptr_t))dlsym(lib, "PlayM4_InputData");
-    return playGetPort && playOpenStream && playFreePort && playInputData;
+    playGetBMP = (int (*)(intptr_t, uint8_t *, uint32_t, uint32_t *))dlsym(lib, "PlayM4_GetBMP");
+    return playGetPort && playOpenStream && playFreePort && playInputData && playGetBMP;
 }
 
 /* One packet of the clock: a live view's is the recorder's clock; a playback's is its clock read
@@ -1207,6 +1243,21 @@ EXPORT int NET_DVR_GetRealPlayerIndex(int h)
 {
     if (!get_handle(h, H_LIVE)) return fail(17), -1;
     return player_port(h);
+}
+
+/* The picture of a live view, as its player's bitmap, into a file. */
+EXPORT BOOL NET_DVR_CapturePicture(int h, const char *fileName)
+{
+    static uint8_t bitmap[1 << 20];
+    uint32_t size = 0;
+    FILE *file;
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    int port = player_port(h);
+    if (port < 0 || !playGetBMP(port, bitmap, sizeof bitmap, &size)) return fail(41);
+    if (!fileName || !(file = fopen(fileName, "wb"))) return fail(34);
+    fwrite(bitmap, 1, size, file);
+    fclose(file);
+    return 1;
 }
 
 EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)
