@@ -6,16 +6,20 @@
  * stream packet it was given (the packets of hdfilesdk_caddy.c), and PlayM4_GetSystemTime answers
  * that time; a port with no such packet answers as playctrl.c does. Such a port has a picture
  * (CIF, 352 x 288) that PlayM4_GetPictureSize and PlayM4_GetBMP (a grey 24-bit bitmap) hand out:
- * the snapshot of the drivers' FrameExportSnapshot.
+ * the snapshot of the drivers' FrameExportSnapshot. PlayM4_ConvertToJpeg turns a decoded frame
+ * (of the archiver, archiversdk.c) into a JPEG of its size (greyjpeg.h).
  */
 #define PlayM4_GetSystemTime PlayM4_GetSystemTime_NoStream
 #define PlayM4_GetPictureSize PlayM4_GetPictureSize_NoStream
 #define PlayM4_GetBMP PlayM4_GetBMP_NoStream
+#define PlayM4_ConvertToJpeg PlayM4_ConvertToJpeg_Stub
 #include "playctrl.c"
 #undef PlayM4_GetSystemTime
 #undef PlayM4_GetPictureSize
 #undef PlayM4_GetBMP
+#undef PlayM4_ConvertToJpeg
 #include <string.h>
+#include "greyjpeg.h"
 
 typedef struct { int32_t year, month, day, hour, minute, second, ms; } PLAYM4_SYSTEM_TIME;
 typedef struct { int32_t magic; PLAYM4_SYSTEM_TIME time; } STREAM_PACKET;   /* hdfilesdk_caddy.c */
@@ -86,5 +90,14 @@ EXPORT int PlayM4_GetBMP(intptr_t port, uint8_t *buffer, uint32_t size, uint32_t
     memcpy(buffer + 34, &pixels, 4);
     memset(buffer + 54, 0x80, pixels);
     *written = total;
+    return 1;
+}
+
+EXPORT int PlayM4_ConvertToJpeg(const uint8_t *frame, int32_t size, int32_t width, int32_t height, int32_t type, uint8_t *jpeg, int32_t jpegSize, int32_t *written)
+{
+    if (!frame || width <= 0 || height <= 0 || size < width * height || jpegSize <= 0) return 0;
+    uint32_t length = grey_jpeg(jpeg, (uint32_t)jpegSize, width, height);
+    if (!length) return 0;
+    *written = (int32_t)length;
     return 1;
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -125,6 +126,36 @@ namespace Hikvision.Tests
             } finally {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void SnapshotsOfTheRecordingsAreTakenAtEachInterval()
+        {
+            // Camera 2 of a TVR10 recorded from 10:00 yesterday; the snapshots come through the archiver.
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", "TVR1004STANDIN", 4, 4, 1);
+            DateTime start = DateTime.Now.Date.AddDays(-1).AddHours(10);
+            SdkStandIn.AddRecording(recorder, 2, start, start.AddHours(1), "ch02_0001.mp4");
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            List<KeyValuePair<Camera, Image>> snapshots = new List<KeyValuePair<Camera, Image>>();
+            _hal.ExportSnapshotImageFromDeviceCompleted += (camera, image, time) => snapshots.Add(new KeyValuePair<Camera, Image>(camera, image));
+            bool completed = false;
+            _hal.CommandCompleted += (d, command) => completed |= command == Command.ExportSnapshots;
+            Device device = NewDevice(DeviceType.Tvr10, "127.0.0.1");
+            _hal.ConnectSync(device);
+
+            // The camera numbers of this driver are its cameras' slots (0-based channel indexes).
+            _hal.ExportSnapshots(device, new List<int> { device.Cameras[1].Slot }, start.AddMinutes(10), start.AddMinutes(12), TimeSpan.FromMinutes(1));
+            for (int i = 0; i < 500 && !completed; i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            Assert.Empty(exceptions);
+            Assert.True(completed);
+            Assert.Equal(3, snapshots.Count);
+            Assert.All(snapshots, snapshot => Assert.Same(device.Cameras[1], snapshot.Key));
+            Assert.All(snapshots, snapshot => Assert.Equal(new Size(352, 288), snapshot.Value.Size));
         }
 
         [Theory]
