@@ -4,9 +4,11 @@
  * It keeps the state a recorder would: the devices it answers for (address, port, user,
  * password, serial number, channel and alarm counts), logins, the configuration blocks
  * written with SetDVRConfig (read back by GetDVRConfig), recordings made for the test,
- * searches and playbacks over them, the last PTZ command and the alarm callback.
- * Nothing is rendered. The HIKSTUB_* functions are for tests: they add devices and
- * recordings, raise alarms and read the last PTZ command.
+ * searches, playbacks and exports (downloads into a file) over them, the alarms raised (for the
+ * event, smart and log searches and the device log), the last PTZ command and the alarm callback.
+ * Nothing is rendered: a picture is a flat grey one (greyjpeg.h, PlayCtrl.dll's bitmap). The
+ * HIKSTUB_* functions are for tests: they add devices and recordings, raise alarms and read the
+ * last PTZ command.
  * Struct layouts follow the C# declarations of the same names in Vendors/Hikvision.
  */
 #define _GNU_SOURCE   /* dladdr */
@@ -262,8 +264,9 @@ EXPORT int HIKSTUB_WasRebooted(int dev) { return devs[dev].rebooted; }
 /* An NVR or hybrid recorder takes this many IP cameras (byIPChanNum of its device info and configuration). */
 EXPORT void HIKSTUB_SetIpChannels(int dev, int count) { devs[dev].ipChannels = count; }
 
-/* Sends an alarm of the device (COMM_ALARM_V30, 0x4000) to the message callback: alarmType
-   as NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
+/* The device raises an alarm now: it keeps it (its searches and log find it) and sends it
+   (COMM_ALARM_V30, 0x4000) to the message callback, if one is set (then 1): alarmType as
+   NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
    (1-based) or alarm input. */
 EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
 {
@@ -520,7 +523,6 @@ EXPORT BOOL NET_DVR_GetDiskList(int userId, void *list) { return zeros(userId, l
 EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zeros(userId, format, 196); }
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
-
 
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
    tampering or privacy options; other abilities are empty. */

@@ -30,7 +30,7 @@ namespace Hikvision.Tests
         [DllImport(Sdk, EntryPoint = "HIKSTUB_AddRecording")]
         private static extern int AddRecording(int device, int channel, long start, long stop, string name, int locked);
 
-        /// <summary>Sends an alarm of the device (NET_DVR_ALARMINFO_V30 type: 0 input, 2 video loss, 3 motion) to the SDK message callback.</summary>
+        /// <summary>The device raises an alarm now (NET_DVR_ALARMINFO_V30 type: 0 input, 2 video loss, 3 motion): it keeps it for its searches and log and sends it to the SDK message callback (then 1).</summary>
         [DllImport(Sdk, EntryPoint = "HIKSTUB_RaiseAlarm")]
         public static extern int RaiseAlarm(int device, int alarmType, int channel);
 
