@@ -4,9 +4,11 @@
  * It keeps the state a recorder would: the devices it answers for (address, port, user,
  * password, serial number, channel and alarm counts), logins, the configuration blocks
  * written with SetDVRConfig (read back by GetDVRConfig), recordings made for the test,
- * searches and playbacks over them, the last PTZ command and the alarm callback.
- * Nothing is rendered. The HIKSTUB_* functions are for tests: they add devices and
- * recordings, raise alarms and read the last PTZ command.
+ * searches, playbacks and exports (downloads into a file) over them, the alarms raised (for the
+ * event, smart and log searches and the device log), the last PTZ command and the alarm callback.
+ * Nothing is rendered: a picture is a flat grey one (greyjpeg.h, PlayCtrl.dll's bitmap). The
+ * HIKSTUB_* functions are for tests: they add devices and recordings, raise alarms and read the
+ * last PTZ command.
  * Struct layouts follow the C# declarations of the same names in Vendors/Hikvision.
  */
 #define _GNU_SOURCE   /* dladdr */
@@ -14,6 +16,10 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <stdio.h>
+#include <pthread.h>
+#include <unistd.h>
+#include "greyjpeg.h"
 
 #define EXPORT __attribute__((visibility("default")))
 typedef int BOOL;
@@ -81,7 +87,13 @@ static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
 
-enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST };
+enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD, H_SMARTSEARCH, H_REMOTECONFIG, H_LOGFIND };
+
+/* The alarms a recorder raised (HIKSTUB_RaiseAlarm), as its event search finds them. */
+#define MAX_EVENTS 256
+typedef struct { int dev; int type; int channel; time_t when; } EVENT;
+static EVENT events[MAX_EVENTS];
+static int nevents;
 
 static int fail(uint32_t error) { lastError = error; return 0; }
 
@@ -203,15 +215,16 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
 
 /* ---- test helpers ---- */
 static void player_stop(int h);
+static void download_stop(int h);
 
 EXPORT void HIKSTUB_Reset(void)
 {
-    for (int h = 0; h < MAX_HANDLES; h++) player_stop(h);
+    for (int h = 0; h < MAX_HANDLES; h++) { player_stop(h); download_stop(h); }
     for (int i = 0; i < nblobs; i++) free(blobs[i].data);
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
     memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
     memset(ipchans, 0, sizeof ipchans);
-    nblobs = nrecs = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
+    nblobs = nrecs = nevents = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
     lastPtzCommand = lastPtzStop = lastPtzSpeed = lastPresetCommand = lastPresetIndex = -1;
 }
 
@@ -251,12 +264,15 @@ EXPORT int HIKSTUB_WasRebooted(int dev) { return devs[dev].rebooted; }
 /* An NVR or hybrid recorder takes this many IP cameras (byIPChanNum of its device info and configuration). */
 EXPORT void HIKSTUB_SetIpChannels(int dev, int count) { devs[dev].ipChannels = count; }
 
-/* Sends an alarm of the device (COMM_ALARM_V30, 0x4000) to the message callback: alarmType
-   as NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
+/* The device raises an alarm now: it keeps it (its searches and log find it) and sends it
+   (COMM_ALARM_V30, 0x4000) to the message callback, if one is set (then 1): alarmType as
+   NET_DVR_ALARMINFO_V30 has it (0 alarm input, 3 motion, 2 video loss...), on one channel
    (1-based) or alarm input. */
 EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
 {
-    if (!msgCallback || dev < 0 || dev >= MAX_DEVS || !devs[dev].used) return 0;
+    if (dev < 0 || dev >= MAX_DEVS || !devs[dev].used) return 0;
+    if (nevents < MAX_EVENTS) events[nevents++] = (EVENT){ dev, alarmType, channel, time(NULL) };
+    if (!msgCallback) return 0;
     ALARMER a; memset(&a, 0, sizeof a);
     a.userIdValid = a.serialValid = a.deviceIpValid = 1;
     a.userId = -1;
@@ -461,19 +477,24 @@ static void protocol_list(uint8_t *base, const char *const *names, int count)
 {
     for (int i = 0; i < count; i++) {
         *(uint32_t *)(base + i * 20) = (uint32_t)i;
-        strncpy((char *)base + i * 20 + 4, names[i], 15);
+        strncpy((char *)base + i * 20 + 4, names[i], 16);   /* description[16], no terminator when full */
     }
 }
 
-/* NET_DVR_IPC_PROTO_LIST (1016 bytes): size, count, protocols[50] of (type, description[16]). */
+/* NET_DVR_IPC_PROTO_LIST (1016 bytes): size, count, protocols[50] of (type, description[16]).
+   A TVN20 (serial TVN20...) names its own protocols with a leading '_' as its driver reads them. */
 EXPORT BOOL NET_DVR_GetIPCProtoList(int userId, uint8_t *list)
 {
     static const char *const names[] = { "TruVision", "UltraView", "UltraView(105)", "CamPlus2 IP", "Legend IP", "ACTi", "Arecont", "Axis", "ONVIF", "Panasonic", "PSIA" };
-    if (session_dev(userId) < 0) return fail(17);
+    static const char *const tvn20Names[] = { "_TruVision IP", "_UltraView IP", "_UltraView ENC10", "_CamPlus2", "ACTi", "Arecont Vision", "Axis", "ONVIF", "Panasonic" };
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    int tvn20 = strncmp(devs[d].serial, "TVN20", 5) == 0;
+    int count = tvn20 ? (int)(sizeof tvn20Names / sizeof tvn20Names[0]) : (int)(sizeof names / sizeof names[0]);
     memset(list, 0, 1016);
     *(uint32_t *)list = 1016;
-    *(uint32_t *)(list + 4) = sizeof names / sizeof names[0];
-    protocol_list(list + 8, names, sizeof names / sizeof names[0]);
+    *(uint32_t *)(list + 4) = (uint32_t)count;
+    protocol_list(list + 8, tvn20 ? tvn20Names : names, count);
     return 1;
 }
 
@@ -502,9 +523,6 @@ EXPORT BOOL NET_DVR_GetDiskList(int userId, void *list) { return zeros(userId, l
 EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zeros(userId, format, 196); }
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
-
-/* A recording file made by the stand-in carries no metadata block (HARD_DRIVE_METADATA_EXTRA, 124 bytes). */
-EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, void *data) { memset(data, 0, 124); return 1; }
 
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
    tampering or privacy options; other abilities are empty. */
@@ -541,7 +559,22 @@ EXPORT int NET_DVR_RealPlay_V40(int userId, void *previewInfo, void *callback, v
     return h;
 }
 
-EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); x->used = 0; return 1; }
+EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); player_stop(h); x->used = 0; return 1; }
+
+/* ---- JPEG capture: a grey picture (greyjpeg.h) of the asked size (NET_DVR_JPEGPARA PicSize 0
+   CIF, 1 QCIF, 2 D1) ---- */
+EXPORT BOOL NET_DVR_CaptureJPEGPicture_NEW(int userId, int channel, int16_t *jpegPara, uint8_t *buffer, uint32_t size, uint32_t *returned)
+{
+    static const int sizes[][2] = { { 352, 288 }, { 176, 144 }, { 704, 576 } };
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4);
+    int s = jpegPara && jpegPara[0] >= 0 && jpegPara[0] <= 2 ? jpegPara[0] : 0;
+    uint32_t length = grey_jpeg(buffer, size, sizes[s][0], sizes[s][1]);
+    if (!length) return fail(43);                                                           /* NET_DVR_NOENOUGH_BUF */
+    if (returned) *returned = length;
+    return 1;
+}
 
 /* ---- PTZ ---- */
 EXPORT BOOL NET_DVR_PTZControl(int h, int command, int stop)
@@ -622,7 +655,68 @@ EXPORT int NET_DVR_FindNextFile_V30(int h, FINDDATA_V30 *data)
     return 1003;
 }
 
-EXPORT int NET_DVR_FindClose_V30(int h) { HANDLE *f = get_handle(h, H_FIND); if (!f) return fail(17); f->used = 0; return 1; }
+EXPORT int NET_DVR_FindClose_V30(int h)
+{
+    HANDLE *f = get_handle(h, H_FIND);
+    if (!f && !(f = get_handle(h, H_EVENTFIND))) return fail(17);
+    f->used = 0;
+    return 1;
+}
+
+/* Text (POS) search: the stand-in's recordings carry no text, so the search of a channel's
+   recordings (NET_DVR_FindNextFile_V30 on this handle) finds none. */
+EXPORT int NET_DVR_FindFileByText(int userId, int32_t *cond)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_FIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = cond ? cond[0] : 0;
+    handles[h].next = nrecs;
+    return h;
+}
+
+/* ---- event search over the alarms raised: NET_DVR_SEARCH_EVENT_PARAM is major and minor type,
+   start and end time, then at 184 the flags of the inputs (alarm input search, major 1) or of the
+   channels (motion search, major 0) asked, 0-based ---- */
+static uint8_t eventFlags[MAX_HANDLES][160];
+
+static int event_major(int alarmType) { return alarmType == 0 ? 1 : alarmType == 3 ? 0 : -1; }   /* input, motion */
+
+EXPORT int NET_DVR_FindFileByEvent(int userId, uint8_t *param)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_EVENTFIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = *(uint16_t *)param;                                                     /* the major type */
+    handles[h].from = to_epoch((DVR_TIME *)(param + 4));
+    handles[h].to = to_epoch((DVR_TIME *)(param + 28));
+    memcpy(eventFlags[h], param + 184, sizeof eventFlags[h]);
+    return h;
+}
+
+/* NET_DVR_SEARCH_EVENT_RET: major and minor type, start and end time, channels[64] at 52, then at 152
+   the alarm result (input number, pre and post minutes, name). 1000 found, 1003 no more. */
+EXPORT int NET_DVR_FindNextEvent(int h, uint8_t *ret)
+{
+    HANDLE *f = get_handle(h, H_EVENTFIND);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents; f->next++) {
+        EVENT *e = &events[f->next];
+        int index = e->channel - 1;
+        if (e->dev != d || event_major(e->type) != f->chan || index < 0 || index >= 160 || !eventFlags[h][index]
+            || e->when < f->from || e->when > f->to) continue;
+        memset(ret, 0, 452);
+        *(uint16_t *)ret = (uint16_t)f->chan;
+        from_epoch(e->when, (DVR_TIME *)(ret + 4));
+        from_epoch(e->when, (DVR_TIME *)(ret + 28));
+        if (e->type == 3 && index < 64) ret[52 + index] = 1;
+        if (e->type == 0) *(int32_t *)(ret + 152) = index;
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
 
 static REC *rec_by_name(int d, const char *name)
 {
@@ -697,10 +791,18 @@ static BOOL playback_control(int h, int code, uint32_t in, void *out)
     return 1;
 }
 
-EXPORT BOOL NET_DVR_PlayBackControl(int h, int code, uint32_t in, void *out) { return playback_control(h, code, in, out); }
+static BOOL download_start(int h);
+
+/* On a download handle: NET_DVR_PLAYSTART (1) starts it. */
+EXPORT BOOL NET_DVR_PlayBackControl(int h, int code, uint32_t in, void *out)
+{
+    if (get_handle(h, H_FILE)) return code == 1 ? download_start(h) : fail(17);
+    return playback_control(h, code, in, out);
+}
 
 EXPORT BOOL NET_DVR_PlayBackControl_V40(int h, int code, void *in, int inLen, void *out, int outLen)
 {
+    if (get_handle(h, H_FILE)) return code == 1 || code == 153 ? download_start(h) : fail(17);   /* 153: the MV sync download */
     if (code == 26 && in && inLen >= (int)sizeof(DVR_TIME)) {               /* set absolute time */
         HANDLE *p = get_handle(h, H_PLAY);
         if (!p) return fail(17);
@@ -722,18 +824,127 @@ EXPORT BOOL NET_DVR_GetPlayBackOsdTime(int h, DVR_TIME *osd)
 
 EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); player_stop(h); p->used = 0; return 1; }
 
-/* ---- export: the download is complete at once ---- */
-EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
+/* ---- export: a download copies the recorded seconds of the asked channels and range into the
+   caller's file, one CLIP_PACKET a second (channel and time), in ten steps on the SDK's download
+   thread once started (NET_DVR_PLAYSTART, or 153 of the MV sync download); NET_DVR_GetDownloadPos
+   and the sync download callback tell the percent written ---- */
+typedef struct { int32_t magic; int32_t channel; DVR_TIME time; } CLIP_PACKET;
+#define CLIP_MAGIC 0x50494c43                                                                /* "CLIP" */
+typedef struct { uint32_t size; uint8_t percent, error, res[2]; uint32_t fileNo; char path[256]; uint8_t offsets[160]; } SYNC_STATUS;   /* NET_DVR_SYNCDOWNLOAND_STATUS */
+typedef void (*SYNCDOWNLOADCallBack)(int handle, SYNC_STATUS *status, int user);
+
+static struct { FILE *file; char path[256]; uint64_t chans; volatile int percent; int started; volatile int stop; pthread_t thread;
+                SYNCDOWNLOADCallBack callback; int user; } downloads[MAX_HANDLES];
+
+static int recorded(int d, int chan, time_t t)
+{
+    for (int i = 0; i < nrecs; i++) if (recs[i].dev == d && recs[i].chan == chan && recs[i].start <= t && t < recs[i].stop) return 1;
+    return 0;
+}
+
+static void *download_run(void *arg)
+{
+    int h = (int)(intptr_t)arg;
+    HANDLE *f = &handles[h];
+    int d = sessions[f->session].dev;
+    for (int step = 1; step <= 10 && !downloads[h].stop; step++) {
+        for (time_t until = f->from + (f->to - f->from) * step / 10; f->cur < until; f->cur++)
+            for (int c = 1; c <= 64; c++) {
+                if (!(downloads[h].chans >> (c - 1) & 1) || !recorded(d, c, f->cur)) continue;
+                CLIP_PACKET packet = { CLIP_MAGIC, c };
+                from_epoch(f->cur, &packet.time);
+                fwrite(&packet, sizeof packet, 1, downloads[h].file);
+            }
+        fflush(downloads[h].file);
+        if (step == 10) { fclose(downloads[h].file); downloads[h].file = NULL; }
+        downloads[h].percent = step * 10;
+        if (downloads[h].callback) {
+            SYNC_STATUS status; memset(&status, 0, sizeof status);
+            status.size = sizeof status; status.percent = (uint8_t)(step * 10);
+            strncpy(status.path, downloads[h].path, sizeof status.path - 1);
+            downloads[h].callback(h, &status, downloads[h].user);
+        }
+        usleep(50000);
+    }
+    return NULL;
+}
+
+static void download_stop(int h)
+{
+    if (downloads[h].started) { downloads[h].stop = 1; pthread_join(downloads[h].thread, NULL); }
+    if (downloads[h].file) fclose(downloads[h].file);
+    memset(&downloads[h], 0, sizeof downloads[h]);
+}
+
+static int get_file(int userId, uint64_t chans, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
 {
     if (session_dev(userId) < 0) return fail(17), -1;
     int h = new_handle(H_FILE, userId);
     if (h < 0) return fail(5), -1;
-    handles[h].chan = channel;
+    if (!fileName || !(downloads[h].file = fopen(fileName, "wb"))) { handles[h].used = 0; return fail(34), -1; }   /* NET_DVR_CREATEFILE_ERROR */
+    strncpy(downloads[h].path, fileName, sizeof downloads[h].path - 1);
+    downloads[h].chans = chans;
+    handles[h].from = handles[h].cur = to_epoch(start);
+    handles[h].to = to_epoch(stop);
     return h;
 }
 
-EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? 100 : (fail(17), -1); }
-EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); f->used = 0; return 1; }
+EXPORT int NET_DVR_GetFileByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
+{
+    if (channel < 1 || channel > 64) return fail(4), -1;                                             /* NET_DVR_CHANNEL_ERROR */
+    return get_file(userId, 1ULL << (channel - 1), start, stop, fileName);
+}
+
+/* NET_DVR_PLAYCOND: channel, start and stop time. A channel with the high bit set is a map of
+   channels (bit 0 the first), as the MV sync download asks. */
+EXPORT int NET_DVR_GetFileByTime_V40(int userId, const char *fileName, uint8_t *playCond)
+{
+    uint32_t channel = *(uint32_t *)playCond;
+    if (channel & 0x80000000u) return get_file(userId, channel & 0x7fffffffu, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
+    return NET_DVR_GetFileByTime(userId, (int)channel, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), fileName);
+}
+
+/* HARD_DRIVE_METADATA_EXTRA (124 bytes) of an export file, from its packets: the map of its
+   channels (bit 0 the first), their count, and the times of its first and last second. */
+EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, uint8_t *data)
+{
+    FILE *file = path ? fopen(path, "rb") : NULL;
+    CLIP_PACKET packet, first, last;
+    int count = 0;
+    uint32_t map = 0;
+    if (!file) return fail(35);                                                               /* NET_DVR_OPENFILE_ERROR */
+    memset(data, 0, 124);
+    while (fread(&packet, sizeof packet, 1, file) == 1 && packet.magic == CLIP_MAGIC) {
+        if (count++ == 0) first = packet;
+        last = packet;
+        if (packet.channel <= 32) map |= 1u << (packet.channel - 1);
+    }
+    fclose(file);
+    if (!count) return fail(35);
+    memcpy(data, &map, 4);
+    data[8] = (uint8_t)__builtin_popcount(map);
+    memcpy(data + 12, &first.time, sizeof first.time);
+    memcpy(data + 36, &last.time, sizeof last.time);
+    return 1;
+}
+
+static BOOL download_start(int h)
+{
+    if (downloads[h].started) return 1;
+    downloads[h].started = 1;
+    pthread_create(&downloads[h].thread, NULL, download_run, (void *)(intptr_t)h);
+    return 1;
+}
+
+EXPORT int NET_DVR_SetSyncDownloadCallBack(int h, SYNCDOWNLOADCallBack callback, int user)
+{
+    if (!get_handle(h, H_FILE)) return fail(17), -1;
+    downloads[h].callback = callback; downloads[h].user = user;
+    return 1;
+}
+
+EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? downloads[h].percent : (fail(17), -1); }
+EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); download_stop(h); f->used = 0; return 1; }
 
 /* ---- firmware upgrade: done at once ---- */
 EXPORT int NET_DVR_Upgrade(int userId, const char *fileName)
@@ -763,12 +974,119 @@ EXPORT BOOL NET_DVR_GetRemoteTestProgress(int h, int32_t *state)
 EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETEST); if (!t) return fail(17); t->used = 0; return 1; }
 
 /* ---- long operations the drivers poll: over at once ---- */
-/* NET_SDK_GET_NEXT_STATUS_FINISH: the recorder has no (more) hot-spare devices to list. */
-EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return 1002; }
+/* A remote configuration of a session: the N+1 (hot spare) device status list (6222), the MV
+   metadata download (21303). The stand-in's recorders have no N+1 devices and no metadata: a list
+   ends at once with NET_SDK_GET_NEXT_STATUS_FINISH (1002). */
+EXPORT int NET_DVR_StartRemoteConfig(int userId, uint32_t command, void *in, uint32_t inSize, void *callback, void *user)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    return new_handle(H_REMOTECONFIG, userId);
+}
+
+EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return get_handle(h, H_REMOTECONFIG) ? 1002 : (fail(17), -1); }
+EXPORT BOOL NET_DVR_StopRemoteConfig(int h) { HANDLE *r = get_handle(h, H_REMOTECONFIG); if (!r) return fail(17); r->used = 0; return 1; }
 /* 1: the upload (alarm sound file) is complete. */
 EXPORT int NET_DVR_GetUploadFileState(int h) { return 1; }
-/* 1: the download (device log) is complete, at 100 percent. */
-EXPORT int NET_DVR_GetDownloadState(int h, int32_t *progress) { if (progress) *progress = 100; return 1; }
+/* ---- smart (motion) search of a channel (NET_DVR_SMART_SEARCH_PARAM: channel, start time at 4, end
+   time at 28): the motion alarms the channel raised in the range, each as NET_DVR_SMART_SEARCH_RET
+   (start and end time); 1000 found, 1003 no more ---- */
+EXPORT int NET_DVR_SmartSearch(int userId, uint8_t *param)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_SMARTSEARCH, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = param[0];
+    handles[h].from = to_epoch((DVR_TIME *)(param + 4));
+    handles[h].to = to_epoch((DVR_TIME *)(param + 28));
+    return h;
+}
+
+EXPORT int NET_DVR_SearchNextInfo(int h, uint8_t *ret)
+{
+    HANDLE *f = get_handle(h, H_SMARTSEARCH);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents; f->next++) {
+        EVENT *e = &events[f->next];
+        if (e->dev != d || e->type != 3 || e->channel != f->chan || e->when < f->from || e->when > f->to) continue;
+        memset(ret, 0, 112);
+        from_epoch(e->when, (DVR_TIME *)ret);
+        from_epoch(e->when, (DVR_TIME *)(ret + 24));
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
+
+EXPORT BOOL NET_DVR_StopSearch(int h) { HANDLE *f = get_handle(h, H_SMARTSEARCH); if (!f) return fail(17); f->used = 0; return 1; }
+
+/* ---- log search: the alarms raised (major type 1 Alarm; minor 1 input, 3 motion start) in the
+   range, by major type (mode 0, 0 all) or by major and minor type (mode 1), each as NET_DVR_LOG_V30
+   (time, major and minor type, channel at 212, alarm input at 220); 1000 found, 1003 no more ---- */
+static int log_minor(int alarmType) { return alarmType == 0 ? 1 : alarmType == 3 ? 3 : -1; }
+
+EXPORT int NET_DVR_FindDVRLog_V30(int userId, int mode, uint32_t major, uint32_t minor, DVR_TIME *start, DVR_TIME *end, BOOL smart)
+{
+    if (session_dev(userId) < 0) return fail(17), -1;
+    int h = new_handle(H_LOGFIND, userId);
+    if (h < 0) return fail(5), -1;
+    handles[h].chan = major > 1 ? -1 : mode == 1 && minor != 0 ? (int)minor : 0;             /* the minor asked, 0 any, -1 none */
+    handles[h].from = to_epoch(start);
+    handles[h].to = to_epoch(end);
+    return h;
+}
+
+EXPORT int NET_DVR_FindNextLog_V30(int h, uint8_t *log)
+{
+    HANDLE *f = get_handle(h, H_LOGFIND);
+    if (!f) return fail(17), -1;
+    int d = sessions[f->session].dev;
+    for (; f->next < nevents && f->chan >= 0; f->next++) {
+        EVENT *e = &events[f->next];
+        int minor = log_minor(e->type);
+        if (e->dev != d || minor < 0 || (f->chan && minor != f->chan) || e->when < f->from || e->when > f->to) continue;
+        memset(log, 0, 232);
+        from_epoch(e->when, (DVR_TIME *)log);
+        *(uint32_t *)(log + 24) = 1;
+        *(uint32_t *)(log + 28) = (uint32_t)minor;
+        *(uint32_t *)(log + (e->type == 0 ? 220 : 212)) = (uint32_t)e->channel;
+        f->next++;
+        return 1000;
+    }
+    return 1003;
+}
+
+EXPORT BOOL NET_DVR_FindLogClose_V30(int h) { HANDLE *f = get_handle(h, H_LOGFIND); if (!f) return fail(17); f->used = 0; return 1; }
+
+/* ---- device log download (command 99, NET_MV_LOG_DOWNLOAD_COND: size, start and end time): a
+   line a raised alarm of the range, written at once; the download is then complete (1) ---- */
+EXPORT int NET_DVR_StartDownload(int userId, uint32_t command, uint8_t *cond, uint32_t condSize, const char *fileName)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17), -1;
+    if (command != 99 || condSize < 52) return fail(17), -1;
+    FILE *file = fileName ? fopen(fileName, "w") : NULL;
+    if (!file) return fail(34), -1;
+    time_t from = to_epoch((DVR_TIME *)(cond + 4)), to = to_epoch((DVR_TIME *)(cond + 28));
+    for (int i = 0; i < nevents; i++) {
+        EVENT *e = &events[i];
+        if (e->dev != d || e->when < from || e->when > to) continue;
+        DVR_TIME t; from_epoch(e->when, &t);
+        fprintf(file, "%04d-%02d-%02d %02d:%02d:%02d,%s,%d\n", t.year, t.month, t.day, t.hour, t.minute, t.second,
+                e->type == 0 ? "Alarm input" : e->type == 2 ? "Video loss" : e->type == 3 ? "Motion" : "Alarm", e->channel);
+    }
+    fclose(file);
+    return new_handle(H_LOGDOWNLOAD, userId);
+}
+
+EXPORT int NET_DVR_GetDownloadState(int h, int32_t *progress)
+{
+    if (!get_handle(h, H_LOGDOWNLOAD)) return fail(17), -1;
+    if (progress) *progress = 100;
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_StopDownload(int h) { HANDLE *l = get_handle(h, H_LOGDOWNLOAD); if (!l) return fail(17); l->used = 0; return 1; }
 
 /* ---- alarms ---- */
 EXPORT BOOL NET_DVR_SetDVRMessageCallBack_V30(MSGCallBack callback, void *user) { msgCallback = callback; msgUser = user; return 1; }
@@ -791,22 +1109,12 @@ EXPORT BOOL NET_DVR_CloseAlarmChan_V30(int h) { HANDLE *a = get_handle(h, H_ALAR
 
 /* ---- the other calls the drivers make: accepted, nothing to keep ---- */
 EXPORT int NET_DVR_AddDVR_V30(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_CaptureJPEGPicture_NEW(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, void * a5) { return 1; }
-EXPORT int NET_DVR_CapturePicture(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_FindDVRLog_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5, intptr_t a6) { return 0; }
-EXPORT int NET_DVR_FindFileByEvent(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_FindFileByText(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_FindLogClose_V30(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_FindNextEvent(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_FindNextLog_V30(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetFileByTime_V40(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
-EXPORT int NET_DVR_GetRealPlayerIndex(intptr_t a0) { return 0; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
@@ -817,24 +1125,16 @@ EXPORT int NET_DVR_RemoteControl(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t
 EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_SearchNextInfo(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
-EXPORT int NET_DVR_SetSyncDownloadCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 0; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
-EXPORT int NET_DVR_SmartSearch(intptr_t a0, intptr_t a1) { return 0; }
-EXPORT int NET_DVR_StartDownload(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
-EXPORT int NET_DVR_StartRemoteConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4, intptr_t a5) { return 0; }
 EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
-EXPORT int NET_DVR_StopDownload(intptr_t a0) { return 0; }
-EXPORT int NET_DVR_StopRemoteConfig(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_StopSearch(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
 
@@ -843,8 +1143,6 @@ EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
    playback clock's time (read back by PlayM4_GetSystemTime of playctrl_stream.c); the stream
    header also goes to the play data callback as soon as one is set ---- */
 #include <dlfcn.h>
-#include <pthread.h>
-#include <unistd.h>
 
 typedef void (*PLAYDATACallBack)(int handle, uint32_t type, void *buffer, uint32_t size, intptr_t user);
 typedef struct { int32_t magic; int32_t year, month, day, hour, minute, second, ms; } PLAY_PACKET;   /* playctrl_stream.c */
@@ -855,6 +1153,7 @@ static int (*playGetPort)(int *);
 static int (*playOpenStream)(intptr_t, const void *, intptr_t, uint32_t);
 static int (*playInputData)(intptr_t, const void *, intptr_t);
 static int (*playFreePort)(intptr_t);
+static int (*playGetBMP)(intptr_t, uint8_t *, uint32_t, uint32_t *);
 
 /* PlayCtrl.dll from this library's own folder (the one the drivers load). */
 static int load_playctrl(void)
@@ -869,21 +1168,28 @@ static int load_playctrl(void)
     playOpenStream = (int (*)(intptr_t, const void *, intptr_t, uint32_t))dlsym(lib, "PlayM4_OpenStream");
     playFreePort = (int (*)(intptr_t))dlsym(lib, "PlayM4_FreePort");
     playInputData = (int (*)(intptr_t, const void *, intptr_t))dlsym(lib, "PlayM4_InputData");
-    return playGetPort && playOpenStream && playFreePort && playInputData;
+    playGetBMP = (int (*)(intptr_t, uint8_t *, uint32_t, uint32_t *))dlsym(lib, "PlayM4_GetBMP");
+    return playGetPort && playOpenStream && playFreePort && playInputData && playGetBMP;
 }
 
-/* The playback clock read without moving it: the time reached, and on from there while playing. */
+/* One packet of the clock: a live view's is the recorder's clock; a playback's is its clock read
+   without moving it, the time reached and on from there while playing. */
+static void player_feed(int h)
+{
+    HANDLE *p = &handles[h];
+    time_t t = p->kind == H_LIVE ? time(NULL) : p->cur;
+    if (p->kind == H_PLAY && !p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
+    DVR_TIME d; from_epoch(t, &d);
+    PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
+    playInputData(players[h].port, &packet, sizeof packet);
+}
+
 static void *player_run(void *arg)
 {
     int h = (int)(intptr_t)arg;
     while (!players[h].stop) {
-        HANDLE *p = &handles[h];
-        time_t t = p->cur;
-        if (!p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
-        DVR_TIME d; from_epoch(t, &d);
-        PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
-        playInputData(players[h].port, &packet, sizeof packet);
         usleep(40000);
+        player_feed(h);
     }
     return NULL;
 }
@@ -897,16 +1203,44 @@ static void player_stop(int h)
     players[h].open = 0;
 }
 
-EXPORT int NET_DVR_GetPlayBackPlayerIndex(int h)
+static int player_port(int h)
 {
-    if (!get_handle(h, H_PLAY)) return fail(17), -1;
     if (!players[h].open) {
         int port = -1;
         if (!load_playctrl() || !playGetPort(&port) || !playOpenStream(port, streamHeader, sizeof streamHeader, 0)) return fail(41), -1;
         players[h].port = port; players[h].stop = 0; players[h].open = 1;
+        player_feed(h);
         pthread_create(&players[h].thread, NULL, player_run, (void *)(intptr_t)h);
     }
     return players[h].port;
+}
+
+EXPORT int NET_DVR_GetPlayBackPlayerIndex(int h)
+{
+    if (!get_handle(h, H_PLAY)) return fail(17), -1;
+    return player_port(h);
+}
+
+/* The SDK's player of a live view, fed with the recorder's clock. */
+EXPORT int NET_DVR_GetRealPlayerIndex(int h)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17), -1;
+    return player_port(h);
+}
+
+/* The picture of a live view, as its player's bitmap, into a file. */
+EXPORT BOOL NET_DVR_CapturePicture(int h, const char *fileName)
+{
+    static uint8_t bitmap[1 << 20];
+    uint32_t size = 0;
+    FILE *file;
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    int port = player_port(h);
+    if (port < 0 || !playGetBMP(port, bitmap, sizeof bitmap, &size)) return fail(41);
+    if (!fileName || !(file = fopen(fileName, "wb"))) return fail(34);
+    fwrite(bitmap, 1, size, file);
+    fclose(file);
+    return 1;
 }
 
 EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)

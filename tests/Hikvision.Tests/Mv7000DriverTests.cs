@@ -122,6 +122,38 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void AlarmSearchAndDeviceLogHoldTheAlarmTheRecorderRaised()
+        {
+            // No listener: the recorder keeps the alarm of its input 3 all the same.
+            SdkStandIn.RaiseAlarm(_recorder, 0, 3);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1) };
+            request.IncludeEvent(SearchRequestType.Alarms);
+
+            _hal.Search(_device, request);
+            Pump(() => results != null);
+            string log = Path.Combine(Path.GetTempPath(), "mv7000-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            bool logged = false;
+            _hal.CommandCompleted += (device, command) => logged |= command == Command.ExportDeviceLog;
+            _hal.ExportDeviceLog(_device, log);
+            Pump(() => logged);
+
+            try {
+                Assert.Empty(_exceptions);
+                Assert.NotNull(results);
+                SearchResult alarm = Assert.Single(results);
+                Assert.Equal(SearchResultType.Alarms, alarm.Type);
+                Assert.InRange(alarm.StartTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
+                Assert.True(logged);
+                Assert.Contains("Alarm input,3", File.ReadAllText(log));
+            } finally {
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
         public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);
@@ -263,6 +295,24 @@ namespace Hikvision.Tests
             _hal.VideoClose(video);
             Assert.Empty(_exceptions);
             Assert.InRange(time, alarm.StartTime, alarm.StartTime.AddSeconds(5));
+        }
+
+        [Fact]
+        public void EachCameraPlaysItsOwnChannel()
+        {
+            // Camera 2 has recordings of its own from noon: a seek there plays them (camera 1 has none then).
+            DateTime noon = _recordingStart.AddHours(2);
+            HDSTUB_AddRecording(_drive, 2, Seconds(noon), Seconds(noon.AddHours(1)), "hiv00002.mp4", 3600000);
+            _hal.ConnectSync(_caddy);
+            Video video = new Video(_caddy.Cameras[1]) { DrawingSurface = new Panel() };
+
+            _hal.PlaybackSeek(video, noon.AddMinutes(5));
+            DateTime time = DateTime.MinValue;
+            Pump(() => (time = _hal.VideoGetTime(video)) != DateTime.MinValue);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.InRange(time, noon.AddMinutes(5), noon.AddMinutes(5).AddSeconds(5));
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -28,7 +30,7 @@ namespace Hikvision.Tests
         [DllImport(Sdk, EntryPoint = "HIKSTUB_AddRecording")]
         private static extern int AddRecording(int device, int channel, long start, long stop, string name, int locked);
 
-        /// <summary>Sends an alarm of the device (NET_DVR_ALARMINFO_V30 type: 0 input, 2 video loss, 3 motion) to the SDK message callback.</summary>
+        /// <summary>The device raises an alarm now (NET_DVR_ALARMINFO_V30 type: 0 input, 2 video loss, 3 motion): it keeps it for its searches and log and sends it to the SDK message callback (then 1).</summary>
         [DllImport(Sdk, EntryPoint = "HIKSTUB_RaiseAlarm")]
         public static extern int RaiseAlarm(int device, int alarmType, int channel);
 
@@ -50,6 +52,19 @@ namespace Hikvision.Tests
         {
             DateTime epoch = new DateTime(1970, 1, 1);
             return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, 0);
+        }
+
+        /// <summary>The channel and time of each recorded second an export file of the stand-in holds (its CLIP_PACKETs).</summary>
+        public static List<KeyValuePair<int, DateTime>> ReadClip(string path)
+        {
+            List<KeyValuePair<int, DateTime>> seconds = new List<KeyValuePair<int, DateTime>>();
+            using (BinaryReader reader = new BinaryReader(File.OpenRead(path))) {
+                while (reader.BaseStream.Length - reader.BaseStream.Position >= 32 && reader.ReadInt32() == 0x50494c43) {
+                    int channel = reader.ReadInt32();
+                    seconds.Add(new KeyValuePair<int, DateTime>(channel, new DateTime(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32())));
+                }
+            }
+            return seconds;
         }
 
         public static int FreePort()
