@@ -87,6 +87,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             SingletonDeviceManager.VideoStateChangedEvent += SingletonDeviceManager_VideoStateChangedEvent;
             SingletonDeviceManager.CommandVideoCompletedEvent += SingletonDeviceManager_CommandVideoCompletedEvent;
             SingletonDeviceManager.ExportProgressEvent += SingletonDeviceManager_ExportProgressEvent;
+            _hal.CommandVideoFailed += hal_CommandVideoFailed;
             SingletonDeviceManager.RequestCameraControlEvent += SingletonDeviceManager_RequestCameraControlEvent;
             videoStatusControl.ReconnectionEvent += videoStatusControl_ReconnectionEvent;
             dateTimePickerControl.SubmitClick += dateTimePickerControl_SubmitClick;
@@ -208,7 +209,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             tsbPresets.DropDownItems.Clear();
             for (int preset = 1; preset <= _device.Capabilities.PtzPresets; preset++)
             {
-                tsbPresets.DropDownItems.Add(preset.ToString()).Tag = preset;
+                tsbPresets.DropDownItems.Add(preset.ToString()).Tag = preset - 1;
             }
             UpdateVideoState();
             timerVideoTime.Start();
@@ -559,6 +560,20 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
         }
 
         /// <summary>
+        /// The driver's export ended in a failure: shown with its reason as the control's other errors.
+        /// </summary>
+        private void hal_CommandVideoFailed(Video video, Command command, string errorMessage)
+        {
+            if (video != _video || _exportFile == null || (command != Command.ExportStart && command != Command.ExportVideo))
+            {
+                return;
+            }
+            _exportFile = null;
+            Fail(ErrorCode90004, TextId.CommonErrorMessageExportVideo);
+            tslMessage.Text = string.Format("{0}: {1}", tslMessage.Text, errorMessage);
+        }
+
+        /// <summary>
         /// Another control asks for the camera this control shows: give it up.
         /// </summary>
         private void SingletonDeviceManager_RequestCameraControlEvent(string videoGuid)
@@ -699,6 +714,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 SingletonDeviceManager.VideoStateChangedEvent -= SingletonDeviceManager_VideoStateChangedEvent;
                 SingletonDeviceManager.CommandVideoCompletedEvent -= SingletonDeviceManager_CommandVideoCompletedEvent;
                 SingletonDeviceManager.ExportProgressEvent -= SingletonDeviceManager_ExportProgressEvent;
+                _hal.CommandVideoFailed -= hal_CommandVideoFailed;
                 SingletonDeviceManager.RequestCameraControlEvent -= SingletonDeviceManager_RequestCameraControlEvent;
                 if (components != null)
                 {

@@ -2059,9 +2059,8 @@ namespace FenvoBex.Hal
 
         public bool IsDriverInstalled(DeviceType type)
         {
-            // Every type is reported as installed. The type filters in SupportedDeviceTypes and
-            // SupportedEncoderTypes therefore depend only on capabilities.
-            return true;
+            // The factory answers false for a type it has no case for or whose vendor library is absent.
+            return _deviceDriverFactory.IsDriverInstalled(type);
         }
 
         public static void SetSDKLogFile(string filePath)
@@ -2601,6 +2600,7 @@ namespace FenvoBex.Hal
 
         public void ConnectSync(Device device)
         {
+            DeviceDriver driver = null;
             try
             {
                 if (device == null)
@@ -2608,7 +2608,7 @@ namespace FenvoBex.Hal
                     throw new ArgumentNullException("device");
                 }
                 FireLogInfo(string.Format("{0} Connecting", GetDeviceTitleAndAddress(device)));
-                DeviceDriver driver = GetDeviceDriverWithoutConnecting(device);
+                driver = GetDeviceDriverWithoutConnecting(device);
                 // The driver must own this exact Device instance. A different object that matches
                 // an existing registration is rejected, so two callers cannot drive one connection
                 // with separate device objects.
@@ -2622,7 +2622,7 @@ namespace FenvoBex.Hal
                 device.IsConnected = true;
                 FireLogInfo(string.Format("{0} Connected", GetDeviceTitleAndAddress(driver.Device)));
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException) when (driver != null && device != driver.Device)
             {
                 throw;
             }

@@ -1,8 +1,8 @@
 // Stand-in of a DynaColor TVR30/TVR31 recorder: answers on 127.0.0.1 the HTTP commands the TVR30 driver and the
-// Client.dll stand-in send (auth/login, info.get, auth/config.get|set, auth/log.get, event.get, text.get,
-// StatusHDD.get, status.get, Forcekick.set, playback.set, dome.set, reboot.set) from the state it keeps (login,
-// configuration table, recordings, log, cameras in alarm), and pushes alarms to the driver's notification listener
-// (172-byte message).
+// Client.dll stand-in send (auth/login, info.get, auth/config.get|set|upload, auth/log.get, event.get, text.get,
+// StatusHDD.get, status.get, Forcekick.set, playback.set, archive.get, dome.set, reboot.set, upgrade.set|get) from
+// the state it keeps (login, configuration table, recordings, log, cameras in alarm, firmware upgrade), and pushes
+// alarms to the driver's notification listener (172-byte message).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,6 +54,9 @@ namespace DynaColorClient
         public string LastDomeCommand;
         public string LastPlayback;
         public int Reboots;
+        public string FirmwareFile;       // the last firmware file taken, and its size and time
+        public int FirmwareSize;
+        public DateTime FirmwareAt;
         public int AlarmMask, MotionMask, LossMask;   // cameras in alarm, motion, video loss (bit 0 = camera 1)
 
         public Tvr30StandIn(int port)
@@ -184,11 +187,16 @@ namespace DynaColorClient
                         return;
                     string authorization = null;
                     string header;
+                    int length = 0;
                     while (!string.IsNullOrEmpty(header = reader.ReadLine()))
                     {
                         if (header.StartsWith("Authorization: Basic ", StringComparison.OrdinalIgnoreCase))
                             authorization = Encoding.ASCII.GetString(Convert.FromBase64String(header.Substring(21).Trim()));
+                        if (header.StartsWith("Content-Length: ", StringComparison.OrdinalIgnoreCase))
+                            length = int.Parse(header.Substring(16).Trim());
                     }
+                    char[] content = new char[length];
+                    for (int read = 0, n; read < length && (n = reader.Read(content, read, length - read)) > 0; read += n) ;
 
                     string target = requestLine.Split(' ')[1];
                     int status;
@@ -203,17 +211,17 @@ namespace DynaColorClient
                         lock (_lock)
                         {
                             Requests.Add(target);
-                            status = Answer(target, out body);
+                            status = Answer(target, new string(content), out body);
                         }
                     }
 
-                    string reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : "Not Found";
-                    byte[] content = Encoding.ASCII.GetBytes(body);
-                    string head = "HTTP/1.1 " + status + " " + reason + "\r\nContent-Type: text/html\r\nContent-Length: " + content.Length
+                    string reason = status == 200 ? "OK" : status == 401 ? "Unauthorized" : status == 400 ? "Bad Request" : "Not Found";
+                    byte[] answer = Encoding.ASCII.GetBytes(body);
+                    string head = "HTTP/1.1 " + status + " " + reason + "\r\nContent-Type: text/html\r\nContent-Length: " + answer.Length
                         + "\r\nConnection: close\r\n" + (status == 401 ? "WWW-Authenticate: Basic realm=\"TVR30\"\r\n" : "") + "\r\n";
                     byte[] headBytes = Encoding.ASCII.GetBytes(head);
                     stream.Write(headBytes, 0, headBytes.Length);
-                    stream.Write(content, 0, content.Length);
+                    stream.Write(answer, 0, answer.Length);
                 }
                 catch (IOException)
                 {
@@ -221,7 +229,7 @@ namespace DynaColorClient
             }
         }
 
-        private int Answer(string target, out string body)
+        private int Answer(string target, string content, out string body)
         {
             string path = target;
             string query = string.Empty;
@@ -277,6 +285,23 @@ namespace DynaColorClient
                         SetConfig(arg);
                     return 200;
 
+                case "/auth/config.upload":
+                    // The page of auth/config.get: each row "[Name]=</td><td>values,range,Name" sets the row's values.
+                    int set = 0;
+                    foreach (string line in content.Split('\n'))
+                    {
+                        int open = line.IndexOf("<td>["), close = line.IndexOf("]=</td><td>");
+                        Row row;
+                        if (open < 0 || close < 0 || !Config.TryGetValue(line.Substring(open + 5, close - open - 5), out row))
+                            continue;
+                        string[] values = line.Substring(close + 11).Split(',');
+                        if (values.Length < row.Values.Count)
+                            continue;
+                        row.Values = values.Take(row.Values.Count).ToList();
+                        set++;
+                    }
+                    return set > 0 ? 200 : 400;
+
                 case "/auth/log.get":
                     body = "SYSTEM LOG<BR>No Date Time Code Value<BR>" + string.Join("<BR>", Log) + "<BR>";
                     return 200;
@@ -304,6 +329,31 @@ namespace DynaColorClient
                     // The SDK numbers channels from 0, the event list from 1.
                     bool recorded = Recordings.Any(r => channels.Contains(r.Channel - 1) && r.Start <= time && time <= r.End);
                     return recorded ? 200 : 404;
+
+                case "/archive.get":
+                    // The recordings of a channel (numbered from 0 by the SDK) within the range, cut to it.
+                    int channel = int.Parse(Value(args, "ch")) + 1;
+                    long from = long.Parse(Value(args, "start")), to = long.Parse(Value(args, "end"));
+                    if (channel < 1 || channel > MaxChannels)
+                        return 404;
+                    var parts = Recordings.Where(r => r.Channel == channel && r.Start < to && r.End > from)
+                        .Select(r => Math.Max(r.Start, from) + " " + Math.Min(r.End, to) + " " + r.Type);
+                    body = "TITLE=[" + Config["Camera Title"].Values[channel - 1] + "]\n" + string.Join("\n", parts) + "\n";
+                    return 200;
+
+                case "/upgrade.set":
+                    FirmwareFile = Value(args, "file");
+                    FirmwareSize = content.Length;
+                    FirmwareAt = DateTime.UtcNow;
+                    return FirmwareSize > 0 ? 200 : 400;
+
+                case "/upgrade.get":
+                    // Writing the firmware takes six seconds (9, 33, 65 per cent), then the recorder restarts (257).
+                    if (FirmwareFile == null)
+                        return 404;
+                    double seconds = (DateTime.UtcNow - FirmwareAt).TotalSeconds;
+                    body = Lines("STATUS=[" + (seconds < 2 ? 9 : seconds < 4 ? 33 : seconds < 6 ? 65 : 257) + "]");
+                    return 200;
 
                 case "/dome.set":
                     LastDomeCommand = query;

@@ -1,9 +1,11 @@
 /*
  * Stand-in for the DynaColor recorder SDK "Client.dll" (native library used by 015
  * Vendors/DynaColor/Tvr30DriverInterop.cs). Built by gcc into an ELF file named Client.dll.
- * It keeps the connection state a client library would (logins, live/playback channels, play time)
- * and sends what must reach the recorder (login, configuration, PTZ, playback, reboot) as HTTP
- * requests to the recorder stand-in (Tvr30StandIn, same folder). It renders nothing.
+ * It keeps the connection state a client library would (logins, live/playback channels, play time,
+ * archives being written, opened clip files) and sends what must reach the recorder (login,
+ * configuration, PTZ, playback, archive, firmware, reboot) as HTTP requests to the recorder stand-in
+ * (Tvr30StandIn, same folder). It renders nothing: an image asked for is a plain picture made from
+ * the channel, its time and its status.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -17,6 +19,12 @@
 #include <arpa/inet.h>
 
 #define MAX_CONN 32
+#define MAX_SEG 64
+#define MAX_FILE 8
+#define IMAGE_W 352
+#define IMAGE_H 240
+
+typedef struct { long start, end; char type; } seg_t;
 
 typedef struct {
     int used;
@@ -33,11 +41,31 @@ typedef struct {
     int pb_speed;
     time_t pb_since;
     int archive_state;        /* 0 completed, 1 in progress, -1 error */
+    FILE *arch_file;          /* clip being written by Archive */
+    int arch_channel;
+    long arch_end, arch_written;
+    int arch_segs;
+    seg_t arch_seg[MAX_SEG];  /* the recorder's recordings of the channel in the range */
     time_t status_at;         /* when the camera status below was read from the recorder */
     int alarm, motion, loss;  /* camera bit masks */
 } conn_t;
 
 static conn_t conns[MAX_CONN];
+
+/* a clip file opened for playback (SetLocalFileName); its frames are the lines Archive wrote */
+typedef struct {
+    int used;
+    int channel;
+    char title[64];
+    long start, end;
+    int frames;
+    long *frame_time;
+    char *frame_type;
+    int state;                /* as pb_state */
+    long time;
+    time_t since;
+} file_t;
+static file_t files[MAX_FILE];
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static const char b64[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
 
@@ -56,8 +84,10 @@ static void base64(const char *in, char *out)
     out[o] = 0;
 }
 
-/* GET http://ip:port/path with basic authentication; returns the HTTP status (or -1), body in buf. */
-static int http_get(const char *ip, int port, const char *user, const char *pass, const char *path, char *buf, int size)
+/* METHOD http://ip:port/path with basic authentication and an optional body; returns the HTTP status
+   (or -1), the answer's body in buf. */
+static int http_req(const char *ip, int port, const char *user, const char *pass, const char *method, const char *path,
+                    const char *body, long length, char *buf, int size)
 {
     struct addrinfo hints, *res;
     char portstr[16], cred[160], auth[240], req[4096];
@@ -77,8 +107,9 @@ static int http_get(const char *ip, int port, const char *user, const char *pass
     freeaddrinfo(res);
     snprintf(cred, sizeof cred, "%s:%s", user ? user : "", pass ? pass : "");
     base64(cred, auth);
-    snprintf(req, sizeof req, "GET %s HTTP/1.0\r\nHost: %s\r\nAuthorization: Basic %s\r\n\r\n", path, ip, auth);
-    if (write(fd, req, strlen(req)) < 0) { close(fd); return -1; }
+    snprintf(req, sizeof req, "%s %s HTTP/1.0\r\nHost: %s\r\nAuthorization: Basic %s\r\nContent-Length: %ld\r\n\r\n",
+             method, path, ip, auth, length);
+    if (write(fd, req, strlen(req)) < 0 || (length > 0 && write(fd, body, length) != length)) { close(fd); return -1; }
     while (used < size - 1 && (r = read(fd, buf + used, size - 1 - used)) > 0)
         used += r;
     buf[used] = 0;
@@ -89,6 +120,31 @@ static int http_get(const char *ip, int port, const char *user, const char *pass
         char *body = strstr(buf, "\r\n\r\n");
         if (body) memmove(buf, body + 4, strlen(body + 4) + 1);
     }
+    return status;
+}
+
+static int http_get(const char *ip, int port, const char *user, const char *pass, const char *path, char *buf, int size)
+{
+    return http_req(ip, port, user, pass, "GET", path, NULL, 0, buf, size);
+}
+
+/* POST of a whole file; -2 when the file can't be read */
+static int http_post_file(const char *ip, int port, const char *user, const char *pass, const char *path, const char *fileName,
+                          char *buf, int size)
+{
+    FILE *f = fopen(fileName, "rb");
+    long length;
+    char *body;
+    int status;
+    if (!f) return -2;
+    fseek(f, 0, SEEK_END);
+    length = ftell(f);
+    fseek(f, 0, SEEK_SET);
+    body = malloc(length + 1);
+    if (!body || fread(body, 1, length, f) != (size_t)length) { fclose(f); free(body); return -2; }
+    fclose(f);
+    status = http_req(ip, port, user, pass, "POST", path, body, length, buf, size);
+    free(body);
     return status;
 }
 
@@ -224,27 +280,139 @@ static int status_bit(int i, const int *mask, int ch)
 int GetIsLoss(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->loss, ch) : 0; }
 int GetIsAlarm(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->alarm, ch) : 0; }
 int GetIsMotion(int i, int ch) { conn_t *c = get(i); return c ? status_bit(i, &c->motion, ch) : 0; }
-int GetFPBIsLoss(int i, int ch) { return 0; }
-int GetFPBIsAlarm(int i, int ch) { return 0; }
-int GetFPBIsMotion(int i, int ch) { return 0; }
+static char file_frame(int h, int ch);
+int GetFPBIsLoss(int i, int ch) { return file_frame(i, ch) == 'L'; }
+int GetFPBIsAlarm(int i, int ch) { return file_frame(i, ch) == 'A'; }
+int GetFPBIsMotion(int i, int ch) { return file_frame(i, ch) == 'M'; }
 int GetDVRTime(int i) { return (int)time(NULL); }
 void DrawImage(int i, void *dc, int x, int y, int w, int h, int ch) { }
 void FPBDrawImage(int i, void *dc, int x, int y, int w, int h, int ch) { }
-void GetImage(int i, int ch, unsigned char *image) { }
-void FPBGetImage(int i, int ch, unsigned char *image) { }
+/* Picture of a channel at a time: width and height (2 bytes each), then 24-bit pixels bottom-up. Each channel has
+   its colour; a bar as wide as the seconds of the minute runs across; no picture (width 0) in video loss. */
+static void picture(int ch, long t, int loss, unsigned char *image)
+{
+    int x, y;
+    unsigned char *p = image + 4;
+    if (!image) return;
+    if (loss) { memset(image, 0, 4); return; }
+    image[0] = IMAGE_W & 0xFF; image[1] = IMAGE_W >> 8;
+    image[2] = IMAGE_H & 0xFF; image[3] = IMAGE_H >> 8;
+    for (y = 0; y < IMAGE_H; y++)
+        for (x = 0; x < IMAGE_W; x++, p += 3) {
+            int bar = y < IMAGE_H / 8 && x < (int)(t % 60) * IMAGE_W / 60;
+            p[0] = bar ? 255 : (unsigned char)(40 * (ch % 6) + 20);
+            p[1] = bar ? 255 : (unsigned char)(y * 255 / IMAGE_H);
+            p[2] = bar ? 255 : (unsigned char)(x * 255 / IMAGE_W);
+        }
+}
+
+static file_t *get_file(int h) { return (h >= 0 && h < MAX_FILE && files[h].used) ? &files[h] : NULL; }
+
+static long file_time(file_t *f)
+{
+    long t = f->time;
+    if (f->state == 0 || f->state == 3) t += (long)(time(NULL) - f->since);
+    else if (f->state == 4) t -= (long)(time(NULL) - f->since);
+    return t < f->start ? f->start : t > f->end ? f->end : t;
+}
+
+/* type of the clip's frame at the play time of the file, 0 when there is none */
+static char file_frame(int h, int ch)
+{
+    file_t *f = get_file(h);
+    long t;
+    int n;
+    if (!f || ch != f->channel) return 0;
+    t = file_time(f);
+    for (n = 0; n < f->frames; n++)
+        if (f->frame_time[n] == t) return f->frame_type[n];
+    return 0;
+}
+
+void GetImage(int i, int ch, unsigned char *image)
+{
+    conn_t *c = get(i);
+    if (!c) return;
+    picture(ch, c->pb_state == 0 && c->pb_time == 0 ? time(NULL) : play_time(c), GetIsLoss(i, ch), image);
+}
+void FPBGetImage(int i, int ch, unsigned char *image)
+{
+    char type = file_frame(i, ch);
+    picture(ch, get_file(i) ? file_time(get_file(i)) : 0, type == 0 || type == 'L', image);
+}
 int GetPosString(int i, int ch, signed char *buf, int size) { copy_out("", buf, size); return 0; }
 int GetFPBPosString(int i, int ch, signed char *buf, int size) { copy_out("", buf, size); return 0; }
-int GetFPBCameraTitle(int i, int ch, signed char *buf, int size) { copy_out("", buf, size); return 0; }
-int GetFPBVideoTime(int i) { return 0; }
-int LocalFileGoTime(int i, int t) { return 0; }
-int LocalPlayBackState(int i, int state) { return 0; }
-int SetLocalFileName(const char *file) { FILE *f = fopen(file, "rb"); if (!f) return -1; fclose(f); return 0; }
+int GetFPBCameraTitle(int i, int ch, signed char *buf, int size)
+{
+    file_t *f = get_file(i);
+    if (!f) return -1;
+    copy_out(f->title, buf, size);
+    return 0;
+}
+int GetFPBVideoTime(int i) { file_t *f = get_file(i); return f ? (int)file_time(f) : 0; }
+int LocalFileGoTime(int i, int t)
+{
+    file_t *f = get_file(i);
+    if (!f || t < f->start || t > f->end) return -1;
+    f->time = t;
+    f->since = time(NULL);
+    return 0;
+}
+int LocalPlayBackState(int i, int state)
+{
+    file_t *f = get_file(i);
+    if (!f) return -1;
+    f->time = file_time(f);
+    f->since = time(NULL);
+    f->state = state;
+    return 0;
+}
+
+/* Opens a clip written by Archive: "DynaColor clip channel=<ch> start=<t> end=<t> title=<title>", then one
+   "<time> <channel> <type>" line per recorded second. */
+int SetLocalFileName(const char *file)
+{
+    FILE *in = fopen(file, "rb");
+    char line[256];
+    int h;
+    file_t *f;
+    if (!in) return -1;
+    pthread_mutex_lock(&lock);
+    for (h = 0; h < MAX_FILE && files[h].used; h++) ;
+    if (h == MAX_FILE) { pthread_mutex_unlock(&lock); fclose(in); return -1; }
+    f = &files[h];
+    memset(f, 0, sizeof *f);
+    if (!fgets(line, sizeof line, in)
+        || sscanf(line, "DynaColor clip channel=%d start=%ld end=%ld title=%63s", &f->channel, &f->start, &f->end, f->title) != 4) {
+        pthread_mutex_unlock(&lock);
+        fclose(in);
+        return -1;
+    }
+    f->used = 1;
+    f->time = f->start;
+    f->state = 1;
+    f->since = time(NULL);
+    f->frame_time = malloc(sizeof(long) * (f->end - f->start + 1));
+    f->frame_type = malloc(f->end - f->start + 1);
+    while (fgets(line, sizeof line, in) && f->frames <= f->end - f->start) {
+        long t; int ch; char type;
+        if (sscanf(line, "%ld %d %c", &t, &ch, &type) != 3) break;
+        f->frame_time[f->frames] = t;
+        f->frame_type[f->frames++] = type;
+    }
+    pthread_mutex_unlock(&lock);
+    fclose(in);
+    return h;
+}
 
 int GetVideoTime(int i)
 {
     conn_t *c = get(i);
+    long t;
     if (!c) return 0;
-    return (int)play_time(c);
+    t = play_time(c);
+    /* an archive plays no further than its end */
+    return (int)(c->arch_end && t > c->arch_end ? c->arch_end : t);
 }
 
 /* recording range of the recorder ("info.get?PBTime": start and end on lines 2 and 3) */
@@ -318,22 +486,69 @@ int StartRecord(int i, const char *fileName, const char *channel)
 }
 int StopRecord(int i) { return get(i) ? 0 : -1; }
 
+/* Writes the frames of the archive up to its play time: one line per recorded second of the channel. */
+static void archive_advance(conn_t *c)
+{
+    long t = play_time(c), n;
+    int k;
+    if (!c->arch_file) return;
+    if (t > c->arch_end) t = c->arch_end;
+    for (n = c->arch_written; n < t; n++)
+        for (k = 0; k < c->arch_segs; k++)
+            if (c->arch_seg[k].start <= n && n < c->arch_seg[k].end) {
+                fprintf(c->arch_file, "%ld %d %c\n", n, c->arch_channel, c->arch_seg[k].type);
+                break;
+            }
+    c->arch_written = t;
+    if (t >= c->arch_end) {
+        fclose(c->arch_file);
+        c->arch_file = NULL;
+        c->archive_state = 0;
+    }
+}
+
+/* Asks the recorder for its recordings of the channel in the range ("archive.get": a title line, then
+   "<start> <end> <type>" lines) and plays them into the file, the whole range in about four seconds. */
 int Archive(int i, const char *channel, const char *startTime, const char *endTime, const char *fileName)
 {
     conn_t *c = get(i);
-    FILE *f;
-    if (!c) return -1;
-    f = fopen(fileName, "wb");
-    if (!f) { c->archive_state = -1; return -1; }
-    fprintf(f, "DynaColor stand-in archive, channel %s, %s - %s\n", channel, startTime, endTime);
-    fclose(f);
-    c->pb_time = atol(endTime);
-    c->pb_state = 1;
-    c->archive_state = 0;
+    static char buf[16384];
+    char path[256], title[64], *line;
+    long start = atol(startTime), end = atol(endTime);
+    if (!c || end <= start) return -1;
+    snprintf(path, sizeof path, "/archive.get?ch=%s&start=%ld&end=%ld", channel, start, end);
+    if (conn_get(i, path, buf, sizeof buf) != 200 || sscanf(buf, "TITLE=[%63[^]]]", title) != 1) {
+        c->archive_state = -1;
+        return -1;
+    }
+    c->arch_file = fopen(fileName, "wb");
+    if (!c->arch_file) { c->archive_state = -1; return -1; }
+    fprintf(c->arch_file, "DynaColor clip channel=%s start=%ld end=%ld title=%s\n", channel, start, end, title);
+    c->arch_channel = atoi(channel);
+    c->arch_segs = 0;
+    for (line = strchr(buf, '\n'); line && c->arch_segs < MAX_SEG; line = strchr(line + 1, '\n')) {
+        seg_t *g = &c->arch_seg[c->arch_segs];
+        if (sscanf(line + 1, "%ld %ld %c", &g->start, &g->end, &g->type) == 3)
+            c->arch_segs++;
+    }
+    c->arch_end = end;
+    c->arch_written = start;
+    c->pb_time = start;
+    c->pb_state = 3;
+    c->pb_speed = (end - start) / 4 > 1 ? (int)((end - start) / 4) : 1;
+    c->pb_since = time(NULL);
+    c->archive_state = 1;
     return 0;
 }
-int ArchiveState(int i) { conn_t *c = get(i); return c ? c->archive_state : -1; }
-int StopArchive(int i) { return get(i) ? 0 : -1; }
+int ArchiveState(int i) { conn_t *c = get(i); if (!c) return -1; archive_advance(c); return c->archive_state; }
+int StopArchive(int i)
+{
+    conn_t *c = get(i);
+    if (!c) return -1;
+    if (c->arch_file) { fclose(c->arch_file); c->arch_file = NULL; c->archive_state = 0; }
+    c->arch_end = 0;
+    return 0;
+}
 
 int DownloadConfigFile(const char *user, const char *pass, const char *ip, const char *port, const char *fileName)
 {
@@ -346,20 +561,26 @@ int DownloadConfigFile(const char *user, const char *pass, const char *ip, const
     fclose(f);
     return 0;
 }
+/* The recorder takes the file (the page DownloadConfigFile wrote) and sets its configuration from it. */
 int UploadConfigFile(const char *user, const char *pass, const char *ip, const char *port, const char *fileName)
 {
-    FILE *f = fopen(fileName, "rb");
     char buf[1024];
-    if (!f) return -1;
-    fclose(f);
-    return http_get(ip, atoi(port), user, pass, "/auth/login", buf, sizeof buf) == 200 ? 0 : -1;
+    int status = http_post_file(ip, atoi(port), user, pass, "/auth/config.upload", fileName, buf, sizeof buf);
+    return status == 200 ? 0 : status == 401 ? -3 : status == 400 || status == -2 ? -4 : -2;
 }
 int ConfirmUploadConfig(const char *user, const char *pass, const char *ip, const char *port) { return 0; }
+/* The recorder takes the firmware file and upgrades ("upgrade.get" answers its progress). */
 int UpgradeFW(const char *user, const char *pass, const char *ip, const char *port, const char *fileName)
 {
-    FILE *f = fopen(fileName, "rb");
-    if (!f) return -1;
-    fclose(f);
-    return 0;
+    char buf[1024], path[512];
+    const char *name = strrchr(fileName, '/') ? strrchr(fileName, '/') + 1 : strrchr(fileName, '\\') ? strrchr(fileName, '\\') + 1 : fileName;
+    snprintf(path, sizeof path, "/upgrade.set?file=%s", name);
+    return http_post_file(ip, atoi(port), user, pass, path, fileName, buf, sizeof buf) == 200 ? 0 : -1;
 }
-int UpgradeFWStatus(int i) { return 257; }
+int UpgradeFWStatus(int i)
+{
+    char buf[1024], v[32];
+    if (conn_get(i, "/upgrade.get", buf, sizeof buf) != 200) return -1;
+    field(buf, "STATUS=[", v, sizeof v);
+    return v[0] ? atoi(v) : -1;
+}

@@ -62,11 +62,11 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls
                     break;
 
                 case "FocusNear":
-                    _hal.PtzFocusFar(_player.Video, speed);
+                    _hal.PtzFocusNear(_player.Video, speed);
                     break;
 
                 case "FocusFar":
-                    _hal.PtzFocusNear(_player.Video, speed);
+                    _hal.PtzFocusFar(_player.Video, speed);
                     break;
 
                 case "ZoomIn":

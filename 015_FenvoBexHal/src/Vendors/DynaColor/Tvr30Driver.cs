@@ -478,7 +478,12 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             if (cd.ExportInfo.VideoFile.StartTime > _deviceTimeData.EndRecTime ||
                 cd.ExportInfo.VideoFile.StartTime < _deviceTimeData.StartRecTime)
             {
-                throw new Exception("No video recording for this time!");
+                // Reported as a failed start, as when the device can't be reached: the status checker then ends.
+                FireCommandVideoFailed(cd.Video, Command.ExportStart, "No video recording for this time!");
+                Tvr30DriverInterop.LogOut(exportHandle);
+                LogOffHttpSession(Device, sessionId);
+                exportHandle = -1;
+                return;
             }
 
             if (cd.ExportInfo.VideoFile.EndTime > _deviceTimeData.EndRecTime)
