@@ -69,6 +69,8 @@ namespace FenvoBex.Hal
 
         public Device()
         {
+            // The video file footer reads the title's length: a device nobody named has an empty one.
+            Title = string.Empty;
             Cameras = new List<Camera>();
             Encoders = new List<Encoder>();
             PanoramicCameras = new List<CameraPanoramic>();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using DynaColorClient;
@@ -133,6 +135,61 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(NotificationType.Alarm, received.Type);
             Assert.Equal(new[] { 1 }, received.CameraNumbers);
             _hal.NotificationsStop(_device);
+        }
+
+        [Fact]
+        public void HalExportWritesTheClipOfTheChannelAndRange()
+        {
+            Video video = HalConnectAndShowLive(0);
+            Tvr30StandIn.Recording recording = _recorder.Recordings[2];
+            long start = recording.Start + 60, end = recording.Start + 360;
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "clip.dvr");
+            List<int> progress = new List<int>();
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.ExportProgress += (v, percent) => progress.Add(percent);
+            _hal.CommandVideoCompleted += (v, command) => { if (command == Command.ExportVideo) done.Set(); };
+
+            _hal.ExportVideo(new List<Video> { video }, file, new DateTime(1970, 1, 1).AddSeconds(start), new DateTime(1970, 1, 1).AddSeconds(end));
+
+            Assert.True(done.WaitOne(30000));
+            Assert.Equal(100, progress.Last());
+            string[] lines = File.ReadAllLines(file).TakeWhile(line => line.Length > 0 && line[0] != '\0').ToArray();
+            Assert.Equal("DynaColor clip channel=0 start=" + start + " end=" + end + " title=CAM1", lines[0]);
+            Assert.Equal(Enumerable.Range(0, 300).Select(i => (start + i) + " 0 M"), lines.Skip(1).Take(300));
+            _hal.DisconnectSync(_device);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void HalTvr31SnapshotIsThePictureOfTheChannel()
+        {
+            _recorder.ModelId = Tvr30StandIn.Tvr31ModelId;
+            _device.Type = DeviceType.Tvr31;
+            Video video = HalConnectAndShowLive(1);
+
+            using (Bitmap snapshot = _hal.ExportSnapshot(video))
+            {
+                Assert.Equal(new Size(352, 240), snapshot.Size);
+                Assert.Equal(Color.FromArgb(254, 0, 60), snapshot.GetPixel(351, 239));
+            }
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalConfigurationFileUploadSetsTheRecorder()
+        {
+            _hal.ConnectSync(_device);
+            string file = Path.GetTempFileName();
+            _hal.ConfigurationDeviceFileDownload(_device, file);
+            _recorder.Config["Unit Name"].Values[0] = "Changed";
+
+            _hal.ConfigurationDeviceFileUpload(_device, file);
+
+            Assert.Equal("TVR30", _recorder.Config["Unit Name"].Values[0]);
+            _hal.DisconnectSync(_device);
+            File.Delete(file);
         }
     }
 }
