@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -212,6 +213,73 @@ namespace VideoActivexControl.Tests
             {
                 _ui.Run(() => { second.Dispose(); return 0; });
             }
+        }
+
+        private ToolStripItem Item(VideoActivex control, string name)
+        {
+            return _ui.Run(() => AllToolStrips(control).SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(item => item.Name == name));
+        }
+
+        private static IEnumerable<ToolStrip> AllToolStrips(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is ToolStrip ? new[] { (ToolStrip)c } : new ToolStrip[0]).Concat(AllToolStrips(c)));
+        }
+
+        [Fact]
+        public void FocusNearAndPresetReachTheDome()
+        {
+            Start(_control, 3);
+            _ui.Run(() => { _control.SetPermissions("Presets,PTZ"); return 0; });
+
+            _ui.Run(() => { Raise(Item(_control, "tsbFocusNear"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)); return 0; });
+            Assert.StartsWith("type=4&ch=2&", _recorder.LastDomeCommand);
+
+            ToolStripDropDownItem presets = (ToolStripDropDownItem)Item(_control, "tsbPresets");
+            _ui.Run(() => { presets.DropDownItems[1].PerformClick(); return 0; });
+            Assert.Equal("type=0&ch=2&speed=0&preset=2", _recorder.LastDomeCommand);
+        }
+
+        private void Export(VideoActivex control, int duration)
+        {
+            _ui.Run(() =>
+            {
+                Item(control, "tsbExport").PerformClick();
+                Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls.DateTimePickerControl picker = (Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls.DateTimePickerControl)control.Controls.Find("dateTimePickerControl", true).Single();
+                picker.tbPlaybackRecording.Value = duration;
+                picker.btnOK.PerformClick();
+                return 0;
+            });
+        }
+
+        private string WaitForMessage(VideoActivex control, string start)
+        {
+            for (int i = 0; i < 150 && !ToolbarText(control, "tslMessage").StartsWith(start); i++)
+                Thread.Sleep(100);
+            return ToolbarText(control, "tslMessage");
+        }
+
+        [Fact]
+        public void ExportFromLiveBeforeTheRecordingsEndFailsWithTheReason()
+        {
+            Start(_control, 1);
+
+            Export(_control, 0);
+
+            Assert.Equal("Unable to Export Video: No video recording for this time!", WaitForMessage(_control, "Unable"));
+            Assert.Equal("Unable to Export Video", _ui.Run(() => _control.GetLastError()));
+        }
+
+        [Fact]
+        public void ExportFromPlaybackEndsWithItsMessageThroughStopAndStart()
+        {
+            Start(_control, 1, startDate: Time(_recorder.Recordings[2].Start + 60));
+
+            Export(_control, 0);
+
+            Assert.StartsWith("Successfully exported", WaitForMessage(_control, "Successfully exported"));
+            _ui.Run(() => _control.StopConnection());
+            Start(_control, 1);
+            Assert.StartsWith("Successfully exported", ToolbarText(_control, "tslMessage"));
         }
     }
 }
