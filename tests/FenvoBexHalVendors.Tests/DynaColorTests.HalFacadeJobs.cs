@@ -137,16 +137,12 @@ namespace FenvoBexHalVendors.Tests
             _hal.NotificationsStop(_device);
         }
 
-        [Fact]
-        public void HalExportWritesTheClipOfTheChannelAndRange()
+        /// <summary>Exports a range of a video into a new folder; returns the file once the export completed.</summary>
+        private string HalExport(Video video, long start, long end, List<int> progress)
         {
-            Video video = HalConnectAndShowLive(0);
-            Tvr30StandIn.Recording recording = _recorder.Recordings[2];
-            long start = recording.Start + 60, end = recording.Start + 360;
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "clip.dvr");
-            List<int> progress = new List<int>();
             ManualResetEvent done = new ManualResetEvent(false);
             _hal.ExportProgress += (v, percent) => progress.Add(percent);
             _hal.CommandVideoCompleted += (v, command) => { if (command == Command.ExportVideo) done.Set(); };
@@ -154,12 +150,40 @@ namespace FenvoBexHalVendors.Tests
             _hal.ExportVideo(new List<Video> { video }, file, new DateTime(1970, 1, 1).AddSeconds(start), new DateTime(1970, 1, 1).AddSeconds(end));
 
             Assert.True(done.WaitOne(30000));
+            return file;
+        }
+
+        [Fact]
+        public void HalExportWritesTheClipOfTheChannelAndRange()
+        {
+            Video video = HalConnectAndShowLive(0);
+            long start = _recorder.Recordings[2].Start + 60, end = start + 300;
+            List<int> progress = new List<int>();
+
+            string file = HalExport(video, start, end, progress);
+
             Assert.Equal(100, progress.Last());
-            string[] lines = File.ReadAllLines(file).TakeWhile(line => line.Length > 0 && line[0] != '\0').ToArray();
+            string[] lines = File.ReadAllLines(file);
             Assert.Equal("DynaColor clip channel=0 start=" + start + " end=" + end + " title=CAM1", lines[0]);
-            Assert.Equal(Enumerable.Range(0, 300).Select(i => (start + i) + " 0 M"), lines.Skip(1).Take(300));
+            Assert.Equal(Enumerable.Range(0, 300).Select(i => (start + i) + " 0 M"), lines.Skip(1).TakeWhile(line => line.Length > 0 && char.IsDigit(line[0])));
             _hal.DisconnectSync(_device);
-            Directory.Delete(folder, true);
+            Directory.Delete(Path.GetDirectoryName(file), true);
+        }
+
+        [Fact]
+        public void HalExportedClipPlaysFromTheFile()
+        {
+            long start = _recorder.Recordings[1].Start - 100, end = start + 400;
+            string file = HalExport(HalConnectAndShowLive(1), start, end, new List<int>());
+            _hal.DisconnectSync(_device);
+
+            Video video = _hal.PlaybackLocalFileOpen(file)[0];
+            _hal.PlaybackSeek(video, new DateTime(1970, 1, 1).AddSeconds(start + 150));
+
+            Assert.Equal("CAM2", video.Camera.Title);
+            Assert.Equal(new DateTime(1970, 1, 1).AddSeconds(start + 150), _hal.VideoGetTime(video));
+            _hal.VideoClose(video);
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
         [Fact]
@@ -189,6 +213,26 @@ namespace FenvoBexHalVendors.Tests
 
             Assert.Equal("TVR30", _recorder.Config["Unit Name"].Values[0]);
             _hal.DisconnectSync(_device);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void HalFirmwareUploadReachesTheRecorderAndReportsItsProgress()
+        {
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tar");
+            File.WriteAllBytes(file, new byte[5000]);
+            List<int> progress = new List<int>();
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.FirmwareUploading += (device, percent) => progress.Add(percent);
+            _hal.FirmwareUploaded += (device, message) => done.Set();
+
+            _hal.FirmwareUpload(_device, file);
+
+            Assert.True(done.WaitOne(30000));
+            Assert.Equal(Path.GetFileName(file), _recorder.FirmwareFile);
+            Assert.Equal(5000, _recorder.FirmwareSize);
+            Assert.Equal(100, progress.Last());
             File.Delete(file);
         }
     }

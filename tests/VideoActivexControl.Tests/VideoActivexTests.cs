@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -280,6 +282,17 @@ namespace VideoActivexControl.Tests
             _ui.Run(() => _control.StopConnection());
             Start(_control, 1);
             Assert.StartsWith("Successfully exported", ToolbarText(_control, "tslMessage"));
+        }
+
+        [Fact]
+        public void UnreachableRecorderIsReportedAsNotConnected()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int closedPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            Assert.Equal(VideoActivex.ErrorCode90001, _ui.Run(() => _control.StartConnection("127.0.0.1", closedPort, 1, "admin", "1234", "Tvr30", "", "")));
         }
     }
 }
