@@ -76,6 +76,8 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
         private TextId _statusText = TextId.VideoPlayerNoActiveVideo;
         private bool _exportMode;
         private string _exportFile;
+        // The video the export started from: its events still come after Stop and Start.
+        private Video _exportVideo;
         private TimeSpan _exportDuration;
 
         public VideoActivex()
@@ -514,6 +516,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 DateTime start = _video.IsPlayback ? now : now - duration;
                 _exportFile = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:yyyyMMdd_HHmmss}.{2}", _video.Camera.Title, start, extensions[0]));
                 _exportDuration = duration;
+                _exportVideo = _video;
                 _hal.ExportVideo(new List<Video> { _video }, _exportFile, start, start + duration);
                 tslMessage.Text = string.Format(CoordinatorText.GetText(_video.IsPlayback ? TextId.ExportPlaybackVideoInProgress : TextId.ExportLiveVideoInProgress), Path.GetFileName(_exportFile));
             }
@@ -545,7 +548,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
 
         private void SingletonDeviceManager_ExportProgressEvent(Video video, int percentComplete)
         {
-            if (video != _video || _exportFile == null)
+            if (video != _exportVideo || _exportFile == null)
             {
                 return;
             }
@@ -564,7 +567,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
         /// </summary>
         private void hal_CommandVideoFailed(Video video, Command command, string errorMessage)
         {
-            if (video != _video || _exportFile == null || (command != Command.ExportStart && command != Command.ExportVideo))
+            if (video != _exportVideo || _exportFile == null || (command != Command.ExportStart && command != Command.ExportVideo))
             {
                 return;
             }

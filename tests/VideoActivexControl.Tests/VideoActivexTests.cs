@@ -277,6 +277,8 @@ namespace VideoActivexControl.Tests
             Start(_control, 1, startDate: Time(_recorder.Recordings[2].Start + 60));
 
             Export(_control, 0);
+            _ui.Run(() => _control.StopConnection());
+            Start(_control, 1);
 
             Assert.StartsWith("Successfully exported", WaitForMessage(_control, "Successfully exported"));
             _ui.Run(() => _control.StopConnection());

@@ -215,6 +215,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             videoExportStatusChecker.DoWork += videoExportStatusChecker_DoWork;
 
             cameraData.ExportInfo.StatusChecker = videoExportStatusChecker;
+            cameraData.ExportInfo.Video = video;
             cameraData.ExportInfo.VideoFile.Filepath = filePath;
             cameraData.ExportInfo.VideoFile.StartTime = startTime;
             cameraData.ExportInfo.VideoFile.EndTime = endTime;
@@ -325,7 +326,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                         if (noProgressCnt >= 10)
                         {
-                            FireCommandVideoFailed(cameraData.Video, Command.ExportVideo,
+                            FireCommandVideoFailed(cameraData.ExportInfo.Video, Command.ExportVideo,
                                 CoordinatorText.GetText(TextId.DynacolorDriverErrorMessageNoVideoAtRequestedTime));
                             FireException(new Exception(CoordinatorText.GetText(
                                 TextId.DynacolorDriverErrorMessageNoVideoAtRequestedTime)));
@@ -350,7 +351,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                     if (Math.Abs(exportedValue) < 100 && !cameraData.ExportInfo.UserAborted)
                     {
-                        FireExportProgress(cameraData.Video, exportedValue);
+                        FireExportProgress(cameraData.ExportInfo.Video, exportedValue);
                         lastExportedValue = exportedValue;
                     }
 
@@ -402,8 +403,8 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 DirectoryInfo dirInfo = new DirectoryInfo(Path.GetDirectoryName(cameraData.ExportInfo.VideoFile.Filepath));
                 FileInfo[] listFiles = dirInfo.GetFiles();
 
-                var i = cameraData.Video.Camera.Device.Capabilities.ExportedVideoFileExtensions.Length - 1;
-                var videoExtension = cameraData.ExportInfo.VideoFile.Filepath.Trim(cameraData.Video.Camera.Device.Capabilities.ExportedVideoFileExtensions[i].ToCharArray());
+                var i = cameraData.ExportInfo.Video.Camera.Device.Capabilities.ExportedVideoFileExtensions.Length - 1;
+                var videoExtension = cameraData.ExportInfo.VideoFile.Filepath.Trim(cameraData.ExportInfo.Video.Camera.Device.Capabilities.ExportedVideoFileExtensions[i].ToCharArray());
                 
                 foreach (FileInfo f in listFiles)
                 {
@@ -427,21 +428,21 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                     }
                 }
 
-                WriteVideoFileFooter(cameraData.Video, cameraData.ExportInfo.VideoFile);
+                WriteVideoFileFooter(cameraData.ExportInfo.Video, cameraData.ExportInfo.VideoFile);
 
                 if (!downloadVideocompleted)
                 {
-                    FireExportProgress(cameraData.Video, 100);
+                    FireExportProgress(cameraData.ExportInfo.Video, 100);
                 }
             }
 
             if (downloadVideocompleted)
             {
-                FireCommandVideoCompleted(cameraData.Video, Command.ExportStop);
+                FireCommandVideoCompleted(cameraData.ExportInfo.Video, Command.ExportStop);
             }
             else
             {
-                FireCommandVideoCompleted(cameraData.Video, Command.ExportVideo);
+                FireCommandVideoCompleted(cameraData.ExportInfo.Video, Command.ExportVideo);
             }
         }
 
@@ -460,12 +461,12 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             if (exportHandle < 0)
             {
                 // Can't connect. Let's send out the info; bail.
-                FireCommandVideoFailed(cd.Video, Command.ExportStart, "Cannot connect to device, please verify that the device is online, and credentials are valid!");
+                FireCommandVideoFailed(cd.ExportInfo.Video, Command.ExportStart, "Cannot connect to device, please verify that the device is online, and credentials are valid!");
                 return;
             }
             //Start Live connect
-            Tvr30DriverInterop.LiveConnect(exportHandle, cd.Video.Camera.Number.ToString());
-            Tvr30DriverInterop.Set_DecodedVideoTypeByChannel(exportHandle, cd.Video.Camera.Number, 3);
+            Tvr30DriverInterop.LiveConnect(exportHandle, cd.ExportInfo.Video.Camera.Number.ToString());
+            Tvr30DriverInterop.Set_DecodedVideoTypeByChannel(exportHandle, cd.ExportInfo.Video.Camera.Number, 3);
 
             sbyte[] sessionIdPtr = new sbyte[0x080];
 
@@ -479,7 +480,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 cd.ExportInfo.VideoFile.StartTime < _deviceTimeData.StartRecTime)
             {
                 // Reported as a failed start, as when the device can't be reached: the status checker then ends.
-                FireCommandVideoFailed(cd.Video, Command.ExportStart, "No video recording for this time!");
+                FireCommandVideoFailed(cd.ExportInfo.Video, Command.ExportStart, "No video recording for this time!");
                 Tvr30DriverInterop.LogOut(exportHandle);
                 LogOffHttpSession(Device, sessionId);
                 exportHandle = -1;
@@ -494,11 +495,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             FireLogInfo("TVR30 - Start the video export process. " + cd.ExportInfo.VideoFile.Filepath);
 
             //start archive state
-            Tvr30DriverInterop.Archive(exportHandle, cd.Video.Camera.Number.ToString(),
+            Tvr30DriverInterop.Archive(exportHandle, cd.ExportInfo.Video.Camera.Number.ToString(),
                 Converters.ConvertToUnixTime(cd.ExportInfo.VideoFile.StartTime).ToString(),
                 Converters.ConvertToUnixTime(cd.ExportInfo.VideoFile.EndTime).ToString(), cd.ExportInfo.VideoFile.Filepath);
 
-            FireExportProgress(cd.Video, 0);
+            FireExportProgress(cd.ExportInfo.Video, 0);
         }
 
         public override void ExportVideoAbort(Video[] videos)
@@ -4926,6 +4927,8 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             public bool UserAborted;
             public int ExportHandle = -1;
             public VideoFile VideoFile = new VideoFile();
+            // The exported video: closing the camera while the export runs clears CameraData.Video.
+            public Video Video;
         }
 
         public class Tvr30DriverNotificationHandler
