@@ -2622,6 +2622,8 @@ namespace FenvoBex.Hal
                 device.IsConnected = true;
                 FireLogInfo(string.Format("{0} Connected", GetDeviceTitleAndAddress(driver.Device)));
             }
+            // Only the refusal above passes through: a driver's failed connect (a WebException is an
+            // InvalidOperationException too) unregisters below.
             catch (InvalidOperationException) when (driver != null && device != driver.Device)
             {
                 throw;
