@@ -76,6 +76,8 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
         private TextId _statusText = TextId.VideoPlayerNoActiveVideo;
         private bool _exportMode;
         private string _exportFile;
+        // The video the export started from: its events still come after Stop and Start.
+        private Video _exportVideo;
         private TimeSpan _exportDuration;
 
         public VideoActivex()
@@ -87,6 +89,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             SingletonDeviceManager.VideoStateChangedEvent += SingletonDeviceManager_VideoStateChangedEvent;
             SingletonDeviceManager.CommandVideoCompletedEvent += SingletonDeviceManager_CommandVideoCompletedEvent;
             SingletonDeviceManager.ExportProgressEvent += SingletonDeviceManager_ExportProgressEvent;
+            _hal.CommandVideoFailed += hal_CommandVideoFailed;
             SingletonDeviceManager.RequestCameraControlEvent += SingletonDeviceManager_RequestCameraControlEvent;
             videoStatusControl.ReconnectionEvent += videoStatusControl_ReconnectionEvent;
             dateTimePickerControl.SubmitClick += dateTimePickerControl_SubmitClick;
@@ -208,7 +211,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             tsbPresets.DropDownItems.Clear();
             for (int preset = 1; preset <= _device.Capabilities.PtzPresets; preset++)
             {
-                tsbPresets.DropDownItems.Add(preset.ToString()).Tag = preset;
+                tsbPresets.DropDownItems.Add(preset.ToString()).Tag = preset - 1;
             }
             UpdateVideoState();
             timerVideoTime.Start();
@@ -513,6 +516,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 DateTime start = _video.IsPlayback ? now : now - duration;
                 _exportFile = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:yyyyMMdd_HHmmss}.{2}", _video.Camera.Title, start, extensions[0]));
                 _exportDuration = duration;
+                _exportVideo = _video;
                 _hal.ExportVideo(new List<Video> { _video }, _exportFile, start, start + duration);
                 tslMessage.Text = string.Format(CoordinatorText.GetText(_video.IsPlayback ? TextId.ExportPlaybackVideoInProgress : TextId.ExportLiveVideoInProgress), Path.GetFileName(_exportFile));
             }
@@ -544,7 +548,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
 
         private void SingletonDeviceManager_ExportProgressEvent(Video video, int percentComplete)
         {
-            if (video != _video || _exportFile == null)
+            if (video != _exportVideo || _exportFile == null)
             {
                 return;
             }
@@ -556,6 +560,20 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             tslMessage.Text = string.Format(CoordinatorText.GetText(TextId.ExportPlaybackVideoComplete), Path.GetFileName(_exportFile), _exportDuration)
                 + " " + string.Format(CoordinatorText.GetText(TextId.ExportPlaybackVideoExportedAt), Path.GetDirectoryName(_exportFile));
             _exportFile = null;
+        }
+
+        /// <summary>
+        /// The driver's export ended in a failure: shown with its reason as the control's other errors.
+        /// </summary>
+        private void hal_CommandVideoFailed(Video video, Command command, string errorMessage)
+        {
+            if (video != _exportVideo || _exportFile == null || (command != Command.ExportStart && command != Command.ExportVideo))
+            {
+                return;
+            }
+            _exportFile = null;
+            Fail(ErrorCode90004, TextId.CommonErrorMessageExportVideo);
+            tslMessage.Text = string.Format("{0}: {1}", tslMessage.Text, errorMessage);
         }
 
         /// <summary>
@@ -699,6 +717,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                 SingletonDeviceManager.VideoStateChangedEvent -= SingletonDeviceManager_VideoStateChangedEvent;
                 SingletonDeviceManager.CommandVideoCompletedEvent -= SingletonDeviceManager_CommandVideoCompletedEvent;
                 SingletonDeviceManager.ExportProgressEvent -= SingletonDeviceManager_ExportProgressEvent;
+                _hal.CommandVideoFailed -= hal_CommandVideoFailed;
                 SingletonDeviceManager.RequestCameraControlEvent -= SingletonDeviceManager_RequestCameraControlEvent;
                 if (components != null)
                 {
