@@ -154,6 +154,23 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void BulkConfigurationChangeIsWrittenAndReadBack()
+        {
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
+            HikvisionStateDevice state = (HikvisionStateDevice)_device.SettingsObject;
+            Assert.NotEqual(1400, state.Network.MTU);
+
+            state.Network.MTU = 1400;
+            _hal.ConfigurationDeviceBulkSet(_device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
+
+            Assert.Empty(_exceptions);
+            HikvisionStateDevice back = (HikvisionStateDevice)_device.SettingsObject;
+            Assert.Equal(1400, back.Network.MTU);
+        }
+
+        [Fact]
         public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);

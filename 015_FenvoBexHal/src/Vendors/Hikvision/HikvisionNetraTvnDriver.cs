@@ -1640,10 +1640,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             deviceState.NetworkState.EnableDHCP = _configurationDevice.NetworkConfig.NetworkSettings.EnableDHCP;
             deviceState.SystemState.DeviceDateTime = _configurationDevice.DeviceDateTime;
 
-            if (_configurationDevice.AdvNetConfig != null && !_configurationDevice.AdvNetConfig.IsPoEPowerDevice)
+            if (deviceState.isMultiNetwork && _configurationDevice.AdvNetConfig != null && !_configurationDevice.AdvNetConfig.IsPoEPowerDevice)
             {
                 // Without PoE, this device's two NIC addresses are also kept, so a copied state
-                // cannot give two NVRs the same address.
+                // cannot give two NVRs the same address. A single-network state (MV7000) has no
+                // NIC cards: its one address is kept above.
                 for (int i = 0; i < 2; i++)
                 {
                     var networkSettings = (NET_DVR_NETCFG_COMPLEX)_configurationDevice.NetworkConfig.NetworkSettings;
@@ -3759,6 +3760,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 FireLogWarning("LoadCameras failed at GetConfigurationForPicture_V31: " + ex.Message);
             }
             camera.Number = cameraNumber;
+            camera.Slot = cameraNumber;
             camera.Capabilities.SupportsConfiguration = true;
             camera.IsIpCamera = true;
             camera.IsVisible = true;
