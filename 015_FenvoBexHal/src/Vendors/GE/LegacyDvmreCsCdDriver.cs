@@ -109,6 +109,20 @@ namespace FenvoBex.Hal.Vendors.GE
 
         #endregion
 
+        #region Export
+
+        public override void ExportVideo(Video[] videos, string filePath, DateTime videoStartTime, DateTime videoEndTime)
+        {
+            ExportPlaybackVideo(videos, filePath, videoStartTime, videoEndTime);
+        }
+
+        public override void ExportVideoAbort(Video[] videos)
+        {
+            ExportPlaybackVideoAbort(videos);
+        }
+
+        #endregion
+
         #region LiveVideoShow
 
         public override void LiveVideoShow(Video video)

@@ -655,6 +655,7 @@ namespace FenvoBex.Hal.Vendors.GE {
             cameraData.ExportInfo.VideoFile.Filepath = filePath;
             cameraData.ExportInfo.StatusChecker = videoExportStatusCheckerWorker;
             cameraData.Video = video;
+            _videoExportAborted = false;
             // ExportStart is reported before the worker starts. The final completion is reported
             // from the worker's completed event.
             this.FireCommandVideoCompleted(video, Command.ExportStart);
@@ -664,8 +665,8 @@ namespace FenvoBex.Hal.Vendors.GE {
         public override void ExportVideoAbort(Video[] videos) {
             Video video = videos[0];
 
-            // The flag is set even when no export is running. RunWorkerCompleted reads it to
-            // choose ExportStop over ExportVideo.
+            // The flag is set even when no export is running; ExportVideo clears it. RunWorkerCompleted
+            // reads it to choose ExportStop over ExportVideo.
             _videoExportAborted = true;
             CameraData cameraData = this.GetCameraData(video);
             if (cameraData.ExportInfo == null) {
