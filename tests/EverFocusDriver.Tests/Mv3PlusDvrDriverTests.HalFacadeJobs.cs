@@ -149,6 +149,32 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
+        public void HalExportSnapshotsFromAnExportedFileGiveItsPicturesAndComplete()
+        {
+            DateTime start = RecordedStart();
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0xF, 0, 0, 0);
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".MV3004.video");
+            ManualResetEvent exported = new ManualResetEvent(false);
+            _hal.ExportProgress += (video, percent) => { if (percent == 100) exported.Set(); };
+            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[2]) }, file, start.AddMinutes(5), start.AddMinutes(10));
+            Assert.True(exported.WaitOne(10000));
+            List<Tuple<DateTime, int, Image>> pictures = new List<Tuple<DateTime, int, Image>>();
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.ExportSnapshotImageFromFileCompleted += (title, image, time, camera) => pictures.Add(Tuple.Create(time, camera, image));
+            _hal.CommandCompleted += (device, command) => { if (command == Command.ExportSnapshots) done.Set(); };
+
+            _hal.ExportSnapshots(file, null, start.AddMinutes(6), start.AddMinutes(7), TimeSpan.FromSeconds(20));
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal(new[] { 0, 20, 40, 60 }.Select(s => start.AddMinutes(6).AddSeconds(s)), pictures.Select(p => p.Item1));
+            Assert.All(pictures, p => Assert.Equal(2, p.Item2));
+            Assert.All(pictures, p => Assert.True(p.Item3.Width > 0));
+            File.Delete(file);
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
         public void HalExportSnapshotLiveIsAnImage()
         {
             _hal.ConnectSync(_device);

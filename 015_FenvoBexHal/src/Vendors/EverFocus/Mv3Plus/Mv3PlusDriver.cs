@@ -3823,6 +3823,53 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         }
 
         /// <summary>
+        /// The picture of an ExportSnapshotsProgress report, with its time and camera.
+        /// </summary>
+        protected SnapshotsImageData ReadExportedSnapshot(IntPtr pData)
+        {
+            ExportSnapshotsInfo exportSnapshotsInfo = new ExportSnapshotsInfo();
+            exportSnapshotsInfo = (ExportSnapshotsInfo)Marshal.PtrToStructure(pData, typeof(ExportSnapshotsInfo));
+
+            // The native image buffer is copied into managed memory before decoding.
+            byte[] imageBytes = new byte[exportSnapshotsInfo.ImageSize];
+
+            Marshal.Copy(exportSnapshotsInfo.ImageBuffer, imageBytes, 0, (int)exportSnapshotsInfo.ImageSize);
+
+            MemoryStream stream = new MemoryStream(imageBytes);
+
+            System.Drawing.Image snapshotImage = Bitmap.FromStream(stream);
+
+            stream.Close();
+
+            // Image time goes from device seconds to local seconds, then to a
+            // DateTime, then to the device time used for local files.
+            long imageTime = ConvertPridevioTimeToLocalTime(exportSnapshotsInfo.ImageTime);
+
+            DateTime imageDateTime = ConvertSecondsSince1970ToDateTime(imageTime);
+
+            imageDateTime = ConvertFromPridevioTimeToDeviceTimeForLocalFile(imageDateTime);
+
+            return new SnapshotsImageData(exportSnapshotsInfo.CameraNumber, Device.Title, imageDateTime, snapshotImage);
+        }
+
+        /// <summary>
+        /// Cancel, error and end of a snapshot export release the image log connection and mark the
+        /// export completed.
+        /// </summary>
+        protected void ProcessPostExportSnapshots()
+        {
+            if (_exportSnapshotsData == null)
+                return;
+
+            if (_exportSnapshotsData.ImageLogPointer == IntPtr.Zero)
+                return;
+
+            ConnectionRelease(_exportSnapshotsData.ImageLogPointer);
+
+            _exportSnapshotsData.Status = ExportSnapshotsStatus.Completed;
+        }
+
+        /// <summary>
         /// Each timer tick delivers at most one queued image. Once the queue is empty and the
         /// transfer reports completion, the queue and export state are cleared and completion is
         /// fired.

@@ -182,7 +182,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         /// <summary>
         /// The SDK's reports on this recorder's connections, read as the caddy driver reads them: the
-        /// play position of the playback connection, and the progress and end of a video export.
+        /// play position of the playback connection, the progress and end of a video export, and the
+        /// pictures and end of a snapshot export from a file (pictures go to the snapshots queue).
         /// </summary>
         protected override void Device_StatusRetrieved(IntPtr hInstance, IntPtr hDevice, int iType, ref IntPtr pData)
         {
@@ -197,6 +198,21 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         _currentPlaybackTime = ConvertSecondsSince1970ToDateTime(ConvertPridevioTimeToLocalTime(time)).AddMilliseconds(time.DVRMilliSeconds);
                     }
                     return;
+                }
+
+                switch (type)
+                {
+                    case StatusCallbackType.ExportSnapshotsProgress:
+                        if (_exportSnapshotsData.Status != ExportSnapshotsStatus.Cancelled)
+                        {
+                            SnapshotsQueueAddImage(ReadExportedSnapshot(pData));
+                        }
+                        return;
+                    case StatusCallbackType.ExportSnapshotsCancel:
+                    case StatusCallbackType.ExportSnapshotsError:
+                    case StatusCallbackType.ExportSnapshotsEnd:
+                        ProcessPostExportSnapshots();
+                        return;
                 }
 
                 if (!CompareVideoExportPointer(hDevice))

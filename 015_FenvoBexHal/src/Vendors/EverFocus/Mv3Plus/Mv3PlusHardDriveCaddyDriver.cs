@@ -466,29 +466,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                             break;
                         }
 
-                        ExportSnapshotsInfo exportSnapshotsInfo = new ExportSnapshotsInfo();
-                        exportSnapshotsInfo = (ExportSnapshotsInfo)Marshal.PtrToStructure(pData, typeof(ExportSnapshotsInfo));
-
-                        // The native image buffer is copied into managed memory before decoding.
-                        byte[] imageBytes = new byte[exportSnapshotsInfo.ImageSize];
-
-                        Marshal.Copy(exportSnapshotsInfo.ImageBuffer, imageBytes, 0, (int)exportSnapshotsInfo.ImageSize);
-
-                        MemoryStream stream = new MemoryStream(imageBytes);
-
-                        System.Drawing.Image snapshotImage = Bitmap.FromStream(stream);
-
-                        stream.Close();
-
-                        // Image time goes from device seconds to local seconds, then to a
-                        // DateTime, then to the device time used for local files.
-                        long imageTime = ConvertPridevioTimeToLocalTime(exportSnapshotsInfo.ImageTime);
-
-                        DateTime imageDateTime = ConvertSecondsSince1970ToDateTime(imageTime);
-
-                        imageDateTime = ConvertFromPridevioTimeToDeviceTimeForLocalFile(imageDateTime);
-
-                        FireExportSnapshotImageFromFileCompleted(Device.Title, snapshotImage, imageDateTime, exportSnapshotsInfo.CameraNumber);
+                        SnapshotsImageData snapshot = ReadExportedSnapshot(pData);
+                        FireExportSnapshotImageFromFileCompleted(snapshot.Title, snapshot.Image, snapshot.Time, snapshot.CameraNumber);
 
                         break;
                     // Cancel, error and end all release the image log connection and mark the
@@ -516,19 +495,6 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
             if (_videoExportData.ArchiveConnectionPointer != IntPtr.Zero)
                 ConnectionClose(_videoExportData.ArchiveConnectionPointer);
-        }
-
-        private void ProcessPostExportSnapshots()
-        {
-            if (_exportSnapshotsData == null)
-                return;
-
-            if (_exportSnapshotsData.ImageLogPointer == IntPtr.Zero)
-                return;
-
-            ConnectionRelease(_exportSnapshotsData.ImageLogPointer);
-
-            _exportSnapshotsData.Status = ExportSnapshotsStatus.Completed;
         }
 
         /// <summary>
