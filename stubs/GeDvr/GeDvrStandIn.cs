@@ -244,7 +244,7 @@ namespace GeDvr
         {
             bool csCd = messageType == 1;
             if (messageType == 101)
-                return Message(101, 101, new byte[2048]);
+                return Message(101, 101, Block(data.Length >= 4 ? (uint)ReadInt(data, 0) : 0));
             int mask = session.CameraMask == 0 && data.Length > 0 && data[0] < CameraTitles.Count ? 1 << data[0] : session.CameraMask;
             if (session.Live)
             {
@@ -397,6 +397,26 @@ namespace GeDvr
                 WriteShort(headers, offset + 28, recording.Motion ? bit : 0);
             }
             return headers;
+        }
+
+        /// <summary>
+        /// A 2 KB block of the volume: its last 1024-byte record holds at byte 8 the time the block was
+        /// recorded, the volume's blocks spread evenly from the oldest to the newest recorded time.
+        /// </summary>
+        private byte[] Block(uint number)
+        {
+            byte[] block = new byte[2048];
+            if (Recordings.Count == 0)
+                return block;
+            DateTime oldest = DateTime.MaxValue, newest = DateTime.MinValue;
+            foreach (Recording recording in Recordings)
+            {
+                if (recording.Start < oldest) oldest = recording.Start;
+                if (recording.End > newest) newest = recording.End;
+            }
+            long last = Recordings.Count * 10 - 1;
+            WriteInt(block, 1024 + 8, Seconds(oldest.AddSeconds((newest - oldest).TotalSeconds * Math.Min(number, last) / last)));
+            return block;
         }
 
         /// <summary>One volume (12 bytes: blocks, oldest, newest time) and a trailing byte.</summary>
