@@ -406,16 +406,12 @@ namespace GeDvr
         private byte[] Block(uint number)
         {
             byte[] block = new byte[2048];
-            if (Recordings.Count == 0)
+            byte[] volume = VolumeInfo();
+            long last = ReadInt(volume, 0) - 1;
+            if (last < 0)
                 return block;
-            DateTime oldest = DateTime.MaxValue, newest = DateTime.MinValue;
-            foreach (Recording recording in Recordings)
-            {
-                if (recording.Start < oldest) oldest = recording.Start;
-                if (recording.End > newest) newest = recording.End;
-            }
-            long last = Recordings.Count * 10 - 1;
-            WriteInt(block, 1024 + 8, Seconds(oldest.AddSeconds((newest - oldest).TotalSeconds * Math.Min(number, last) / last)));
+            int oldest = ReadInt(volume, 4), newest = ReadInt(volume, 8);
+            WriteInt(block, 1024 + 8, (int)(oldest + (long)(newest - oldest) * Math.Min(number, last) / last));
             return block;
         }
 

@@ -174,39 +174,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Writes the settings read by GetNetworkConfig: the general network settings as one
-        /// NET_DVR_NETCFG_V30.
-        /// </summary>
-        protected override void SetNetworkConfig(NetworkConfiguration networkConfig)
-        {
-            if (NtpConfigurationChanged)
-            {
-                SetConfigurationForNetworkNtp(networkConfig.NtpSettings);
-            }
-            if (DynamicDnsConfigurationChanged)
-            {
-                SetConfigurationForDdns_V30((NET_DVR_DDNSPARA_V30)networkConfig.DdnsSettings);
-            }
-            if (EmailConfigurationChanged)
-            {
-                SetConfigurationForNetworkEmail_V30((NET_DVR_EMAILCFG_V30)networkConfig.EmailSettings);
-            }
-            if (SnmpConfigurationChanged)
-            {
-                SetConfigurationForNetworSNMP(networkConfig.SNMPConfig);
-            }
-            if (FTPConfigurationChanged)
-            {
-                SetConfigurationForNetworkFTP(networkConfig.FTPConfig);
-            }
-            if (UPnPConfigurationChanged)
-            {
-                SetUPnPConfiguration(networkConfig.UPnPConfig);
-            }
-            SetConfigurationForNetwork_V30((NET_DVR_NETCFG_V30)networkConfig.NetworkSettings);
-        }
-
-        /// <summary>
         /// The player has built the index of an opened hard drive file.
         /// </summary>
         private void OnFileRefCallback(int port, int user)

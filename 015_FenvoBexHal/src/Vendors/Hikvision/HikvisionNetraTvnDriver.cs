@@ -2196,8 +2196,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 SetUPnPConfiguration(networkConfig.UPnPConfig);
             }
 
-            // Switch models write only the V30 struct and return.
-            if (IsSwitchDeviceType)
+            // Switch models, and recorders whose settings were read as one V30 struct (MV7000), write
+            // only the V30 struct and return.
+            if (IsSwitchDeviceType || networkConfig.NetworkSettings is NET_DVR_NETCFG_V30)
             {
                 SetConfigurationForNetwork_V30((NET_DVR_NETCFG_V30)networkConfig.NetworkSettings);
                 return;
