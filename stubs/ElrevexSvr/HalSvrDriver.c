@@ -5,8 +5,8 @@
  *   - connection: Connect logs in to the recorder on the given address: it sends the user and
  *     password (RTSP OPTIONS with Basic authorization) to ELREVEX_SVR_PORT, default 554, where the
  *     RTSP stand-in server of this folder listens and checks them against its account; it answers
- *     "Online" when the recorder accepts them, "Unauthorized" when it refuses them, "Offline"
- *     when the port doesn't answer;
+ *     "Online" when the recorder accepts them, "Offline" when it refuses them or the port doesn't
+ *     answer (the driver's status is either of the two);
  *   - configuration: one LNR-API XML document (recorder settings + channels), read by GetConfig2
  *     and replaced (whole, or one <Channel>) by SetConfigInfo; AddChannel/RemoveChannel edit it;
  *   - recordings and events made for the test: per channel two recorded segments, and on channel 1
@@ -217,7 +217,7 @@ int Connect(lnvr *instance, const char *ipAddress, const char *domain, const cha
 {
     int answer = recorder_login(ipAddress, user, password);
     instance->connected = answer == 200;
-    if (status != NULL) status(instance->connected ? "Online" : answer == 401 ? "Unauthorized" : "Offline");
+    if (status != NULL) status(instance->connected ? "Online" : "Offline");
     return instance->connected ? 0 : -1;
 }
 

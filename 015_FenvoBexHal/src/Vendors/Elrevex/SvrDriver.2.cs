@@ -611,8 +611,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
         /// <summary>
-        /// The camera's current picture from the recorder (ExportSnapshotLive); null when there is
-        /// none.
+        /// The camera's current picture from the recorder (ExportSnapshotLive). No SvrDriver piece
+        /// takes a live snapshot, so this is DeviceDriver's null and the grids show SnapshotFailed.
         /// </summary>
         public System.Drawing.Image DoGetSnapshotFromDevice(CameraData cameraData)
         {

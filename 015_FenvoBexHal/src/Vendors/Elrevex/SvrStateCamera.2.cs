@@ -75,7 +75,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             foreach (dynamic condition in conditions)
             {
-                if (JsonText(condition.ProcessorId) != "32")
+                if (JsonText(condition.ProcessorId) != StringConstants.ProcessorIdForMotionDetection)
                 {
                     continue;
                 }
