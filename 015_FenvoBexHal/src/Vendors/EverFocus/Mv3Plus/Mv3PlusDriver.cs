@@ -3823,6 +3823,129 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         }
 
         /// <summary>
+        /// The SDK's reports on a video export's archive connection (progress, end, error, cancel, no
+        /// data), for the recorder and the caddy drivers alike.
+        /// </summary>
+        private protected void ProcessArchiveStatus(StatusCallbackType type, IntPtr hDevice, IntPtr pData)
+        {
+            switch (type)
+            {
+                #region ArchiveProgress
+                case StatusCallbackType.ArchiveProgress:
+
+                    if (_videoExportData == null)
+                        return;
+
+                    int percentage = pData.ToInt32();
+                    if (!CompareVideoExportPointer(hDevice))
+                        return;
+
+                    Mv3PlusDriver.CameraData camData = GetCameraData(_videoExportData.Videos[0]);
+
+                    // 100 is held back at 99, so the export shows complete only after
+                    // ArchiveProgressEnd has written the footer.
+                    if (percentage == 100)
+                        percentage = 99;
+
+                    camData.VideoExportPercentage = percentage;
+
+                    break;
+                #endregion
+
+                #region ArchiveProgressEnd
+                case StatusCallbackType.ArchiveProgressEnd:
+                    if (_videoExportData == null)
+                        return;
+
+                    // An aborted export writes no footer and reports no progress here.
+                    if (_videoExportData.IsAborted)
+                        return;
+
+                    if (!CompareVideoExportPointer(hDevice))
+                        return;
+
+                    percentage = pData.ToInt32();
+
+                    // The footer is written before progress and post-processing. Clearing
+                    // _videoExportData last makes any later callback for this export return at
+                    // the null checks.
+                    PrepareAndWriteVideoFileFooter(_videoExportData.VideoFile.Filepath);
+                    FireExportProgress(_videoExportData.Videos[0], percentage);
+                    ProcessPostVideoExport();
+                    _videoExportData.ArchiveConnectionPointer = IntPtr.Zero;
+                    _videoExportData = null;
+                    _archiveConnectionPointer = IntPtr.Zero;
+                    break;
+                #endregion
+
+                #region ArchiveError
+                case StatusCallbackType.ArchiveError:
+                    if (_videoExportData == null)
+                        return;
+
+                    if (!CompareVideoExportPointer(hDevice))
+                        return;
+
+                    // The archive connection is closed by ProcessPostVideoExport before the
+                    // export data is dropped and the error is raised.
+                    ProcessPostVideoExport();
+                    _videoExportData.ArchiveConnectionPointer = IntPtr.Zero;
+                    _videoExportData = null;
+                    FireException(new Exception("Couldn't export video"));
+                    break;
+                #endregion
+
+                #region ArchiveCancel
+                case StatusCallbackType.ArchiveCancel:
+
+                    if (_videoExportData == null)
+                        return;
+
+                    if (!CompareVideoExportPointer(hDevice))
+                        return;
+
+                    FireCommandVideoCompleted(_videoExportData.Videos[0], Command.ExportStop);
+                    ProcessPostVideoExport();
+                    _videoExportData.ArchiveConnectionPointer = IntPtr.Zero;
+                    _videoExportData = null;
+                    break;
+                #endregion
+
+                #region ArchiveNoData
+                case StatusCallbackType.ArchiveNoData:
+
+                    if (_videoExportData == null)
+                        return;
+
+                    if (!CompareVideoExportPointer(hDevice))
+                        return;
+
+                    // ExportStop is raised before the error, so listeners see the export end
+                    // first.
+                    ProcessPostVideoExport();
+                    FireCommandVideoCompleted(_videoExportData.Videos[0], Command.ExportStop);
+                    _videoExportData.ArchiveConnectionPointer = IntPtr.Zero;
+                    _videoExportData = null;
+                    FireException(new Exception("Couldn't export video, video data not available"));
+                    break;
+                #endregion
+
+            }
+        }
+
+        protected void ProcessPostVideoExport()
+        {
+            if (_videoExportData == null)
+                return;
+
+            if (_videoExportData.IsAborted)
+                FireCommandVideoCompleted(_videoExportData.Videos[0], Command.ExportStop);
+
+            if (_videoExportData.ArchiveConnectionPointer != IntPtr.Zero)
+                ConnectionClose(_videoExportData.ArchiveConnectionPointer);
+        }
+
+        /// <summary>
         /// The picture of an ExportSnapshotsProgress report, with its time and camera.
         /// </summary>
         protected SnapshotsImageData ReadExportedSnapshot(IntPtr pData)

@@ -182,8 +182,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         /// <summary>
         /// The SDK's reports on this recorder's connections, read as the caddy driver reads them: the
-        /// play position of the playback connection, the progress and end of a video export, and the
-        /// pictures and end of a snapshot export from a file (pictures go to the snapshots queue).
+        /// play position of the playback connection, the pictures and end of a snapshot export from a
+        /// file (pictures go to the snapshots queue), and a video export's reports (ProcessArchiveStatus).
         /// </summary>
         protected override void Device_StatusRetrieved(IntPtr hInstance, IntPtr hDevice, int iType, ref IntPtr pData)
         {
@@ -215,34 +215,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         return;
                 }
 
-                if (!CompareVideoExportPointer(hDevice))
-                {
-                    return;
-                }
-
-                Video video = _videoExportData.Videos[0];
-                switch (type)
-                {
-                    case StatusCallbackType.ArchiveProgress:
-                        GetCameraData(video).VideoExportPercentage = Math.Min(pData.ToInt32(), 99);
-                        return;
-                    case StatusCallbackType.ArchiveProgressEnd:
-                        PrepareAndWriteVideoFileFooter(_videoExportData.VideoFile.Filepath);
-                        FireExportProgress(video, pData.ToInt32());
-                        break;
-                    case StatusCallbackType.ArchiveCancel:
-                        FireCommandVideoCompleted(video, Command.ExportStop);
-                        break;
-                    case StatusCallbackType.ArchiveError:
-                    case StatusCallbackType.ArchiveNoData:
-                        FireException(new Exception("Couldn't export video"));
-                        break;
-                    default:
-                        return;
-                }
-
-                ConnectionClose(_videoExportData.ArchiveConnectionPointer);
-                _videoExportData = null;
+                ProcessArchiveStatus(type, hDevice, pData);
             }
             catch (Exception ex)
             {
