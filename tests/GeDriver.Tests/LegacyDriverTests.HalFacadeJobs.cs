@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using FenvoBex.Hal;
@@ -9,8 +8,7 @@ using Xunit;
 namespace GeDriver.Tests
 {
     /// <summary>
-    /// The DVMRe CT jobs through HalFacade (its factory creates the LegacyDvmreCtDriver); they replace
-    /// LegacyDriverTests.DriverJobs.cs once HalFacade joins the 015 build (see the csproj).
+    /// The DVMRe CT jobs through HalFacade (its factory creates the LegacyDvmreCtDriver).
     /// </summary>
     public partial class LegacyDriverTests
     {
@@ -72,34 +70,6 @@ namespace GeDriver.Tests
             Assert.Equal(VideoState.PlaybackPlaying, video.State);
             Assert.True(WaitFor(() => _hal.VideoGetTime(video) > seekTime.AddSeconds(1)));
             Assert.True(_hal.VideoGetTime(video) < _dvr.Recordings[0].End);
-            _hal.DisconnectSync(_device);
-        }
-
-        [Fact]
-        public void HalExportVideoWritesTheImagesOfTheCameraInTheRange()
-        {
-            _device.Title = "DVMRe CT";
-            _hal.ConnectSync(_device);
-            string path = Path.Combine(Path.GetTempPath(), "ge-export-" + Guid.NewGuid().ToString("N"), "clip.DvmreCt.video");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            DateTime start = _dvr.Recordings[1].Start.AddMinutes(5);
-            start = start.AddTicks(-(start.Ticks % TimeSpan.TicksPerSecond));
-            bool done = false;
-            _hal.CommandVideoCompleted += (v, command) => done |= command == Command.ExportVideo;
-
-            _hal.ExportVideo(new List<Video> { NewVideo(1) }, path, start, start.AddMinutes(2));
-
-            // The export's completion comes through the message loop of the thread that made the video.
-            Assert.True(WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return done; }, 30000));
-            // The stand-in's images are 50 bytes: seconds since 1960 at 4..7, camera at 32..33.
-            byte[] file = File.ReadAllBytes(path);
-            uint first = (uint)(start - new DateTime(1960, 1, 1)).TotalSeconds;
-            for (int i = 0; i <= 120; i++)
-            {
-                Assert.Equal(first + (uint)i, (uint)(file[i * 50 + 4] << 24 | file[i * 50 + 5] << 16 | file[i * 50 + 6] << 8 | file[i * 50 + 7]));
-                Assert.Equal(1, file[i * 50 + 32] << 8 | file[i * 50 + 33]);
-            }
-            Directory.Delete(Path.GetDirectoryName(path), true);
             _hal.DisconnectSync(_device);
         }
 

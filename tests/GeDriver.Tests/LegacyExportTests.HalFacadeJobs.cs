@@ -8,7 +8,7 @@ using Xunit;
 namespace GeDriver.Tests
 {
     /// <summary>
-    /// The export of the other legacy recorders through HalFacade: the CS-CD (export mode of the
+    /// The export of the legacy recorders through HalFacade: the DVMRe CT and CS-CD (export mode of the
     /// playback connection) and the DVSe (its own export on the command connection).
     /// </summary>
     public abstract class LegacyExportTests : GeTestBase
@@ -39,6 +39,29 @@ namespace GeDriver.Tests
             return WaitFor(() => { System.Windows.Forms.Application.DoEvents(); lock (_completed) return _completed.Contains(end); }, 30000);
         }
 
+        /// <summary>
+        /// Exports 2 minutes of camera 2: the file holds its 50-byte images, one a second of the range
+        /// (seconds since 1960 at 4..7, the camera at cameraOffset).
+        /// </summary>
+        protected void ExportWritesTheImagesOfCamera2(string name, int cameraOffset)
+        {
+            _hal.ConnectSync(_device);
+            string path = NewExportPath(name);
+            DateTime start = ExportStart();
+
+            Assert.True(Export(path, start, Command.ExportVideo));
+
+            byte[] file = File.ReadAllBytes(path);
+            uint first = (uint)(start - new DateTime(1960, 1, 1)).TotalSeconds;
+            for (int i = 0; i <= 120; i++)
+            {
+                Assert.Equal(first + (uint)i, (uint)(file[i * 50 + 4] << 24 | file[i * 50 + 5] << 16 | file[i * 50 + 6] << 8 | file[i * 50 + 7]));
+                Assert.Equal(1, file[i * 50 + cameraOffset] << 8 | file[i * 50 + cameraOffset + 1]);
+            }
+            Directory.Delete(Path.GetDirectoryName(path), true);
+            _hal.DisconnectSync(_device);
+        }
+
         protected DateTime ExportStart()
         {
             DateTime start = _dvr.Recordings[1].Start.AddMinutes(5);
@@ -54,6 +77,22 @@ namespace GeDriver.Tests
     }
 
     [Collection("GeDvr")]
+    public class CtExportTests : LegacyExportTests
+    {
+        public CtExportTests()
+            : base(DeviceType.DvmreCt, 0x70, "DVMRe-4CT", d => new LegacyDvmreCtDriver(d))
+        {
+        }
+
+        [Fact]
+        public void HalExportVideoWritesTheImagesOfTheCameraInTheRange()
+        {
+            // The stand-in's CT images carry the camera at 32..33.
+            ExportWritesTheImagesOfCamera2("clip.DvmreCt.video", 32);
+        }
+    }
+
+    [Collection("GeDvr")]
     public class CsCdExportTests : LegacyExportTests
     {
         public CsCdExportTests()
@@ -64,22 +103,8 @@ namespace GeDriver.Tests
         [Fact]
         public void HalExportVideoWritesTheImagesOfTheCameraInTheRange()
         {
-            _hal.ConnectSync(_device);
-            string path = NewExportPath("clip.DvmreCsCd.video");
-            DateTime start = ExportStart();
-
-            Assert.True(Export(path, start, Command.ExportVideo));
-
-            // The stand-in's CS/CD images are 50 bytes: seconds since 1960 at 4..7, camera at 21..22.
-            byte[] file = File.ReadAllBytes(path);
-            uint first = (uint)(start - new DateTime(1960, 1, 1)).TotalSeconds;
-            for (int i = 0; i <= 120; i++)
-            {
-                Assert.Equal(first + (uint)i, (uint)(file[i * 50 + 4] << 24 | file[i * 50 + 5] << 16 | file[i * 50 + 6] << 8 | file[i * 50 + 7]));
-                Assert.Equal(1, file[i * 50 + 21] << 8 | file[i * 50 + 22]);
-            }
-            Directory.Delete(Path.GetDirectoryName(path), true);
-            _hal.DisconnectSync(_device);
+            // The stand-in's CS/CD images carry the camera at 21..22.
+            ExportWritesTheImagesOfCamera2("clip.DvmreCsCd.video", 21);
         }
     }
 

@@ -5,8 +5,7 @@ using Xunit;
 namespace GeDriver.Tests
 {
     /// <summary>
-    /// The Symphony DEC 4 jobs through HalFacade (its factory creates the SymDec4Driver); they replace
-    /// SymDriverTests.DriverJobs.cs once HalFacade joins the 015 build (see the csproj).
+    /// The Symphony DEC 4 jobs through HalFacade (its factory creates the SymDec4Driver).
     /// </summary>
     public partial class SymDriverTests
     {
