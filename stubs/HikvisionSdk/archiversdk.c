@@ -13,6 +13,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "sibling.h"
 
 #define EXPORT __attribute__((visibility("default")))
 
@@ -40,12 +41,9 @@ static int (*sdkFindClose)(int);
 /* TruVNetSDK.dll from this library's own folder (the one the drivers load). */
 static int load_sdk(void)
 {
-    Dl_info self; char path[1024]; void *lib;
+    void *lib;
     if (sdkFindClose) return 1;
-    if (!dladdr((void *)load_sdk, &self) || !self.dli_fname || strlen(self.dli_fname) >= sizeof path - 16) return 0;
-    strcpy(path, self.dli_fname);
-    strcpy(strrchr(path, '/') ? strrchr(path, '/') + 1 : path, "TruVNetSDK.dll");
-    if (!(lib = dlopen(path, RTLD_NOW))) return 0;
+    if (!(lib = open_sibling("TruVNetSDK.dll"))) return 0;
     sdkLogin = (int (*)(const char *, int, const char *, const char *, uint8_t *))dlsym(lib, "NET_DVR_Login_V30");
     sdkLogout = (int (*)(int))dlsym(lib, "NET_DVR_Logout");
     sdkLastError = (uint32_t (*)(void))dlsym(lib, "NET_DVR_GetLastError");

@@ -1,8 +1,8 @@
 /*
  * Stand-in for PlayCtrl.dll, which the Hikvision drivers of 015_FenvoBexHal call through
- * HikvisionInterop (DllImport "PlayCtrl.dll"). The recorder stand-in (TruVNetSDK.dll) renders and
- * streams nothing, so there is no media for these calls: each accepts its call and answers
- * success (TRUE or 0).
+ * HikvisionInterop (DllImport "PlayCtrl.dll"). Nothing is rendered: the calls that
+ * playctrl_stream.c doesn't replace (it answers a port's picture and its stream) accept their call
+ * and answer success (TRUE or 0).
  */
 #include <stdint.h>
 

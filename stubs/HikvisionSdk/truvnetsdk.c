@@ -20,6 +20,7 @@
 #include <pthread.h>
 #include <unistd.h>
 #include "greyjpeg.h"
+#include "sibling.h"
 
 #define EXPORT __attribute__((visibility("default")))
 typedef int BOOL;
@@ -174,6 +175,15 @@ EXPORT int HIKSTUB_AddIpChannel(int dev, const char *ip, int port, const char *u
     return -1;
 }
 
+/* The device and channel entries of IP channel i, as the IP parameter answers give them. */
+static void fill_ip_channel(const IPCHAN *c, IPDEVINFO_V31 *dev, IPCHANINFO *chan, int i)
+{
+    dev->enable = 1;
+    memcpy(dev->user, c->user, sizeof c->user); memcpy(dev->pass, c->pass, sizeof c->pass);
+    memcpy(dev->ip, c->ip, sizeof c->ip); dev->port = (uint16_t)c->port;
+    chan->enable = 1; chan->ipId = (uint8_t)(i + 1); chan->channel = 1;
+}
+
 static void ip_para_config(int d, uint8_t *out, uint32_t size)
 {
     if (size < sizeof(IPPARACFG_V31)) return;
@@ -182,10 +192,7 @@ static void ip_para_config(int d, uint8_t *out, uint32_t size)
     for (int i = 0; i < 32; i++) {
         IPCHAN *c = &ipchans[d][i];
         if (!c->used) continue;
-        cfg->dev[i].enable = 1;
-        memcpy(cfg->dev[i].user, c->user, sizeof c->user); memcpy(cfg->dev[i].pass, c->pass, sizeof c->pass);
-        memcpy(cfg->dev[i].ip, c->ip, sizeof c->ip); cfg->dev[i].port = (uint16_t)c->port;
-        cfg->chan[i].enable = 1; cfg->chan[i].ipId = (uint8_t)(i + 1); cfg->chan[i].channel = 1;
+        fill_ip_channel(c, &cfg->dev[i], &cfg->chan[i], i);
     }
 }
 
@@ -366,10 +373,7 @@ static BOOL ip_para_config_v40(int d, int group, uint8_t *out, uint32_t size)
         IPCHAN *c = &ipchans[d][i];
         if (!c->used) continue;
         if (cfg->ipChans < i + 1) cfg->ipChans = i + 1;
-        cfg->dev[i].enable = 1;
-        memcpy(cfg->dev[i].user, c->user, sizeof c->user); memcpy(cfg->dev[i].pass, c->pass, sizeof c->pass);
-        memcpy(cfg->dev[i].ip, c->ip, sizeof c->ip); cfg->dev[i].port = (uint16_t)c->port;
-        cfg->chan[i].enable = 1; cfg->chan[i].ipId = (uint8_t)(i + 1); cfg->chan[i].channel = 1;
+        fill_ip_channel(c, &cfg->dev[i], &cfg->chan[i], i);
     }
     return 1;
 }
@@ -973,7 +977,7 @@ EXPORT BOOL NET_DVR_GetRemoteTestProgress(int h, int32_t *state)
 
 EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETEST); if (!t) return fail(17); t->used = 0; return 1; }
 
-/* ---- long operations the drivers poll: over at once ---- */
+/* ---- remote configuration, searches, and long operations the drivers poll ---- */
 /* A remote configuration of a session: the N+1 (hot spare) device status list (6222), the MV
    metadata download (21303). The stand-in's recorders have no N+1 devices and no metadata: a list
    ends at once with NET_SDK_GET_NEXT_STATUS_FINISH (1002). */
@@ -1158,12 +1162,9 @@ static int (*playGetBMP)(intptr_t, uint8_t *, uint32_t, uint32_t *);
 /* PlayCtrl.dll from this library's own folder (the one the drivers load). */
 static int load_playctrl(void)
 {
-    Dl_info self; char path[1024]; void *lib;
+    void *lib;
     if (playInputData) return 1;
-    if (!dladdr((void *)load_playctrl, &self) || !self.dli_fname || strlen(self.dli_fname) >= sizeof path - 16) return 0;
-    strcpy(path, self.dli_fname);
-    strcpy(strrchr(path, '/') ? strrchr(path, '/') + 1 : path, "PlayCtrl.dll");
-    if (!(lib = dlopen(path, RTLD_NOW))) return 0;
+    if (!(lib = open_sibling("PlayCtrl.dll"))) return 0;
     playGetPort = (int (*)(int *))dlsym(lib, "PlayM4_GetPort");
     playOpenStream = (int (*)(intptr_t, const void *, intptr_t, uint32_t))dlsym(lib, "PlayM4_OpenStream");
     playFreePort = (int (*)(intptr_t))dlsym(lib, "PlayM4_FreePort");

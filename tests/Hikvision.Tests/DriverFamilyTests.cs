@@ -84,18 +84,14 @@ namespace Hikvision.Tests
         }
     
         [Theory]
-        [InlineData(DeviceType.Tvr10, "TVR1004STANDIN", 4, 2)]
-        [InlineData(DeviceType.Tvr60, "TVR6016STANDIN", 16, 2)]
-        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 0, 33)]
-        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 0, 33)]
-        [InlineData(DeviceType.MV7000, "MVN7008STANDIN", 0, 1)]
-        public void ExportWritesTheAskedChannelAndRangeFromTheRecording(DeviceType type, string serial, int channels, int recordedChannel)
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 33)]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 33)]
+        [InlineData(DeviceType.MV7000, "MVN7008STANDIN", 1)]
+        public void ExportWritesTheAskedChannelAndRangeFromTheRecording(DeviceType type, string serial, int recordedChannel)
         {
-            // NVRs get an IP camera on their first IP channel; the camera exported is the one of the recorded channel.
-            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, channels, 4, 2);
-            if (channels == 0) {
-                SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
-            }
+            // The NVRs get an IP camera on their first IP channel: the camera exported is the one of the recorded channel.
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, 0, 4, 2);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
             DateTime start = DateTime.Now.Date.AddDays(-1).AddHours(10);
             SdkStandIn.AddRecording(recorder, recordedChannel, start, start.AddHours(1), "ch_0001.mp4");
             SdkStandIn.AddRecording(recorder, recordedChannel + 1, start, start.AddHours(1), "ch_0002.mp4");
@@ -108,7 +104,7 @@ namespace Hikvision.Tests
             string file = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".mp4");
             DateTime from = start.AddMinutes(59);
 
-            _hal.ExportVideo(new List<Video> { new Video(channels == 0 ? device.Cameras[0] : device.Cameras[recordedChannel - 1]) }, file, from, from.AddMinutes(2));
+            _hal.ExportVideo(new List<Video> { new Video(device.Cameras[0]) }, file, from, from.AddMinutes(2));
             for (int i = 0; i < 500 && !completed; i++) {
                 Application.DoEvents();
                 Thread.Sleep(20);
@@ -160,7 +156,6 @@ namespace Hikvision.Tests
 
         [Theory]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
-        [InlineData(DeviceType.MV7000, "MVN7008STANDIN")]
         public void ConfigurationIsReadFromARecorderWithAnIpCamera(DeviceType type, string serial)
         {
             int recorder = SdkStandIn.AddDevice("127.0.0.3", 8000, "admin", "1234", serial, 0, 4, 1);

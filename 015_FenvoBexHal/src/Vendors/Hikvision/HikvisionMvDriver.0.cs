@@ -163,14 +163,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         /// <summary>
         /// The configuration state (HikvisionStateDevice) reads the mobile recorder's network
-        /// settings as one NET_DVR_NETCFG_V30, as the other single-network Netra recorders': not the
-        /// cards and bonding of the network recorders.
+        /// settings as one NET_DVR_NETCFG_V30, as the other Netra recorders that are not
+        /// multi-network.
         /// </summary>
-        protected override NetworkConfiguration GetNetworkConfig()
+        protected override INET_DVR_NETCFG GetNetworkConfiguration()
         {
-            NetworkConfiguration networkConfig = base.GetNetworkConfig();
-            networkConfig.NetworkSettings = GetConfigurationForNetwork_V30();
-            return networkConfig;
+            return GetConfigurationForNetwork_V30();
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // number is its 0-based channel index (channel = number + 1), so with start
                     // channel 33 cameras 32, 40 and 45 set bits 0, 8 and 13, on top of the high
                     // bit set above.
-                    playcond.ChannelNumber |= (uint)(1 << ((int)video.Camera.Number + 1 - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for cameras 0,8,13)
+                    playcond.ChannelNumber |= (uint)(1 << ((int)video.Camera.Number + 1 - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for bits 0,8,13)
                 }
                 _videoExportData.VideoFile.StartTime = startTime;
                 _videoExportData.VideoFile.EndTime = endTime;

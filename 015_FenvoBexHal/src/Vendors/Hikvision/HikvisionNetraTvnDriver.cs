@@ -1643,8 +1643,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (deviceState.isMultiNetwork && _configurationDevice.AdvNetConfig != null && !_configurationDevice.AdvNetConfig.IsPoEPowerDevice)
             {
                 // Without PoE, this device's two NIC addresses are also kept, so a copied state
-                // cannot give two NVRs the same address. A single-network state (MV7000) has no
-                // NIC cards: its one address is kept above.
+                // cannot give two NVRs the same address. A state that is not multi-network
+                // (MV7000) keeps its one V30 address above.
                 for (int i = 0; i < 2; i++)
                 {
                     var networkSettings = (NET_DVR_NETCFG_COMPLEX)_configurationDevice.NetworkConfig.NetworkSettings;
@@ -2159,7 +2159,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             return networkConfig;
         }
 
-        protected INET_DVR_NETCFG GetNetworkConfiguration()
+        protected virtual INET_DVR_NETCFG GetNetworkConfiguration()
         {
             return new NET_DVR_NETCFG_COMPLEX
             {
