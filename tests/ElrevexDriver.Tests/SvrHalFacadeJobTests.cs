@@ -55,6 +55,22 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         }
 
         [Fact]
+        public void VideoGetTimeAndVideoClose_OfLiveVideo_ReadTheStreamTimeAndStopTheStream()
+        {
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            var video = new Video(device.Cameras[0]);
+            hal.LiveVideoShow(video);
+
+            Assert.True(SvrRecorderFixture.WaitFor(() => hal.VideoGetTime(video) > DateTime.UtcNow.AddSeconds(-5)));
+            hal.VideoClose(video);
+
+            Assert.Equal(VideoState.Closed, video.State);
+            Assert.Contains("TEARDOWN rtsp://127.0.0.1/media/live/1", _recorder.Server.Requests);
+            hal.DisconnectSync(device);
+        }
+
+        [Fact]
         public void PtzPanLeft_WhileLive_MovesTheCamera()
         {
             var hal = new HalFacade();

@@ -90,6 +90,23 @@ namespace GeDriver.Tests
             // The stand-in's CT images carry the camera at 32..33.
             ExportWritesTheImagesOfCamera2("clip.DvmreCt.video", 32);
         }
+
+        [Fact]
+        public void HalExportVideoOfAnUnrecordedRangeReportsNoRecordedData()
+        {
+            _hal.ConnectSync(_device);
+            string failure = null;
+            _hal.CommandVideoFailed += (v, command, message) => failure = message;
+
+            string path = NewExportPath("clip.DvmreCt.video");
+
+            Assert.True(Export(path, ExportStart().AddHours(-5), Command.ExportStop));
+
+            Assert.Equal("No recorded data for specified time range.", failure);
+            Assert.DoesNotContain(Command.ExportVideo, _completed);
+            Directory.Delete(Path.GetDirectoryName(path), true);
+            _hal.DisconnectSync(_device);
+        }
     }
 
     [Collection("GeDvr")]

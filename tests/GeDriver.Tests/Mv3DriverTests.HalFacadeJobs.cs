@@ -70,6 +70,19 @@ namespace GeDriver.Tests
             SearchResult result = found.Single();
             Assert.Equal(2, result.CameraNumber);
             Assert.Equal(SearchResultType.Event, result.Type);
+
+            // All takes every kind: the alarm, event and normal clips of the asked cameras.
+            found = null;
+            request = new SearchRequest { FromDate = DateTime.Now.AddHours(-4), ToDate = DateTime.Now };
+            request.CameraNumbers.AddRange(new[] { 0, 1, 2 });
+            request.IncludeEvent(SearchRequestType.All);
+            _hal.Search(_device, request);
+
+            Assert.True(WaitFor(() => found != null));
+            Assert.Contains(found, r => r.CameraNumber == 0 && r.Type == SearchResultType.Alarms);
+            Assert.Contains(found, r => r.CameraNumber == 1 && r.Type == SearchResultType.NormalVideo);
+            Assert.Contains(found, r => r.CameraNumber == 2 && r.Type == SearchResultType.Event);
+            Assert.DoesNotContain(found, r => r.CameraNumber == 3);
             _hal.DisconnectSync(_device);
         }
 

@@ -790,6 +790,12 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
             {
                 LogDebugString("Failed to Process RTP packet properly.");
             }
+            // The session keeps the channel's video time: that of the frame the renderer shows.
+            _rtspClientVideo.SetVideoDateTime(channelNumber, videoRenderer.VideoGetTime());
+        }
+
+        public DateTime GetVideoDateTime(int channelNumber) {
+            return _rtspClientVideo.GetVideoDateTime(channelNumber);
         }
 
         #endregion ***************************************************************************************

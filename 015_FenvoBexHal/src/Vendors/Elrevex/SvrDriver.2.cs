@@ -657,6 +657,20 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 FireCommandVideoCompleted(video, Command.VideoClose);
             }
         }
+
+        public override void VideoClose(Video video)
+        {
+            VideoCloseSilent(video);
+        }
+
+        /// <summary>
+        /// The time of the frame shown, as the RTSP session of the camera's channel keeps it.
+        /// </summary>
+        public override DateTime VideoGetTime(Video video)
+        {
+            var cameraData = GetCameraData(video);
+            return cameraData == null ? DateTime.MinValue : _rtpsController.GetVideoDateTime(cameraData.ChannelId);
+        }
         
 
         #region PTZ Methods

@@ -149,14 +149,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 return;
             }
-            // The request is kept locally because the field is cleared before the exception is
-            // raised, yet its type still picks the message.
-            SearchRequest failedRequest = _searchRequest;
             _searchInProgress = false;
             _searchRequest = null;
             // Clearing the request and the in-progress flag first lets a new search start and
             // makes a later ProcessSearchResults return early.
-            if (failedRequest != null && failedRequest.ContainsEvent(SearchRequestType.All))
+            if (_isDiskAnalysis)
             {
                 FireException(new Exception("Failed to get Disk Analysis"));
             }

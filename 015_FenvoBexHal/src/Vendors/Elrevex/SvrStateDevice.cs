@@ -90,14 +90,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public class StateAlarmGroupSettings
         {
-            public int CpuScheduleId;
+            public int? CpuScheduleId;
             public string CpuThreshold;
-            public int NetworkScheduleId;
+            public int? NetworkScheduleId;
             public string NetworkThreshold;
-            public int DiskBusyScheduleId;
+            public int? DiskBusyScheduleId;
             public string DiskBusyThreshold;
-            public int DiskReadScheduleId;
-            public int DiskWriteScheduleId;
+            public int? DiskReadScheduleId;
+            public int? DiskWriteScheduleId;
         }
 
         /// <summary>

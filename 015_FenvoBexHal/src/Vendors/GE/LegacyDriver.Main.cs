@@ -777,6 +777,12 @@ namespace FenvoBex.Hal.Vendors.GE
                         ProtocolRawData.SendNextPreviousWaveletImage((byte)exportInfo.CameraNumber, 0, 0)));
                     if (message == null || message.MessageClass != LegacyEnums.DvmReBlockDownloadMessageResponseClass101)
                     {
+                        // No image at all: the range holds no recording, reported as the DVSe export does.
+                        if (videoRenderer.GetVideoTime() == 0)
+                        {
+                            _videoExportAborted = true;
+                            FireCommandVideoFailed(exportInfo.VideoInfo, Command.ExportVideo, "No recorded data for specified time range.");
+                        }
                         break;
                     }
                     videoRenderer.ProcessWaveletData(message.MessageData, message.MessageData.Length, 11);

@@ -144,8 +144,8 @@ namespace FenvoBex.Hal.Vendors.GE
 
         /// <summary>
         /// Reads the clip headers as the disk analysis does and reports, through
-        /// SearchResultsRetrieved, the alarm and event clips of the requested cameras in the
-        /// requested time range.
+        /// SearchResultsRetrieved, the alarm and event clips (every clip for All) of the requested
+        /// cameras in the requested time range.
         /// </summary>
         public override void Search(SearchRequest searchRequest)
         {
@@ -161,7 +161,8 @@ namespace FenvoBex.Hal.Vendors.GE
             List<SearchResult> results = new List<SearchResult>();
             foreach (SearchResult result in (e.Result as List<SearchResult>) ?? results)
             {
-                bool wanted = (result.Type == SearchResultType.Alarms && _searchRequest.ContainsEvent(SearchRequestType.Alarms)) ||
+                bool wanted = _searchRequest.ContainsEvent(SearchRequestType.All) ||
+                    (result.Type == SearchResultType.Alarms && _searchRequest.ContainsEvent(SearchRequestType.Alarms)) ||
                     (result.Type == SearchResultType.Event && _searchRequest.ContainsEvent(SearchRequestType.Event));
                 if (wanted && _searchRequest.CameraNumbers.Contains(result.CameraNumber) &&
                     result.StartTime <= _searchRequest.ToDate && result.EndTime >= _searchRequest.FromDate)
