@@ -30,6 +30,9 @@ namespace GeDvr
     {
         private static readonly DateTime BaseDate = new DateTime(1960, 1, 1);
         public const byte SymDec1 = 0x80, SymDec4 = 0x81, SymDec16 = 0x85, SymSafe = 0x87, Mv3 = 0x40;
+        /// <summary>Seconds of recording a 2 MB block of the volume holds.</summary>
+        public const int BlockSeconds = 10;
+        private const int BlockSize = 2 * 1024 * 1024;
 
         private readonly object _lock = new object();
         private readonly List<TcpClient> _clients = new List<TcpClient>();
@@ -181,7 +184,7 @@ namespace GeDvr
                     case 11:
                         return Message(111, 0);
                     case 0:
-                        return messageType == 0 ? Message(100, 0, MiniHeaders()) : Message(100, 1);
+                        return messageType == 0 ? Message(100, 0, MiniHeaders()) : Message(100, 1, MidiHeaders());
                     case 10:
                         return messageType == 0 ? Message(110, 0, VolumeInfo()) : Message(110, 1, MiniHeaders());
                     case 6:
@@ -400,18 +403,96 @@ namespace GeDvr
         }
 
         /// <summary>
-        /// A 2 KB block of the volume: its last 1024-byte record holds at byte 8 the time the block was
-        /// recorded, the volume's blocks spread evenly from the oldest to the newest recorded time.
+        /// The volume: each recorded span (recordings that overlap or follow on merged, oldest first) is a
+        /// session cut into 2 MB blocks of BlockSeconds each, numbered on from the blocks of the sessions before it.
+        /// </summary>
+        private List<VolumeSession> Volume()
+        {
+            List<Recording> sorted = new List<Recording>(Recordings);
+            sorted.Sort((a, b) => a.Start.CompareTo(b.Start));
+            List<VolumeSession> sessions = new List<VolumeSession>();
+            foreach (Recording recording in sorted)
+            {
+                VolumeSession last = sessions.Count > 0 ? sessions[sessions.Count - 1] : null;
+                if (last == null || Seconds(recording.Start) > last.End + 1)
+                    sessions.Add(last = new VolumeSession { Start = Seconds(recording.Start), End = Seconds(recording.End), FirstBlock = last == null ? 0 : last.FirstBlock + last.Blocks });
+                last.End = Math.Max(last.End, Seconds(recording.End));
+                last.Flags |= (byte)((recording.Alarm ? 2 : 0) | (recording.Event ? 4 : 0));
+            }
+            return sessions;
+        }
+
+        private class VolumeSession
+        {
+            public int Start, End, FirstBlock;
+            public byte Flags;
+
+            public int Blocks
+            {
+                get { return (End - Start) / BlockSeconds + 1; }
+            }
+        }
+
+        /// <summary>
+        /// Session headers, 16 bytes each: start time, first block at 4, flags at 8 (bit 1 alarm, 2 event,
+        /// 3 normal), last block at 12.
+        /// </summary>
+        private byte[] MidiHeaders()
+        {
+            List<VolumeSession> sessions = Volume();
+            byte[] headers = new byte[16 * sessions.Count];
+            for (int i = 0; i < sessions.Count; i++)
+            {
+                WriteInt(headers, i * 16, sessions[i].Start);
+                WriteInt(headers, i * 16 + 4, sessions[i].FirstBlock);
+                headers[i * 16 + 8] = sessions[i].Flags == 0 ? (byte)8 : sessions[i].Flags;
+                WriteInt(headers, i * 16 + 12, sessions[i].FirstBlock + sessions[i].Blocks - 1);
+            }
+            return headers;
+        }
+
+        /// <summary>
+        /// A 2 MB block of the volume: the images of its seconds, one per recorded camera and second, each
+        /// after a 40-byte video header (00 00 01 6A, time at 4, camera at 11, image length at 30); its last
+        /// 1024-byte record holds the time of its first and last second at 4 and 8 and the camera titles at
+        /// 36 (16 bytes each), and 64 bytes before its end 00 00 01 6D and the same two times. A block past
+        /// the volume's end is empty.
         /// </summary>
         private byte[] Block(uint number)
         {
-            byte[] block = new byte[2048];
-            byte[] volume = VolumeInfo();
-            long last = ReadInt(volume, 0) - 1;
-            if (last < 0)
-                return block;
-            int oldest = ReadInt(volume, 4), newest = ReadInt(volume, 8);
-            WriteInt(block, 1024 + 8, (int)(oldest + (long)(newest - oldest) * Math.Min(number, last) / last));
+            byte[] block = new byte[BlockSize];
+            foreach (VolumeSession session in Volume())
+            {
+                if (number < session.FirstBlock || number >= session.FirstBlock + session.Blocks)
+                    continue;
+                int first = session.Start + (int)(number - session.FirstBlock) * BlockSeconds;
+                int last = Math.Min(first + BlockSeconds - 1, session.End);
+                int offset = 0;
+                for (int second = first; second <= last; second++)
+                {
+                    for (int camera = 0; camera < CameraTitles.Count; camera++)
+                    {
+                        if (FindRecording(camera, BaseDate.AddSeconds((uint)second)) == null)
+                            continue;
+                        byte[] image = WaveletImage(camera, BaseDate.AddSeconds((uint)second), false);
+                        block[offset + 2] = 1;
+                        block[offset + 3] = 0x6A;
+                        WriteInt(block, offset + 4, second);
+                        block[offset + 11] = (byte)camera;
+                        WriteInt(block, offset + 30, image.Length);
+                        Array.Copy(image, 0, block, offset + 40, image.Length);
+                        offset += 40 + image.Length;
+                    }
+                }
+                WriteInt(block, BlockSize - 1024 + 4, first);
+                WriteInt(block, BlockSize - 1024 + 8, last);
+                for (int i = 0; i < CameraTitles.Count && i < 8; i++)
+                    WriteText(block, BlockSize - 1024 + 36 + i * 16, CameraTitles[i], 16);
+                block[BlockSize - 64 + 2] = 1;
+                block[BlockSize - 64 + 3] = 0x6D;
+                WriteInt(block, BlockSize - 64 + 4, first);
+                WriteInt(block, BlockSize - 64 + 8, last);
+            }
             return block;
         }
 
@@ -419,17 +500,13 @@ namespace GeDvr
         private byte[] VolumeInfo()
         {
             byte[] info = new byte[13];
-            if (Recordings.Count == 0)
+            List<VolumeSession> sessions = Volume();
+            if (sessions.Count == 0)
                 return info;
-            DateTime oldest = DateTime.MaxValue, newest = DateTime.MinValue;
-            foreach (Recording recording in Recordings)
-            {
-                if (recording.Start < oldest) oldest = recording.Start;
-                if (recording.End > newest) newest = recording.End;
-            }
-            WriteInt(info, 0, Recordings.Count * 10);
-            WriteInt(info, 4, Seconds(oldest));
-            WriteInt(info, 8, Seconds(newest));
+            VolumeSession last = sessions[sessions.Count - 1];
+            WriteInt(info, 0, last.FirstBlock + last.Blocks);
+            WriteInt(info, 4, sessions[0].Start);
+            WriteInt(info, 8, last.End);
             return info;
         }
 

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
 using GeDvr;
+using Xunit;
 
 namespace GeDriver.Tests
 {
@@ -54,6 +57,31 @@ namespace GeDriver.Tests
         protected Video NewVideo(int camera)
         {
             return new Video(_device.Cameras[camera]) { DrawingSurface = new Panel { Size = new System.Drawing.Size(320, 240) } };
+        }
+
+        /// <summary>
+        /// Exports every camera from 35 s to 65 s into the recordings through the facade, pausing it at once
+        /// and going on from the paused state when asked; the range's start once the export completed.
+        /// </summary>
+        protected DateTime ExportBlocks(HalFacade hal, Device device, string path, bool pause)
+        {
+            List<Command> completed = new List<Command>();
+            string state = null;
+            hal.CommandVideoCompleted += (v, command) => { lock (completed) completed.Add(command); };
+            hal.ExportVideoPaused += (v, paused, file) => state = paused;
+            List<Video> videos = new List<Video>(device.Cameras.Select(c => new Video(c)));
+            DateTime start = new DateTime(1960, 1, 1).AddSeconds((uint)(_dvr.Recordings[0].Start - new DateTime(1960, 1, 1)).TotalSeconds + 35);
+
+            hal.ExportVideo(videos, path, start, start.AddSeconds(30));
+            if (pause)
+            {
+                hal.ExportVideoPause(videos);
+                Assert.True(WaitFor(() => { Application.DoEvents(); return state != null; }, 30000));
+                hal.ExportVideo(videos, path, start, start.AddSeconds(30), state);
+            }
+
+            Assert.True(WaitFor(() => { Application.DoEvents(); lock (completed) return completed.Contains(Command.ExportVideo); }, 30000));
+            return start;
         }
 
         protected static bool WaitFor(Func<bool> condition, int milliseconds = 10000)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FenvoBex.Hal;
@@ -84,6 +85,27 @@ namespace GeDriver.Tests
             Assert.Contains(found, r => r.CameraNumber == 2 && r.Type == SearchResultType.Event);
             Assert.DoesNotContain(found, r => r.CameraNumber == 3);
             _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalExportVideoPausedAndResumedWritesTheBlocksOfTheRangeThatPlayBackFromTheirStart()
+        {
+            _device.Title = "MV3";
+            _hal.ConnectSync(_device);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".Mv3.video");
+
+            DateTime start = ExportBlocks(_hal, _device, path, true);
+
+            // Blocks of 10 s: the range from 35 s to 65 s is in blocks 3 to 6 of the recording.
+            Assert.Equal(4, new FileInfo(path).Length / (2 * 1024 * 1024));
+            Assert.Equal(start.AddSeconds(-5), _hal.GetVideoFileTag(_device, path).VideoStartTime);
+            Video video = _hal.PlaybackLocalFileOpen(path)[0];
+            Assert.Equal(start, video.LocalFilePlayback.StartTime);
+            video.DrawingSurface = new Panel { Size = new System.Drawing.Size(320, 240) };
+            _hal.PlaybackPlay(video);
+            Assert.True(WaitFor(() => _hal.VideoGetTime(video) >= start.AddSeconds(-5)));
+            _hal.VideoClose(video);
+            File.Delete(path);
         }
 
         [Fact]

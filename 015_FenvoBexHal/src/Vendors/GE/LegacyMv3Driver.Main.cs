@@ -175,6 +175,187 @@ namespace FenvoBex.Hal.Vendors.GE
 
         #endregion
 
+        #region Export
+
+        private VideoExportData _blockExportInfo;
+        private Video[] _blockExportVideos;
+        private int _blockExportNextBlock;
+        private bool _videoExportPaused;
+
+        public override void ExportVideo(Video[] videos, string filePath, DateTime startTime, DateTime endTime)
+        {
+            ExportVideo(videos, filePath, startTime, endTime, string.Empty);
+        }
+
+        public override void ExportVideo(Video[] videos, string filePath, DateTime startTime, DateTime endTime, string state)
+        {
+            ExportVideo(videos, filePath, startTime, endTime, state, 0, string.Empty);
+        }
+
+        /// <summary>
+        /// Exports every camera: the 2 MB blocks of the device's clips that cover the range are written
+        /// whole to the file, which gets its footer at the end. ExportStart is reported at once; ExportVideo,
+        /// or ExportStop after an abort, a pause or a failure, when the worker ends. A paused export's state
+        /// is the next block to write: given back, the export goes on from it, appending to the file.
+        /// </summary>
+        public override void ExportVideo(Video[] videos, string filePath, DateTime startTime, DateTime endTime, string state, uint maxFileSize, string applicationData)
+        {
+            if (string.IsNullOrEmpty(filePath))
+            {
+                throw new ArgumentNullException("File path is null. ExportVideo()");
+            }
+            // The blocks are read on the playback connection, so playback is closed first.
+            CloseAllPlaybackVideos();
+            _blockExportInfo = new VideoExportData();
+            _blockExportInfo.VideoInfo = videos[0];
+            _blockExportInfo.VideoFile.StartTime = startTime;
+            _blockExportInfo.VideoFile.EndTime = endTime;
+            _blockExportInfo.VideoFile.Filepath = filePath;
+            _blockExportInfo.VideoFile.ApplicationData = applicationData;
+            _blockExportInfo.StatusChecker = new BackgroundWorker();
+            _blockExportInfo.StatusChecker.WorkerSupportsCancellation = true;
+            _blockExportInfo.StatusChecker.DoWork += new DoWorkEventHandler(blockExportWorker_DoWork);
+            _blockExportInfo.StatusChecker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(blockExportWorker_RunWorkerCompleted);
+            _blockExportVideos = videos;
+            _blockExportNextBlock = string.IsNullOrEmpty(state) ? 0 : int.Parse(state);
+            _videoExportAborted = false;
+            _videoExportPaused = false;
+            FireCommandVideoCompleted(videos[0], Command.ExportStart);
+            _blockExportInfo.StatusChecker.RunWorkerAsync(_blockExportInfo);
+        }
+
+        public override void ExportVideoAbort(Video[] videos)
+        {
+            _videoExportAborted = true;
+            if (_blockExportInfo != null)
+            {
+                _blockExportInfo.StatusChecker.CancelAsync();
+            }
+        }
+
+        public override void ExportVideoPause(Video[] videos)
+        {
+            _videoExportPaused = true;
+            if (_blockExportInfo != null)
+            {
+                _blockExportInfo.StatusChecker.CancelAsync();
+            }
+        }
+
+        private void blockExportWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            _isVideoExport = true;
+            VideoExportData exportInfo = (VideoExportData)e.Argument;
+            DateTime startTime = exportInfo.VideoFile.StartTime, endTime = exportInfo.VideoFile.EndTime;
+            long totalTimeInSec = Math.Max(1, Utilities.DateDiff(startTime, endTime));
+            try
+            {
+                if (!ConnectOnPlaybackSocket())
+                {
+                    throw new Exception(string.Format("No playback connection to {0}.", Device.Address));
+                }
+                // Each clip's start and stop block come with the session headers, as the disk analysis reads them.
+                byte[] midiHeaders = GetMidiheaders();
+                GetAlarmBlocks(midiHeaders);
+                GetTriggerBlocks(midiHeaders);
+                GetNormalBlocks(midiHeaders);
+                List<BlocksRange> clips = new List<BlocksRange>(_alarmBlocksRange);
+                clips.AddRange(_triggerBlocksRange);
+                clips.AddRange(_normalBlocksRange);
+                clips.Sort((a, b) => a.StartBlock.CompareTo(b.StartBlock));
+                using (System.IO.FileStream file = new System.IO.FileStream(exportInfo.VideoFile.Filepath,
+                    _blockExportNextBlock > 0 ? System.IO.FileMode.Append : System.IO.FileMode.Create))
+                {
+                    foreach (BlocksRange clip in clips)
+                    {
+                        // The blocks' times rise through a clip: the first block ending at or after the
+                        // start is searched by halves.
+                        int block = Math.Max(clip.StartBlock, _blockExportNextBlock), high = clip.StopBlock;
+                        while (block < high)
+                        {
+                            int middle = (block + high) / 2;
+                            if (GetBlockTime(ReadBlock(middle), 8) < startTime)
+                                block = middle + 1;
+                            else
+                                high = middle;
+                        }
+                        for (; block <= clip.StopBlock; block++)
+                        {
+                            if (exportInfo.StatusChecker.CancellationPending)
+                            {
+                                return;
+                            }
+                            byte[] data = ReadBlock(block);
+                            if (GetBlockTime(data, 4) > endTime)
+                            {
+                                break;
+                            }
+                            if (GetBlockTime(data, 8) >= startTime)
+                            {
+                                file.Write(data, data.Length - LOCAL_PLAYBACK_BUFFER_SIZE, LOCAL_PLAYBACK_BUFFER_SIZE);
+                                _blockExportNextBlock = block + 1;
+                                FireExportProgress(exportInfo.VideoInfo, (int)(Math.Min(totalTimeInSec, Utilities.DateDiff(startTime, GetBlockTime(data, 8))) * 95 / totalTimeInSec));
+                            }
+                        }
+                    }
+                    if (file.Length == 0)
+                    {
+                        _videoExportAborted = true;
+                        FireCommandVideoFailed(exportInfo.VideoInfo, Command.ExportVideo, "No recorded data for specified time range.");
+                    }
+                }
+            }
+            catch (Exception x)
+            {
+                _videoExportAborted = true;
+                FireCommandVideoFailed(exportInfo.VideoInfo, Command.ExportVideo, x.Message);
+                FireException(x);
+            }
+        }
+
+        private void blockExportWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            DisconnectPlaybackVideoSocket();
+            _isVideoExport = false;
+            VideoExportData exportInfo = _blockExportInfo;
+            _blockExportInfo = null;
+            if (_videoExportPaused && !_videoExportAborted)
+            {
+                FireExportVideoPaused(_blockExportVideos, _blockExportNextBlock.ToString(), exportInfo.VideoFile.Filepath);
+            }
+            if (_videoExportPaused || _videoExportAborted)
+            {
+                FireCommandVideoCompleted(exportInfo.VideoInfo, Command.ExportStop);
+                return;
+            }
+            WriteVideoFileFooter(_blockExportVideos, exportInfo.VideoFile);
+            FireExportProgress(exportInfo.VideoInfo, 100);
+            FireCommandVideoCompleted(exportInfo.VideoInfo, Command.ExportVideo);
+        }
+
+        /// <summary>
+        /// Opens an exported file (whole 2 MB blocks) for local playback, read from its first block.
+        /// </summary>
+        public override void PlaybackLocalFileOpen(Video video)
+        {
+            GetCameraData(video).LocalPlaybackBinReader = new System.IO.BinaryReader(System.IO.File.OpenRead(video.LocalFilePlayback.Filepath));
+        }
+
+        private byte[] ReadBlock(int block)
+        {
+            return VideoExportSendRequest(ProtocolRawData.Send2MBBlockRequest((uint)block));
+        }
+
+        /// <summary>
+        /// A time of a block's last 1024-byte record: its first (at 4) or last (at 8) second.
+        /// </summary>
+        private static DateTime GetBlockTime(byte[] block, int offset)
+        {
+            return Utilities.DateAddCustom(Utilities.ConvertBytesToLong(block, block.Length - 1024 + offset, 4));
+        }
+
+        #endregion
+
         protected bool IsValidMv3CaddyDevice(string deviceAddress)
         {
             return base.CheckForMv3Device(deviceAddress);
