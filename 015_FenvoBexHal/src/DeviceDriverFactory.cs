@@ -128,6 +128,8 @@ namespace FenvoBex.Hal
 				case DeviceType.TvCamera:
 				case DeviceType.TvRecorder:
 				case DeviceType.TvIsApi:
+				case DeviceType.TvrGeneric:
+				case DeviceType.TvnGeneric:
 					return IsDriverInstalledHikVision;
 
 				// Tvn40 is checked against the Visiowave library, though its driver is created in
@@ -247,6 +249,10 @@ namespace FenvoBex.Hal
 					return new TvRecorderDriver(device);
 				case DeviceType.Tvn71:
 					return new TvRecorderDriver(device);
+				case DeviceType.TvrGeneric:
+					return new TvrGenericDriver(device);
+				case DeviceType.TvnGeneric:
+					return new TvnGenericDriver(device);
 
 				case DeviceType.MV3004:
 					return new MV3004DvrDriver(device);

@@ -322,7 +322,17 @@ namespace FenvoBex.Hal
 
         NetworkDvr,
 
-        NetworkNvr
+        NetworkNvr,
+
+        /// <summary>
+        /// TVR Generic
+        /// </summary>
+        TvrGeneric,
+
+        /// <summary>
+        /// TVN Generic
+        /// </summary>
+        TvnGeneric
         #endregion
     }
 }

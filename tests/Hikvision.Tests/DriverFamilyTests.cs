@@ -69,6 +69,27 @@ namespace Hikvision.Tests
             Assert.False(refused.IsConnected);
         }
 
+        [Theory]
+        [InlineData(DeviceType.TvrGeneric, "TVR1616STANDIN", 16)]
+        [InlineData(DeviceType.TvnGeneric, "TVN2116STANDIN", 0)]
+        public void GenericRecorderShowsItsFirstCameraLive(DeviceType type, string serial, int channels)
+        {
+            // The device types 007 offers as TvrGeneric and TvnGeneric; the TVN's camera is on its first IP channel.
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, channels, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => exceptions.Add(ex);
+            Device device = NewDevice(type, "127.0.0.1");
+            _hal.ConnectSync(device);
+            Video video = new Video(device.Cameras[0]) { DrawingSurface = new Panel() };
+
+            _hal.LiveVideoShow(video);
+
+            Assert.Empty(exceptions);
+            Assert.Equal(VideoState.Live, video.State);
+            _hal.VideoClose(video);
+        }
+
         [Fact]
         public void Tvr10ConfigurationIsReadFromTheRecorder()
         {

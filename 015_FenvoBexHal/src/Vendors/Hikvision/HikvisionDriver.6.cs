@@ -475,6 +475,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
                 case DeviceType.VeDvr:
                     validSerialNumber = Device.SerialNumber.StartsWith("NVEF");
                     break;
+                case DeviceType.TvrGeneric:
+                case DeviceType.TvnGeneric:
                 case DeviceType.TvRecorder:
                     // The generic recorder type accepts any TVR, DVSR or TVN serial prefix.
                     validSerialNumber = Device.SerialNumber.StartsWith("TVR") || Device.SerialNumber.StartsWith("DVSR") || Device.SerialNumber.StartsWith("TVN");
