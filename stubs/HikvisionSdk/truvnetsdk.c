@@ -831,7 +831,8 @@ EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if 
 /* ---- export: a download copies the recorded seconds of the asked channels and range into the
    caller's file, one CLIP_PACKET a second (channel and time), in ten steps on the SDK's download
    thread once started (NET_DVR_PLAYSTART, or 153 of the MV sync download); NET_DVR_GetDownloadPos
-   and the sync download callback tell the percent written ---- */
+   and the sync download callback tell the percent written; a range in which no asked channel
+   recorded is refused (NET_DVR_NOFILE) ---- */
 typedef struct { int32_t magic; int32_t channel; DVR_TIME time; } CLIP_PACKET;
 #define CLIP_MAGIC 0x50494c43                                                                /* "CLIP" */
 typedef struct { uint32_t size; uint8_t percent, error, res[2]; uint32_t fileNo; char path[256]; uint8_t offsets[160]; } SYNC_STATUS;   /* NET_DVR_SYNCDOWNLOAND_STATUS */
@@ -882,14 +883,19 @@ static void download_stop(int h)
 
 static int get_file(int userId, uint64_t chans, DVR_TIME *start, DVR_TIME *stop, const char *fileName)
 {
-    if (session_dev(userId) < 0) return fail(17), -1;
+    int d = session_dev(userId), any = 0;
+    if (d < 0) return fail(17), -1;
+    time_t from = to_epoch(start), to = to_epoch(stop);
+    for (int i = 0; i < nrecs; i++)
+        any |= recs[i].dev == d && recs[i].chan >= 1 && recs[i].chan <= 64 && (chans >> (recs[i].chan - 1) & 1) && recs[i].stop > from && recs[i].start < to;
+    if (!any) return fail(33), -1;                                                            /* NET_DVR_NOFILE: nothing recorded there */
     int h = new_handle(H_FILE, userId);
     if (h < 0) return fail(5), -1;
     if (!fileName || !(downloads[h].file = fopen(fileName, "wb"))) { handles[h].used = 0; return fail(34), -1; }   /* NET_DVR_CREATEFILE_ERROR */
     strncpy(downloads[h].path, fileName, sizeof downloads[h].path - 1);
     downloads[h].chans = chans;
-    handles[h].from = handles[h].cur = to_epoch(start);
-    handles[h].to = to_epoch(stop);
+    handles[h].from = handles[h].cur = from;
+    handles[h].to = to;
     return h;
 }
 

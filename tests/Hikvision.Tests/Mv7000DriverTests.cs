@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -119,6 +120,38 @@ namespace Hikvision.Tests
             _hal.VideoClose(video);
             Assert.Empty(_exceptions);
             Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
+        }
+
+        [Fact]
+        public void ExportOfAnUnrecordedRangeSaysNoVideo()
+        {
+            _hal.ConnectSync(_device);
+            Command? failed = null;
+            _hal.CommandVideoFailed += (video, command, message) => failed = command;
+            string file = Path.Combine(Path.GetTempPath(), "mv7000-none-" + Guid.NewGuid().ToString("N") + ".mp4");
+            DateTime from = _recordingStart.AddHours(2);
+
+            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[0]) }, file, from, from.AddMinutes(2));
+
+            Assert.Equal(Command.ExportStart, failed);
+            Assert.Equal(ErrorCode.NoVideo, Assert.IsType<HalException>(Assert.Single(_exceptions)).ErrorCode);
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
+        public void LiveSnapshotOfALiveCameraIsAnImage()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.LiveVideoShow(video);
+            DateTime time = DateTime.MinValue;
+
+            Image snapshot = _hal.ExportSnapshotLive(_device.Cameras[0], ref time);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            // The picture of the SDK's player of the live view (the placeholder is 16 x 16).
+            Assert.Equal(new Size(352, 288), snapshot.Size);
         }
 
         [Fact]

@@ -888,6 +888,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         video.IsAlternateStream = true;
 
                         LiveVideoShow(video);
+                        // The live handle is on the camera data of this video, not on the camera's first one.
+                        cameraData = GetCameraData(video);
 
                         if (cameraData.LiveHandle < 0)
                         {
