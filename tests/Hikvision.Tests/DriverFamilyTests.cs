@@ -175,6 +175,36 @@ namespace Hikvision.Tests
             Assert.All(snapshots, snapshot => Assert.Equal(new Size(352, 288), snapshot.Value.Size));
         }
 
+        [Fact]
+        public void Tvn20MotionSearchOfCamera1FindsCamera1sMotion()
+        {
+            // IP cameras on device channels 33 and 34; each raised a motion alarm.
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", "TVN2016STANDIN", 0, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.3", 80, "admin", "1234");
+            SdkStandIn.RaiseAlarm(recorder, 3, 33);
+            SdkStandIn.RaiseAlarm(recorder, 3, 34);
+            Device device = NewDevice(DeviceType.Tvn20, "127.0.0.1");
+            _hal.ConnectSync(device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (d, found) => results = found;
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1) };
+            // The camera numbers of this driver are its cameras' slots (32 for device channel 33).
+            request.CameraNumbers.Add(device.Cameras[0].Slot);
+            request.IncludeEvent(SearchRequestType.Motion);
+
+            _hal.Search(device, request);
+            for (int i = 0; i < 500 && results == null; i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            SearchResult motion = Assert.Single(results);
+            Assert.Equal(SearchResultType.Motion, motion.Type);
+            Assert.Equal(device.Cameras[0].Slot, motion.CameraNumber);
+            Assert.InRange(motion.StartTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
+        }
+
         [Theory]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
         public void ConfigurationIsReadFromARecorderWithAnIpCamera(DeviceType type, string serial)

@@ -1902,16 +1902,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
           case 1: // MAJOR_ALARM
             NET_DVR_SEARCH_ALARM_PARAM alarmParam = new NET_DVR_SEARCH_ALARM_PARAM();
             alarmParam.AlarmInNumber = new Byte[160];
-            // camera is a 1-based channel number; camera 1 sets flag index 0. It must be between 1
-            // and 160 for alarms and between 1 and 64 for motion.
-            alarmParam.AlarmInNumber[camera - 1] = 1;
+            // The flags are indexed by 1-based device channel minus one (camera slot 32 is channel 33).
+            alarmParam.AlarmInNumber[DeviceChannelIndex(camera) - 1] = 1;
             param.UnionSearchEventParam.SetAlarmSearchParam(alarmParam);
             break;
 
           default:
             NET_DVR_SEARCH_MOTION_PARAM psearch_motion_param = new NET_DVR_SEARCH_MOTION_PARAM();
             psearch_motion_param.MotDectectChanNum = new Byte[64];
-            psearch_motion_param.MotDectectChanNum[camera - 1] = 1;
+            psearch_motion_param.MotDectectChanNum[DeviceChannelIndex(camera) - 1] = 1;
             param.UnionSearchEventParam.SetMotionSearchParam(psearch_motion_param);
             break;
         }
