@@ -207,7 +207,7 @@ namespace Hikvision.Tests
 
         [Theory]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
-        public void ConfigurationIsReadFromARecorderWithAnIpCamera(DeviceType type, string serial)
+        public void ConfigurationChangeIsWrittenAndReadBackOnARecorderWithAnIpCamera(DeviceType type, string serial)
         {
             int recorder = SdkStandIn.AddDevice("127.0.0.3", 8000, "admin", "1234", serial, 0, 4, 1);
             SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
@@ -219,10 +219,14 @@ namespace Hikvision.Tests
             _hal.ConnectSync(device);
 
             _hal.ConfigurationDeviceBulkRetrieve(device);
+            HikvisionStateDevice state = Assert.IsType<HikvisionStateDevice>(device.SettingsObject);
+            state.Alarms.InputAlarms[1].AlarmTitle = "Back door";
+            _hal.ConfigurationDeviceBulkSet(device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
+            _hal.ConfigurationDeviceBulkRetrieve(device);
 
             Assert.Empty(exceptions);
             Assert.Same(device, retrieved);
-            Assert.IsType<HikvisionStateDevice>(device.SettingsObject);
+            Assert.Equal("Back door", ((HikvisionStateDevice)device.SettingsObject).Alarms.InputAlarms[1].AlarmTitle);
         }
     }
 }
