@@ -135,7 +135,7 @@ namespace Hikvision.Tests
         }
 
         [Fact]
-        public void ExportWritesTheAskedChannelAndRangeFromTheRecording()
+        public void ExportWritesTheAskedChannelAndRangeFromTheRecordingAndTheFilePlaysBack()
         {
             _hal.ConnectSync(_device);
             string file = Path.Combine(Path.GetTempPath(), "tvr40-export-" + Guid.NewGuid().ToString("N") + ".mp4");
@@ -154,6 +154,17 @@ namespace Hikvision.Tests
                 Assert.All(clip, second => Assert.Equal(1, second.Key));
                 Assert.Equal(from, clip[0].Value);
                 Assert.Equal(from.AddMinutes(2).AddSeconds(-1), clip[119].Value);
+
+                // The exported file plays back from its start.
+                Video played = _hal.PlaybackLocalFileOpen(file)[0];
+                played.DrawingSurface = _panel;
+                _hal.PlaybackPlay(played);
+                DateTime time = _hal.VideoGetTime(played);
+                Bitmap frame = _hal.ExportSnapshot(played);
+                _hal.VideoClose(played);
+                Assert.Empty(_exceptions);
+                Assert.InRange(time, from, from.AddSeconds(2));
+                Assert.Equal(new Size(352, 288), frame.Size);
             } finally {
                 File.Delete(file);
             }
