@@ -915,14 +915,22 @@ EXPORT int NET_DVR_GetFileByTime_V40(int userId, const char *fileName, uint8_t *
 }
 
 /* HARD_DRIVE_METADATA_EXTRA (124 bytes) of an export file, from its packets: the map of its
-   channels (bit 0 the first), their count, and the times of its first and last second. */
+   channels (bit 0 the first), their count, and the times of its first and last second. A clip cut
+   from a drive's file (a 40-byte stream header, then the "$#VEH-B" metadata block) has it in its block. */
 EXPORT BOOL NET_DVR_GetExtraMetaDataFromFile(const char *path, uint8_t *data)
 {
     FILE *file = path ? fopen(path, "rb") : NULL;
     CLIP_PACKET packet, first, last;
+    uint8_t head[40 + 16 + 124];
     int count = 0;
     uint32_t map = 0;
     if (!file) return fail(35);                                                               /* NET_DVR_OPENFILE_ERROR */
+    if (fread(head, sizeof head, 1, file) == 1 && memcmp(head + 40, "$#VEH-B", 8) == 0) {
+        memcpy(data, head + 56, 124);
+        fclose(file);
+        return 1;
+    }
+    rewind(file);
     memset(data, 0, 124);
     while (fread(&packet, sizeof packet, 1, file) == 1 && packet.magic == CLIP_MAGIC) {
         if (count++ == 0) first = packet;

@@ -366,6 +366,42 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void ExportCutsTheAskedCamerasAndRangeFromTheDriveAndPlaybackSnapshotIsAPicture()
+        {
+            // The recorder wrote cameras 2 (until 10:30) and 3 into the same file as camera 1.
+            HDSTUB_AddRecording(_drive, 2, Seconds(_recordingStart), Seconds(_recordingStart.AddMinutes(30)), "hiv00001.mp4", 1800000);
+            HDSTUB_AddRecording(_drive, 3, Seconds(_recordingStart), Seconds(_recordingStart.AddHours(1)), "hiv00001.mp4", 3600000);
+            _hal.ConnectSync(_caddy);
+            bool completed = false;
+            string failed = null;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            _hal.CommandVideoFailed += (video, command, message) => failed = message;
+            string file = Path.Combine(_drive, "export.MV7001Caddy.video");
+            DateTime from = _recordingStart.AddMinutes(29);
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]), new Video(_caddy.Cameras[1]) }, file, from, from.AddMinutes(2));
+            Pump(() => completed);
+            // Nothing recorded at 20:00: no video.
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]) }, file + "2", _recordingStart.AddHours(10), _recordingStart.AddHours(11));
+
+            Assert.True(completed);
+            Assert.NotNull(failed);
+            // After the stream header and the metadata block: the asked seconds (the range's end included) of cameras 1 and 2.
+            List<KeyValuePair<int, DateTime>> clip = SdkStandIn.ReadClip(file, 40 + Marshal.SizeOf(typeof(EXTRA_METADATA_PACKET)));
+            Assert.Equal(121, clip.FindAll(second => second.Key == 1).Count);
+            Assert.Equal(60, clip.FindAll(second => second.Key == 2).Count);
+            Assert.All(clip, second => Assert.InRange(second.Value, from, from.AddMinutes(2)));
+
+            Video playing = new Video(_caddy.Cameras[0]) { DrawingSurface = new Panel() };
+            _hal.PlaybackSeek(playing, from);
+            Pump(() => _hal.VideoGetTime(playing) != DateTime.MinValue);
+            Bitmap snapshot = _hal.ExportSnapshot(playing);
+            _hal.VideoClose(playing);
+            // The caddy's player port's picture (the placeholder is 16 x 16).
+            Assert.Equal(new Size(352, 288), snapshot.Size);
+        }
+
+        [Fact]
         public void RewindPlaysTheRecordingBackwards()
         {
             _hal.ConnectSync(_caddy);

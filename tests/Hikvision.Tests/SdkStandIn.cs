@@ -54,11 +54,12 @@ namespace Hikvision.Tests
             return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, 0);
         }
 
-        /// <summary>The channel and time of each recorded second an export file of the stand-in holds (its CLIP_PACKETs).</summary>
-        public static List<KeyValuePair<int, DateTime>> ReadClip(string path)
+        /// <summary>The channel and time of each recorded second an export file of the stand-in holds (its CLIP_PACKETs, from offset on).</summary>
+        public static List<KeyValuePair<int, DateTime>> ReadClip(string path, long offset = 0)
         {
             List<KeyValuePair<int, DateTime>> seconds = new List<KeyValuePair<int, DateTime>>();
             using (BinaryReader reader = new BinaryReader(File.OpenRead(path))) {
+                reader.BaseStream.Position = offset;
                 while (reader.BaseStream.Length - reader.BaseStream.Position >= 32 && reader.ReadInt32() == 0x50494c43) {
                     int channel = reader.ReadInt32();
                     seconds.Add(new KeyValuePair<int, DateTime>(channel, new DateTime(reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32())));

@@ -1150,7 +1150,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else
             {
-                PlayPort = HikvisionInterop.NET_DVR_GetPlayBackPlayerIndex((uint)cd.PlaybackHandle);
+                // A playback fed to a player port of the driver's own (the MV caddy's drive stream) is taken from that port.
+                PlayPort = cd.StreamPlayPort != -1 ? cd.StreamPlayPort : HikvisionInterop.NET_DVR_GetPlayBackPlayerIndex((uint)cd.PlaybackHandle);
             }
 
             //Produce SnapshotWidth/Heigth.

@@ -45,6 +45,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 AddDefaultCameras(Device.Capabilities.MaxNumberOfCameras);
                 AddDefaultCameraData();
+                // Numbered as their slots (the drive's channels from 0), as the clip cut from a drive file names them.
+                Device.Cameras.ForEach(camera => camera.Number = camera.Slot);
             }
             Device.CamerasFoundInDevice = Device.Cameras.Count;
 
@@ -122,6 +124,55 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 Marshal.FreeHGlobal(findDataPtr);
             }
+        }
+
+        /// <summary>
+        /// Exports from the drive: the recording file holding the first camera's first recording in the range (the
+        /// recorder writes its cameras into one file) is cut to the videos' cameras and the range, as a hard drive file
+        /// played here is (ExportClip). No recording there: no video.
+        /// </summary>
+        public override void ExportVideo(Video[] videos, string filepath, DateTime startTime, DateTime endTime, string state, uint maxFileSize, string applicationData)
+        {
+            if (videos.Length == 0)
+            {
+                return;
+            }
+            string source = null;
+            DvrTime start = new DvrTime();
+            start.Set(startTime);
+            DvrTime stop = new DvrTime();
+            stop.Set(endTime);
+            IntPtr startPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
+            IntPtr stopPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
+            IntPtr findDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(HDFIND_DATA)));
+            try
+            {
+                Marshal.StructureToPtr(start, startPtr, false);
+                Marshal.StructureToPtr(stop, stopPtr, false);
+                int find = HikvisionMvHardDriveInterop.HD_FILE_FindFile(Device.Address, videos[0].Camera.Number + 1, 0xff, startPtr, stopPtr);
+                if (find >= 0)
+                {
+                    if (HikvisionMvHardDriveInterop.HD_FILE_FindNextFile(find, findDataPtr) == (int)HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_SUCCESS)
+                    {
+                        source = Path.Combine(Device.Address, ((HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA))).FileName);
+                    }
+                    HikvisionMvHardDriveInterop.HD_FILE_FindClose(find);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(startPtr);
+                Marshal.FreeHGlobal(stopPtr);
+                Marshal.FreeHGlobal(findDataPtr);
+            }
+            if (source == null)
+            {
+                string message = string.Format(CoordinatorText.GetText(TextId.HikvisionDriverErrorMessageNoVideoAtRequestedTime), startTime, endTime);
+                FireCommandVideoFailed(videos[0], Command.ExportStart, message);
+                FireException(new HalException(message, ErrorCode.NoVideo));
+                return;
+            }
+            ExportVideo(videos, source, filepath, startTime, endTime, applicationData, maxFileSize);
         }
 
         protected override void MvFindClose()
