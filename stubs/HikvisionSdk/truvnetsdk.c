@@ -992,16 +992,75 @@ EXPORT BOOL NET_DVR_GetRemoteTestProgress(int h, int32_t *state)
 EXPORT BOOL NET_DVR_StopRemoteTest(int h) { HANDLE *t = get_handle(h, H_REMOTETEST); if (!t) return fail(17); t->used = 0; return 1; }
 
 /* ---- remote configuration, searches, and long operations the drivers poll ---- */
-/* A remote configuration of a session: the N+1 (hot spare) device status list (6222), the MV
-   metadata download (21303). The stand-in's recorders have no N+1 devices and no metadata: a list
-   ends at once with NET_SDK_GET_NEXT_STATUS_FINISH (1002). */
+/* N+1 (hot spare) groups: a hot spare backs up working recorders. NET_DVR_RemoteControl adds a
+   link (6216, NET_DVR_N_PLUS_ONE_DEVICE_PARAM: size, then NET_DVR_ADD_PARAM: IP, password, add
+   type 1 from the spare / 0 from the working recorder) or deletes one (6217: the other's IP); a
+   link is kept as a settings block of the spare (command 6216, channel the working recorder). */
+static void npo_link(int spare, int work, int on)
+{
+    BLOB *b = find_blob(spare, 6216, work);
+    if (!b && on && nblobs < MAX_BLOBS) { b = &blobs[nblobs++]; b->dev = spare; b->cmd = 6216; b->chan = work; b->data = malloc(1); }
+    if (b) b->size = (uint32_t)on;
+}
+
+static int npo_linked(int spare, int work) { BLOB *b = find_blob(spare, 6216, work); return b && b->size; }
+
+static int dev_by_ip(const char *ip, int self)
+{
+    for (int e = 0; e < MAX_DEVS; e++) if (devs[e].used && e != self && strncmp(devs[e].ip, ip, 16) == 0) return e;
+    return -1;
+}
+
+EXPORT BOOL NET_DVR_RemoteControl(int userId, uint32_t command, uint8_t *in, uint32_t inSize)
+{
+    int d = session_dev(userId), e;
+    if (d < 0) return fail(17);
+    if (command != 6216 && command != 6217) return 1;                                         /* others: accepted */
+    if (!in || inSize < 229 || (e = dev_by_ip((const char *)in + 4, d)) < 0) return fail(17);
+    if (command == 6217) { npo_link(d, e, 0); npo_link(e, d, 0); return 1; }
+    if (strncmp(devs[e].pass, (const char *)in + 148, 16) != 0) return fail(1);               /* the other's password */
+    if (in[164] == 1) npo_link(d, e, 1); else npo_link(e, d, 1);
+    return 1;
+}
+
+/* The N+1 work mode a recorder was set to (NET_DVR_N_PLUS_ONE_WORK_MODE_CFG, 6169/6168): 1 hot spare. */
+static int npo_spare(int d) { BLOB *b = find_blob(d, 6168, 0); return b && b->size > 4 && b->data[4] == 1; }
+
+/* A remote configuration of a session: the N+1 device status list (6222), the MV metadata
+   download (21303, none: the recordings hold no metadata). The list (NET_DVR_N_PLUS_ONE_DEVICE_INFO:
+   size, the device at 4, its type at 212, 0 working, 1 redundant): a hot spare lists the working
+   recorders (every other one in normal mode: online, its model, monitored when this one spares it);
+   a recorder in normal mode lists itself, then its spares. 1000 an entry, then
+   NET_SDK_GET_NEXT_STATUS_FINISH (1002). */
 EXPORT int NET_DVR_StartRemoteConfig(int userId, uint32_t command, void *in, uint32_t inSize, void *callback, void *user)
 {
     if (session_dev(userId) < 0) return fail(17), -1;
-    return new_handle(H_REMOTECONFIG, userId);
+    int h = new_handle(H_REMOTECONFIG, userId);
+    if (h >= 0) handles[h].chan = (int)command;
+    return h;
 }
 
-EXPORT int NET_DVR_GetNextRemoteConfig(int h, void *out, uint32_t size) { return get_handle(h, H_REMOTECONFIG) ? 1002 : (fail(17), -1); }
+EXPORT int NET_DVR_GetNextRemoteConfig(int h, uint8_t *out, uint32_t size)
+{
+    HANDLE *r = get_handle(h, H_REMOTECONFIG);
+    if (!r) return fail(17), -1;
+    int d = sessions[r->session].dev, spare = npo_spare(d);
+    for (; r->chan == 6222 && r->next < 2 * MAX_DEVS; r->next++) {
+        int e = r->next % MAX_DEVS, redundant = r->next >= MAX_DEVS;
+        if (!devs[e].used || (redundant ? spare || !npo_linked(e, d) : spare ? e == d || npo_spare(e) : e != d)) continue;
+        if (size < 340) return fail(43), -1;
+        memset(out, 0, 340);
+        *(uint32_t *)out = 340;
+        strncpy((char *)out + 4, devs[e].ip, 15);
+        if (redundant) *(uint16_t *)(out + 148) = (uint16_t)devs[e].port;
+        else { out[148] = 1; out[152] = (uint8_t)(spare && npo_linked(d, e)); memcpy(out + 156, devs[e].serial, 7); }
+        out[212] = (uint8_t)redundant;
+        r->next++;
+        return 1000;
+    }
+    return 1002;
+}
+
 EXPORT BOOL NET_DVR_StopRemoteConfig(int h) { HANDLE *r = get_handle(h, H_REMOTECONFIG); if (!r) return fail(17); r->used = 0; return 1; }
 /* 1: the upload (alarm sound file) is complete. */
 EXPORT int NET_DVR_GetUploadFileState(int h) { return 1; }
@@ -1139,7 +1198,6 @@ EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackSetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
 EXPORT int NET_DVR_RealplayEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RealplaySetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
-EXPORT int NET_DVR_RemoteControl(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }

@@ -166,6 +166,71 @@ namespace Hikvision.Tests
             }
         }
 
+        [Fact]
+        public void Tvn50HotSpareDialogShowsTheSpareAddedOnIt()
+        {
+            // The TVN50 works in normal mode (its N+1 work mode set); another TVN50 on 127.0.0.6 can spare it.
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 16, 4);
+            SdkStandIn.AddDevice("127.0.0.6", SdkPort, "admin", "spare", "TVN5016SPARE", 0, 16, 4);
+            Device device = new Device { Type = DeviceType.Tvn50, Title = "TVN", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HikvisionNetraDriver recorder = (HikvisionNetraDriver)new DeviceDriverFactory().CreateDeviceDriverFor(device);
+            recorder.Initialize();
+            recorder.ConnectSync();
+            INET_DVR_NETCFG network = recorder.GetConfigurationForNetwork_V30();
+            network.Ethernet1.IpAddress = "127.0.0.1";
+            network.Ethernet1.IpAddressMask = "255.255.255.0";
+            network.DnsServer1 = network.DnsServer2 = "127.0.0.1";
+            recorder.SetConfigurationForNetwork_V30(network);
+            recorder.SetSystemHotSpareWorkModeConfig(new NET_DVR_N_PLUS_ONE_WORK_MODE_CFG { Size = 132 });
+            recorder.DisconnectSync();
+
+            // What the user does: open the hot spare dialog of the device window, enter the spare (a wrong password first:
+            // the recorder refuses it), OK; open it again: it shows the spare the recorder lists.
+            List<string> shown = new List<string>();
+            string[] passwords = { "wrong", "spare" };
+            int ticks = 0;
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (o, e) => {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is HikvisionNetraDeviceSystemHotSpare);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box != null)
+                    box.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First().PerformClick();
+                if (dialog == null || box != null || ++ticks % 5 != 0)
+                    return;
+                shown.Add(Field(dialog, "textBoxIpAddr").Text);
+                ((CheckBox)Field(dialog, "checkBoxEnable")).Checked = true;
+                Field(dialog, "textBoxIpAddr").Text = "127.0.0.6";
+                Field(dialog, "textBoxUserName").Text = "admin";
+                Field(dialog, "textBoxPassword").Text = passwords[Math.Min(shown.Count, 2) - 1];
+                ((Button)Field(dialog, shown.Count < 3 ? "buttonOk" : "buttonCancel")).PerformClick();
+            };
+            HalFacade hal = new HalFacade();
+            try {
+                hal.ConnectSync(device);
+                hal.ConfigurationDeviceRetrieve(device);
+                using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                    form.Show();
+                    Pump(500);
+                    Button hotSpare = (Button)form.Controls.Find("cmdHotSpare", true).First();
+                    Control page = hotSpare.Parent;
+                    while (!(page is TabPage))
+                        page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    Pump(300);
+                    Assert.True(hotSpare.Enabled);
+                    user.Start();
+                    for (int i = 0; i < 3; i++)
+                        hotSpare.PerformClick();
+                }
+            } finally {
+                user.Dispose();
+                hal.Dispose();
+            }
+
+            Assert.Equal(new[] { "", "", "127.0.0.6" }, shown);
+        }
+
         /// <summary>
         /// A network recorder with no IP camera bound: its device window shows the recorder's first DNS server on the
         /// Network page, and another address typed there and OK reach the recorder.
