@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -119,6 +120,38 @@ namespace Hikvision.Tests
             _hal.VideoClose(video);
             Assert.Empty(_exceptions);
             Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
+        }
+
+        [Fact]
+        public void ExportOfAnUnrecordedRangeSaysNoVideo()
+        {
+            _hal.ConnectSync(_device);
+            Command? failed = null;
+            _hal.CommandVideoFailed += (video, command, message) => failed = command;
+            string file = Path.Combine(Path.GetTempPath(), "mv7000-none-" + Guid.NewGuid().ToString("N") + ".mp4");
+            DateTime from = _recordingStart.AddHours(2);
+
+            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[0]) }, file, from, from.AddMinutes(2));
+
+            Assert.Equal(Command.ExportStart, failed);
+            Assert.Equal(ErrorCode.NoVideo, Assert.IsType<HalException>(Assert.Single(_exceptions)).ErrorCode);
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
+        public void LiveSnapshotOfALiveCameraIsAnImage()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.LiveVideoShow(video);
+            DateTime time = DateTime.MinValue;
+
+            Image snapshot = _hal.ExportSnapshotLive(_device.Cameras[0], ref time);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            // The picture of the SDK's player of the live view (the placeholder is 16 x 16).
+            Assert.Equal(new Size(352, 288), snapshot.Size);
         }
 
         [Fact]
@@ -330,6 +363,42 @@ namespace Hikvision.Tests
             _hal.VideoClose(video);
             Assert.Empty(_exceptions);
             Assert.InRange(time, noon.AddMinutes(5), noon.AddMinutes(5).AddSeconds(5));
+        }
+
+        [Fact]
+        public void ExportCutsTheAskedCamerasAndRangeFromTheDriveAndPlaybackSnapshotIsAPicture()
+        {
+            // The recorder wrote cameras 2 (until 10:30) and 3 into the same file as camera 1.
+            HDSTUB_AddRecording(_drive, 2, Seconds(_recordingStart), Seconds(_recordingStart.AddMinutes(30)), "hiv00001.mp4", 1800000);
+            HDSTUB_AddRecording(_drive, 3, Seconds(_recordingStart), Seconds(_recordingStart.AddHours(1)), "hiv00001.mp4", 3600000);
+            _hal.ConnectSync(_caddy);
+            bool completed = false;
+            string failed = null;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            _hal.CommandVideoFailed += (video, command, message) => failed = message;
+            string file = Path.Combine(_drive, "export.MV7001Caddy.video");
+            DateTime from = _recordingStart.AddMinutes(29);
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]), new Video(_caddy.Cameras[1]) }, file, from, from.AddMinutes(2));
+            Pump(() => completed);
+            // Nothing recorded at 20:00: no video.
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]) }, file + "2", _recordingStart.AddHours(10), _recordingStart.AddHours(11));
+
+            Assert.True(completed);
+            Assert.NotNull(failed);
+            // After the stream header and the metadata block: the asked seconds (the range's end included) of cameras 1 and 2.
+            List<KeyValuePair<int, DateTime>> clip = SdkStandIn.ReadClip(file, 40 + Marshal.SizeOf(typeof(EXTRA_METADATA_PACKET)));
+            Assert.Equal(121, clip.FindAll(second => second.Key == 1).Count);
+            Assert.Equal(60, clip.FindAll(second => second.Key == 2).Count);
+            Assert.All(clip, second => Assert.InRange(second.Value, from, from.AddMinutes(2)));
+
+            Video playing = new Video(_caddy.Cameras[0]) { DrawingSurface = new Panel() };
+            _hal.PlaybackSeek(playing, from);
+            Pump(() => _hal.VideoGetTime(playing) != DateTime.MinValue);
+            Bitmap snapshot = _hal.ExportSnapshot(playing);
+            _hal.VideoClose(playing);
+            // The caddy's player port's picture (the placeholder is 16 x 16).
+            Assert.Equal(new Size(352, 288), snapshot.Size);
         }
 
         [Fact]
