@@ -381,7 +381,15 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             device.UserName = userName;
             device.Password = password;
             device.Type = deviceType;
-            return _hal.TestConnectionSync(device) && !_hal.TestCredentialsSync(device);
+            try
+            {
+                return _hal.TestConnectionSync(device) && !_hal.TestCredentialsSync(device);
+            }
+            catch (Exception)
+            {
+                // The test itself failed (no driver for the type, its SDK missing): nothing was refused.
+                return false;
+            }
         }
 
         private void ShowStatus(TextId message)

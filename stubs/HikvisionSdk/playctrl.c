@@ -29,7 +29,9 @@ EXPORT uint32_t PlayM4_GetPlayedTimeEx(intptr_t a0) { return 0; }
 /* Hands out a new player port number for each call. */
 static int nextPort;
 EXPORT int PlayM4_GetPort(int *port) { *port = nextPort++; return 1; }
-EXPORT uint32_t PlayM4_GetSpecialData(intptr_t a0) { return 0; }
+/* The time of the stream fed to the port, packed as the recorder's OSD time (playctrl_stream.c); 0 without one. */
+static uint32_t stream_osd_time(intptr_t port);
+EXPORT uint32_t PlayM4_GetSpecialData(intptr_t a0) { return stream_osd_time(a0); }
 EXPORT int PlayM4_GetSystemTime(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int PlayM4_OneByOne(intptr_t a0) { return 1; }
 EXPORT int PlayM4_OneByOneBack(intptr_t a0) { return 1; }

@@ -58,6 +58,15 @@ EXPORT int PlayM4_GetSystemTime(intptr_t port, PLAYM4_SYSTEM_TIME *time)
     return 1;
 }
 
+/* Bits: year - 2000 from 26, month from 22, day from 17, hour from 12, minute from 6, second. */
+static uint32_t stream_osd_time(intptr_t port)
+{
+    int slot = (int)(port % MAX_TIMED_PORTS);
+    if (port < 0 || portTimes[slot].port != (int)port || !portTimes[slot].set) return 0;
+    PLAYM4_SYSTEM_TIME t = portTimes[slot].time;
+    return (uint32_t)(t.year - 2000) << 26 | (uint32_t)t.month << 22 | (uint32_t)t.day << 17 | (uint32_t)t.hour << 12 | (uint32_t)t.minute << 6 | (uint32_t)t.second;
+}
+
 #define PICTURE_WIDTH 352
 #define PICTURE_HEIGHT 288
 

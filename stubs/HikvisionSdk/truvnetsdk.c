@@ -220,6 +220,43 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
     if (cmd == 51053 && size >= 14) { *(uint32_t *)out = size; out[13] = 1; }
 }
 
+/* ---- the recorder's TCP port: while a device exists it accepts (and closes) connections on its
+   address and port, as a recorder answers the drivers' reachability test; loopback addresses only ---- */
+#include <errno.h>
+#include <sys/socket.h>
+#include <netinet/in.h>
+#include <arpa/inet.h>
+
+static struct { int fd; pthread_t thread; } listeners[MAX_DEVS];
+
+static void *device_accept(void *arg)
+{
+    for (int fd = (int)(intptr_t)arg, c;;) {
+        if ((c = accept(fd, NULL, NULL)) >= 0) close(c);
+        else if (errno != EINTR) return NULL;                                   /* shut down by device_unlisten */
+    }
+}
+
+static void device_listen(int d)
+{
+    struct sockaddr_in a = { .sin_family = AF_INET, .sin_port = htons((uint16_t)devs[d].port) };
+    int one = 1, fd;
+    listeners[d].fd = -1;
+    if (inet_pton(AF_INET, devs[d].ip, &a.sin_addr) != 1 || ntohl(a.sin_addr.s_addr) >> 24 != 127 || (fd = socket(AF_INET, SOCK_STREAM, 0)) < 0) return;
+    setsockopt(fd, SOL_SOCKET, SO_REUSEADDR, &one, sizeof one);
+    if (bind(fd, (struct sockaddr *)&a, sizeof a) || listen(fd, 16)) { close(fd); return; }   /* another recorder here has it */
+    listeners[d].fd = fd;
+    pthread_create(&listeners[d].thread, NULL, device_accept, (void *)(intptr_t)fd);
+}
+
+static void device_unlisten(int d)
+{
+    if (!devs[d].used || listeners[d].fd < 0) return;
+    shutdown(listeners[d].fd, SHUT_RDWR);
+    pthread_join(listeners[d].thread, NULL);
+    close(listeners[d].fd);
+}
+
 /* ---- test helpers ---- */
 static void player_stop(int h);
 static void download_stop(int h);
@@ -228,6 +265,7 @@ EXPORT void HIKSTUB_Reset(void)
 {
     for (int h = 0; h < MAX_HANDLES; h++) { player_stop(h); download_stop(h); }
     for (int i = 0; i < nblobs; i++) free(blobs[i].data);
+    for (int d = 0; d < MAX_DEVS; d++) device_unlisten(d);
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
     memset(recs, 0, sizeof recs); memset(handles, 0, sizeof handles);
     memset(ipchans, 0, sizeof ipchans);
@@ -245,6 +283,7 @@ EXPORT int HIKSTUB_AddDevice(const char *ip, int port, const char *user, const c
         strncpy(devs[i].user, user, sizeof devs[i].user - 1); strncpy(devs[i].pass, pass, sizeof devs[i].pass - 1);
         strncpy(devs[i].serial, serial, sizeof devs[i].serial - 1);
         devs[i].channels = channels; devs[i].alarmIn = alarmIn; devs[i].alarmOut = alarmOut;
+        device_listen(i);
         return i;
     }
     return -1;
@@ -300,7 +339,38 @@ EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
 }
 
 /* ---- SDK ---- */
-EXPORT BOOL NET_DVR_Init(void) { return 1; }
+/* The recorders of the setting HIKSDK_RECORDERS (an environment variable), added at the first NET_DVR_Init:
+   recorders separated by ';', each "address port user password serial channels" (analog channels), then
+   any of "ipcamera=address:port" (an IP camera on its next IP channel, 33 on, with the recorder's user and password)
+   and "recording=channel,start,end" (the SDK channel, times as 2026-12-13T10:00:00 of its clock). */
+static void add_setting_recorders(void)
+{
+    char *setting = getenv("HIKSDK_RECORDERS"), *copy, *recorder, *field, *r, *f;
+    if (!setting || !(copy = strdup(setting))) return;
+    for (recorder = strtok_r(copy, ";", &r); recorder; recorder = strtok_r(NULL, ";", &r)) {
+        char ip[64], user[32], pass[32], serial[48], name[32];
+        int port, channels, d, n = 0;
+        if (sscanf(recorder, "%63s %d %31s %31s %47s %d%n", ip, &port, user, pass, serial, &channels, &n) < 6
+            || (d = HIKSTUB_AddDevice(ip, port, user, pass, serial, channels, 0, 0)) < 0) continue;
+        for (field = strtok_r(recorder + n, " ", &f); field; field = strtok_r(NULL, " ", &f)) {
+            DVR_TIME s, e; int channel;
+            if (sscanf(field, "ipcamera=%15[^:]:%d", name, &port) == 2) HIKSTUB_AddIpChannel(d, name, port, user, pass);
+            else if (sscanf(field, "recording=%d,%d-%d-%dT%d:%d:%d,%d-%d-%dT%d:%d:%d", &channel, &s.year, &s.month, &s.day, &s.hour,
+                            &s.minute, &s.second, &e.year, &e.month, &e.day, &e.hour, &e.minute, &e.second) == 13) {
+                snprintf(name, sizeof name, "ch%02d_%04d.mp4", channel, nrecs + 1);
+                HIKSTUB_AddRecording(d, channel, to_epoch(&s), to_epoch(&e), name, 0);
+            }
+        }
+    }
+    free(copy);
+}
+
+EXPORT BOOL NET_DVR_Init(void)
+{
+    static int settingRead;
+    if (!settingRead++) add_setting_recorders();
+    return 1;
+}
 EXPORT BOOL NET_DVR_Cleanup(void) { return 1; }
 EXPORT BOOL NET_DVR_SetConnectTime(uint32_t waitTime, uint32_t tryTimes) { return 1; }
 EXPORT BOOL NET_DVR_SetRecvTimeOut(uint32_t timeout) { return 1; }
@@ -754,6 +824,18 @@ static void advance(HANDLE *p)
     p->pos = (int)now;
 }
 
+/* The first second at or after t that the playback's channel recorded within its range; 0 when none. */
+static time_t first_recorded(int d, const HANDLE *p, time_t t)
+{
+    time_t first = 0;
+    for (int r = 0; r < nrecs; r++) {
+        time_t from = recs[r].start > t ? recs[r].start : t;
+        if (rec_matches(&recs[r], d, p) && recs[r].stop > t && (!first || from < first)) first = from;
+    }
+    return first;
+}
+
+/* A recorder plays the recordings of the range from the first recorded second, and refuses a range with none. */
 EXPORT int NET_DVR_PlayBackByTime(int userId, int channel, DVR_TIME *start, DVR_TIME *stop, void *window)
 {
     int d = session_dev(userId);
@@ -761,9 +843,10 @@ EXPORT int NET_DVR_PlayBackByTime(int userId, int channel, DVR_TIME *start, DVR_
     int h = new_handle(H_PLAY, userId);
     if (h < 0) return fail(5), -1;
     handles[h].chan = channel;
-    handles[h].from = handles[h].cur = to_epoch(start);
+    handles[h].from = to_epoch(start);
     handles[h].to = to_epoch(stop);
     handles[h].paused = 1;
+    if (!(handles[h].cur = first_recorded(d, &handles[h], handles[h].from))) { handles[h].used = 0; return fail(33), -1; }   /* NET_DVR_NOSPECFILE */
     return h;
 }
 
@@ -811,7 +894,8 @@ EXPORT BOOL NET_DVR_PlayBackControl_V40(int h, int code, void *in, int inLen, vo
         HANDLE *p = get_handle(h, H_PLAY);
         if (!p) return fail(17);
         advance(p);
-        p->cur = to_epoch((DVR_TIME *)in);
+        time_t next = first_recorded(sessions[p->session].dev, p, to_epoch((DVR_TIME *)in));
+        p->cur = next ? next : to_epoch((DVR_TIME *)in);                   /* on to the next recorded second */
         return 1;
     }
     return playback_control(h, code, in && inLen >= 4 ? *(uint32_t *)in : 0, out);
