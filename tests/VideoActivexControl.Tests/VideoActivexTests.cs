@@ -14,7 +14,7 @@ using Xunit;
 namespace VideoActivexControl.Tests
 {
     /// <summary>
-    /// Runs a window's message loop on its own thread for the whole class: the controls live there, as on
+    /// Runs a window's message loop on its own thread for the test classes: the controls live there, as on
     /// the web page, and the HAL raises its events there.
     /// </summary>
     public sealed class UiThread : IDisposable
@@ -54,7 +54,8 @@ namespace VideoActivexControl.Tests
     /// The control as the web page calls it, against a DynaColor TVR30 recorder stand-in (in-process HTTP server
     /// on a free 127.0.0.1 port, and the Client.dll stand-in).
     /// </summary>
-    public class VideoActivexTests : IClassFixture<UiThread>, IDisposable
+    [Collection("VideoActivex")]
+    public class VideoActivexTests : IDisposable
     {
         private readonly UiThread _ui;
         private readonly Tvr30StandIn _recorder = new Tvr30StandIn(0);

@@ -193,6 +193,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.Capabilities.VideoFormatH264 = true;
                 camera.Capabilities.SupportsMotionDetectionEvent = true;
                 camera.Capabilities.SupportsPtz = true;
+                // The user may steer it: PTZ commands go to the recorder (HikvisionDriver.10.cs).
+                camera.PtzEnabled = true;
                 camera.Device = this.Device;
                 camera.Title = title;
                 // The analog index base is always 0, so slots run 0 to count - 1.

@@ -635,8 +635,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hEndTime.Set(seekEndTime);
                 
                 NET_DVR_VOD_PARA NetDvrVodPara = new NET_DVR_VOD_PARA(); 
-                // The device numbers channels from 1 while camera numbers start at 0.
-                NetDvrVodPara.IDInfo.Channel = Convert.ToUInt32(video.Camera.Number + 1);
+                // The device numbers its IP channels from 1, as its search and export do: camera 32
+                // (IP cameras from channel 33) is channel 1.
+                NetDvrVodPara.IDInfo.Channel = Convert.ToUInt32(video.Camera.Number + 2 - video.Camera.Device.Capabilities.IpCamerasStartingIndex);
                 NetDvrVodPara.StreamType = Convert.ToByte(video.IsAlternateStream);
                 NetDvrVodPara.BeginTime = hBeginTime;
                 NetDvrVodPara.EndTime = hEndTime;

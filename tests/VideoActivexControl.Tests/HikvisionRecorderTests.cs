@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Fenvobex.Elrevex.TruAccess.VideoActivexControl;
+using Xunit;
+
+namespace VideoActivexControl.Tests
+{
+    /// <summary>
+    /// One window thread for every test class of the control: the HAL of the shared devices raises its events on the
+    /// thread that made it.
+    /// </summary>
+    [CollectionDefinition("VideoActivex")]
+    public class VideoActivexCollection : ICollectionFixture<UiThread>
+    {
+    }
+
+    /// <summary>
+    /// The control as the web page calls it on a Hikvision TVR60, a recorder of the SDK stand-in (stubs/HikvisionSdk).
+    /// </summary>
+    [Collection("VideoActivex")]
+    public class HikvisionRecorderTests : IDisposable
+    {
+        private const string Sdk = "TruVNetSDK.dll";
+        [DllImport(Sdk)] private static extern void HIKSTUB_Reset();
+        [DllImport(Sdk)] private static extern int HIKSTUB_AddDevice(string ip, int port, string user, string password, string serial, int channels, int alarmInputs, int alarmOutputs);
+        [DllImport(Sdk)] private static extern void HIKSTUB_GetLastPtz(out int command, out int stop, out int speed, out int presetCommand, out int presetIndex);
+
+        private readonly UiThread _ui;
+        private readonly VideoActivex _control;
+        private readonly int _port;
+
+        public HikvisionRecorderTests(UiThread ui)
+        {
+            _ui = ui;
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            _port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            HIKSTUB_Reset();
+            HIKSTUB_AddDevice("127.0.0.1", _port, "admin", "1234", "TVR6016STANDIN", 16, 0, 0);
+            _control = _ui.Run(() => { VideoActivex control = new VideoActivex(); _ui.Form.Controls.Add(control); control.SetCurrentLanguage("en-US"); return control; });
+        }
+
+        public void Dispose()
+        {
+            _ui.Run(() => { _ui.Form.Controls.Clear(); _control.Dispose(); return 0; });
+        }
+
+        private int Start(string password, string startDate = "")
+        {
+            return _ui.Run(() => _control.StartConnection("127.0.0.1", _port, 1, "admin", password, "Tvr60", startDate, "High"));
+        }
+
+        private string Text(string name)
+        {
+            return _ui.Run(() => _control.Controls.Find(name, true).Single().Text);
+        }
+
+        [Fact]
+        public void Tvr60RefusesAWrongPasswordShowsLiveWithTheRecorderClockAndPansTheDome()
+        {
+            Assert.Equal(VideoActivex.ErrorCode90002, Start("wrong"));
+            Assert.Equal(VideoActivex.Success, Start("1234", DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss")));   // nothing recorded: it stays live
+
+            Assert.Equal("State: Live", _ui.Run(() => ((ToolStrip)_control.Controls.Find("toolStrip", true).Single()).Items["tslState"].Text));
+            Assert.NotEqual(string.Empty, Text("labelVideoTime"));
+            _ui.Run(() =>
+            {
+                _control.SetPermissions("PTZ");
+                ToolStripItem left = ((ToolStrip)_control.Controls.Find("tsPanTiltZoom", true).Single()).Items["tsbLeft"];
+                typeof(ToolStripItem).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                return 0;
+            });
+            int command, stop, speed, presetCommand, presetIndex;
+            HIKSTUB_GetLastPtz(out command, out stop, out speed, out presetCommand, out presetIndex);
+            Assert.Equal(23, command);   // PAN_LEFT, started
+            Assert.Equal(0, stop);
+        }
+    }
+}
