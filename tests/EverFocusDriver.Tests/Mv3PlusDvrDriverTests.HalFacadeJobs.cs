@@ -39,16 +39,18 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
-        public void HalConnectWithAWrongPasswordFails()
+        public void HalConnectWithAWrongPasswordFailsAndTheRightOneOnANewDeviceConnects()
         {
-            List<Exception> exceptions = new List<Exception>();
-            _hal.Exception += ex => exceptions.Add(ex);
             _device.Password = "wrong";
 
             Assert.False(_hal.TestCredentialsSync(_device));
-            _hal.ConnectSync(_device);
+            Assert.IsType<CouldntConnectRecorderException>(Record.Exception(() => _hal.ConnectSync(_device)));
 
-            Assert.Single(exceptions);
+            Assert.False(_device.IsConnected);
+            Device device = new Device { Type = DeviceType.MV3004, Address = "127.0.0.1", Port = _recorder.Port, UserName = "admin", Password = "1234" };
+            _hal.ConnectSync(device);
+            Assert.True(device.IsConnected);
+            _hal.DisconnectSync(device);
         }
 
         [Fact]
@@ -127,24 +129,29 @@ namespace EverFocusDriver.Tests
             _hal.DisconnectSync(_device);
         }
 
+        /// <summary>The second export comes after the first file's tag was read: it still reads the recorder.</summary>
         [Fact]
-        public void HalExportVideoWritesTheAskedCameraAndPeriod()
+        public void HalExportVideoWritesTheAskedCameraAndPeriod_AlsoAfterAFileTagRead()
         {
             DateTime start = RecordedStart();
             StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0xF, 0, 0, 0);
             _hal.ConnectSync(_device);
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".MV3004.video");
             ManualResetEvent done = new ManualResetEvent(false);
             _hal.ExportProgress += (video, percent) => { if (percent == 100) done.Set(); };
 
-            _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[2]) }, file, start.AddMinutes(5), start.AddMinutes(10));
+            foreach (int camera in new[] { 2, 1 })
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".MV3004.video");
+                done.Reset();
+                _hal.ExportVideo(new List<Video> { new Video(_device.Cameras[camera]) }, file, start.AddMinutes(5 * camera), start.AddMinutes(5 * camera + 5));
 
-            Assert.True(done.WaitOne(10000));
-            VideoFileTag tag = _hal.GetVideoFileTag(_device, file);
-            Assert.Equal(new[] { 2 }, tag.CameraNumbers);
-            Assert.Equal(start.AddMinutes(5), tag.VideoStartTime);
-            Assert.Equal(start.AddMinutes(10), tag.VideoEndTime);
-            File.Delete(file);
+                Assert.True(done.WaitOne(10000));
+                VideoFileTag tag = _hal.GetVideoFileTag(_device, file);
+                Assert.Equal(new[] { camera }, tag.CameraNumbers);
+                Assert.Equal(start.AddMinutes(5 * camera), tag.VideoStartTime);
+                Assert.Equal(start.AddMinutes(5 * camera + 5), tag.VideoEndTime);
+                File.Delete(file);
+            }
             _hal.DisconnectSync(_device);
         }
 

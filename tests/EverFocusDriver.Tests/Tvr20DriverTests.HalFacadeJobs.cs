@@ -44,16 +44,18 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
-        public void HalConnectWithAWrongPasswordFails()
+        public void HalConnectWithAWrongPasswordFailsAndTheRightOneOnANewDeviceConnects()
         {
-            List<Exception> exceptions = new List<Exception>();
-            _hal.Exception += ex => exceptions.Add(ex);
             _device.Password = "wrong";
 
             Assert.False(_hal.TestCredentialsSync(_device));
-            _hal.ConnectSync(_device);
+            Assert.IsType<CouldntConnectRecorderException>(Record.Exception(() => _hal.ConnectSync(_device)));
 
-            Assert.Single(exceptions);
+            Assert.False(_device.IsConnected);
+            Device device = new Device { Type = DeviceType.Tvr20, Address = "127.0.0.1", Port = _recorder.Port, UserName = "admin", Password = "1234" };
+            _hal.ConnectSync(device);
+            Assert.True(device.IsConnected);
+            _hal.DisconnectSync(device);
         }
 
         [Fact]

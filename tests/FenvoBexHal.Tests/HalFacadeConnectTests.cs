@@ -18,10 +18,11 @@ namespace FenvoBex.Hal.Tests
             {
                 recorder.Start();
                 HalFacade hal = new HalFacade();
-                Device device = new Device { Type = DeviceType.Tvr30, Address = "127.0.0.1", Port = recorder.Port, UserName = "admin", Password = "wrong" };
+                Device wrong = new Device { Type = DeviceType.Tvr30, Address = "127.0.0.1", Port = recorder.Port, UserName = "admin", Password = "wrong" };
 
-                Assert.IsType<CouldntConnectRecorderException>(Record.Exception(() => hal.ConnectSync(device)));
-                device.Password = "1234";
+                Assert.IsType<CouldntConnectRecorderException>(Record.Exception(() => hal.ConnectSync(wrong)));
+                // The right password comes on a new Device, as 007 gives it.
+                Device device = new Device { Type = DeviceType.Tvr30, Address = "127.0.0.1", Port = recorder.Port, UserName = "admin", Password = "1234" };
                 hal.ConnectSync(device);
                 Assert.True(device.IsConnected);
 

@@ -97,10 +97,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 Device.IsConnected = true;
                 FireDeviceConnected(Device, ConnectionType.CommandAndControl);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 _isConnected = false;
-                FireException(e);
+                throw;
             }
         }
 

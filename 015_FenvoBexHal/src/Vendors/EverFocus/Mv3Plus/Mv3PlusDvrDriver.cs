@@ -67,10 +67,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 Device.IsConnected = true;
                 FireDeviceConnected(Device, ConnectionType.Live);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 _isConnected = false;
-                FireException(e);
+                throw;
             }
         }
 
@@ -174,6 +174,23 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             param.mDvrParam.device.deviceParam.szPWD = Device.Password;
             param.szFileName = string.Empty;
             return param;
+        }
+
+        /// <summary>
+        /// Reading a file's tag points the connection setting at the file; the setting it had (the recorder's)
+        /// comes back after it, so later exports and searches reach the recorder.
+        /// </summary>
+        public override VideoFileTag GetVideoPartialFileTag(string filePath)
+        {
+            OpenDeviceParam deviceParam = _deviceParam;
+            try
+            {
+                return base.GetVideoPartialFileTag(filePath);
+            }
+            finally
+            {
+                _deviceParam = deviceParam;
+            }
         }
 
         #endregion
