@@ -6,6 +6,7 @@
  * recordings it holds, which opens again as a file source; a snapshot is a small bitmap coloured by its channel.
  * The StandIn* functions are the test's handles on that state (set the login, add a recording or a drive, mount
  * a drive, send a metadata block). */
+#define _GNU_SOURCE
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -223,7 +224,9 @@ static int load_source(device *d, search_result *out)
 }
 
 /* Every 200 ms each playing connection's position moves at its speed (back when reversing, not when paused
- * or stepping) and is reported, once a position has been set. */
+ * or stepping) and is reported, once a position has been set. The clock runs while a playback connection is
+ * open: opening one starts it, and it ends when none is left open. */
+static int clock_running;
 static void *clock_run(void *arg)
 {
     for (;;) {
@@ -244,21 +247,17 @@ static void *clock_run(void *arg)
             pthread_mutex_unlock(&lock);
             if (playing && on_status) on_status(NULL, d, 0x0100, &p);
         }
+        pthread_mutex_lock(&lock);
+        int playback = 0;
+        for (int i = 0; i < MAX_DEVICES; i++) playback |= devices[i].used && devices[i].open && devices[i].view == 2;
+        clock_running = playback;
+        pthread_mutex_unlock(&lock);
+        if (!playback) return NULL;
     }
-    return NULL;
 }
 
 /* ---- SdkShell.dll ---- */
-int SdkShellInitial(int nMaxCh)
-{
-    static int clock_started;
-    pthread_t clock;
-    if (!clock_started && pthread_create(&clock, NULL, clock_run, NULL) == 0) {
-        pthread_detach(clock);
-        clock_started = 1;
-    }
-    return 0;
-}
+int SdkShellInitial(int nMaxCh) { return 0; }
 int SdkShellRelease(void) { return 0; }
 
 int SdkShellInitialSource(void **hDevice, unsigned int type, unsigned int model, unsigned int version)
@@ -297,12 +296,20 @@ int SdkShellOpenSource(device *d, open_param *param, unsigned int viewMode, int 
         d->file.start = h.start; d->file.end = h.end; d->file.video_map = h.video_map;
         strncpy(d->file_name, param->szFileName, sizeof d->file_name - 1);
     }
+    pthread_mutex_lock(&lock);
     d->open = 1;
     d->disk_id = param->dwDiskID;
     d->view = (int)viewMode;
     d->play_time = parameter;
     d->play_ms = 0;
     d->cancel = 0;
+    pthread_t clock;
+    if (d->view == 2 && !clock_running && pthread_create(&clock, NULL, clock_run, NULL) == 0) {
+        pthread_setname_np(clock, "SdkShell clock");
+        pthread_detach(clock);
+        clock_running = 1;
+    }
+    pthread_mutex_unlock(&lock);
     return 0;
 }
 

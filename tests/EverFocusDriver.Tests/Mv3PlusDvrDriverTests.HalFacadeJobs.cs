@@ -87,7 +87,8 @@ namespace EverFocusDriver.Tests
             Assert.True(done.WaitOne(10000));
             SearchResult alarm = Assert.Single(results);
             Assert.Equal(SearchResultType.Alarms, alarm.Type);
-            Video video = HalShowLive(0);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = new Panel() };
+            _hal.LiveVideoShow(video);
             List<string> failures = new List<string>();
             _hal.CommandVideoFailed += (v, command, message) => failures.Add(message);
 
@@ -103,7 +104,18 @@ namespace EverFocusDriver.Tests
                 played = _hal.VideoGetTime(video);
             }
             Assert.InRange(played, start.AddMinutes(5), start.AddMinutes(5).AddSeconds(5));
+            Assert.True(SdkClockRuns());
+
+            // Its clock ends once the connections closed: a host that played video can exit.
             _hal.DisconnectSync(_device);
+            for (int i = 0; i < 50 && SdkClockRuns(); i++)
+                Thread.Sleep(100);
+            Assert.False(SdkClockRuns());
+        }
+
+        private static bool SdkClockRuns()
+        {
+            return Directory.GetDirectories("/proc/self/task").Any(task => File.ReadAllText(Path.Combine(task, "comm")).Trim() == "SdkShell clock");
         }
 
         [Fact]
