@@ -342,10 +342,13 @@ namespace DynaColorClient
                     return 200;
 
                 case "/upgrade.set":
+                    // An empty file is refused and not recorded.
+                    if (content.Length == 0)
+                        return 400;
                     FirmwareFile = Value(args, "file");
                     FirmwareSize = content.Length;
                     FirmwareAt = DateTime.UtcNow;
-                    return FirmwareSize > 0 ? 200 : 400;
+                    return 200;
 
                 case "/upgrade.get":
                     // Writing the firmware takes six seconds (9, 33, 65 per cent), then the recorder restarts (257).

@@ -66,6 +66,7 @@ typedef struct {
     time_t since;
 } file_t;
 static file_t files[MAX_FILE];
+static int next_file;
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static const char b64[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
 
@@ -358,13 +359,16 @@ int LocalFileGoTime(int i, int t)
     f->since = time(NULL);
     return 0;
 }
+/* state is the driver's code (1 play, 2 stop, 3 pause, 4 resume, 5 fast forward, 6 fast rewind, 7 step forward,
+   8 step back), kept as a play state; a step moves one second and pauses */
 int LocalPlayBackState(int i, int state)
 {
+    static const int play_state[] = { -1, 0, 1, 1, 0, 3, 4, 1, 1 };
     file_t *f = get_file(i);
-    if (!f) return -1;
-    f->time = file_time(f);
+    if (!f || state < 1 || state > 8) return -1;
+    f->time = file_time(f) + (state == 7) - (state == 8);
     f->since = time(NULL);
-    f->state = state;
+    f->state = play_state[state];
     return 0;
 }
 
@@ -375,19 +379,22 @@ int SetLocalFileName(const char *file)
     FILE *in = fopen(file, "rb");
     char line[256];
     int h;
-    file_t *f;
+    file_t *f, clip;
     if (!in) return -1;
-    pthread_mutex_lock(&lock);
-    for (h = 0; h < MAX_FILE && files[h].used; h++) ;
-    if (h == MAX_FILE) { pthread_mutex_unlock(&lock); fclose(in); return -1; }
-    f = &files[h];
-    memset(f, 0, sizeof *f);
+    memset(&clip, 0, sizeof clip);
     if (!fgets(line, sizeof line, in)
-        || sscanf(line, "DynaColor clip channel=%d start=%ld end=%ld title=%63s", &f->channel, &f->start, &f->end, f->title) != 4) {
-        pthread_mutex_unlock(&lock);
+        || sscanf(line, "DynaColor clip channel=%d start=%ld end=%ld title=%63[^\r\n]", &clip.channel, &clip.start, &clip.end, clip.title) != 4) {
         fclose(in);
         return -1;
     }
+    pthread_mutex_lock(&lock);
+    /* the slots are taken in turn: a clip opened when all are taken replaces the one opened first */
+    h = next_file;
+    next_file = (h + 1) % MAX_FILE;
+    f = &files[h];
+    free(f->frame_time);
+    free(f->frame_type);
+    *f = clip;
     f->used = 1;
     f->time = f->start;
     f->state = 1;

@@ -170,20 +170,59 @@ namespace FenvoBexHalVendors.Tests
             Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
+        /// <summary>Exports camera 2 from 100 s before its second recording for 400 s and opens the clip.</summary>
+        private Video HalOpenClip(out long start)
+        {
+            start = _recorder.Recordings[1].Start - 100;
+            string file = HalExport(HalConnectAndShowLive(1), start, start + 400, new List<int>());
+            _hal.DisconnectSync(_device);
+            return _hal.PlaybackLocalFileOpen(file)[0];
+        }
+
+        private static DateTime Time(long unixSeconds)
+        {
+            return new DateTime(1970, 1, 1).AddSeconds(unixSeconds);
+        }
+
+        /// <summary>A second of the clip with video gives its picture, one without gives no picture of it.</summary>
         [Fact]
         public void HalExportedClipPlaysFromTheFile()
         {
-            long start = _recorder.Recordings[1].Start - 100, end = start + 400;
-            string file = HalExport(HalConnectAndShowLive(1), start, end, new List<int>());
-            _hal.DisconnectSync(_device);
+            _recorder.Config["Camera Title"].Values[1] = "Rear door";
+            long start;
+            Video video = HalOpenClip(out start);
+            _hal.PlaybackSeek(video, Time(start + 150));
 
-            Video video = _hal.PlaybackLocalFileOpen(file)[0];
-            _hal.PlaybackSeek(video, new DateTime(1970, 1, 1).AddSeconds(start + 150));
-
-            Assert.Equal("CAM2", video.Camera.Title);
-            Assert.Equal(new DateTime(1970, 1, 1).AddSeconds(start + 150), _hal.VideoGetTime(video));
+            Assert.Equal("Rear door", video.Camera.Title);
+            Assert.Equal(Time(start + 150), _hal.VideoGetTime(video));
+            using (Bitmap snapshot = _hal.ExportSnapshot(video))
+                Assert.Equal(new Size(352, 240), snapshot.Size);
+            _hal.PlaybackSeek(video, Time(start));
+            using (Bitmap snapshot = _hal.ExportSnapshot(video))
+                Assert.NotEqual(new Size(352, 240), snapshot.Size);
             _hal.VideoClose(video);
-            Directory.Delete(Path.GetDirectoryName(file), true);
+            Directory.Delete(Path.GetDirectoryName(video.LocalFilePlayback.Filepath), true);
+        }
+
+        [Fact]
+        public void HalClipPlayPauseAndResumeMoveItsClockAsAsked()
+        {
+            long start;
+            Video video = HalOpenClip(out start);
+            _hal.PlaybackSeek(video, Time(start + 100));
+
+            _hal.PlaybackPlay(video);
+            Thread.Sleep(1100);
+            Assert.InRange(_hal.VideoGetTime(video), Time(start + 101), Time(start + 102));
+            _hal.PlaybackPause(video);
+            DateTime paused = _hal.VideoGetTime(video);
+            Thread.Sleep(1100);
+            Assert.Equal(paused, _hal.VideoGetTime(video));
+            _hal.PlaybackResume(video);
+            Thread.Sleep(1100);
+            Assert.InRange(_hal.VideoGetTime(video), paused.AddSeconds(1), paused.AddSeconds(2));
+            _hal.VideoClose(video);
+            Directory.Delete(Path.GetDirectoryName(video.LocalFilePlayback.Filepath), true);
         }
 
         [Fact]
@@ -226,6 +265,10 @@ namespace FenvoBexHalVendors.Tests
             ManualResetEvent done = new ManualResetEvent(false);
             _hal.FirmwareUploading += (device, percent) => progress.Add(percent);
             _hal.FirmwareUploaded += (device, message) => done.Set();
+            string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tar");
+            File.WriteAllBytes(empty, new byte[0]);
+            _hal.FirmwareUpload(_device, empty);
+            Assert.Null(_recorder.FirmwareFile);
 
             _hal.FirmwareUpload(_device, file);
 
@@ -234,6 +277,7 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(5000, _recorder.FirmwareSize);
             Assert.Equal(100, progress.Last());
             File.Delete(file);
+            File.Delete(empty);
         }
     }
 }

@@ -535,6 +535,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 int fileMode = cameraData.LocalFileHandle;
                 var image = GetImageFromFileStream(fileMode, video);
 
+                if (image == null)
+                {
+                    return Resources.VideoPlayer_VideoLoss;
+                }
+
                 if (!string.IsNullOrEmpty(cameraData.VideoDisplay.PosText))
                 {
                     string posText = cameraData.VideoDisplay.PosText;
