@@ -573,7 +573,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             }
             _exportFile = null;
             Fail(ErrorCode90004, TextId.CommonErrorMessageExportVideo);
-            tslMessage.Text = string.Format("{0}: {1}", tslMessage.Text, errorMessage);
+            tslMessage.Text = string.Format("{0}: {1}", CoordinatorText.GetText(TextId.CommonErrorMessageExportVideo), errorMessage);
         }
 
         /// <summary>

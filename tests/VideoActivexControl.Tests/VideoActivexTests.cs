@@ -272,6 +272,17 @@ namespace VideoActivexControl.Tests
         }
 
         [Fact]
+        public void ExportFailureAfterStopConnectionNamesTheExportFailure()
+        {
+            Start(_control, 1);
+
+            Export(_control, 0);
+            _ui.Run(() => _control.StopConnection());
+
+            Assert.Equal("Unable to Export Video: No video recording for this time!", WaitForMessage(_control, "Unable"));
+        }
+
+        [Fact]
         public void ExportFromPlaybackEndsWithItsMessageThroughStopAndStart()
         {
             Start(_control, 1, startDate: Time(_recorder.Recordings[2].Start + 60));
