@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using DynaColorClient;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.DynaColor;
@@ -98,26 +99,29 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
-        public void HalCameraConfigurationChangeIsReadBack()
+        public void HalCameraWindowShowsAndSavesTheTitleOfItsCamera()
         {
+            // A control made on xunit's pool thread would install a WinForms context there (the run hangs under Mono).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             _hal.ConnectSync(_device);
-            Camera camera = _device.Cameras[0];
+            Camera camera = _device.Cameras[1];
             _hal.ConfigurationCameraRetrieve(camera);
-            using (FormCameraConfiguration form = (FormCameraConfiguration)_hal.ConfigurationCameraGetUi(camera))
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
             {
-                Tvr30StateDevice state = ((Tvr30DeviceConfigurationUI)form.ConfigurationControl).Configuration;
-                Assert.Equal(128, state.Brightness[0]);
-                state.Brightness[0] = 200;
+                form.Show();
+                Application.DoEvents();
+                Control title = form.Controls.Find("textBoxTitle", true)[0];
+                Button ok = (Button)form.Controls.Find("buttonSave", true)[0];
+                Assert.Equal("CAM2", title.Text);
 
-                _hal.ConfigurationCameraSet(camera);
+                title.Text = "";
+                ok.PerformClick();
+                Assert.Equal("CAM2", _recorder.Config["Camera Title"].Values[1]);
+                title.Text = "Gate";
+                ok.PerformClick();
             }
 
-            _hal.ConfigurationCameraRetrieve(camera);
-            using (FormCameraConfiguration form = (FormCameraConfiguration)_hal.ConfigurationCameraGetUi(camera))
-            {
-                Assert.Equal(200, ((Tvr30DeviceConfigurationUI)form.ConfigurationControl).Configuration.Brightness[0]);
-            }
-            _hal.DisconnectSync(_device);
+            Assert.Equal(new[] { "CAM1", "Gate", "CAM3" }, _recorder.Config["Camera Title"].Values.Take(3));
         }
 
         [Fact]

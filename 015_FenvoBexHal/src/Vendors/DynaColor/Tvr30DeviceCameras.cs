@@ -89,11 +89,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
         public void SelectCamera(int cameraNumber)
         {
-            // Camera numbers start at 1; the combo index at 0.
+            // Camera numbers start at 0, as the combo index does.
             if (_init)
                 SaveState();
 
-            _currentChannel = cameraNumber - 1;
+            _currentChannel = cameraNumber;
             if (comboBoxChannel.Items.Count > _currentChannel)
                 comboBoxChannel.SelectedIndex = _currentChannel;
             comboBoxChannel.Enabled = false;
@@ -139,9 +139,9 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             if (!_init || textBoxTitle.Text == string.Empty && _config.IsBulk)
                 return true;
 
-            if (!Tvr30StateDevice.IsValidTvr30StringName(textBoxTitle.Text))
+            if (string.IsNullOrWhiteSpace(textBoxTitle.Text) || !Tvr30StateDevice.IsValidTvr30StringName(textBoxTitle.Text))
             {
-                errorProvider.SetError(textBoxTitle, string.IsNullOrEmpty(textBoxTitle.Text) ? _msgBlanksNotAllowed : _msgValidStringCharacters);
+                errorProvider.SetError(textBoxTitle, string.IsNullOrWhiteSpace(textBoxTitle.Text) ? _msgBlanksNotAllowed : _msgValidStringCharacters);
                 return false;
             }
 
