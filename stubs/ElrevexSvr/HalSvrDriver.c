@@ -325,9 +325,16 @@ int GetConfig2(lnvr *instance, int channelId, config_cb callback, char **configD
     if (channelId == -1) {
         *configData = copy(config);
     } else if (find_channel(channelId, &start, &end)) {
-        *configData = malloc(end - start + 1);
-        memcpy(*configData, start, end - start);
-        (*configData)[end - start] = 0;
+        /* The element alone, in the LNR-API namespace its document declares (a channel the driver set has it). */
+        const char *ns = " xmlns=\"http://www.elrevex.com/LNR/2002/LNRAPI\"";
+        size_t tag = strlen("<Channel");
+        char *close = strchr(start, '>'), *declared = strstr(start, "xmlns=");
+        if (declared != NULL && declared < close) ns = "";
+        *configData = malloc(end - start + strlen(ns) + 1);
+        memcpy(*configData, start, tag);
+        strcpy(*configData + tag, ns);
+        memcpy(*configData + tag + strlen(ns), start + tag, end - start - tag);
+        (*configData)[end - start + strlen(ns)] = 0;
     } else {
         *configData = NULL;
         result = -1;

@@ -12,13 +12,26 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
     /// The SVR jobs through HalFacade (its factory creates the SvrDriver) against the recorder stand-ins.
     /// </summary>
     [Collection("SVR recorder")]
-    public class SvrHalFacadeJobTests
+    public class SvrHalFacadeJobTests : IDisposable
     {
         private readonly SvrRecorderFixture _recorder;
 
         public SvrHalFacadeJobTests(SvrRecorderFixture recorder)
         {
             _recorder = recorder;
+        }
+
+        // The window tests turn off WinForms' context on new controls (a context installed on xunit's thread never runs
+        // xunit's continuations). It goes back on after each test: the RTSP capture workers a live test starts never end
+        // (RtspController.CapturingThreadStop cancels only idle ones), and xunit would wait for them under its own context.
+        public void Dispose()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         private Device Connect(HalFacade hal)
@@ -89,27 +102,66 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         }
 
         [Fact]
-        public void ConfigurationDeviceSet_ChangeMadeInTheSettingsScreen_IsReadBackFromTheRecorder()
+        public void DeviceWindow_ChangeSavedWithOk_IsReadBackFromTheRecorder()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             var hal = new HalFacade();
             var device = Connect(hal);
             var changed = new ManualResetEvent(false);
-            var retrieved = new ManualResetEvent(false);
             hal.ConfigurationDeviceChanged += d => changed.Set();
-            hal.ConfigurationDeviceRetrieved += d => retrieved.Set();
-            var form = hal.ConfigurationDeviceGetUi(device);
-            var liveClients = (NumericUpDown)form.Controls.Find("numericDropDownLiveClients", true).Single();
-            Assert.Equal(5, liveClients.Value);
+            using (var form = hal.ConfigurationDeviceGetUi(device))
+            {
+                form.Show();
+                Application.DoEvents();
+                var liveClients = (NumericUpDown)form.Controls.Find("numericDropDownLiveClients", true).Single();
+                Assert.Equal(5, liveClients.Value);
 
-            liveClients.Value = 3;
-            hal.ConfigurationDeviceSet(device);
-            Assert.True(changed.WaitOne(10000));
-            device.Settings = null;
-            hal.ConfigurationDeviceRetrieve(device);
+                liveClients.Value = 3;
+                ((Button)form.Controls.Find("buttonSave", true).Single()).PerformClick();
+                Assert.True(changed.WaitOne(10000));
+            }
 
-            Assert.True(retrieved.WaitOne(10000));
+            hal.DisconnectSync(device);
+            device = Connect(hal);
             Assert.Contains("<LiveClientsLimit>3</LiveClientsLimit>", device.Settings);
             hal.DisconnectSync(device);
+        }
+
+        [Fact]
+        public void CameraWindow_OpensWithTheChannelAndSavesItsVideoStandardWithOk_RefusingABadAddress()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var hal = new HalFacade();
+            var camera = Connect(hal).Cameras[0];
+            var retrieved = new AutoResetEvent(false);
+            var changed = new ManualResetEvent(false);
+            hal.ConfigurationCameraRetrieved += c => retrieved.Set();
+            hal.ConfigurationCameraChanged += c => changed.Set();
+            hal.ConfigurationCameraRetrieve(camera);
+            Assert.True(retrieved.WaitOne(10000));
+            using (var form = hal.ConfigurationCameraGetUi(camera))
+            {
+                form.Show();
+                Application.DoEvents();
+                var address = form.Controls.Find("textBoxIpAddress", true).Single();
+                var pal = Descendants(form).OfType<RadioButton>().Single(r => r.Text == SvrDriver.VideoStandardPal);
+                var ok = (Button)form.Controls.Find("buttonSave", true).Single();
+                Assert.Equal("127.0.0.1", address.Text);
+                Assert.False(pal.Checked);
+
+                pal.Checked = true;
+                address.Text = "127.0.0.300";
+                ok.PerformClick();
+                Assert.False(changed.WaitOne(1000));
+                address.Text = "127.0.0.1";
+                ok.PerformClick();
+                Assert.True(changed.WaitOne(10000));
+            }
+
+            hal.ConfigurationCameraRetrieve(camera);
+            Assert.True(retrieved.WaitOne(10000));
+            Assert.Contains("<VideoStandard>PAL</VideoStandard>", camera.Settings);
+            hal.DisconnectSync(camera.Device);
         }
 
         [Fact]

@@ -1119,6 +1119,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
         }
 
+        public override bool ConfigurationDeviceIsValid()
+        {
+            return _configurationDeviceUiControl != null && _configurationDeviceUiControl.IsDeviceValidData();
+        }
+
+        public override bool ConfigurationCameraIsValid(Camera camera)
+        {
+            return _configurationCameraUiControl != null && _configurationCameraUiControl.IsDeviceValidData();
+        }
+
         #endregion
     }
 }
