@@ -189,35 +189,32 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
-        public void HalCameraTitleChangeIsWrittenToTheRecorderAndReadBack()
+        public void HalDeviceWindowSavesTheCameraTitleAndBrightnessWithOkAndRefusesABadTitle()
         {
-            List<Exception> exceptions = new List<Exception>();
-            _hal.Exception += ex => exceptions.Add(ex);
+            // A control made on xunit's pool thread would install a WinForms context there (the run hangs under Mono).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             _hal.ConnectSync(_device);
-            Camera camera = _device.Cameras[1];
-            _hal.ConfigurationCameraRetrieve(camera);
-            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
             {
                 form.Show();
-                TextBox title = (TextBox)form.Controls.Find("textBoxCameraTitle", true).Single();
-                Assert.Equal("CAM2", title.Text);
+                Application.DoEvents();
+                Control title = form.Controls.Find("textBoxCameraTitle", true).Single();
+                NumericUpDown brightness = (NumericUpDown)form.Controls.Find("numericUpDownBrightness", true).Single();
+                Button ok = (Button)form.Controls.Find("buttonSave", true).Single();
+                Assert.Equal("CAM1", title.Text);
+                Assert.Equal(0, brightness.Value);
+
+                title.Text = "Rear#door";
+                ok.PerformClick();
+                Assert.DoesNotContain("POST /Camera_info.xml", _recorder.Requests);
                 title.Text = "Rear door";
-                // The stand-in's alternate stream has the primary's 4CIF, which the screen's alternate list
-                // (CIF, QCIF) lacks: with nothing selected there, saving the screen would fail.
-                ((ComboBox)form.Controls.Find("comboBoxResolutionAlternate", true).Single()).SelectedIndex = 0;
-
-                _hal.ConfigurationCameraSet(camera);
+                brightness.Value = 3;
+                ok.PerformClick();
             }
-            _hal.ConfigurationCameraRetrieve(camera);
 
-            Assert.Empty(exceptions);
-            Assert.Contains("POST /Camera_info.xml", _recorder.Requests);
-            Assert.Equal("Rear door", camera.Title);
-            using (Form form = _hal.ConfigurationCameraGetUi(camera))
-            {
-                form.Show();
-                Assert.Equal("Rear door", form.Controls.Find("textBoxCameraTitle", true).Single().Text);
-            }
+            Assert.Contains("<TITLE>Rear door</TITLE>", _recorder.Page("Camera_info.xml"));
+            Assert.Contains("<BRIGHTNESS>65</BRIGHTNESS>", _recorder.Page("Camera_info.xml"));
             _hal.DisconnectSync(_device);
         }
 

@@ -369,18 +369,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         public override void ConfigurationDeviceRetrieve()
         {
-            try
-            {
-                _httpConfiguration = new Mv3PlusHttpConfiguration(Device, Device.UserName, Device.Password);
-                _httpConfiguration.LoadDeviceConfiguration(_channelCount);
-                _configurationState = LoadState(_httpConfiguration);
-                _initialConfigurationState = LoadState(_httpConfiguration);
-                FireConfigurationDeviceRetrieved(Device);
-            }
-            catch (Exception e)
-            {
-                FireException(e);
-            }
+            // A failed read throws to the host (through HalFacade), which then opens no window on a missing state.
+            _httpConfiguration = new Mv3PlusHttpConfiguration(Device, Device.UserName, Device.Password);
+            _httpConfiguration.LoadDeviceConfiguration(_channelCount);
+            _configurationState = LoadState(_httpConfiguration);
+            _initialConfigurationState = LoadState(_httpConfiguration);
+            FireConfigurationDeviceRetrieved(Device);
         }
 
         /// <summary>
