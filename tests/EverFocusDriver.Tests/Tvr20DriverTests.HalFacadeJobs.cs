@@ -19,6 +19,11 @@ namespace EverFocusDriver.Tests
     {
         private readonly HalFacade _hal = new HalFacade();
 
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
         internal static TextBox TextBoxShowing(Control parent, string text)
         {
             foreach (Control control in parent.Controls)
@@ -74,27 +79,45 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
-        public void HalCameraTitleChangeIsWrittenToTheRecorderAndReadBack()
+        public void HalCameraWindowCancelsAndTheDeviceWindowSavesTheDnsServerWithOk()
         {
+            // A control made on xunit's pool thread would install a WinForms context there (the run hangs under Mono).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             _hal.ConnectSync(_device);
             Camera camera = _device.Cameras[0];
             _hal.ConfigurationCameraRetrieve(camera);
             using (Form form = _hal.ConfigurationCameraGetUi(camera))
             {
                 form.Show();
-                TextBoxShowing(form, "CAM1").Text = "Till";
-
-                _hal.ConfigurationCameraSet(camera);
+                Assert.NotNull(TextBoxShowing(form, "CAM1"));
+                // Closing asks whether to drop the changes (the first-commit compare finds the cameras differ from
+                // one another): Yes.
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(Descendants).OfType<Button>().FirstOrDefault()?.PerformClick();
+                answer.Start();
+                ((Button)form.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                form.Close();
+                answer.Dispose();
             }
-            _hal.ConfigurationCameraRetrieve(camera);
 
-            Assert.Contains("POST /Camera.xml", _recorder.Requests);
-            Assert.Equal("Till", camera.Title);
-            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
             {
                 form.Show();
-                Assert.NotNull(TextBoxShowing(form, "Till"));
+                Control dns = form.Controls.Find("textBoxDnsServer1", true).Single();
+                Button ok = (Button)form.Controls.Find("buttonSave", true).Single();
+                Assert.Equal("Camera 1", Descendants(form).OfType<ComboBox>().First().Text);
+                Assert.Equal("127.0.0.1", dns.Text);
+
+                dns.Text = "127.0.0.300";
+                ok.PerformClick();
+                Assert.DoesNotContain("POST /Network.xml", _recorder.Requests);
+                dns.Text = "127.0.0.5";
+                ok.PerformClick();
             }
+
+            Assert.Contains("<DNS1>127.0.0.5</DNS1>", _recorder.Page("Network.xml"));
+            Assert.DoesNotContain("<cur_time>-", _recorder.Page("System.xml"));
             _hal.DisconnectSync(_device);
         }
 

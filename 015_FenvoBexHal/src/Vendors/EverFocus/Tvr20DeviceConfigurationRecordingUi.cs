@@ -39,7 +39,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             comboBoxCamera.DropDownStyle = ComboBoxStyle.DropDownList;
             for (int i = 0; i < deviceState.Cameras.Count; i++)
             {
-                comboBoxCamera.Items.Add(string.Format("{0} {1}", CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelCamera), i + 1));
+                comboBoxCamera.Items.Add(string.Format(CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelCamera), i + 1));
             }
             comboBoxCamera.SelectedIndexChanged += comboBoxCamera_SelectedIndexChanged;
 
@@ -64,7 +64,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             table.ColumnCount = 2;
             table.AutoSize = true;
             table.Padding = new Padding(10);
-            AddRow(table, CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelCamera), comboBoxCamera);
+            AddRow(table, CoordinatorText.GetText(TextId.CommonLabelCamera), comboBoxCamera);
             AddRow(table, CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelRecordMode), comboBoxRecordMode);
             AddRow(table, CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelResolution), comboBoxResolution);
             AddRow(table, CoordinatorText.GetText(TextId.EverfocusTvr20CameraLabelImageQuality), comboBoxImageQuality);

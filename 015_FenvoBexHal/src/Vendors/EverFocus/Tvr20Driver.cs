@@ -355,6 +355,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         /// </summary>
         public override Form ConfigurationDeviceGetUi()
         {
+            _cameraConfigurationUi = null;
             _deviceCameraUi = new Tvr20DeviceConfigurationCameraUi(_configurationState);
             _deviceCameraUi.LoadData(0);
             _deviceRecordingUi = new Tvr20DeviceConfigurationRecordingUi(_configurationState);
@@ -396,6 +397,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 
         public override bool ConfigurationDeviceHasChanged()
         {
+            // The camera window's state holds the cameras only.
+            if (_cameraConfigurationUi != null)
+                return ConfigurationCameraHasChanged();
             SaveDeviceUi();
             return !_configurationState.Equals(_initialConfigurationState);
         }
