@@ -33,10 +33,14 @@ namespace VisiowaveControls
         public List<Alarm> AlarmLog = new List<Alarm>();
         public string Configuration = string.Empty;
         public List<Clip> Clips = new List<Clip>();
-        public string SystemInfos = "serialNumber=\"TVN40-0001\" softwareVersion=\"4.2.1\" model=\"TVN40\" hostName=\"tvn40\"";
-        public string DiskInfos = "diskCount=\"1\" disk0Name=\"D:\" disk0Size=\"500000\" disk0Status=\"OK\"";
-        public string NetworkAdapterInfos = "ipAddress=\"127.0.0.1\" macAddress=\"00:11:22:33:44:55\" subnetMask=\"255.255.255.0\"";
-        public string SystemHealthStats = "fan1Speed=\"3000\" fan2Speed=\"3000\" cpuTemperature=\"40\"";
+        public string SystemInfos = "szEquipmentName=\"tvn40\" szModelName=\"TVN40\" szSerialNumber=\"TVN40-0001\" szHardwareRevision=\"1.0\""
+            + " szSoftwareRevision=\"4.2.1\" szBuildTime=\"2014-01-01\" nMemorySize=\"2097152\" nCpuCount=\"2\" nVoltageCount=\"2\"";
+        public string DiskInfos = "logicalDiskCount=\"1\" ldVolumeName[0]=\"D:\" ldDeviceName[0]=\"disk0\" ldDiskNumber[0]=\"0\" ldSerialNumber[0]=\"SN0\""
+            + " ldTotalSpace[0]=\"500000\" ldFreeSpace[0]=\"250000\" ldTotalSpace[1]=\"500000\" ldFreeSpace[1]=\"250000\" physicalDiskCount=\"1\""
+            + " pdDiskSize[0]=\"500000\" pdStatus[0]=\"OK\" pdModelName[0]=\"DISK500\" pdInterfaceType[0]=\"SATA\" pdPartitionCount[0]=\"1\"";
+        public string NetworkAdapterInfos = "networkAdapterCount=\"1\" ipAddress[0]=\"127.0.0.1\" hostName[0]=\"tvn40\" gateway[0]=\"127.0.0.1\""
+            + " macAddress[0]=\"00:11:22:33:44:55\" name[0]=\"eth0\" subnetMask[0]=\"255.255.255.0\" type[0]=\"Ethernet\"";
+        public string SystemHealthStats = "cpu_temperature=\"40\" voltage[1]=\"12.0371\" voltage[2]=\"3.3\" cpu_fan_speed=\"3000\"";
         public string Uptime = "uptime=\"3600\"";
         public List<string> NetworkCommands = new List<string>();
         public List<string> AcknowledgedAlarms = new List<string>();
@@ -151,13 +155,14 @@ namespace VisiowaveControls
                 Format(clip.Start), Format(clip.End), (long)(clip.End - clip.Start).TotalSeconds * 10000);
         }
 
-        /// <summary>Clips matching a query such as SourceName="x",Fps="y",StartDate="..",EndDate="..".</summary>
+        /// <summary>Clips matching a query such as SourceName="x",Fps="y",StartDate="..",EndDate="..", or SourceName="x*".</summary>
         internal List<Clip> Query(string where)
         {
             string source = Value("SourceName", where);
             DateTime? start = ParseTime(Value("StartDate", where));
             DateTime? end = ParseTime(Value("EndDate", where));
-            return Clips.Where(c => (string.IsNullOrEmpty(source) || c.SourceName == source)
+            // A trailing * matches the names that start with what precedes it.
+            return Clips.Where(c => (string.IsNullOrEmpty(source) || c.SourceName == source || source.EndsWith("*") && c.SourceName.StartsWith(source.TrimEnd('*')))
                                     && (start == null || c.End >= start) && (end == null || c.Start <= end)).OrderBy(c => c.Start).ToList();
         }
 

@@ -96,7 +96,8 @@ namespace XVWTIMELINELib
         public int Play(int mode) { _position = Position; _positionSince = DateTime.UtcNow; _rate = _playRate; return 0; }
         public void Pause() { _position = Position; _positionSince = DateTime.UtcNow; _rate = 0; }
         public void SetPlayRate(int numerator, int denominator) { _position = Position; _positionSince = DateTime.UtcNow; _playRate = denominator == 0 ? 0 : numerator / denominator; if (_rate != 0) _rate = _playRate; }
-        public void Step() { Pause(); _position = _position.AddSeconds(1.0 / 30); }
+        /// <summary>One frame (1/30 s) in the direction of the play rate.</summary>
+        public void Step() { Pause(); _position = _position.AddSeconds((_playRate < 0 ? -1.0 : 1.0) / 30); }
         public void Zoom(int level) { }
     }
 }

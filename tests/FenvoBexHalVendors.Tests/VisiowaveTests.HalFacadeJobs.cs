@@ -126,5 +126,109 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(new[] { 1 }, received.CameraNumbers);
             _hal.NotificationsStop(_device);
         }
+
+        [Fact]
+        public void HalDiskAnalysisFindsTheClipsOfEachCamera()
+        {
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.DiskAnalysisRetrieved += (device, found) => { results = found; done.Set(); };
+
+            _hal.DiskAnalysisRetrieve(_device);
+
+            Assert.True(done.WaitOne(20000));
+            Assert.Equal(_recorder.Clips.Select(c => c.Start.ToLocalTime().ToString("s")), results.Where(r => r.Type == SearchResultType.NormalVideo).Select(r => r.StartTime.ToString("s")).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void HalDiagnosticsReadTheRecorderInformation()
+        {
+            _hal.ConnectSync(_device);
+            DeviceDiagnostics diagnostics = null;
+            _hal.DiagnosticsRetrieved += (device, found) => diagnostics = found;
+
+            _hal.DiagnosticsRetrieve(_device);
+
+            Assert.True(SpinWait.SpinUntil(() => diagnostics != null, 10000));
+            Assert.Equal(new[] { "TVN40-0001", "127.0.0.1", "00:11:22:33:44:55" }, new[] { diagnostics.SerialNumber, diagnostics.IpAddress, diagnostics.MacAddress });
+            Assert.Equal(40, diagnostics.SystemTemperatureC);
+            Assert.Equal(DiskStatus.Normal, Assert.Single(diagnostics.Disks).Health);
+        }
+
+        [Fact]
+        public void HalFrameNextAndPreviousStepAPausedPlayback()
+        {
+            Video video = HalShowLive(0);
+            _hal.PlaybackSeek(video, _recorder.Clips[1].Start.AddMinutes(1).ToLocalTime());
+            _hal.PlaybackPlay(video);
+            _hal.PlaybackPause(video);
+            // The time reads in whole seconds; 31 frames of 1/30 s cross a second.
+            DateTime paused = _hal.VideoGetTime(video);
+
+            for (int i = 0; i < 31; i++)
+                _hal.PlaybackFramePrevious(video);
+            DateTime back = _hal.VideoGetTime(video);
+            for (int i = 0; i < 62; i++)
+                _hal.PlaybackFrameNext(video);
+
+            Assert.True(back < paused);
+            Assert.True(_hal.VideoGetTime(video) > paused);
+            Assert.Equal(VideoState.PlaybackPaused, video.State);
+        }
+
+        [Fact]
+        public void HalCameraWindowShowsAndSavesTheFrameRateWithOk()
+        {
+            // A control made on xunit's pool thread would install a WinForms context there (the run hangs under Mono).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _hal.ConnectSync(_device);
+            Camera camera = _device.Cameras[0];
+            _hal.ConfigurationCameraRetrieve(camera);
+            // Answers Yes when OK asks whether the recorder may restart.
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(f => f.Controls.Cast<Control>())
+                    .SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().FirstOrDefault()?.PerformClick();
+                form.Show();
+                Application.DoEvents();
+                ComboBox frameRate = (ComboBox)Find(form, "comboBoxFrameRatePrimary");
+                Control address = Descendants(form).OfType<TextBox>().First(t => t.Text == "127.0.0.11");
+                Button ok = (Button)Find(form, "buttonSave");
+                Assert.Equal("30", frameRate.Text);
+
+                frameRate.SelectedItem = "15";
+                address.Text = "127.0.0.300";
+                ok.PerformClick();
+                Assert.Equal(30, Configuration().VideoInputList[0].PrimaryStream.FrameRate);
+                address.Text = "127.0.0.11";
+                answer.Start();
+                ok.PerformClick();
+                Pump(500);
+            }
+            answer.Dispose();
+
+            Assert.Equal(15, Configuration().VideoInputList[0].PrimaryStream.FrameRate);
+        }
+
+        private VisioWaveConfiguration Configuration()
+        {
+            return (VisioWaveConfiguration)ConfigUtilities.GetDeserializedObjectFromXml(typeof(VisioWaveConfiguration), _recorder.Configuration);
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            for (int i = 0; i < milliseconds / 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
     }
 }

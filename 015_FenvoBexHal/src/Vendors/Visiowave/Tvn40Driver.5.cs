@@ -1110,6 +1110,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         public override void PlaybackFramePrevious(Video video)
         {
+            // A playing or paused playback steps (read before the pause below, which a live video gets too).
+            bool playback = IsPlayingBack(video) || IsPaused(video);
             // Stepping always starts from a paused video.
             if (video.State != VideoState.PlaybackPaused)
             {
@@ -1133,8 +1135,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             }
             else
             {
-                // Remote stepping needs a video that is playing back or paused after a step.
-                if (!IsPlayingBack(video)) { return; }
+                if (!playback) { return; }
                 cd.Timeline.SetLeftMarker(cd.Timeline.GetMinStart());
                 cd.Timeline.SetRightMarker(cd.Timeline.GetMaxEnd());
                 cd.Timeline.SetPlayRate(-1, 1);
@@ -1149,6 +1150,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         public override void PlaybackFrameNext(Video video)
         {
+            bool playback = IsPlayingBack(video) || IsPaused(video);
             if (video.State != VideoState.PlaybackPaused)
             {
                 PlaybackPause(video);
@@ -1169,7 +1171,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             }
             else
             {
-                if (!IsPlayingBack(video)) { return; }
+                if (!playback) { return; }
                 cd.Timeline.SetLeftMarker(cd.Timeline.GetMinStart());
                 cd.Timeline.SetRightMarker(cd.Timeline.GetMaxEnd());
                 cd.Timeline.SetPlayRate(1, 1);
