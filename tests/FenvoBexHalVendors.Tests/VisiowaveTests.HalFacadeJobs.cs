@@ -189,8 +189,7 @@ namespace FenvoBexHalVendors.Tests
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             using (Form form = _hal.ConfigurationCameraGetUi(camera))
             {
-                answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(f => f.Controls.Cast<Control>())
-                    .SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().FirstOrDefault()?.PerformClick();
+                answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(Descendants).OfType<Button>().FirstOrDefault()?.PerformClick();
                 form.Show();
                 Application.DoEvents();
                 ComboBox frameRate = (ComboBox)Find(form, "comboBoxFrameRatePrimary");
