@@ -12,21 +12,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
     /// The SVR jobs through HalFacade (its factory creates the SvrDriver) against the recorder stand-ins.
     /// </summary>
     [Collection("SVR recorder")]
-    public class SvrHalFacadeJobTests : IDisposable
+    public class SvrHalFacadeJobTests
     {
         private readonly SvrRecorderFixture _recorder;
 
         public SvrHalFacadeJobTests(SvrRecorderFixture recorder)
         {
             _recorder = recorder;
-        }
-
-        // The window tests turn off WinForms' context on new controls (a context installed on xunit's thread never runs
-        // xunit's continuations). It goes back on after each test: the RTSP capture workers a live test starts never end
-        // (RtspController.CapturingThreadStop cancels only idle ones), and xunit would wait for them under its own context.
-        public void Dispose()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         private static IEnumerable<Control> Descendants(Control control)

@@ -912,10 +912,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         }
 
         private void CapturingThreadStop() {
-            if(false == _captureVideoPacketsThread.IsBusy) {
+            if(_captureVideoPacketsThread.IsBusy) {
                 _captureVideoPacketsThread.CancelAsync();
             }
-            if(false == _captureAudioPacketsThread.IsBusy) {
+            if(_captureAudioPacketsThread.IsBusy) {
                 _captureAudioPacketsThread.CancelAsync();
             }
         }
