@@ -64,10 +64,24 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 FireException(new Exception("Previous search in progress"));
             }
 
+            _searchHandle = FindFile(camera, (int)searchCommand,
+                _searchRequest.FromDate < new DateTime(1980, 1, 1) ? DateTime.Now.AddYears(-10) : _searchRequest.FromDate,
+                _searchRequest.ToDate == DateTime.MaxValue ? DateTime.Now : _searchRequest.ToDate);
+            if (_searchHandle < 0)
+            {
+                FireLogInfo("HD_FILE_FindFile failed for camera " + (camera + 1));
+            }
+        }
+
+        /// <summary>
+        /// Opens a search of the drive's recordings of one camera (zero-based) in a period: its handle, or below 0.
+        /// </summary>
+        private int FindFile(int camera, int searchCommand, DateTime from, DateTime to)
+        {
             DvrTime startTime = new DvrTime();
-            startTime.Set(_searchRequest.FromDate < new DateTime(1980, 1, 1) ? DateTime.Now.AddYears(-10) : _searchRequest.FromDate);
+            startTime.Set(from);
             DvrTime stopTime = new DvrTime();
-            stopTime.Set(_searchRequest.ToDate == DateTime.MaxValue ? DateTime.Now : _searchRequest.ToDate);
+            stopTime.Set(to);
 
             IntPtr startPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
             IntPtr stopPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
@@ -75,11 +89,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 Marshal.StructureToPtr(startTime, startPtr, false);
                 Marshal.StructureToPtr(stopTime, stopPtr, false);
-                _searchHandle = HikvisionMvHardDriveInterop.HD_FILE_FindFile(Device.Address, camera + 1, (int)searchCommand, startPtr, stopPtr);
-                if (_searchHandle < 0)
-                {
-                    FireLogInfo("HD_FILE_FindFile failed for camera " + (camera + 1));
-                }
+                return HikvisionMvHardDriveInterop.HD_FILE_FindFile(Device.Address, camera + 1, searchCommand, startPtr, stopPtr);
             }
             finally
             {
@@ -138,32 +148,22 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
             }
             string source = null;
-            DvrTime start = new DvrTime();
-            start.Set(startTime);
-            DvrTime stop = new DvrTime();
-            stop.Set(endTime);
-            IntPtr startPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
-            IntPtr stopPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DvrTime)));
-            IntPtr findDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(HDFIND_DATA)));
-            try
+            int find = FindFile(videos[0].Camera.Number, 0xff, startTime, endTime);
+            if (find >= 0)
             {
-                Marshal.StructureToPtr(start, startPtr, false);
-                Marshal.StructureToPtr(stop, stopPtr, false);
-                int find = HikvisionMvHardDriveInterop.HD_FILE_FindFile(Device.Address, videos[0].Camera.Number + 1, 0xff, startPtr, stopPtr);
-                if (find >= 0)
+                IntPtr findDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(HDFIND_DATA)));
+                try
                 {
                     if (HikvisionMvHardDriveInterop.HD_FILE_FindNextFile(find, findDataPtr) == (int)HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_SUCCESS)
                     {
                         source = Path.Combine(Device.Address, ((HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA))).FileName);
                     }
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(findDataPtr);
                     HikvisionMvHardDriveInterop.HD_FILE_FindClose(find);
                 }
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(startPtr);
-                Marshal.FreeHGlobal(stopPtr);
-                Marshal.FreeHGlobal(findDataPtr);
             }
             if (source == null)
             {
