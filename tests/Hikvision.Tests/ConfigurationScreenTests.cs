@@ -190,14 +190,19 @@ namespace Hikvision.Tests
             List<string> shown = new List<string>();
             string[] passwords = { "wrong", "spare" };
             int ticks = 0;
+            Form seen = null;
             System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
             user.Tick += (o, e) => {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is HikvisionNetraDeviceSystemHotSpare);
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box != null)
                     box.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First().PerformClick();
-                if (dialog == null || box != null || ++ticks % 5 != 0)
+                // Each dialog is answered once it has shown for half a second (the timer also ticks while it is still opening).
+                if (dialog != seen)
+                    (seen, ticks) = (dialog, 0);
+                if (dialog == null || box != null || ++ticks < 5)
                     return;
+                ticks = 0;
                 shown.Add(Field(dialog, "textBoxIpAddr").Text);
                 ((CheckBox)Field(dialog, "checkBoxEnable")).Checked = true;
                 Field(dialog, "textBoxIpAddr").Text = "127.0.0.6";
