@@ -1,13 +1,14 @@
 // The web server part of the EverFocus recorder stand-ins (Mv3PlusRecorderStandIn, Tvr20RecorderStandIn): HTTP on
-// 127.0.0.1 with Basic authentication. A GET answers the stored page (or, for a command, what Command returns), a
-// POST stores the body in place of the page, so what is written is read back, and answers the recorder's result
-// reply. It keeps the login, the pages and the requests it saw.
+// 127.0.0.1 with Basic authentication. A GET answers the stored page, its clock read at the request (or, for a
+// command, what Command returns), a POST stores the body in place of the page, so what is written is read back,
+// and answers the recorder's result reply. It keeps the login, the pages and the requests it saw.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace EverFocusSdk
@@ -40,6 +41,15 @@ namespace EverFocusSdk
         protected virtual string Command(string page, Dictionary<string, string> query)
         {
             return null;
+        }
+
+        /// <summary>
+        /// What a GET answers of a stored page: the recorder's clock (cur_time, seconds since 1970 of its local
+        /// time) reads the time of the request.
+        /// </summary>
+        protected virtual string Answer(string page, string content)
+        {
+            return Regex.Replace(content, "<cur_time>[^<]*</cur_time>", "<cur_time>" + (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds + "</cur_time>");
         }
 
         public int Port
@@ -151,7 +161,9 @@ namespace EverFocusSdk
                     }
 
                     string content = Page(page);
-                    if (content == null)
+                    if (content != null)
+                        content = Answer(page, content);
+                    else
                     {
                         lock (_lock)
                             content = Command(page, query);

@@ -2,35 +2,36 @@
 // configuration pages the Mv3Plus drivers GET (cameras, general, recorder info, events, data management, disk,
 // G-sensor, audio, alarm inputs and outputs, display, accelerometer, system alarms, system, network, wireless, date
 // and time); a POSTed page replaces the stored one and is answered <ack><result>1</result></ack> (success on these
-// recorders).
+// recorders). The clock pages answer the time of the request, Disk.xml the period of the recordings SdkShell.dll holds.
 using System;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace EverFocusSdk
 {
     public class Mv3PlusRecorderStandIn : EverFocusWebServer
     {
+        [DllImport("SdkShell.dll")] private static extern int StandInRecordedPeriod(out uint start, out uint end);
+
         public Mv3PlusRecorderStandIn(int port)
             : base(port)
         {
-            long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
-
             Pages["dvr_dev_info.cgi"] = "<dev_info><model_name>MV3004</model_name><service_port>80</service_port><ipaddr>127.0.0.1</ipaddr>"
                 + "<channel_count>4</channel_count><mac_addr>00:00:00:00:00:01</mac_addr><serial_num>SN0001</serial_num>"
-                + "<fw_version>V1.0.0</fw_version><cur_time>" + now + "</cur_time><timezone>0</timezone><time_dls>0</time_dls>"
+                + "<fw_version>V1.0.0</fw_version><cur_time>0</cur_time><timezone>0</timezone><time_dls>0</time_dls>"
                 + "<hdd_size_1>500.00GB</hdd_size_1><hdd_count>1</hdd_count><vehicle_id>BUS-1</vehicle_id><tv_system>0</tv_system></dev_info>";
-            Pages["DvrTime.xml"] = "<DVR_time><cur_time>" + now + "</cur_time></DVR_time>";
-            Pages["Date_time.xml"] = "<DATE_TIME><TIME><cur_time>" + now + "</cur_time><TIMEZONE>720</TIMEZONE></TIME>"
+            Pages["DvrTime.xml"] = "<DVR_time><cur_time>0</cur_time></DVR_time>";
+            Pages["Date_time.xml"] = "<DATE_TIME><TIME><cur_time>0</cur_time><TIMEZONE>720</TIMEZONE></TIME>"
                 + "<DLS_SETTING><ENABLED>0</ENABLED></DLS_SETTING></DATE_TIME>";
             Pages["Alarm_Event_info.xml"] = "<ALARM_SETTING>" + Repeat(15, "<EVENT_NUM{0:00}><ALARM_ID><ENABLE>{1}</ENABLE><NAME>{2}</NAME></ALARM_ID>"
                 + "<ALARM_TRIGGER /><ALARM_ACT /></EVENT_NUM{0:00}>", i => i == 1 ? "129" : "0", i => i == 1 ? "Door" : "Event" + i) + "</ALARM_SETTING>";
             Pages["General.xml"] = "<GENERAL_SETTING></GENERAL_SETTING>";
             Pages["Camera_info.xml"] = CameraPage();
-            Pages["DvrInfo.xml"] = "<DVR_Info><cur_time>" + now + "</cur_time><fps_max>120</fps_max><ch_num>4</ch_num><audio_num>2</audio_num>"
+            Pages["DvrInfo.xml"] = "<DVR_Info><cur_time>0</cur_time><fps_max>120</fps_max><ch_num>4</ch_num><audio_num>2</audio_num>"
                 + "<wireless_dev>0</wireless_dev><vehicle_st>BUS-1</vehicle_st></DVR_Info>";
             Pages["Data_manage.xml"] = "<DATA_MANAGE_SETTING><REC_DAY>30</REC_DAY><PROTECT_DAY>7</PROTECT_DAY><OVERWRITE>1</OVERWRITE></DATA_MANAGE_SETTING>";
-            Pages["Disk.xml"] = "<Disk_Info><Total_Rec_Start>" + (now - 3600) + "</Total_Rec_Start><Total_Rec_End>" + now + "</Total_Rec_End><Disk01><Status>0</Status>"
-                + "<Temperature>40</Temperature><Total_Size>500</Total_Size><Usage_Size>120</Usage_Size><Internal>1</Internal></Disk01></Disk_Info>";
+            Pages["Disk.xml"] = "<Disk_Info><Disk01><Status>1</Status>"
+                + "<Temperature>40°C/104°F</Temperature><Total_Size>500</Total_Size><Usage_Size>120</Usage_Size><Internal>1</Internal></Disk01></Disk_Info>";
             Pages["G_sensor_info.xml"] = "<G_SENSOR_SETTING><GS_ENABLE>0</GS_ENABLE></G_SENSOR_SETTING>";
             Pages["System_audio_info.xml"] = "<IO_AUDIO_SETTING>" + Repeat(2, "<INPUT{0:00}><INPUT_NAME>AUDIO{0}</INPUT_NAME><AUDIO_LEVEL>5</AUDIO_LEVEL><RECORD_CHANNEL>0</RECORD_CHANNEL></INPUT{0:00}>")
                 + Repeat(10, "<CAMINPUT{0:00}><INPUT_NAME>CAMAUDIO{0}</INPUT_NAME><AUDIO_LEVEL>5</AUDIO_LEVEL><RECORD_CHANNEL>0</RECORD_CHANNEL></CAMINPUT{0:00}>")
@@ -56,6 +57,17 @@ namespace EverFocusSdk
             for (int i = 1; i <= count; i++)
                 items.AppendFormat(format, i, first == null ? null : first(i), second == null ? null : second(i));
             return items.ToString();
+        }
+
+        /// <summary>
+        /// Disk.xml holds the period of the recordings held (none while there are none).
+        /// </summary>
+        protected override string Answer(string page, string content)
+        {
+            uint start, end;
+            if (page.Equals("Disk.xml", StringComparison.OrdinalIgnoreCase) && StandInRecordedPeriod(out start, out end) > 0)
+                content = content.Replace("<Disk_Info>", "<Disk_Info><Total_Rec_Start>" + start + "</Total_Rec_Start><Total_Rec_End>" + end + "</Total_Rec_End>");
+            return base.Answer(page, content);
         }
 
         protected override string PostReply

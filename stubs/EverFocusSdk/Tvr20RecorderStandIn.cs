@@ -1,6 +1,7 @@
 // Stand-in of an EverFocus TVR20 recorder (4 cameras, 4 alarm inputs): the XML pages Tvr20Http GETs (DvrInfo, Info,
 // System, Network, Camera, Alarm, Event, ScheduleExp, Holidays, Motion, Disk), a POSTed page replaces the stored one
-// and is answered <ack><result>0</result></ack> (success on this recorder); /Live.cgi registers streams
+// and is answered <ack><result>0</result></ack> (success on this recorder), the clock (cur_time) reads the time of
+// the request; /Live.cgi registers streams
 // (cmd=register_stream answers the new stream id) and starts/stops cameras on them (cmd=stream_ctrl). PushNotification
 // connects to the driver's notification port and sends one notification message.
 using System;
@@ -26,7 +27,6 @@ namespace EverFocusSdk
         public Tvr20RecorderStandIn(int port)
             : base(port)
         {
-            long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
             StringBuilder cameras = new StringBuilder(), motion = new StringBuilder(), alarms = new StringBuilder();
             string grid = string.Join(":", new string[16].Select(_ => "0x00000000"));
             for (int i = 1; i <= Cameras; i++)
@@ -39,10 +39,10 @@ namespace EverFocusSdk
                 alarms.AppendFormat("<ALARM{0:00}><MODE>0</MODE><TIMEOUT>10</TIMEOUT></ALARM{0:00}>", i);
             }
 
-            Pages["DvrInfo.xml"] = "<DVR_Info><product>4</product><cur_time>" + now + "</cur_time><ch_num>" + Cameras
+            Pages["DvrInfo.xml"] = "<DVR_Info><product>4</product><cur_time>0</cur_time><ch_num>" + Cameras
                 + "</ch_num><audio_num>1</audio_num><ALARM_OUT>1</ALARM_OUT></DVR_Info>";
             Pages["Info.xml"] = "<Info></Info>";
-            Pages["System.xml"] = "<SYSTEM><DATETIME_SETTING><cur_time>" + now + "</cur_time><DATEFORMAT>0</DATEFORMAT><TIMEFORMAT>0</TIMEFORMAT>"
+            Pages["System.xml"] = "<SYSTEM><DATETIME_SETTING><cur_time>0</cur_time><DATEFORMAT>0</DATEFORMAT><TIMEFORMAT>0</TIMEFORMAT>"
                 + "<TIMEZONE>0</TIMEZONE><NTPENABLE>0</NTPENABLE><SYNCINTERVAL>1</SYNCINTERVAL><NTPSERVER>127.0.0.1</NTPSERVER></DATETIME_SETTING>"
                 + "<DLS_SETTING><ENABLEDAYLIGHT>0</ENABLEDAYLIGHT><STARTMONTH>3</STARTMONTH><STARTPOSITION>2</STARTPOSITION><STARTWEEKDAY>0</STARTWEEKDAY>"
                 + "<STARTTIMEFROM>0200</STARTTIMEFROM><ENDMONTH>11</ENDMONTH><ENDPOSITION>1</ENDPOSITION><ENDWEEKDAY>0</ENDWEEKDAY><ENDTIMEFROM>0200</ENDTIMEFROM></DLS_SETTING>"

@@ -110,6 +110,20 @@ void StandInClear(void)
     pthread_mutex_unlock(&lock);
 }
 
+/* The period the recordings held span (the recorder's Disk.xml answers it); the number of recordings. */
+int StandInRecordedPeriod(unsigned int *start, unsigned int *end)
+{
+    pthread_mutex_lock(&lock);
+    int n = recording_count;
+    *start = *end = 0;
+    for (int i = 0; i < n; i++) {
+        if (i == 0 || recordings[i].StartTime < *start) *start = recordings[i].StartTime;
+        if (recordings[i].EndTime > *end) *end = recordings[i].EndTime;
+    }
+    pthread_mutex_unlock(&lock);
+    return n;
+}
+
 /* A hard drive in the caddy: recorded period, recorded channels and the vehicle that recorded it. */
 void StandInAddDisk(unsigned int number, unsigned int sizeGb, unsigned int start, unsigned int end, unsigned int videoMap, const char *vehicle)
 {

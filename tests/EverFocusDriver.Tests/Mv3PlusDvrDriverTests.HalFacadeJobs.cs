@@ -251,5 +251,54 @@ namespace EverFocusDriver.Tests
             Assert.Equal("BUS-1", _device.GpsData.VehicleId);
             _hal.DisconnectSync(_device);
         }
+
+        [Fact]
+        public void HalDiskAnalysisListsTheRecordings()
+        {
+            DateTime start = RecordedStart();
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0x1, 0, 0, 0);
+            StandInAddRecording(Seconds(start.AddMinutes(40)), Seconds(start.AddMinutes(50)), 0x2, 1, 2, 0);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.DiskAnalysisRetrieved += (device, found) => { results = found; done.Set(); };
+
+            _hal.DiskAnalysisRetrieve(_device);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal(new[] { start, start.AddMinutes(40) }, results.Select(r => r.StartTime).OrderBy(t => t));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalDiagnosticsGiveTheRecorderDiskAndRecordedPeriod()
+        {
+            DateTime start = RecordedStart();
+            StandInAddRecording(Seconds(start), Seconds(start.AddMinutes(30)), 0xF, 0, 0, 0);
+            DeviceDiagnostics diagnostics = null;
+            _hal.DiagnosticsRetrieved += (device, found) => diagnostics = found;
+            _hal.ConnectSync(_device);
+
+            _hal.DiagnosticsRetrieve(_device);
+
+            Assert.True(SpinWait.SpinUntil(() => diagnostics != null, 10000));
+            Assert.Equal(new DateTime?[] { start, start.AddMinutes(30) }, new[] { diagnostics.RecordingStartTime, diagnostics.RecordingEndTime });
+            Assert.Equal(new object[] { DiskStatus.Normal, 40, "MV3004" }, new object[] { diagnostics.Disks.Single().Health, diagnostics.Disks[0].TemperatureC, diagnostics.ModelName });
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalPlaybackSeekIntoARecordingMadeAfterTheRecorderStartedPlaysIt()
+        {
+            DateTime made = DateTime.Now;
+            StandInAddRecording(Seconds(made), Seconds(made.AddMinutes(1)), 0x1, 0, 0, 0);
+            Video video = HalShowLive(0);
+            Thread.Sleep(1100);
+
+            _hal.PlaybackSeek(video, made);
+
+            Assert.Equal(VideoState.PlaybackPlaying, video.State);
+            _hal.DisconnectSync(_device);
+        }
     }
 }

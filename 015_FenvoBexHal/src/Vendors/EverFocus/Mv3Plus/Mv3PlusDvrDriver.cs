@@ -382,6 +382,61 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         #endregion
 
+        #region Disk Analysis and Diagnostics
+
+        /// <summary>
+        /// The recorder's recorded period (Disk.xml), which the disk analysis searches.
+        /// </summary>
+        protected override void LoadDeviceRecordingDateParameters()
+        {
+            Mv3PlusHttpConfiguration httpConfiguration = new Mv3PlusHttpConfiguration(Device, Device.UserName, Device.Password);
+            httpConfiguration.LoadDiskAnalysisRequiredData();
+            _deviceRecordingStartTime = httpConfiguration.DiskDeserializedFromXml.TotalRecordingStartTime;
+            _deviceRecordingEndTime = httpConfiguration.DiskDeserializedFromXml.TotalRecordingEndTime;
+        }
+
+        /// <summary>
+        /// What the recorder's pages hold: model and firmware (dvr_dev_info.cgi), the disk's status, size, use and
+        /// temperature and the recorded period (Disk.xml). Size, use and temperature are left out without a usable
+        /// disk, as the configuration state reads them.
+        /// </summary>
+        public override void DiagnosticsRetrieve()
+        {
+            Mv3PlusHttpConfiguration httpConfiguration = new Mv3PlusHttpConfiguration(Device, Device.UserName, Device.Password);
+            httpConfiguration.LoadConnectionData();
+            httpConfiguration.LoadDiskAnalysisRequiredData();
+            DiskDeserializedFromXml disk = httpConfiguration.DiskDeserializedFromXml;
+            DeviceDiagnostics diagnostics = new DeviceDiagnostics(DateTime.Now);
+            diagnostics.Device = Device;
+            diagnostics.ModelName = httpConfiguration.DeviceInfoDeserializedFromXml.Modelname;
+            diagnostics.FirmwareVersion = httpConfiguration.DeviceInfoDeserializedFromXml.FirmwareVersion;
+            if (disk.TotalRecordingStartTimeAsInteger.HasValue && disk.TotalRecordingEndTimeAsInteger.HasValue)
+            {
+                diagnostics.RecordingStartTime = disk.TotalRecordingStartTime;
+                diagnostics.RecordingEndTime = disk.TotalRecordingEndTime;
+            }
+
+            Mv3PlusHttpEnums.DiskStatus? status = disk.Disk1.Status;
+            if (status.HasValue)
+            {
+                DeviceDiagnostics.Disk drive = new DeviceDiagnostics.Disk();
+                drive.Name = "Disk01";
+                drive.Health = status == Mv3PlusHttpEnums.DiskStatus.Normal ? DiskStatus.Normal : status == Mv3PlusHttpEnums.DiskStatus.NoHdd ? DiskStatus.Missing
+                    : status == Mv3PlusHttpEnums.DiskStatus.FormatRequired ? DiskStatus.FormatRequired : DiskStatus.Failed;
+                if (status == Mv3PlusHttpEnums.DiskStatus.Normal || status == Mv3PlusHttpEnums.DiskStatus.Failed)
+                {
+                    drive.CapacityTb = Convert.ToSingle(disk.Disk1.TotalDiskSizeInGB) / 1024;
+                    drive.TemperatureC = disk.Disk1.TemperatureInCelcius;
+                    diagnostics.RecordingCapacityTb = drive.CapacityTb;
+                    diagnostics.RecordingCapacityLeftTb = drive.CapacityTb - Convert.ToSingle(disk.Disk1.UsedDiskSizeInGB) / 1024;
+                }
+                diagnostics.Disks.Add(drive);
+            }
+            FireDiagnosticsRetrieved(Device, diagnostics);
+        }
+
+        #endregion
+
         #region Configuration
 
         public override void ConfigurationDeviceRetrieve()
