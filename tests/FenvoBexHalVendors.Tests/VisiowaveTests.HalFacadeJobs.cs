@@ -211,6 +211,31 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(15, Configuration().VideoInputList[0].PrimaryStream.FrameRate);
         }
 
+        [Fact]
+        public void HalCameraWindowSavesWithOkAfterADeviceSave()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (_hal.ConfigurationDeviceGetUi(_device))
+                _hal.ConfigurationDeviceSet(_device);
+            Camera camera = _device.Cameras[0];
+            _hal.ConfigurationCameraRetrieve(camera);
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            using (Form form = _hal.ConfigurationCameraGetUi(camera))
+            {
+                answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(Descendants).OfType<Button>().FirstOrDefault()?.PerformClick();
+                form.Show();
+                ((ComboBox)Find(form, "comboBoxFrameRatePrimary")).SelectedItem = "15";
+                answer.Start();
+                ((Button)Find(form, "buttonSave")).PerformClick();
+                Pump(500);
+            }
+            answer.Dispose();
+
+            Assert.Equal(15, Configuration().VideoInputList[0].PrimaryStream.FrameRate);
+        }
+
         private VisioWaveConfiguration Configuration()
         {
             return (VisioWaveConfiguration)ConfigUtilities.GetDeserializedObjectFromXml(typeof(VisioWaveConfiguration), _recorder.Configuration);

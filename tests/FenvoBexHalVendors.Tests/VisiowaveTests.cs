@@ -69,7 +69,7 @@ namespace FenvoBexHalVendors.Tests
                     {
                         Manufacturer = VisioWaveConfigurationVideoInputGeneralIpCameraManufacturer.AXIS,
                         Type = VisioWaveConfigurationVideoInputGeneralIpCameraType.AXISIPCameraVGA,
-                        Model = VisioWaveConfigurationVideoInputGeneralIpCameraModel.Legend,
+                        Model = VisioWaveConfigurationVideoInputGeneralIpCameraModel.Item211,
                         Address = address,
                         UserName = "root",
                         Password = "pass"
