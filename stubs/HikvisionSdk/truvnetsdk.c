@@ -74,7 +74,7 @@ typedef struct { int used; char ip[64]; int port; char user[32]; char pass[32]; 
 typedef struct { int used; int dev; } SESSION;
 typedef struct { int dev; uint32_t cmd; int chan; uint32_t size; uint8_t *data; } BLOB;
 typedef struct { int dev; int chan; time_t start, stop; char name[100]; uint32_t size; int locked; uint8_t type; } REC;
-typedef struct { int used; int kind; int session; int chan; time_t from, to, cur; int next; int paused; int pos; } HANDLE;
+typedef struct { int used; int kind; int session; int chan; time_t from, to, cur; int next; int paused; int pos; int reverse; } HANDLE;
 
 static DEV devs[MAX_DEVS];
 static SESSION sessions[MAX_SESSIONS];
@@ -816,11 +816,18 @@ EXPORT BOOL NET_DVR_UnlockFileByName(int userId, const char *name)
     return 1;
 }
 
-/* ---- playback over the recordings: a virtual clock that advances while playing ---- */
+/* ---- playback over the recordings: a virtual clock that advances while playing (goes back while reversed) ---- */
+static time_t clock_at(const HANDLE *p, time_t now)
+{
+    if (p->paused || p->pos == 0) return p->cur;
+    if (p->reverse) return p->cur - (now - p->pos) < p->from ? p->from : p->cur - (now - p->pos);
+    return p->cur + (now - p->pos) > p->to ? p->to : p->cur + (now - p->pos);
+}
+
 static void advance(HANDLE *p)
 {
     time_t now = time(NULL);
-    if (!p->paused && p->pos != 0) { p->cur += now - p->pos; if (p->cur > p->to) p->cur = p->to; }
+    p->cur = clock_at(p, now);
     p->pos = (int)now;
 }
 
@@ -856,7 +863,18 @@ EXPORT int NET_DVR_PlayBackByTime_V40(int userId, uint8_t *vodPara)
     return NET_DVR_PlayBackByTime(userId, *(int32_t *)(vodPara + 40), (DVR_TIME *)(vodPara + 76), (DVR_TIME *)(vodPara + 100), NULL);
 }
 
-EXPORT int NET_DVR_PlayBackReverseByTime_V40(int userId, void *window, uint8_t *vodPara) { return NET_DVR_PlayBackByTime_V40(userId, vodPara); }
+/* NET_DVR_PLAYCOND: channel at 0, start time at 4, stop time at 28; plays backwards from the last recorded second up to the stop time. */
+EXPORT int NET_DVR_PlayBackReverseByTime_V40(int userId, void *window, uint8_t *playCond)
+{
+    int h = NET_DVR_PlayBackByTime(userId, *(int32_t *)playCond, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), NULL);
+    if (h < 0) return -1;
+    handles[h].reverse = 1;
+    handles[h].cur = handles[h].from;
+    for (int r = 0; r < nrecs; r++)
+        if (rec_matches(&recs[r], sessions[handles[h].session].dev, &handles[h]) && recs[r].stop - 1 > handles[h].cur)
+            handles[h].cur = recs[r].stop - 1 < handles[h].to ? recs[r].stop - 1 : handles[h].to;
+    return h;
+}
 
 static BOOL playback_control(int h, int code, uint32_t in, void *out)
 {
@@ -873,6 +891,7 @@ static BOOL playback_control(int h, int code, uint32_t in, void *out)
         break;
     case 14: if (out) *(uint32_t *)out = (uint32_t)(p->cur - p->from); break;   /* played seconds */
     case 26: p->cur = p->from + in; break;                                  /* set time (seconds) */
+    case 29: case 30: p->reverse = code == 30; break;                       /* forward, reverse */
     default: break;
     }
     return 1;
@@ -1301,7 +1320,7 @@ EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
 /* ---- the SDK's own player of a playback: the PlayCtrl.dll port (NET_DVR_GetPlayBackPlayerIndex)
    the SDK opens with the stream header and feeds in real time, one packet each 40 ms holding the
    playback clock's time (read back by PlayM4_GetSystemTime of playctrl_stream.c); the stream
-   header also goes to the play data callback as soon as one is set ---- */
+   header and a first packet of stream data also go to the play data callback as soon as one is set ---- */
 #include <dlfcn.h>
 
 typedef void (*PLAYDATACallBack)(int handle, uint32_t type, void *buffer, uint32_t size, intptr_t user);
@@ -1331,13 +1350,16 @@ static int load_playctrl(void)
 
 /* One packet of the clock: a live view's is the recorder's clock; a playback's is its clock read
    without moving it, the time reached and on from there while playing. */
-static void player_feed(int h)
+static PLAY_PACKET clock_packet(int h)
 {
     HANDLE *p = &handles[h];
-    time_t t = p->kind == H_LIVE ? time(NULL) : p->cur;
-    if (p->kind == H_PLAY && !p->paused && p->pos != 0) { t += time(NULL) - p->pos; if (t > p->to) t = p->to; }
-    DVR_TIME d; from_epoch(t, &d);
-    PLAY_PACKET packet = { 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
+    DVR_TIME d; from_epoch(p->kind == H_LIVE ? time(NULL) : clock_at(p, time(NULL)), &d);
+    return (PLAY_PACKET){ 0x54534448, d.year, d.month, d.day, d.hour, d.minute, d.second, 0 };
+}
+
+static void player_feed(int h)
+{
+    PLAY_PACKET packet = clock_packet(h);
     playInputData(players[h].port, &packet, sizeof packet);
 }
 
@@ -1403,6 +1425,8 @@ EXPORT BOOL NET_DVR_CapturePicture(int h, const char *fileName)
 EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)
 {
     if (!get_handle(h, H_PLAY)) return fail(17);
+    PLAY_PACKET packet = clock_packet(h);
     if (callback) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
+    if (callback) callback(h, 2, &packet, sizeof packet, user);                      /* NET_DVR_STREAMDATA */
     return 1;
 }

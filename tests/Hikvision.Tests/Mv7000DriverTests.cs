@@ -123,6 +123,41 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void RewindFromATimePlaysTheRecordingBackwardsFromIt()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            DateTime from = _recordingStart.AddMinutes(30);
+            _hal.PlaybackSeek(video, _recordingStart.AddMinutes(10));
+
+            _hal.PlaybackRewind(video, from, 1, 0);
+            DateTime time = DateTime.MinValue;
+            Pump(() => (time = _hal.VideoGetTime(video)) != DateTime.MinValue && time < from);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.InRange(time, from.AddSeconds(-5), from.AddSeconds(-1));
+        }
+
+        [Fact]
+        public void RewindOfAListPlaysItBackwardsFromItsTime()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            DateTime seek = _recordingStart.AddMinutes(30), time = DateTime.MinValue;
+            _hal.PlaybackSeek(video, seek);
+            Pump(() => (time = _hal.VideoGetTime(video)) > seek);
+
+            _hal.PlaybackRewind(new List<Video> { video }, 1, 0);
+            DateTime rewindFrom = time;
+            Pump(() => (time = _hal.VideoGetTime(video)) != DateTime.MinValue && time < rewindFrom);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.InRange(time, rewindFrom.AddSeconds(-5), rewindFrom.AddSeconds(-1));
+        }
+
+        [Fact]
         public void ExportOfAnUnrecordedRangeSaysNoVideo()
         {
             _hal.ConnectSync(_device);

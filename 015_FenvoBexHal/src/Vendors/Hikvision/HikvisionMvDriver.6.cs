@@ -427,8 +427,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Reverse playback runs from one year before the current time up to the current time. The
-        /// camera number is 0-based here, and the channel sent is that number plus 1.
+        /// Reverse playback runs from one year before the current time up to the current time, on the
+        /// channel the forward playback asks (IP channels numbered from 1).
         /// </summary>
         private void PlaybackRewindDeviceDo(Video video, DateTime currentVideoTime)
         {
@@ -442,7 +442,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 NET_DVR_PLAYCOND DvrPlaycond;
                 DvrPlaycond = new NET_DVR_PLAYCOND();
-                DvrPlaycond.ChannelNumber = Convert.ToUInt32(video.Camera.Number + 1);
+                DvrPlaycond.ChannelNumber = Convert.ToUInt32(video.Camera.Number + 2 - video.Camera.Device.Capabilities.IpCamerasStartingIndex);
                 DvrPlaycond.StreamType = Convert.ToByte(video.IsAlternateStream);
                 DvrPlaycond.StartTime = startTime;
                 DvrPlaycond.StopTime = stopTime;
