@@ -205,6 +205,31 @@ namespace Hikvision.Tests
             Assert.InRange(motion.StartTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
         }
 
+        [Fact]
+        public void Tvn20AlarmSearchFindsTheAlarmsRaisedOnTheRecordersInputs()
+        {
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", "TVN2016STANDIN", 0, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            SdkStandIn.RaiseAlarm(recorder, 0, 1);
+            SdkStandIn.RaiseAlarm(recorder, 0, 3);
+            Device device = NewDevice(DeviceType.Tvn20, "127.0.0.1");
+            _hal.ConnectSync(device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (d, found) => results = found;
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1) };
+            request.CameraNumbers.Add(device.Cameras[0].Slot);
+            request.IncludeEvent(SearchRequestType.Alarms);
+
+            _hal.Search(device, request);
+            for (int i = 0; i < 500 && (results == null || results.Count < 2); i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+
+            Assert.Equal(2, results?.Count);
+            Assert.All(results, alarm => Assert.Equal(SearchResultType.Alarms, alarm.Type));
+        }
+
         [Theory]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
         public void ConfigurationChangeIsWrittenAndReadBackOnARecorderWithAnIpCamera(DeviceType type, string serial)

@@ -366,6 +366,23 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void ExportCutsEveryDriveFileOfTheRange()
+        {
+            // Camera 1's recording goes on from 11:00 in the drive's next file.
+            HDSTUB_AddRecording(_drive, 1, Seconds(_recordingStart.AddHours(1)), Seconds(_recordingStart.AddHours(2)), "hiv00002.mp4", 3600000);
+            _hal.ConnectSync(_caddy);
+            bool completed = false;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            string file = Path.Combine(_drive, "export.MV7001Caddy.video");
+            DateTime from = _recordingStart.AddMinutes(59);
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]) }, file, from, from.AddMinutes(2));
+            Pump(() => completed);
+
+            Assert.Equal(121, SdkStandIn.ReadClip(file, 40 + Marshal.SizeOf(typeof(EXTRA_METADATA_PACKET))).Count);
+        }
+
+        [Fact]
         public void ExportCutsTheAskedCamerasAndRangeFromTheDriveAndPlaybackSnapshotIsAPicture()
         {
             // The recorder wrote cameras 2 (until 10:30) and 3 into the same file as camera 1.

@@ -28,11 +28,15 @@ namespace VideoActivexControl.Tests
         private const string Sdk = "TruVNetSDK.dll";
         [DllImport(Sdk)] private static extern void HIKSTUB_Reset();
         [DllImport(Sdk)] private static extern int HIKSTUB_AddDevice(string ip, int port, string user, string password, string serial, int channels, int alarmInputs, int alarmOutputs);
+        [DllImport(Sdk)] private static extern int HIKSTUB_AddIpChannel(int device, string ip, int port, string user, string password);
+        [DllImport(Sdk)] private static extern int HIKSTUB_AddRecording(int device, int channel, long start, long stop, string name, int locked);
         [DllImport(Sdk)] private static extern void HIKSTUB_GetLastPtz(out int command, out int stop, out int speed, out int presetCommand, out int presetIndex);
 
         private readonly UiThread _ui;
         private readonly VideoActivex _control;
         private readonly int _port;
+        private readonly int _recorder;
+        private readonly DateTime _recorded = DateTime.Now.Date.AddDays(-1).AddHours(10);
 
         public HikvisionRecorderTests(UiThread ui)
         {
@@ -42,7 +46,7 @@ namespace VideoActivexControl.Tests
             _port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             HIKSTUB_Reset();
-            HIKSTUB_AddDevice("127.0.0.1", _port, "admin", "1234", "TVR6016STANDIN", 16, 0, 0);
+            _recorder = HIKSTUB_AddDevice("127.0.0.1", _port, "admin", "1234", "TVR6016STANDIN", 16, 0, 0);
             _control = _ui.Run(() => { VideoActivex control = new VideoActivex(); _ui.Form.Controls.Add(control); control.SetCurrentLanguage("en-US"); return control; });
         }
 
@@ -51,9 +55,22 @@ namespace VideoActivexControl.Tests
             _ui.Run(() => { _ui.Form.Controls.Clear(); _control.Dispose(); return 0; });
         }
 
-        private int Start(string password, string startDate = "")
+        private int Start(string password, string startDate = "", int channel = 1)
         {
-            return _ui.Run(() => _control.StartConnection("127.0.0.1", _port, 1, "admin", password, "Tvr60", startDate, "High"));
+            return _ui.Run(() => _control.StartConnection("127.0.0.1", _port, channel, "admin", password, "Tvr60", startDate, "High"));
+        }
+
+        /// <summary>An hour recorded from 10:00 yesterday (the recorder's clock) on an SDK channel; the control's start date into it.</summary>
+        private string Record(int channel)
+        {
+            long start = (long)(_recorded - new DateTime(1970, 1, 1)).TotalSeconds;
+            HIKSTUB_AddRecording(_recorder, channel, start, start + 3600, "ch" + channel + ".mp4", 0);
+            return _recorded.AddMinutes(10).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        private string State()
+        {
+            return _ui.Run(() => ((ToolStrip)_control.Controls.Find("toolStrip", true).Single()).Items["tslState"].Text);
         }
 
         private string Text(string name)
@@ -67,7 +84,7 @@ namespace VideoActivexControl.Tests
             Assert.Equal(VideoActivex.ErrorCode90002, Start("wrong"));
             Assert.Equal(VideoActivex.Success, Start("1234", DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss")));   // nothing recorded: it stays live
 
-            Assert.Equal("State: Live", _ui.Run(() => ((ToolStrip)_control.Controls.Find("toolStrip", true).Single()).Items["tslState"].Text));
+            Assert.Equal("State: Live", State());
             Assert.NotEqual(string.Empty, Text("labelVideoTime"));
             _ui.Run(() =>
             {
@@ -80,6 +97,29 @@ namespace VideoActivexControl.Tests
             HIKSTUB_GetLastPtz(out command, out stop, out speed, out presetCommand, out presetIndex);
             Assert.Equal(23, command);   // PAN_LEFT, started
             Assert.Equal(0, stop);
+        }
+
+        [Fact]
+        public void Tvr60ChannelTwoPlaysCameraTwo()
+        {
+            // Only channel 2 recorded then: the playback plays when channel 2 is camera 2.
+            string startDate = Record(2);
+
+            Assert.Equal(VideoActivex.Success, Start("1234", startDate, 2));
+
+            Assert.Equal("State: PlaybackPlaying", State());
+        }
+
+        [Fact]
+        public void Tvr60WithAnIpCameraConnectsItsChannelAfterTheAnalogOnes()
+        {
+            // The IP camera is on SDK channel 33: the control's channel 16, after analog cameras 1-15 (the 16th is the V-Stream).
+            HIKSTUB_AddIpChannel(_recorder, "127.0.0.5", 80, "admin", "1234");
+            string startDate = Record(33);
+
+            Assert.Equal(VideoActivex.Success, Start("1234", startDate, 16));
+
+            Assert.Equal("State: PlaybackPlaying", State());
         }
     }
 }

@@ -197,6 +197,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.PtzEnabled = true;
                 camera.Device = this.Device;
                 camera.Title = title;
+                camera.Number = i;
                 // The analog index base is always 0, so slots run 0 to count - 1.
                 camera.Slot = i + AnalogChannelIndexBase;
                 camera.IsVisible = true;

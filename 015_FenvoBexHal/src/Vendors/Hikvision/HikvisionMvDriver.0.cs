@@ -235,14 +235,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// <summary>
         /// Exports the videos' cameras between startTime and endTime from a hard drive recording
         /// file: ExportClip cuts the clip on its own thread and the export timer follows its
-        /// progress until it reaches 100 or fails.
+        /// progress until it reaches 100 or fails. The range may go on in more files, cut in turn.
         /// </summary>
-        protected void ExportVideo(Video[] videos, string sourceFilepath, string filepath, DateTime startTime, DateTime endTime, string applicationData, uint maxFileSize)
+        protected void ExportVideo(Video[] videos, string sourceFilepath, string filepath, DateTime startTime, DateTime endTime, string applicationData, uint maxFileSize, params string[] nextSourceFilepaths)
         {
             _videoExportData = new VideoExportData();
             _videoExportData.Videos.AddRange(videos);
             _videoExportData.MaxSize = maxFileSize;
             _videoExportData.SourceVideoFile.Filepath = sourceFilepath;
+            _videoExportData.NextSourceFilepaths = new Queue<string>(nextSourceFilepaths);
             _videoExportData.VideoFile.Filepath = filepath;
             _videoExportData.VideoFile.StartTime = startTime;
             _videoExportData.VideoFile.EndTime = endTime;

@@ -26,12 +26,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             PACKET_INFO_EX PackInfoEx = new PACKET_INFO_EX();
             IntPtr hPackInfoEx = Marshal.AllocHGlobal(Marshal.SizeOf(PackInfoEx));
             int stmHandle = -1;
+            FileStream inputStream = null;
             HikvisionDriver.CameraData cameraData = GetCameraData(_videoExportData.Videos[0]);
 
             try
             {
                 uint lastOffsetWritten = 0;
-                using (FileStream inputStream = File.OpenRead(_videoExportData.SourceVideoFile.Filepath))
+                inputStream = File.OpenRead(_videoExportData.SourceVideoFile.Filepath);
                 using (FileStream outputStream = File.OpenWrite(_videoExportData.VideoFile.Filepath))
                 {
                     // The first 40 bytes are the stream header; they seed the parser below and are
@@ -130,6 +131,19 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // Reads continue from where the header read left the file, so the header
                         // block is never fed to the stream parser.
                         int nSize = inputStream.Read(packetBufferMetaData, 0, MaxPacketBufferSizeVideoData);
+                        if (nSize == 0 && _videoExportData.NextSourceFilepaths.Count > 0)
+                        {
+                            // The range goes on in the next file: its packets follow its own header and metadata block.
+                            inputStream.Dispose();
+                            inputStream = File.OpenRead(_videoExportData.NextSourceFilepaths.Dequeue());
+                            inputStream.Seek(MaxPacketBufferSizeMetaData, SeekOrigin.Begin);
+                            EXTRA_METADATA_PACKET nextMetaData = new EXTRA_METADATA_PACKET();
+                            if (!this.ReadMetaDataHeader(inputStream, ref nextMetaData))
+                            {
+                                inputStream.Seek(MaxPacketBufferSizeMetaData, SeekOrigin.Begin);
+                            }
+                            continue;
+                        }
                         if (nSize == 0)
                         {
                             break;
@@ -205,6 +219,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             finally
             {
+                if (inputStream != null)
+                {
+                    inputStream.Dispose();
+                }
                 Marshal.FreeHGlobal(packetBufferMetaDataHandle);
                 Marshal.FreeHGlobal(hCutInfo);
                 Marshal.FreeHGlobal(hExtPack);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -137,9 +138,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Exports from the drive: the recording file holding the first camera's first recording in the range (the
-        /// recorder writes its cameras into one file) is cut to the videos' cameras and the range, as a hard drive file
-        /// played here is (ExportClip). No recording there: no video.
+        /// Exports from the drive: the recording files holding the first camera's recordings in the range (the
+        /// recorder writes its cameras into one file, and goes on in the next) are cut in turn to the videos' cameras
+        /// and the range, as a hard drive file played here is (ExportClip). No recording there: no video.
         /// </summary>
         public override void ExportVideo(Video[] videos, string filepath, DateTime startTime, DateTime endTime, string state, uint maxFileSize, string applicationData)
         {
@@ -147,16 +148,20 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 return;
             }
-            string source = null;
+            List<string> sources = new List<string>();
             int find = FindFile(videos[0].Camera.Number, 0xff, startTime, endTime);
             if (find >= 0)
             {
                 IntPtr findDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(HDFIND_DATA)));
                 try
                 {
-                    if (HikvisionMvHardDriveInterop.HD_FILE_FindNextFile(find, findDataPtr) == (int)HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_SUCCESS)
+                    while (HikvisionMvHardDriveInterop.HD_FILE_FindNextFile(find, findDataPtr) == (int)HikvisionMvHardDriveInterop.HDFileErrorCode.HD_FILE_SUCCESS)
                     {
-                        source = Path.Combine(Device.Address, ((HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA))).FileName);
+                        string source = Path.Combine(Device.Address, ((HDFIND_DATA)Marshal.PtrToStructure(findDataPtr, typeof(HDFIND_DATA))).FileName);
+                        if (!sources.Contains(source))
+                        {
+                            sources.Add(source);
+                        }
                     }
                 }
                 finally
@@ -165,14 +170,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     HikvisionMvHardDriveInterop.HD_FILE_FindClose(find);
                 }
             }
-            if (source == null)
+            if (sources.Count == 0)
             {
                 string message = string.Format(CoordinatorText.GetText(TextId.HikvisionDriverErrorMessageNoVideoAtRequestedTime), startTime, endTime);
                 FireCommandVideoFailed(videos[0], Command.ExportStart, message);
                 FireException(new HalException(message, ErrorCode.NoVideo));
                 return;
             }
-            ExportVideo(videos, source, filepath, startTime, endTime, applicationData, maxFileSize);
+            ExportVideo(videos, sources[0], filepath, startTime, endTime, applicationData, maxFileSize, sources.GetRange(1, sources.Count - 1).ToArray());
         }
 
         protected override void MvFindClose()

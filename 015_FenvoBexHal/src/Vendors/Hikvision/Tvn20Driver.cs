@@ -1902,8 +1902,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
           case 1: // MAJOR_ALARM
             NET_DVR_SEARCH_ALARM_PARAM alarmParam = new NET_DVR_SEARCH_ALARM_PARAM();
             alarmParam.AlarmInNumber = new Byte[160];
-            // The flags are indexed by 1-based device channel minus one (camera slot 32 is channel 33).
-            alarmParam.AlarmInNumber[DeviceChannelIndex(camera) - 1] = 1;
+            // The flags are the recorder's alarm inputs: every input is selected, as the Netra driver does.
+            for (int n = 0; n < _maxInputAlarms; n++)
+            {
+              alarmParam.AlarmInNumber[n] = 1;
+            }
             param.UnionSearchEventParam.SetAlarmSearchParam(alarmParam);
             break;
 

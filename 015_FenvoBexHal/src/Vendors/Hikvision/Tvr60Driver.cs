@@ -48,6 +48,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _maxChannels = 16;
             _defaultCameras = 16;
             _configurationDevice = new Tvr60ConfigurationDeviceInterop(device.Type, this);
+            // The IP camera catalog, read by UpdateIpCameraCapabilities (the TVN 20 driver loads its own).
+            CamerasByManufacturer = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            CameraIpUtilities.LoadCameraManufacturer(EquipmentManufacturer.Ge, Properties.Resources.Tvr60Ge, CamerasByManufacturer);
         }
 
         /// <summary>
@@ -211,10 +214,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     camera.IsVisible = true;
                     camera.Capabilities.SupportsConfiguration = true;
                     camera.Slot = slot;
+                    // Numbered as its slot, after the analog cameras, as the TVN drivers number theirs.
+                    camera.Number = slot;
                     Device.Cameras.Add(camera);
                     CameraDataAdd(camera, new CameraData(this));
                 }
 
+                // Titled with the channel's name, as the TVN drivers title theirs.
+                camera.Title = GetConfigurationForPicture_V30(DeviceChannelIndex(slot)).ChannelName;
                 camera.UserName = devInfo.UserName;
                 camera.Password = devInfo.Password;
                 camera.Address = devInfo.IpAddress.IpAddress;
