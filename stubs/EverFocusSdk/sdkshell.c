@@ -6,7 +6,6 @@
  * recordings it holds, which opens again as a file source; a snapshot is a small bitmap coloured by its channel.
  * The StandIn* functions are the test's handles on that state (set the login, add a recording or a drive, mount
  * a drive, send a metadata block). */
-#define _GNU_SOURCE
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -305,7 +304,6 @@ int SdkShellOpenSource(device *d, open_param *param, unsigned int viewMode, int 
     d->cancel = 0;
     pthread_t clock;
     if (d->view == 2 && !clock_running && pthread_create(&clock, NULL, clock_run, NULL) == 0) {
-        pthread_setname_np(clock, "SdkShell clock");
         pthread_detach(clock);
         clock_running = 1;
     }

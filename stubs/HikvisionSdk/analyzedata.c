@@ -6,7 +6,9 @@
  * second of a channel (int32 "CLIP", int32 channel from 1, year, month, day, hour, minute,
  * second). HIKANA_GetOnePacketEx hands out, in order, the packets of the channels the cut
  * parameters name (from 0), each a key frame with its time and its channel (dwFilePos, as the
- * driver reads it). The index lists stay empty: the PlayCtrl stand-in plays a file without one.
+ * driver reads it). HIKANA_AddDataToList keeps an index node for each packet the driver hands it,
+ * in the list of its channel (from 0); HIKANA_CopyFileIndexToBuffer copies a channel's list (one
+ * INDEX_NODE a packet: frame number, time stamp, file offset of its key frame).
  */
 #include <stdint.h>
 #include <stdlib.h>
@@ -23,9 +25,15 @@ typedef struct {                                                               /
 } PACKET_INFO_EX;
 typedef struct { int32_t magic, channel, year, month, day, hour, minute, second; } CLIP_PACKET;
 #define CLIP_MAGIC 0x50494c43
+typedef struct {                                                               /* CUT_INFO_CALLBACK */
+    uint32_t changeFileFlag; int32_t channel; uint32_t frameNumber, timeStamp, packetType, iFramePos, frameLength;
+    void *frameData; int32_t handle; uint32_t year, month, day, hour, minute, second, millisecond; uint8_t res[4];
+} CUT_INFO_CALLBACK;
+typedef struct { uint32_t frameNumber, timeStamp, iFramePos; } INDEX_NODE;
 
 #define MAX_STREAMS 8
-static struct { int used; uint8_t *data; size_t length, pos; CUT_INFO cut; uint32_t frames; CLIP_PACKET packet; } streams[MAX_STREAMS];
+static struct { int used; uint8_t *data; size_t length, pos; CUT_INFO cut; uint32_t frames; CLIP_PACKET packet;
+                int listed; INDEX_NODE *nodes[16]; uint32_t count[16]; } streams[MAX_STREAMS];
 
 static int stream(intptr_t h) { return h >= 0 && h < MAX_STREAMS && streams[h].used; }
 
@@ -36,9 +44,18 @@ EXPORT int HIKANA_CreateStreamEx(uint32_t size, const void *header)
     return -1;
 }
 
+EXPORT int HIKANA_ReleaseIndexList(intptr_t h)
+{
+    if (!stream(h)) return -1;
+    for (int c = 0; c < 16; c++) { free(streams[h].nodes[c]); streams[h].nodes[c] = NULL; streams[h].count[c] = 0; }
+    streams[h].listed = 0;
+    return 0;
+}
+
 EXPORT int HIKANA_Destroy(intptr_t h)
 {
     if (!stream(h)) return 0;
+    HIKANA_ReleaseIndexList(h);
     free(streams[h].data);
     streams[h].used = 0;
     return 1;
@@ -96,8 +113,37 @@ EXPORT int HIKANA_GetOnePacketEx(intptr_t h, PACKET_INFO_EX *info)
     return 1;
 }
 
-EXPORT int HIKANA_CreateIndexList(intptr_t h) { return stream(h) ? 0 : -1; }
-EXPORT int HIKANA_AddDataToList(intptr_t h, const void *cutInfo) { return stream(h) ? 0 : -1; }
-EXPORT int HIKANA_GetTotalNodeSize(intptr_t h, uint32_t channel, int32_t *size) { if (!stream(h)) return -1; *size = 0; return 0; }
-EXPORT int HIKANA_CopyFileIndexToBuffer(intptr_t h, void *buffer, uint32_t size, uint32_t channel) { return stream(h) ? 0 : -1; }
-EXPORT int HIKANA_ReleaseIndexList(intptr_t h) { return stream(h) ? 0 : -1; }
+EXPORT int HIKANA_CreateIndexList(intptr_t h)
+{
+    if (!stream(h)) return -1;
+    HIKANA_ReleaseIndexList(h);
+    streams[h].listed = 1;
+    return 0;
+}
+
+/* Refuses a packet before the list is created or of a channel past 16. */
+EXPORT int HIKANA_AddDataToList(intptr_t h, const CUT_INFO_CALLBACK *info)
+{
+    if (!stream(h) || !streams[h].listed || !info || info->channel < 0 || info->channel >= 16) return -1;
+    int c = info->channel;
+    INDEX_NODE *nodes = realloc(streams[h].nodes[c], (streams[h].count[c] + 1) * sizeof *nodes);
+    if (!nodes) return -1;
+    nodes[streams[h].count[c]++] = (INDEX_NODE){ info->frameNumber, info->timeStamp, info->iFramePos };
+    streams[h].nodes[c] = nodes;
+    return 0;
+}
+
+EXPORT int HIKANA_GetTotalNodeSize(intptr_t h, uint32_t channel, int32_t *size)
+{
+    if (!stream(h) || channel >= 16) return -1;
+    *size = (int32_t)(streams[h].count[channel] * sizeof(INDEX_NODE));
+    return 0;
+}
+
+/* Refuses a buffer smaller than the channel's list. */
+EXPORT int HIKANA_CopyFileIndexToBuffer(intptr_t h, void *buffer, uint32_t size, uint32_t channel)
+{
+    if (!stream(h) || channel >= 16 || size < streams[h].count[channel] * sizeof(INDEX_NODE)) return -1;
+    memcpy(buffer, streams[h].nodes[channel], streams[h].count[channel] * sizeof(INDEX_NODE));
+    return 0;
+}

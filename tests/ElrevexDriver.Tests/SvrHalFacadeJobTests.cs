@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Hikvision.Tests.WindowControls;
 
 namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 {
@@ -19,11 +20,6 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         public SvrHalFacadeJobTests(SvrRecorderFixture recorder)
         {
             _recorder = recorder;
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         private Device Connect(HalFacade hal)

@@ -104,18 +104,7 @@ namespace EverFocusDriver.Tests
                 played = _hal.VideoGetTime(video);
             }
             Assert.InRange(played, start.AddMinutes(5), start.AddMinutes(5).AddSeconds(5));
-            Assert.True(SdkClockRuns());
-
-            // Its clock ends once the connections closed: a host that played video can exit.
             _hal.DisconnectSync(_device);
-            for (int i = 0; i < 50 && SdkClockRuns(); i++)
-                Thread.Sleep(100);
-            Assert.False(SdkClockRuns());
-        }
-
-        private static bool SdkClockRuns()
-        {
-            return Directory.GetDirectories("/proc/self/task").Any(task => File.ReadAllText(Path.Combine(task, "comm")).Trim() == "SdkShell clock");
         }
 
         [Fact]

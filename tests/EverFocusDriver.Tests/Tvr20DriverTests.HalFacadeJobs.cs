@@ -7,6 +7,7 @@ using EverFocusSdk;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.EverFocus;
 using Xunit;
+using static Hikvision.Tests.WindowControls;
 using Notification = FenvoBex.Hal.Notification;
 
 namespace EverFocusDriver.Tests
@@ -18,11 +19,6 @@ namespace EverFocusDriver.Tests
     public partial class Tvr20DriverTests
     {
         private readonly HalFacade _hal = new HalFacade();
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
-        }
 
         internal static TextBox TextBoxShowing(Control parent, string text)
         {
@@ -91,9 +87,8 @@ namespace EverFocusDriver.Tests
             using (Form form = _hal.ConfigurationCameraGetUi(camera))
             {
                 form.Show();
-                Assert.NotNull(TextBoxShowing(form, "CAM1"));
-                // Closing asks whether to drop the changes (the first-commit compare finds the cameras differ from
-                // one another): Yes.
+                TextBoxShowing(form, "CAM1").Text = "Lobby";
+                // Closing asks whether to drop the change: Yes.
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
                 answer.Tick += (o, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).SelectMany(Descendants).OfType<Button>().FirstOrDefault()?.PerformClick();
                 answer.Start();
@@ -101,6 +96,7 @@ namespace EverFocusDriver.Tests
                 form.Close();
                 answer.Dispose();
             }
+            Assert.DoesNotContain(_recorder.Requests, request => request.StartsWith("POST"));
 
             _hal.ConfigurationDeviceRetrieve(_device);
             using (Form form = _hal.ConfigurationDeviceGetUi(_device))

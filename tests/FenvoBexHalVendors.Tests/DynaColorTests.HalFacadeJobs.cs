@@ -271,8 +271,11 @@ namespace FenvoBexHalVendors.Tests
             _hal.FirmwareUploaded += (device, message) => done.Set();
             string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tar");
             File.WriteAllBytes(empty, new byte[0]);
+            List<string> warnings = new List<string>();
+            _hal.LogWarning += warnings.Add;
             _hal.FirmwareUpload(_device, empty);
-            Assert.Null(_recorder.FirmwareFile);
+            // The recorder refuses an empty file: the host is warned.
+            Assert.Contains(warnings, warning => warning.Contains("\"FirmwareUpload\""));
 
             _hal.FirmwareUpload(_device, file);
 

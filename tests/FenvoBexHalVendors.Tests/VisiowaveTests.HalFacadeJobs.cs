@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.Visiowave;
 using Xunit;
+using static Hikvision.Tests.WindowControls;
 
 namespace FenvoBexHalVendors.Tests
 {
@@ -223,11 +224,6 @@ namespace FenvoBexHalVendors.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
     }
 }

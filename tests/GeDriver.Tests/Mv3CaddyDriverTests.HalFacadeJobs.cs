@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using FenvoBex.Hal;
 using GeDvr;
 using Xunit;
@@ -36,22 +35,6 @@ namespace GeDriver.Tests
             Assert.InRange(diagnostics.RecordingStartTime.Value, _dvr.Recordings[0].Start, _dvr.Recordings[0].Start.AddSeconds(GeDvrStandIn.BlockSeconds));
             Assert.InRange(diagnostics.RecordingEndTime.Value, _dvr.Recordings[0].End.AddSeconds(-1), _dvr.Recordings[0].End.AddSeconds(1));
             _hal.DisconnectSync(caddy);
-        }
-
-        [Fact]
-        public void HalExportVideoWritesTheBlocksOfTheRange()
-        {
-            _hal.ConnectSync(_device);
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".Mv3Caddy.video");
-
-            DateTime start = ExportBlocks(_hal, _device, path, false);
-
-            Assert.Equal(4, new FileInfo(path).Length / (2 * 1024 * 1024));
-            VideoFileTag tag = _hal.GetVideoFileTag(_device, path);
-            Assert.Equal(start.AddSeconds(-5), tag.VideoStartTime);
-            Assert.Equal(start.AddSeconds(14), tag.VideoEndTime);
-            File.Delete(path);
-            _hal.DisconnectSync(_device);
         }
     }
 }

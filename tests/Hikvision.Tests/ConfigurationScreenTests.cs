@@ -196,7 +196,7 @@ namespace Hikvision.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is HikvisionNetraDeviceSystemHotSpare);
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box != null)
-                    box.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First().PerformClick();
+                    WindowControls.Descendants(box).OfType<Button>().First().PerformClick();
                 // Each dialog is answered once it has shown for half a second (the timer also ticks while it is still opening).
                 if (dialog != seen)
                     (seen, ticks) = (dialog, 0);
@@ -306,7 +306,7 @@ namespace Hikvision.Tests
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += (o, e) => {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    box.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().First().PerformClick();
+                    WindowControls.Descendants(box).OfType<Button>().First().PerformClick();
             };
             try {
                 hal.ConnectSync(device);

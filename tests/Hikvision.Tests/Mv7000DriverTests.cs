@@ -422,6 +422,31 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void ExportMetadataIndexesEachCutSecondOfItsCamera()
+        {
+            _hal.ConnectSync(_caddy);
+            bool completed = false;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            string file = Path.Combine(_drive, "export.video");
+            DateTime from = _recordingStart.AddMinutes(5);
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]) }, file, from, from.AddMinutes(1));
+            Pump(() => completed);
+
+            // The metadata block after the 40-byte stream header lists camera 1's index: a node (frame number, time, offset) a cut second.
+            byte[] bytes = File.ReadAllBytes(file);
+            GCHandle pinned = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+            AN_PLAYER_INDEX_INFO list = ((EXTRA_METADATA_PACKET)Marshal.PtrToStructure(pinned.AddrOfPinnedObject() + 40, typeof(EXTRA_METADATA_PACKET))).struPlayerIdxList[0];
+            pinned.Free();
+            Assert.Equal(1, list.byIsValid);
+            Assert.Equal(61 * 12, (int)list.dwSize);
+            for (int node = 0; node < 61; node++) {
+                int offset = BitConverter.ToInt32(bytes, (int)list.dwStarOffset + node * 12 + 8);
+                Assert.Equal(new[] { 0x50494c43, 1 }, new[] { BitConverter.ToInt32(bytes, offset), BitConverter.ToInt32(bytes, offset + 4) });
+            }
+        }
+
+        [Fact]
         public void DiskAnalysisListsEverythingOnTheDrive()
         {
             _hal.ConnectSync(_caddy);

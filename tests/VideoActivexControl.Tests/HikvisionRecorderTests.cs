@@ -56,19 +56,16 @@ namespace VideoActivexControl.Tests
             return _ui.Run(() => _control.StartConnection("127.0.0.1", _port, 1, "admin", password, "Tvr60", startDate, "High"));
         }
 
-        private string Text(string name)
-        {
-            return _ui.Run(() => _control.Controls.Find(name, true).Single().Text);
-        }
-
         [Fact]
         public void Tvr60RefusesAWrongPasswordShowsLiveWithTheRecorderClockAndPansTheDome()
         {
             Assert.Equal(VideoActivex.ErrorCode90002, Start("wrong"));
+            DateTime before = DateTime.UtcNow.AddSeconds(-2);
             Assert.Equal(VideoActivex.Success, Start("1234", DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss")));   // nothing recorded: it stays live
 
             Assert.Equal("State: Live", _ui.Run(() => ((ToolStrip)_control.Controls.Find("toolStrip", true).Single()).Items["tslState"].Text));
-            Assert.NotEqual(string.Empty, Text("labelVideoTime"));
+            // The recorder's clock (the stand-in's reads UTC), as the window's culture writes it.
+            Assert.InRange(_ui.Run(() => DateTime.Parse(_control.Controls.Find("labelVideoTime", true).Single().Text)), before, DateTime.UtcNow.AddSeconds(1));
             _ui.Run(() =>
             {
                 _control.SetPermissions("PTZ");
