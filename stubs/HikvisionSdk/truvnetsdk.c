@@ -196,9 +196,61 @@ static void ip_para_config(int d, uint8_t *out, uint32_t size)
     }
 }
 
+/* ---- a mobile recorder (serial MVN..., the MV7000): the blocks it keeps besides a recorder's,
+   as it reports them before anything is set. Each carries its own size (first field); offsets
+   follow the C# declarations (NET_MV_*, NET_DVR_MB_*, NET_DVR_NETCFG_MULTI...). ---- */
+static int mobile(int d) { return strncmp(devs[d].serial, "MVN", 3) == 0; }
+
+static void put_name(uint8_t *out, uint32_t size, uint32_t at, const char *format, int n)
+{
+    if (at + 32 <= size) snprintf((char *)out + at, 32, format, n);
+}
+
+static void mobile_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t size)
+{
+    if (size < 4 || !(cmd == 307 || cmd == 1044 || cmd == 1161 || (cmd >= 8000 && cmd <= 8015) || (cmd >= 51006 && cmd <= 51072))) {
+        /* the names of its alarm inputs and outputs (NET_DVR_ALARMINCFG_V30 1024, NET_DVR_ALARMOUTCFG_V30 1026) */
+        if (cmd == 1024 && chan < devs[d].alarmIn) put_name(out, size, 4, "Input %d", chan + 1);
+        if (cmd == 1026 && chan < devs[d].alarmOut) put_name(out, size, 4, "Output %d", chan + 1);
+        if (cmd == 1100 && size > 165) out[165] = 2;                   /* DEVICECFG_V40 AnalogAlarmInPortNum */
+        return;
+    }
+    *(uint32_t *)out = size;
+    switch (cmd) {
+    case 51017:                                          /* NET_MV_EVENTHANDLE_CFG: 21 named events; event 1 (alarm input 1) active */
+        put_name(out, size, 8, "Event %d", chan);
+        if (chan == 1 && size > 40) { out[4] = 1; out[5] = 1; *(int32_t *)(out + 112) = 1; }
+        break;
+    case 51057:                                          /* NET_MV_J1939_CFG: its four message types */
+        for (int i = 0; i < 4; i++) put_name(out, size, 8 + 32 * i, "J1939 type %d", i + 1);
+        break;
+    case 51059:                                          /* NET_MV_ANALOG_INPUT_CFG: two analog inputs */
+        for (int i = 0; i < 2; i++) put_name(out, size, 4 + 36 * i, "Analog %d", i + 1);
+        break;
+    case 51042: case 51051:                              /* NET_MV_DISCOVERY_CFG, NET_MV_CELLULAR_DISCOVERY_CFG: port, polling, server */
+        if (size < 172) break;
+        *(uint16_t *)(out + 6) = 7660; *(uint16_t *)(out + 8) = 60;
+        strcpy((char *)out + 12, "127.0.0.1");
+        if (cmd == 51051) strcpy((char *)out + 156, devs[d].ip);              /* the return address */
+        break;
+    case 1161:                                           /* NET_DVR_NETCFG_MULTI: service port, rear LAN (its address), camera LAN */
+        if (size < 8 + 3 * 488) break;
+        out[5] = 3;
+        for (int i = 0; i < 3; i++) {
+            uint8_t *card = out + 8 + 488 * i;
+            if (i == 1) snprintf((char *)card, 16, "%s", devs[d].ip); else snprintf((char *)card, 16, "127.0.%d.1", 100 + i);
+            strcpy((char *)card + 16, "255.255.255.0");
+            *(uint16_t *)(card + 32) = 5; *(uint16_t *)(card + 34) = 1500;
+            snprintf((char *)card + 36, 18, "00:40:48:00:00:%02x", i + 1);
+            snprintf((char *)card + 56, 16, "%s", (char *)card); strcpy(strrchr((char *)card + 56, '.'), ".254");
+        }
+        break;
+    }
+}
+
 /* Default answer of a GET that was never set: zeros, with the device identity where the
    command carries it (NET_DVR_GET_DEVICECFG 100 and NET_DVR_GET_DEVICECFG_V40 1100). */
-static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
+static void default_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t size)
 {
     memset(out, 0, size);
     if ((cmd == 100 || cmd == 1100) && size >= sizeof(DEVICECFG)) {
@@ -218,6 +270,7 @@ static void default_config(int d, uint32_t cmd, uint8_t *out, uint32_t size)
     if (cmd == 1060) ip_para_config(d, out, size);
     /* NET_MV_GET_IPC_SPECIAL_FUNC_CFG: the camera's video output is on (EnableCamera). */
     if (cmd == 51053 && size >= 14) { *(uint32_t *)out = size; out[13] = 1; }
+    if (mobile(d)) mobile_config(d, cmd, chan, out, size);
 }
 
 /* ---- the recorder's TCP port: while a device exists it accepts (and closes) connections on its
@@ -462,7 +515,7 @@ EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void
     } else if (command == 1062) {                              /* NET_DVR_GET_IPPARACFG_V40: the IP channel table */
         if (!ip_para_config_v40(d, channel, (uint8_t *)out, outSize)) return 0;
     } else {
-        default_config(d, command, (uint8_t *)out, outSize);
+        default_config(d, command, channel, (uint8_t *)out, outSize);
     }
     if (returned) *returned = outSize;
     return 1;
@@ -598,12 +651,45 @@ EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zero
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
+/* NET_DVR_COMPRESSIONCFG_ABILITY_V30 (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel: size, count, then
+   abilities of (type, node count, 256 nodes of (value, description[16], rel), resolution, related resolution).
+   A recorder's streams offer the resolutions below, DCIF (0, a stream's resolution until one is set) among
+   them: main (1), sub (2) and event (3) stream; frame rates (4) of every main resolution and of the sub
+   stream's (related 3); bitrate types (5) and bitrates (6, -1 the custom one). */
+typedef struct { int32_t value; char description[16]; uint32_t rel; } ABILITY_NODE;
+typedef struct { uint32_t type, count; ABILITY_NODE nodes[256]; int32_t resolution, relateResolution; } ABILITY;
+
+static void ability_add(uint8_t *out, uint32_t type, int resolution, int related, const int *values, const char *const *names, int count)
+{
+    uint32_t *n = (uint32_t *)(out + 4);
+    ABILITY *a = (ABILITY *)(out + 8) + (*n)++;
+    a->type = type; a->count = (uint32_t)count; a->resolution = resolution; a->relateResolution = related;
+    for (int i = 0; i < count; i++) { a->nodes[i].value = values[i]; strncpy(a->nodes[i].description, names[i], 15); }
+}
+
+static BOOL compression_ability(uint8_t *out, int length)
+{
+    static const int resolutions[] = { 0, 1, 3, 19, 27 }, rates[] = { 0, 5, 6, 7, 10, 14 }, types[] = { 0, 1 }, bitrates[] = { 15, 19, 20, 23, -1 };
+    static const char *const resolutionNames[] = { "DCIF", "CIF", "4CIF", "720P", "1080P" }, *const rateNames[] = { "Full", "1", "2", "4", "10", "15" },
+                      *const typeNames[] = { "Variable", "Constant" }, *const bitrateNames[] = { "512", "1024", "1280", "2048", "SelfDef" };
+    if (length < 8 + 64 * (int)sizeof(ABILITY)) return fail(43);
+    memset(out, 0, length);
+    *(uint32_t *)out = (uint32_t)length;
+    for (uint32_t type = 1; type <= 3; type++) ability_add(out, type, 0, 0, resolutions, resolutionNames, 5);
+    for (int i = 0; i < 5; i++) ability_add(out, 4, resolutions[i], 1, rates, rateNames, 6);
+    ability_add(out, 4, 0, 3, rates, rateNames, 6);
+    ability_add(out, 5, 0, 0, types, typeNames, 2);
+    ability_add(out, 6, 0, 0, bitrates, bitrateNames, 5);
+    return 1;
+}
+
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
-   tampering or privacy options; other abilities are empty. */
+   tampering or privacy options; the compression ability as above; other abilities are empty. */
 EXPORT BOOL NET_DVR_GetDeviceAbility(int userId, int type, void *in, int inLength, char *out, int outLength)
 {
     const char *xml = type == 14 ? "<VideoPicAbility version=\"2.0\"></VideoPicAbility>" : "";
     if (session_dev(userId) < 0) return fail(17);
+    if (type == 0x403) return compression_ability((uint8_t *)out, outLength);
     if (!out || outLength <= (int)strlen(xml)) return fail(43);
     memset(out, 0, outLength);
     strcpy(out, xml);

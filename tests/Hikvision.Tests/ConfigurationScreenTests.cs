@@ -13,8 +13,8 @@ namespace Hikvision.Tests
     /// <summary>
     /// The configuration windows a host shows through HalFacade, one per window class, against the native SDK stand-in:
     /// each shows a setting the recorder holds, and a value typed on it reaches the recorder through the driver's set
-    /// call when OK is pressed. Device windows: HikvisionDeviceConfigurationUi (TVR40, TVR60), the Netra hub (TVR12), the
-    /// TVN20 and TVN50 hubs; camera windows: the TVR40's, the Netra hub's (TVR12), the TVN50's (connection page), the
+    /// call when OK is pressed. Device windows: HikvisionDeviceConfigurationUi (TVR40; TVR60 its subclass), the Netra hub
+    /// (TVR12), the TVN20 and TVN50 hubs, the MV7000's own hub; camera windows: the TVR40's, the Netra hub's (TVR12), the TVN50's (connection page), the
     /// IP camera window (goVision2); the TVN50's encoder window.
     /// </summary>
     public class ConfigurationScreenTests
@@ -236,6 +236,60 @@ namespace Hikvision.Tests
             Assert.Equal(new[] { "", "", "127.0.0.6" }, shown);
         }
 
+        [Fact]
+        public void Mv7000WindowShowsTheRecorderAndSavesDeviceIdJ1939TypeAndCameraTitle()
+        {
+            // An MV7000 with IP cameras on its first two IP channels (cameras 32 and 33).
+            SdkStandIn.Reset();
+            int standIn = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "MVN7008STANDIN", 0, 12, 4);
+            SdkStandIn.AddIpChannel(standIn, "127.0.2.1", SdkPort, "admin", "1234");
+            SdkStandIn.AddIpChannel(standIn, "127.0.2.2", SdkPort, "admin", "1234");
+            string[] names = { "textBoxDeviceId", "textBoxMsgType1", "textBoxTitle", "textBoxEventName", "textBoxDiscoveryServerIp" };
+            string[] typed = { "BUS 12", "Engine", "Rear door" };
+            List<string[]> shown = new List<string[]>();
+            List<Exception> windowFaults = new List<Exception>();
+            ThreadExceptionEventHandler onWindowFault = (o, e) => windowFaults.Add(e.Exception);
+            Application.ThreadException += onWindowFault;
+            try {
+                // The window opened twice, each time through a new connection: the first time OK sends the values typed.
+                foreach (string[] values in new[] { typed, null }) {
+                    HalFacade hal = new HalFacade();
+                    try {
+                        Device device = new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+                        hal.ConnectSync(device);
+                        hal.ConfigurationDeviceRetrieve(device);
+                        using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                            form.Show();
+                            TabControl tabs = (TabControl)Field(form, "tabControlMain");
+                            foreach (TabPage page in tabs.TabPages) {
+                                tabs.SelectedTab = page;
+                                Pump(200);
+                            }
+                            Control[] fields = names.Select(name => Field(form, name)).ToArray();
+                            shown.Add(fields.Select(field => field.Text).ToArray());
+                            for (int i = 0; values != null && i < values.Length; i++)
+                                fields[i].Text = values[i];
+                            ((Button)Field(form, "buttonSave")).PerformClick();
+                            Pump(300);
+                        }
+                        // The IP camera window opens (with the catalog's manufacturers).
+                        hal.ConfigurationCameraRetrieve(device.Cameras[0]);
+                        hal.ConfigurationCameraGetUi(device.Cameras[0]).Dispose();
+                    } finally {
+                        hal.Dispose();
+                    }
+                }
+            } finally {
+                Application.ThreadException -= onWindowFault;
+            }
+
+            Assert.Empty(windowFaults);
+            // The recorder's vehicle id (none), its first J1939 message type, camera 32's channel name (blank until set), its
+            // activated event and its discovery server; then what was typed.
+            Assert.Equal(new[] { "", "J1939 type 1", "", "Event 1", "127.0.0.1" }, shown[0]);
+            Assert.Equal(typed.Concat(new[] { "Event 1", "127.0.0.1" }), shown[1]);
+        }
+
         /// <summary>
         /// A network recorder with no IP camera bound: its device window shows the recorder's first DNS server on the
         /// Network page, and another address typed there and OK reach the recorder.
@@ -315,6 +369,9 @@ namespace Hikvision.Tests
                 else
                     hal.ConfigurationDeviceRetrieve(device);
                 using (Form form = camera >= 0 ? hal.ConfigurationCameraGetUi(device.Cameras[camera]) : hal.ConfigurationDeviceGetUi(device)) {
+                    // The TVR60's device window is its own.
+                    if (type == DeviceType.Tvr60 && camera < 0)
+                        Assert.IsType<Tvr60DeviceConfigurationUi>(((FormDeviceConfiguration)form).ConfigurationControl);
                     form.Show();
                     Pump(500);
                     Control setting = form.Controls.Find(controlName, true).FirstOrDefault() ?? Field(form, controlName);

@@ -34,7 +34,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // The UI control receives the live state object. Edits in the form change deviceState,
             // not the snapshot.
-            _configurationDeviceUiControl = new HikvisionDeviceConfigurationUi(deviceState);
+            _configurationDeviceUiControl = Device.Type == DeviceType.Tvr60 ? new Tvr60DeviceConfigurationUi(deviceState) : new HikvisionDeviceConfigurationUi(deviceState);
 
             // Only recorders that take IP cameras (NVR or hybrid) need the list of camera
             // manufacturers. Other devices leave the property unset.

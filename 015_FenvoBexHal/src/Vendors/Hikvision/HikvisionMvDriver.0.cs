@@ -86,6 +86,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             WaterMarkDataCallback = OnWaterMarkDataCallback;
             _exportProgressCheckTimer.AutoReset = false;
             _exportProgressCheckTimer.Elapsed += ExportProgressCheckTimer_Elapsed;
+            // The IP camera catalog the camera windows list, as the Netra TVN recorders read theirs.
+            CamerasByManufacturer = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            CameraIpUtilities.LoadCameraManufacturer(EquipmentManufacturer.Ge, Properties.Resources.Tvn50Ge, CamerasByManufacturer);
         }
 
         /// <summary>

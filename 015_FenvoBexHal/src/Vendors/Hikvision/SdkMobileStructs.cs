@@ -174,9 +174,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public NET_MV_REACTION_MODE AlarmOutMode;
         public NET_MV_REACTION_MODE BuzzerMode;
         public NET_MV_REACTION_MODE CallUpImagMode;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
         public byte[] CallUpImageChans;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
         public byte[] ProtectVideoChans;
         public int MultiplexDisplay;
         public int MessgeIdx;
