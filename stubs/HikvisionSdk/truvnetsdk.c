@@ -242,7 +242,9 @@ static void mobile_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t 
             strcpy((char *)card + 16, "255.255.255.0");
             *(uint16_t *)(card + 32) = 5; *(uint16_t *)(card + 34) = 1500;
             snprintf((char *)card + 36, 18, "00:40:48:00:00:%02x", i + 1);
-            snprintf((char *)card + 56, 16, "%s", (char *)card); strcpy(strrchr((char *)card + 56, '.'), ".254");
+            char *gateway = (char *)card + 56;                                   /* .254 of the card's subnet */
+            snprintf(gateway, 16, "%s", (char *)card);
+            strcpy(strrchr(gateway, '.'), ".254");
         }
         break;
     }
@@ -393,7 +395,8 @@ EXPORT int HIKSTUB_RaiseAlarm(int dev, int alarmType, int channel)
 
 /* ---- SDK ---- */
 /* The recorders of the setting HIKSDK_RECORDERS (an environment variable), added at the first NET_DVR_Init:
-   recorders separated by ';', each "address port user password serial channels" (analog channels), then
+   recorders separated by ';', each "address port user password serial channels" (analog channels; a mobile
+   recorder, serial MVN..., has 12 alarm inputs and 2 outputs), then
    any of "ipcamera=address:port" (an IP camera on its next IP channel, 33 on, with the recorder's user and password)
    and "recording=channel,start,end" (the SDK channel, times as 2026-12-13T10:00:00 of its clock). */
 static void add_setting_recorders(void)
@@ -405,6 +408,7 @@ static void add_setting_recorders(void)
         int port, channels, d, n = 0;
         if (sscanf(recorder, "%63s %d %31s %31s %47s %d%n", ip, &port, user, pass, serial, &channels, &n) < 6
             || (d = HIKSTUB_AddDevice(ip, port, user, pass, serial, channels, 0, 0)) < 0) continue;
+        if (mobile(d)) devs[d].alarmIn = 12, devs[d].alarmOut = 2;                        /* an MV7000's inputs and relays */
         for (field = strtok_r(recorder + n, " ", &f); field; field = strtok_r(NULL, " ", &f)) {
             DVR_TIME s, e; int channel;
             if (sscanf(field, "ipcamera=%15[^:]:%d", name, &port) == 2) HIKSTUB_AddIpChannel(d, name, port, user, pass);
@@ -654,7 +658,7 @@ EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint3
 /* NET_DVR_COMPRESSIONCFG_ABILITY_V30 (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel: size, count, then
    abilities of (type, node count, 256 nodes of (value, description[16], rel), resolution, related resolution).
    A recorder's streams offer the resolutions below, DCIF (0, a stream's resolution until one is set) among
-   them: main (1), sub (2) and event (3) stream; frame rates (4) of every main resolution and of the sub
+   them: stream types (0); main (1), sub (2) and event (3) stream; frame rates (4) of every main resolution and of the sub
    stream's (related 3); bitrate types (5) and bitrates (6, -1 the custom one). */
 typedef struct { int32_t value; char description[16]; uint32_t rel; } ABILITY_NODE;
 typedef struct { uint32_t type, count; ABILITY_NODE nodes[256]; int32_t resolution, relateResolution; } ABILITY;
@@ -671,10 +675,12 @@ static BOOL compression_ability(uint8_t *out, int length)
 {
     static const int resolutions[] = { 0, 1, 3, 19, 27 }, rates[] = { 0, 5, 6, 7, 10, 14 }, types[] = { 0, 1 }, bitrates[] = { 15, 19, 20, 23, -1 };
     static const char *const resolutionNames[] = { "DCIF", "CIF", "4CIF", "720P", "1080P" }, *const rateNames[] = { "Full", "1", "2", "4", "10", "15" },
-                      *const typeNames[] = { "Variable", "Constant" }, *const bitrateNames[] = { "512", "1024", "1280", "2048", "SelfDef" };
+                      *const typeNames[] = { "Variable", "Constant" }, *const bitrateNames[] = { "512", "1024", "1280", "2048", "SelfDef" },
+                      *const streamNames[] = { "Video", "Video&Audio" };
     if (length < 8 + 64 * (int)sizeof(ABILITY)) return fail(43);
     memset(out, 0, length);
     *(uint32_t *)out = (uint32_t)length;
+    ability_add(out, 0, 0, 0, types, streamNames, 2);
     for (uint32_t type = 1; type <= 3; type++) ability_add(out, type, 0, 0, resolutions, resolutionNames, 5);
     for (int i = 0; i < 5; i++) ability_add(out, 4, resolutions[i], 1, rates, rateNames, 6);
     ability_add(out, 4, 0, 3, rates, rateNames, 6);

@@ -102,6 +102,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             string deviceStateXmlStr = ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionMvStateDevice), deviceState);
             _initialDeviceState = (HikvisionMvStateDevice)ConfigUtilities.GetDeserializedObjectFromXml(typeof(HikvisionMvStateDevice), deviceStateXmlStr);
 
+            // The Netra reboot check reads the Netra window, which this one replaces.
             _configurationNetraDeviceUiControl = null;
             _configurationMvDeviceUiControl = new HikvisionMvDeviceConfigurationUi(deviceState, (HikvisionMvStateDevice)_initialDeviceState);
 
