@@ -863,7 +863,7 @@ EXPORT int NET_DVR_PlayBackByTime_V40(int userId, uint8_t *vodPara)
     return NET_DVR_PlayBackByTime(userId, *(int32_t *)(vodPara + 40), (DVR_TIME *)(vodPara + 76), (DVR_TIME *)(vodPara + 100), NULL);
 }
 
-/* NET_DVR_PLAYCOND: channel at 0, start time at 4, stop time at 28; plays backwards from the last recorded second up to the stop time. */
+/* NET_DVR_PLAYCOND: channel at 0, start time at 4, stop time at 28; plays backwards from the earlier of the last recorded second and the stop time. */
 EXPORT int NET_DVR_PlayBackReverseByTime_V40(int userId, void *window, uint8_t *playCond)
 {
     int h = NET_DVR_PlayBackByTime(userId, *(int32_t *)playCond, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), NULL);
@@ -884,7 +884,7 @@ static BOOL playback_control(int h, int code, uint32_t in, void *out)
     switch (code) {
     case 1: case 4: case 7: p->paused = 0; break;                           /* Play, Restart, Normal */
     case 3: p->paused = 1; break;                                           /* Pause */
-    case 8: p->paused = 1; if (p->cur < p->to) p->cur++; break;             /* one frame */
+    case 8: p->paused = 1; if (p->reverse ? p->cur > p->from : p->cur < p->to) p->cur += p->reverse ? -1 : 1; break;   /* one frame, in the playback's direction */
     case 12: p->cur = p->from + (time_t)((p->to - p->from) * (int64_t)in / 100); break;   /* position set (percent) */
     case 13:                                                                /* position get (percent) */
         if (out) *(int *)out = p->to > p->from ? (int)((p->cur - p->from) * 100 / (p->to - p->from)) : 100;

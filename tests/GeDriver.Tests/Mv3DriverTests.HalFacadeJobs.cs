@@ -101,6 +101,7 @@ namespace GeDriver.Tests
             Assert.Equal(start.AddSeconds(-5), _hal.GetVideoFileTag(_device, path).VideoStartTime);
             Video video = _hal.PlaybackLocalFileOpen(path)[0];
             Assert.Equal(start, video.LocalFilePlayback.StartTime);
+            Assert.Equal(start.AddSeconds(30), video.LocalFilePlayback.EndTime);
             video.DrawingSurface = new Panel { Size = new System.Drawing.Size(320, 240) };
             _hal.PlaybackPlay(video);
             Assert.True(WaitFor(() => _hal.VideoGetTime(video) >= start.AddSeconds(-5)));

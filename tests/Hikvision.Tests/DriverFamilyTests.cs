@@ -210,18 +210,23 @@ namespace Hikvision.Tests
         {
             int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", "TVN2016STANDIN", 0, 4, 1);
             SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.3", 80, "admin", "1234");
             SdkStandIn.RaiseAlarm(recorder, 0, 1);
             SdkStandIn.RaiseAlarm(recorder, 0, 3);
             Device device = NewDevice(DeviceType.Tvn20, "127.0.0.1");
             _hal.ConnectSync(device);
             List<SearchResult> results = null;
+            bool done = false;
             _hal.SearchResultsRetrieved += (d, found) => results = found;
+            _hal.SearchProgress += (d, percent) => done = percent == 100;
             SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1) };
+            // Two cameras: the recorder's alarm inputs are searched once, so each alarm is found once.
             request.CameraNumbers.Add(device.Cameras[0].Slot);
+            request.CameraNumbers.Add(device.Cameras[1].Slot);
             request.IncludeEvent(SearchRequestType.Alarms);
 
             _hal.Search(device, request);
-            for (int i = 0; i < 500 && (results == null || results.Count < 2); i++) {
+            for (int i = 0; i < 500 && !done; i++) {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }

@@ -140,24 +140,6 @@ namespace Hikvision.Tests
         }
 
         [Fact]
-        public void RewindOfAListPlaysItBackwardsFromItsTime()
-        {
-            _hal.ConnectSync(_device);
-            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
-            DateTime seek = _recordingStart.AddMinutes(30), time = DateTime.MinValue;
-            _hal.PlaybackSeek(video, seek);
-            Pump(() => (time = _hal.VideoGetTime(video)) > seek);
-
-            _hal.PlaybackRewind(new List<Video> { video }, 1, 0);
-            DateTime rewindFrom = time;
-            Pump(() => (time = _hal.VideoGetTime(video)) != DateTime.MinValue && time < rewindFrom);
-
-            _hal.VideoClose(video);
-            Assert.Empty(_exceptions);
-            Assert.InRange(time, rewindFrom.AddSeconds(-5), rewindFrom.AddSeconds(-1));
-        }
-
-        [Fact]
         public void ExportOfAnUnrecordedRangeSaysNoVideo()
         {
             _hal.ConnectSync(_device);

@@ -132,6 +132,24 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void FramePreviousStepsThePausedPlaybackBack()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.PlaybackSeek(video, _recordingStart.AddMinutes(30));
+            _hal.PlaybackPlay(video);
+            _hal.PlaybackPause(video);
+            DateTime paused = _hal.VideoGetTime(video);
+
+            _hal.PlaybackFramePrevious(video);
+
+            DateTime time = _hal.VideoGetTime(video);
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            Assert.Equal(paused.AddSeconds(-1), time);
+        }
+
+        [Fact]
         public void BulkConfigurationChangeIsWrittenAndReadBack()
         {
             _hal.ConnectSync(_device);

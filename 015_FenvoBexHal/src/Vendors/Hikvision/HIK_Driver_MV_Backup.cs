@@ -18,7 +18,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public VideoFile VideoFile = new VideoFile();
         public VideoFile SourceVideoFile = new VideoFile();
         // The files the clip goes on in after SourceVideoFile, in turn (a recording the drive wrote into several files).
-        public Queue<string> NextSourceFilepaths = new Queue<string>();
+        public Queue<string> NextSourceFilepaths;
     }
 
     /// <summary>

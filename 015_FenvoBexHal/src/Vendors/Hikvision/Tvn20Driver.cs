@@ -1816,6 +1816,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
       base.SearchCamera(isDiskAnalysisOrVideoProtection, camera, searchCommand, worker);
 
+      // The alarm inputs are the recorder's, not a camera's: their event search runs once per request.
+      if (searchCommand == 2 && camera != _searchRequest.CameraNumbers[0])
+      {
+        return;
+      }
+
       FindFileByEvent(camera, searchCommand);
       // Each result found is reported at once, so the user sees results while the search is still
       // running. Disk analysis and video protection searches collect results without reporting
