@@ -1,7 +1,8 @@
 // The web server part of the EverFocus recorder stand-ins (Mv3PlusRecorderStandIn, Tvr20RecorderStandIn): HTTP on
 // 127.0.0.1 with Basic authentication. A GET answers the stored page, its clock read at the request (or, for a
 // command, what Command returns), a POST stores the body in place of the page, so what is written is read back,
-// and answers the recorder's result reply. It keeps the login, the pages and the requests it saw.
+// and answers the recorder's result reply; a cur_time it posts (0: the clock is left as it is) sets the recorder's
+// clock. It keeps the login, the pages, its clock's offset from the host's and the requests it saw.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +19,7 @@ namespace EverFocusSdk
         private readonly TcpListener _listener;
         private Thread _thread;
         private volatile bool _stop;
+        private volatile int _clockOffsetSeconds;
         protected readonly object _lock = new object();
 
         public string User = "admin";
@@ -45,11 +47,16 @@ namespace EverFocusSdk
 
         /// <summary>
         /// What a GET answers of a stored page: the recorder's clock (cur_time, seconds since 1970 of its local
-        /// time) reads the time of the request.
+        /// time) reads the time of the request on the recorder's clock.
         /// </summary>
         protected virtual string Answer(string page, string content)
         {
-            return Regex.Replace(content, "<cur_time>[^<]*</cur_time>", "<cur_time>" + (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds + "</cur_time>");
+            return Regex.Replace(content, "<cur_time>[^<]*</cur_time>", "<cur_time>" + (HostSeconds() + _clockOffsetSeconds) + "</cur_time>");
+        }
+
+        private static long HostSeconds()
+        {
+            return (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
         public int Port
@@ -156,6 +163,9 @@ namespace EverFocusSdk
                     {
                         lock (_lock)
                             Pages[page] = body;
+                        Match clock = Regex.Match(body, "<cur_time>(-?[0-9]+)</cur_time>");
+                        if (clock.Success && clock.Groups[1].Value != "0")
+                            _clockOffsetSeconds = (int)(long.Parse(clock.Groups[1].Value) - HostSeconds());
                         Respond(stream, "200 OK", string.Empty, PostReply);
                         return;
                     }
@@ -164,10 +174,8 @@ namespace EverFocusSdk
                     if (content != null)
                         content = Answer(page, content);
                     else
-                    {
                         lock (_lock)
                             content = Command(page, query);
-                    }
                     if (content == null)
                         Respond(stream, "404 Not Found", string.Empty, string.Empty);
                     else

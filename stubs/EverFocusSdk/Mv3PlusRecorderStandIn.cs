@@ -2,7 +2,8 @@
 // configuration pages the Mv3Plus drivers GET (cameras, general, recorder info, events, data management, disk,
 // G-sensor, audio, alarm inputs and outputs, display, accelerometer, system alarms, system, network, wireless, date
 // and time); a POSTed page replaces the stored one and is answered <ack><result>1</result></ack> (success on these
-// recorders). The clock pages answer the time of the request, Disk.xml the period of the recordings SdkShell.dll holds.
+// recorders). The clock pages answer the recorder's clock (a posted cur_time sets it), Disk.xml the period of the
+// recordings SdkShell.dll holds.
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -25,17 +26,18 @@ namespace EverFocusSdk
                 + "<DLS_SETTING><ENABLED>0</ENABLED></DLS_SETTING></DATE_TIME>";
             Pages["Alarm_Event_info.xml"] = "<ALARM_SETTING>" + Repeat(15, "<EVENT_NUM{0:00}><ALARM_ID><ENABLE>{1}</ENABLE><NAME>{2}</NAME></ALARM_ID>"
                 + "<ALARM_TRIGGER /><ALARM_ACT /></EVENT_NUM{0:00}>", i => i == 1 ? "129" : "0", i => i == 1 ? "Door" : "Event" + i) + "</ALARM_SETTING>";
-            Pages["General.xml"] = "<GENERAL_SETTING></GENERAL_SETTING>";
+            Pages["General.xml"] = "<GENERAL_SETTING><PWR_DELAY_ON>0</PWR_DELAY_ON><PWR_DELAY_OFF>0</PWR_DELAY_OFF><LANGUAGE>0</LANGUAGE><VIDEO_SRC>0</VIDEO_SRC>"
+                + "<DVRID>SN0001</DVRID><DVR_MODEL>MV3004</DVR_MODEL><VEHICLE>BUS-1</VEHICLE><ASSIGN>DEPOT</ASSIGN><BUZZER>0</BUZZER></GENERAL_SETTING>";
             Pages["Camera_info.xml"] = CameraPage();
             Pages["DvrInfo.xml"] = "<DVR_Info><cur_time>0</cur_time><fps_max>120</fps_max><ch_num>4</ch_num><audio_num>2</audio_num>"
                 + "<wireless_dev>0</wireless_dev><vehicle_st>BUS-1</vehicle_st></DVR_Info>";
-            Pages["Data_manage.xml"] = "<DATA_MANAGE_SETTING><REC_DAY>30</REC_DAY><PROTECT_DAY>7</PROTECT_DAY><OVERWRITE>1</OVERWRITE></DATA_MANAGE_SETTING>";
+            Pages["Data_manage.xml"] = "<DATA_MANAGE_SETTING><REC_DAY>30</REC_DAY><PROTECT_DAY>7</PROTECT_DAY><OVERWRITE>1</OVERWRITE><PT_OW_LED>0</PT_OW_LED><BANDWIDTH>0</BANDWIDTH></DATA_MANAGE_SETTING>";
             Pages["Disk.xml"] = "<Disk_Info><Disk01><Status>1</Status>"
                 + "<Temperature>40°C/104°F</Temperature><Total_Size>500</Total_Size><Usage_Size>120</Usage_Size><Internal>1</Internal></Disk01></Disk_Info>";
             Pages["G_sensor_info.xml"] = "<G_SENSOR_SETTING><GS_ENABLE>0</GS_ENABLE></G_SENSOR_SETTING>";
             Pages["System_audio_info.xml"] = "<IO_AUDIO_SETTING>" + Repeat(2, "<INPUT{0:00}><INPUT_NAME>AUDIO{0}</INPUT_NAME><AUDIO_LEVEL>5</AUDIO_LEVEL><RECORD_CHANNEL>0</RECORD_CHANNEL></INPUT{0:00}>")
                 + Repeat(10, "<CAMINPUT{0:00}><INPUT_NAME>CAMAUDIO{0}</INPUT_NAME><AUDIO_LEVEL>5</AUDIO_LEVEL><RECORD_CHANNEL>0</RECORD_CHANNEL></CAMINPUT{0:00}>")
-                + "<AUDIO_INPUT_ENABLE>0</AUDIO_INPUT_ENABLE><LOCAL_OUT_ENABLE>0</LOCAL_OUT_ENABLE></IO_AUDIO_SETTING>";
+                + "<AUDIO_INPUT_ENABLE>0</AUDIO_INPUT_ENABLE><LOCAL_OUT_ENABLE>1</LOCAL_OUT_ENABLE><LOCAL_OUT_CHANNEL>10</LOCAL_OUT_CHANNEL></IO_AUDIO_SETTING>";
             Pages["Alarms_input_info.xml"] = "<ALARMS_INPUT_SETTING>" + Repeat(12, "<INPUT{0:00}><INPUT_NAME>INPUT{0}</INPUT_NAME><DEFAULT_STATE>0</DEFAULT_STATE></INPUT{0:00}>") + "</ALARMS_INPUT_SETTING>";
             Pages["System_mux_info.xml"] = "<IO_MUX_SETTING><DISPLAY_MODE>0</DISPLAY_MODE><DWELL_TIME>5</DWELL_TIME></IO_MUX_SETTING>";
             Pages["Alarms_output_info.xml"] = "<ALARMS_OUTPUT_SETTING>" + Repeat(2, "<OUTPUT{0:00}><OUTPUT_NAME>RELAY{0}</OUTPUT_NAME><DEFAULT_STATE>0</DEFAULT_STATE></OUTPUT{0:00}>") + "</ALARMS_OUTPUT_SETTING>";
@@ -83,7 +85,7 @@ namespace EverFocusSdk
                 string ch = string.Format("CH{0:00}", i);
                 info.AppendFormat("<{0}><TITLE>CAM{1}</TITLE><ENABLE>1</ENABLE><AUDIO>0</AUDIO></{0}>", ch, i);
                 primary.AppendFormat("<{0}><RES>0</RES><FPS>8</FPS><EVENT_FPS>8</EVENT_FPS><ENABLE>1</ENABLE></{0}>", ch);
-                alternate.AppendFormat("<{0}><RES>2</RES><FPS>4</FPS><EVENT_FPS>4</EVENT_FPS><ENABLE>0</ENABLE></{0}>", ch);
+                alternate.AppendFormat("<{0}><RES>2</RES><FPS>6</FPS><EVENT_FPS>6</EVENT_FPS><ENABLE>1</ENABLE></{0}>", ch);
                 video.AppendFormat("<{0}><BRIGHTNESS>50</BRIGHTNESS><CONTRAST>50</CONTRAST><COLOR>50</COLOR></{0}>", ch);
             }
             return "<CAMERA_SETTING><CAMERA_INFO>" + info + "</CAMERA_INFO><RECORDING_SETTING><PRIMARY>" + primary

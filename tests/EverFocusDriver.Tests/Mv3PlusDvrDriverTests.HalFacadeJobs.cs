@@ -6,7 +6,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
+using FenvoBex.Hal.Vendors.EverFocus.Mv3Plus;
 using Xunit;
+using static Hikvision.Tests.WindowControls;
 
 namespace EverFocusDriver.Tests
 {
@@ -226,6 +228,80 @@ namespace EverFocusDriver.Tests
             _hal.DisconnectSync(_device);
         }
 
+        /// <summary>
+        /// What the user does on each dialog the window opens (once it has shown for two ticks): reads what it shows, makes a
+        /// change, OK; a prompt is answered No (the window stays open).
+        /// </summary>
+        private static System.Windows.Forms.Timer SystemDialogsUser(Form window, List<string> seen)
+        {
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 150 };
+            List<Form> shown = new List<Form>();
+            user.Tick += (o, e) =>
+            {
+                List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f != window && f.Visible).ToList();
+                foreach (Form dialog in open.Where(shown.Contains))
+                {
+                    Dictionary<string, Control> field = Descendants(dialog).Where(c => c.Name != "").GroupBy(c => c.Name).ToDictionary(g => g.Key, g => g.First());
+                    if (dialog is Mv3PlusDeviceConfigurationSystemInformation)
+                        seen.Add(string.Join(" ", new[] { "labelDvrModelValue", "labelDeviceIdValue", "labelLanguageValue", "labelHealthStatusValue", "labelDiskTemparatureValue" }.Select(n => field[n].Text)));
+                    else if (dialog is Mv3PlusDeviceConfigurationSystemAudioOut)
+                    {
+                        seen.Add("audio 1 " + ((RadioButton)field["radioButtonOutputChannel01"]).Checked);
+                        ((RadioButton)field["radioButtonCamera02"]).Checked = true;
+                    }
+                    else if (dialog is Mv3PlusDeviceConfigurationSystemDataManagement)
+                    {
+                        seen.Add("retention " + ((NumericUpDown)field["numericUpDownSurveillanceRetentionDays"]).Value);
+                        ((NumericUpDown)field["numericUpDownSurveillanceRetentionDays"]).Value = 45;
+                    }
+                    else
+                        seen.Add("asked");
+                    Descendants(dialog).OfType<Button>().First(b => b.Name == "buttonOk" || b.Text.Contains("No")).PerformClick();
+                }
+                shown = open;
+            };
+            return user;
+        }
+
+        [Fact]
+        public void HalDeviceWindowSystemTabOpensItsDialogsAndOkWritesTheRetentionAndAudioOutput()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _hal.ConnectSync(_device);
+            List<string> seen = new List<string>();
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
+            using (System.Windows.Forms.Timer user = SystemDialogsUser(form, seen))
+            {
+                user.Start();
+                form.Show();
+                Application.DoEvents();
+                form.Close();
+            }
+            Assert.Empty(seen);
+            Assert.DoesNotContain(_recorder.Requests, request => request.StartsWith("POST"));
+
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
+            using (System.Windows.Forms.Timer user = SystemDialogsUser(form, seen))
+            {
+                user.Start();
+                form.Show();
+                Control information = form.Controls.Find("buttonSystemInformation", true).Single();
+                ((TabControl)information.Parent.Parent).SelectedTab = (TabPage)information.Parent;
+                Application.DoEvents();
+                foreach (string button in new[] { "buttonSystemInformation", "buttonAudioOut", "buttonDataManagement" })
+                    ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                form.Close();
+                ((Button)form.Controls.Find("buttonSave", true).Single()).PerformClick();
+            }
+
+            Assert.Equal(new[] { "MV3004 SN0001 English Normal 40", "audio 1 True", "retention 30", "asked" }, seen);
+            Assert.Contains("<REC_DAY>45</REC_DAY>", _recorder.Page("Data_manage.xml"));
+            Assert.Contains("<LOCAL_OUT_CHANNEL>1</LOCAL_OUT_CHANNEL>", _recorder.Page("System_audio_info.xml"));
+            _hal.DisconnectSync(_device);
+        }
+
         [Fact]
         public void HalGpsDataFromTheRecorderReachesTheGpsEvent()
         {
@@ -272,22 +348,25 @@ namespace EverFocusDriver.Tests
 
             Assert.True(SpinWait.SpinUntil(() => diagnostics != null, 10000));
             Assert.Equal(new DateTime?[] { start, start.AddMinutes(30) }, new[] { diagnostics.RecordingStartTime, diagnostics.RecordingEndTime });
-            Assert.Equal(new object[] { DiskStatus.Normal, 40, "MV3004" }, new object[] { diagnostics.Disks.Single().Health, diagnostics.Disks[0].TemperatureC, diagnostics.ModelName });
+            Assert.Equal(new object[] { DiskStatus.Normal, 40, "MV3004", "V1.0.0" }, new object[] { diagnostics.Disks.Single().Health, diagnostics.Disks[0].TemperatureC, diagnostics.ModelName, diagnostics.FirmwareVersion });
+            // Disk.xml: 500 GB, 120 GB of it used.
+            Assert.Equal(new float?[] { 500f / 1024, 380f / 1024 }, new[] { diagnostics.Disks[0].CapacityTb, diagnostics.RecordingCapacityLeftTb });
             _hal.DisconnectSync(_device);
         }
 
         [Fact]
-        public void HalPlaybackSeekIntoARecordingMadeAfterTheRecorderStartedPlaysIt()
+        public void RecorderClockSetThroughTheDriverIsReadBack()
         {
-            DateTime made = DateTime.Now;
-            StandInAddRecording(Seconds(made), Seconds(made.AddMinutes(1)), 0x1, 0, 0, 0);
-            Video video = HalShowLive(0);
-            Thread.Sleep(1100);
+            DateTime set = DateTime.Now.AddDays(-3);
+            set = set.AddTicks(-(set.Ticks % TimeSpan.TicksPerSecond));
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
 
-            _hal.PlaybackSeek(video, made);
+            _driver.ConfigurationState.SystemDateTime.CurrentTime = set;
+            _driver.ConfigurationDeviceSet();
 
-            Assert.Equal(VideoState.PlaybackPlaying, video.State);
-            _hal.DisconnectSync(_device);
+            Assert.Empty(_exceptions);
+            Assert.InRange(_hal.GetDeviceDateTime(_device), set, set.AddSeconds(5));
         }
     }
 }

@@ -421,8 +421,21 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 DeviceDiagnostics.Disk drive = new DeviceDiagnostics.Disk();
                 drive.Name = "Disk01";
-                drive.Health = status == Mv3PlusHttpEnums.DiskStatus.Normal ? DiskStatus.Normal : status == Mv3PlusHttpEnums.DiskStatus.NoHdd ? DiskStatus.Missing
-                    : status == Mv3PlusHttpEnums.DiskStatus.FormatRequired ? DiskStatus.FormatRequired : DiskStatus.Failed;
+                switch (status.Value)
+                {
+                    case Mv3PlusHttpEnums.DiskStatus.Normal:
+                        drive.Health = DiskStatus.Normal;
+                        break;
+                    case Mv3PlusHttpEnums.DiskStatus.NoHdd:
+                        drive.Health = DiskStatus.Missing;
+                        break;
+                    case Mv3PlusHttpEnums.DiskStatus.FormatRequired:
+                        drive.Health = DiskStatus.FormatRequired;
+                        break;
+                    default:
+                        drive.Health = DiskStatus.Failed;
+                        break;
+                }
                 if (status == Mv3PlusHttpEnums.DiskStatus.Normal || status == Mv3PlusHttpEnums.DiskStatus.Failed)
                 {
                     drive.CapacityTb = Convert.ToSingle(disk.Disk1.TotalDiskSizeInGB) / 1024;
@@ -450,7 +463,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         }
 
         /// <summary>
-        /// Cameras and network on two tabs, both editing the retrieved state.
+        /// Cameras, network and system on three tabs, all editing the retrieved state; the system tab's buttons open
+        /// the system information, audio output and data management dialogs.
         /// </summary>
         public override Form ConfigurationDeviceGetUi()
         {
@@ -460,6 +474,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             _deviceNetworkUi = new Mv3PlusDeviceConfigurationNetworkUi(_configurationState, _initialConfigurationState);
             _deviceNetworkUi.Dock = DockStyle.Fill;
             _deviceNetworkUi.LoadData();
+            // Sized from the screens before the tab pages dock them to their own size.
+            UserControl control = new UserControl();
+            control.Size = new System.Drawing.Size(Math.Max(_deviceCameraUi.Width, _deviceNetworkUi.Width) + 10, Math.Max(_deviceCameraUi.Height, _deviceNetworkUi.Height) + 30);
 
             TabControl tabControl = new TabControl();
             tabControl.Dock = DockStyle.Fill;
@@ -467,11 +484,14 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             camerasPage.Controls.Add(_deviceCameraUi);
             TabPage networkPage = new TabPage(CoordinatorText.GetText(TextId.CommonTabNameNetwork));
             networkPage.Controls.Add(_deviceNetworkUi);
+            TabPage systemPage = new TabPage(CoordinatorText.GetText(TextId.CommonTabNameSystem));
+            systemPage.Controls.Add(CreateSystemButton("buttonSystemInformation", TextId.EverFocusMv3PlusConfigurationButtonSystemInformation, 10, buttonSystemInformation_Click));
+            systemPage.Controls.Add(CreateSystemButton("buttonAudioOut", TextId.EverFocusMv3PlusConfigurationButtonAudioOut, 45, buttonAudioOut_Click));
+            systemPage.Controls.Add(CreateSystemButton("buttonDataManagement", TextId.EverFocusMv3PlusConfigurationButtonDataManagement, 80, buttonDataManagement_Click));
             tabControl.TabPages.Add(camerasPage);
             tabControl.TabPages.Add(networkPage);
+            tabControl.TabPages.Add(systemPage);
 
-            UserControl control = new UserControl();
-            control.Size = new System.Drawing.Size(Math.Max(_deviceCameraUi.Width, _deviceNetworkUi.Width) + 10, Math.Max(_deviceCameraUi.Height, _deviceNetworkUi.Height) + 30);
             control.Controls.Add(tabControl);
 
             FormDeviceConfiguration form = new FormDeviceConfiguration();
@@ -480,15 +500,61 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             return form;
         }
 
+        private static Button CreateSystemButton(string name, TextId text, int top, EventHandler click)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = CoordinatorText.GetText(text);
+            button.Location = new System.Drawing.Point(10, top);
+            button.Size = new System.Drawing.Size(180, 25);
+            button.Click += click;
+            return button;
+        }
+
+        private void buttonSystemInformation_Click(object sender, EventArgs e)
+        {
+            using (Mv3PlusDeviceConfigurationSystemInformation systemInformation = new Mv3PlusDeviceConfigurationSystemInformation(_configurationState))
+            {
+                systemInformation.ShowDialog((Control)sender);
+            }
+        }
+
+        private void buttonAudioOut_Click(object sender, EventArgs e)
+        {
+            using (Mv3PlusDeviceConfigurationSystemAudioOut audioOut = new Mv3PlusDeviceConfigurationSystemAudioOut(_configurationState))
+            {
+                audioOut.LoadData();
+                audioOut.ShowDialog((Control)sender);
+            }
+        }
+
+        /// <summary>
+        /// The dialog's OK keeps its values in the state (SaveData); the window's OK writes them.
+        /// </summary>
+        private void buttonDataManagement_Click(object sender, EventArgs e)
+        {
+            using (Mv3PlusDeviceConfigurationSystemDataManagement dataManagement = new Mv3PlusDeviceConfigurationSystemDataManagement(_configurationState))
+            {
+                dataManagement.LoadData();
+                dataManagement.ShowDialog((Control)sender);
+            }
+        }
+
         public override bool ConfigurationDeviceIsValid()
         {
             return _deviceCameraUi.IsValid() && _deviceNetworkUi.IsValid();
         }
 
+        /// <summary>
+        /// Compares the sections the window and its dialogs edit (cameras, network, wireless, audio, data management).
+        /// </summary>
         public override bool ConfigurationDeviceHasChanged()
         {
             SaveDeviceUi();
             return !_initialConfigurationState.NetworkSettings.Equals(_configurationState.NetworkSettings)
+                || !_initialConfigurationState.WirelessSettings.Equals(_configurationState.WirelessSettings)
+                || !_initialConfigurationState.StateDeviceAudio.Equals(_configurationState.StateDeviceAudio)
+                || !_initialConfigurationState.DataManagement.Equals(_configurationState.DataManagement)
                 || CamerasChanged(_initialConfigurationState, _configurationState);
         }
 
