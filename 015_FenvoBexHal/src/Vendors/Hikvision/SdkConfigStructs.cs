@@ -834,15 +834,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         public byte EnableDdns { get { return Enable; } set { Enable = value; } }
         public byte HostIndex { get { return Index; } set { Index = value; } }
-        public string GetUsername(int index) { return Ddns[index].UserName; }
+        // A structure never read from the recorder (TvrR1Driver keeps one) has no entries: its accounts read empty.
+        public string GetUsername(int index) { return Ddns?[index].UserName ?? string.Empty; }
         public void SetUsername(int index, string username) { Ddns[index].UserName = username; }
-        public string GetPassword(int index) { return Ddns[index].Password; }
+        public string GetPassword(int index) { return Ddns?[index].Password ?? string.Empty; }
         public void SetPassword(int index, string password) { Ddns[index].Password = password; }
-        public string GetDomainName(int index) { return Ddns[index].DomainName; }
+        public string GetDomainName(int index) { return Ddns?[index].DomainName ?? string.Empty; }
         public void SetDomainName(int index, string domainName) { Ddns[index].DomainName = domainName; }
-        public ushort GetDdnsPort(int index) { return Ddns[index].DdnsPort; }
+        public ushort GetDdnsPort(int index) { return Ddns?[index].DdnsPort ?? 0; }
         public void SetDdnsPort(int index, ushort port) { Ddns[index].DdnsPort = port; }
-        public string GetServerName(int index) { return Ddns[index].ServerName; }
+        public string GetServerName(int index) { return Ddns?[index].ServerName ?? string.Empty; }
         public void SetServerName(int index, string serverName) { Ddns[index].ServerName = serverName; }
     }
 
