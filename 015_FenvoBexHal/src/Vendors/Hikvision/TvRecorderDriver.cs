@@ -550,6 +550,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             FireConfigurationCameraRetrieved(camera);
         }
 
+        /// <summary>A camera is configured on the recorder's web page, as the recorder is (an UltraView(105) camera in its own window).</summary>
+        public override Form ConfigurationCameraGetUi(Camera camera)
+        {
+            if (IsDiscovery105BasedCamera(camera))
+            {
+                return ConfigurationCameraGetUiDiscovery105(camera);
+            }
+            return ConfigurationDeviceGetUi();
+        }
+
         private bool IsDeviceOnline()
         {
             // This has side effects: a failed test marks the device offline and raises disconnect
