@@ -26,6 +26,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _maxInputAlarms = 4;
 
             SetSupportedFeatures();
+
+            // A video server as the DVS: its configuration is read and kept as the DVS's.
+            _configurationDevice = new DVSRxUConfigurationDeviceInterop(device.Type, this);
         }
 
         
