@@ -598,12 +598,71 @@ EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zero
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
+/* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel: what the recorder's
+   encoder offers each of its streams (main, sub, event), in NET_DVR_COMPRESSIONCFG_ABILITY_V30's lists:
+   stream types (type 0), the resolutions of each stream (1 main, 2 sub, 3 event), frame rates (4: all
+   of them, then those each resolution allows, RelateResolution 1 for a main one, 3 for a sub one), bit
+   rate types (5) and bit rates (6); the codes are those NET_DVR_COMPRESSIONCFG_V30 stores ---- */
+typedef struct { int32_t value; char desc[16]; uint32_t rel; } DESC_NODE;                 /* NET_DVR_DESC_NODE */
+typedef struct { uint32_t type, count; DESC_NODE node[256]; int32_t resolution, relate; } ABILITY_LIST;   /* NET_DVR_ABILITY_LIST */
+typedef struct { int value; const char *name; int fastest; } CODE;      /* fastest: a resolution's first frame rate */
+
+static const CODE streamTypes[] = { { 0, "Main Stream" }, { 1, "Sub Stream" }, { 2, "Event Stream" } };
+static const CODE mainResolutions[] = { { 1, "CIF" }, { 3, "4CIF" }, { 19, "720P" }, { 27, "1080P", 1 } };
+static const CODE subResolutions[] = { { 2, "QCIF" }, { 1, "CIF" } };
+static const CODE frameRates[] = { { 0, "Full" }, { 14, "15" }, { 10, "10" }, { 6, "2" }, { 5, "1" } };
+static const CODE bitrateTypes[] = { { 0, "Variable" }, { 1, "Constant" } };
+static const CODE bitrates[] = { { 7, "128K" }, { 11, "256K" }, { 15, "512K" }, { 19, "1024K" }, { 23, "2048K" } };
+#define COUNT(codes) (int)(sizeof codes / sizeof codes[0])
+
+static void ability_list(ABILITY_LIST *list, uint32_t type, const CODE *codes, int count, int resolution, int relate)
+{
+    list->type = type; list->resolution = resolution; list->relate = relate;
+    for (int i = 0; i < count; i++) {
+        list->node[list->count].value = codes[i].value;
+        strncpy(list->node[list->count++].desc, codes[i].name, sizeof list->node[0].desc - 1);
+    }
+}
+
+/* A channel the recorder has: an analog one (1 on) or an IP channel (33 on) with a camera bound. */
+static int has_channel(int d, int channel)
+{
+    if (channel >= 1 && channel <= devs[d].channels) return 1;
+    return channel >= 33 && channel < 33 + 32 && ipchans[d][channel - 33].used;
+}
+
+static BOOL compression_ability(int d, const void *in, int inLength, char *out, int outLength)
+{
+    enum { LISTS = 7 + COUNT(mainResolutions) + COUNT(subResolutions) };
+    if (!in || inLength < 4) return fail(17);
+    if (!has_channel(d, *(const int *)in)) return fail(4);                       /* NET_DVR_CHANNEL_ERROR */
+    if (!out || outLength < 8 + LISTS * (int)sizeof(ABILITY_LIST)) return fail(43);
+    memset(out, 0, outLength);
+    ABILITY_LIST *list = (ABILITY_LIST *)(out + 8);
+    ability_list(list++, 0, streamTypes, COUNT(streamTypes), 0, 0);
+    ability_list(list++, 1, mainResolutions, COUNT(mainResolutions), 0, 0);
+    ability_list(list++, 2, subResolutions, COUNT(subResolutions), 0, 0);
+    ability_list(list++, 3, mainResolutions, COUNT(mainResolutions), 0, 0);
+    ability_list(list++, 4, frameRates, COUNT(frameRates), 0, 0);
+    for (int i = 0; i < COUNT(mainResolutions); i++)
+        ability_list(list++, 4, frameRates + mainResolutions[i].fastest, COUNT(frameRates) - mainResolutions[i].fastest, mainResolutions[i].value, 1);
+    for (int i = 0; i < COUNT(subResolutions); i++)
+        ability_list(list++, 4, frameRates, COUNT(frameRates), subResolutions[i].value, 3);
+    ability_list(list++, 5, bitrateTypes, COUNT(bitrateTypes), 0, 0);
+    ability_list(list++, 6, bitrates, COUNT(bitrates), 0, 0);
+    ((uint32_t *)out)[0] = (uint32_t)outLength;
+    ((uint32_t *)out)[1] = LISTS;
+    return 1;
+}
+
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
-   tampering or privacy options; other abilities are empty. */
+   tampering or privacy options; the compression ability (above); other abilities are empty. */
 EXPORT BOOL NET_DVR_GetDeviceAbility(int userId, int type, void *in, int inLength, char *out, int outLength)
 {
     const char *xml = type == 14 ? "<VideoPicAbility version=\"2.0\"></VideoPicAbility>" : "";
-    if (session_dev(userId) < 0) return fail(17);
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (type == 0x403) return compression_ability(d, in, inLength, out, outLength);
     if (!out || outLength <= (int)strlen(xml)) return fail(43);
     memset(out, 0, outLength);
     strcpy(out, xml);

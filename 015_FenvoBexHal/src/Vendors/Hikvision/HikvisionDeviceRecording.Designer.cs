@@ -147,6 +147,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // comboBoxStreamMode
             // 
             this.comboBoxStreamMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The streams are listed from the start: a page in single camera mode selects the first before it loads.
+            this.comboBoxStreamMode.Items.AddRange(new object[] {
+            "Main Stream",
+            "Sub Stream",
+            "Event"});
             this.comboBoxStreamMode.Location = new System.Drawing.Point(148, 22);
             this.comboBoxStreamMode.Name = "comboBoxStreamMode";
             this.comboBoxStreamMode.Size = new System.Drawing.Size(180, 21);
