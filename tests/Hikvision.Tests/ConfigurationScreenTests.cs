@@ -237,6 +237,70 @@ namespace Hikvision.Tests
         }
 
         /// <summary>
+        /// The device window and camera 1's window open through HalFacade, show each page and close without saving:
+        /// goVision and VeDVR (their DDNS is not read), a web-page recorder and a camera (a camera's window is the
+        /// web page), the Hikvision encoder, the TVN20 (its IP camera's Recording page lists the stream abilities).
+        /// </summary>
+        [Theory]
+        [InlineData(DeviceType.goVision, "NVEF04STANDIN", 4)]
+        [InlineData(DeviceType.VeDvr, "NVEF04STANDIN", 4)]
+        [InlineData(DeviceType.Tvr12HD, "TVR1204STANDIN", 4)]
+        [InlineData(DeviceType.TvCamera, "TVC5101STANDIN", 1)]
+        [InlineData(DeviceType.EncoderHikvision, "TVE-410STANDIN", 4)]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 0)]
+        public void WindowsOpenAndCloseWithoutSaving(DeviceType type, string serial, int channels)
+        {
+            SdkStandIn.Reset();
+            int standIn = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, channels, 4, 1);
+            // A network recorder's camera 1 is an IP camera on its first IP channel.
+            if (channels == 0)
+                SdkStandIn.AddIpChannel(standIn, "127.0.0.2", SdkPort, "admin", "1234");
+            Func<Device> newDevice = () => new Device { Type = type, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            // The device's network settings hold its port (a camera's driver takes its port from them).
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+            recorder.Initialize();
+            recorder.ConnectSync();
+            INET_DVR_NETCFG network = recorder.GetConfigurationForNetwork_V30();
+            network.Ethernet1.Port = SdkPort;
+            recorder.SetConfigurationForNetwork_V30(network);
+            recorder.DisconnectSync();
+
+            Device device = newDevice();
+            HalFacade hal = new HalFacade();
+            List<Exception> faults = new List<Exception>();
+            hal.Exception += faults.Add;
+            ThreadExceptionEventHandler onWindowFault = (o, e) => faults.Add(e.Exception);
+            Application.ThreadException += onWindowFault;
+            try {
+                hal.ConnectSync(device);
+                hal.ConfigurationDeviceRetrieve(device);
+                ShowEachPageAndClose(hal.ConfigurationDeviceGetUi(device));
+                hal.ConfigurationCameraRetrieve(device.Cameras[0]);
+                ShowEachPageAndClose(hal.ConfigurationCameraGetUi(device.Cameras[0]));
+            } finally {
+                hal.Dispose();
+                Application.ThreadException -= onWindowFault;
+            }
+            Assert.Empty(faults);
+        }
+
+        private static void ShowEachPageAndClose(Form form)
+        {
+            Assert.NotNull(form);
+            using (form) {
+                form.Show();
+                Pump(300);
+                foreach (TabControl pages in WindowControls.Descendants(form).OfType<TabControl>().ToList()) {
+                    foreach (TabPage page in pages.TabPages) {
+                        pages.SelectedTab = page;
+                        Pump(100);
+                    }
+                }
+                form.Close();
+            }
+        }
+
+        /// <summary>
         /// A network recorder with no IP camera bound: its device window shows the recorder's first DNS server on the
         /// Network page, and another address typed there and OK reach the recorder.
         /// </summary>
