@@ -598,7 +598,7 @@ EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zero
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
-/* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel: what the recorder's
+/* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel of the recorder: what its
    encoder offers each of its streams (main, sub, event), in NET_DVR_COMPRESSIONCFG_ABILITY_V30's lists:
    stream types (type 0), the resolutions of each stream (1 main, 2 sub, 3 event), frame rates (4: all
    of them, then those each resolution allows, RelateResolution 1 for a main one, 3 for a sub one), bit
@@ -624,18 +624,12 @@ static void ability_list(ABILITY_LIST *list, uint32_t type, const CODE *codes, i
     }
 }
 
-/* A channel the recorder has: an analog one (1 on) or an IP channel (33 on) with a camera bound. */
-static int has_channel(int d, int channel)
-{
-    if (channel >= 1 && channel <= devs[d].channels) return 1;
-    return channel >= 33 && channel < 33 + 32 && ipchans[d][channel - 33].used;
-}
-
 static BOOL compression_ability(int d, const void *in, int inLength, char *out, int outLength)
 {
     enum { LISTS = 7 + COUNT(mainResolutions) + COUNT(subResolutions) };
     if (!in || inLength < 4) return fail(17);
-    if (!has_channel(d, *(const int *)in)) return fail(4);                       /* NET_DVR_CHANNEL_ERROR */
+    int channel = *(const int *)in;
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4);         /* NET_DVR_CHANNEL_ERROR */
     if (!out || outLength < 8 + LISTS * (int)sizeof(ABILITY_LIST)) return fail(43);
     memset(out, 0, outLength);
     ABILITY_LIST *list = (ABILITY_LIST *)(out + 8);
