@@ -655,47 +655,66 @@ EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zero
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
-/* NET_DVR_COMPRESSIONCFG_ABILITY_V30 (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel: size, count, then
-   abilities of (type, node count, 256 nodes of (value, description[16], rel), resolution, related resolution).
-   A recorder's streams offer the resolutions below, DCIF (0, a stream's resolution until one is set) among
-   them: stream types (0); main (1), sub (2) and event (3) stream; frame rates (4) of every main resolution and of the sub
-   stream's (related 3); bitrate types (5) and bitrates (6, -1 the custom one). */
-typedef struct { int32_t value; char description[16]; uint32_t rel; } ABILITY_NODE;
-typedef struct { uint32_t type, count; ABILITY_NODE nodes[256]; int32_t resolution, relateResolution; } ABILITY;
+/* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel of the recorder: what its
+   encoder offers each of its streams (main, sub, event), in NET_DVR_COMPRESSIONCFG_ABILITY_V30's lists:
+   stream types (type 0), the resolutions of each stream (1 main, 2 sub, 3 event), frame rates (4: all
+   of them, then those each resolution allows, RelateResolution 1 for a main one, 3 for a sub one), bit
+   rate types (5) and bit rates (6); the codes are those NET_DVR_COMPRESSIONCFG_V30 stores ---- */
+typedef struct { int32_t value; char desc[16]; uint32_t rel; } DESC_NODE;                 /* NET_DVR_DESC_NODE */
+typedef struct { uint32_t type, count; DESC_NODE node[256]; int32_t resolution, relate; } ABILITY_LIST;   /* NET_DVR_ABILITY_LIST */
+typedef struct { int value; const char *name; int fastest; } CODE;      /* fastest: a resolution's first frame rate */
 
-static void ability_add(uint8_t *out, uint32_t type, int resolution, int related, const int *values, const char *const *names, int count)
+static const CODE streamTypes[] = { { 0, "Main Stream" }, { 1, "Sub Stream" }, { 2, "Event Stream" } };
+/* DCIF (0) is also the resolution of a stream whose compression was never set (the recorder's zeros). */
+static const CODE mainResolutions[] = { { 0, "DCIF" }, { 1, "CIF" }, { 3, "4CIF" }, { 19, "720P" }, { 27, "1080P", 1 } };
+static const CODE subResolutions[] = { { 0, "DCIF" }, { 2, "QCIF" }, { 1, "CIF" } };
+static const CODE frameRates[] = { { 0, "Full" }, { 14, "15" }, { 10, "10" }, { 6, "2" }, { 5, "1" } };
+static const CODE bitrateTypes[] = { { 0, "Variable" }, { 1, "Constant" } };
+static const CODE bitrates[] = { { 7, "128K" }, { 11, "256K" }, { 15, "512K" }, { 19, "1024K" }, { 23, "2048K" } };
+#define COUNT(codes) (int)(sizeof codes / sizeof codes[0])
+
+static void ability_list(ABILITY_LIST *list, uint32_t type, const CODE *codes, int count, int resolution, int relate)
 {
-    uint32_t *n = (uint32_t *)(out + 4);
-    ABILITY *a = (ABILITY *)(out + 8) + (*n)++;
-    a->type = type; a->count = (uint32_t)count; a->resolution = resolution; a->relateResolution = related;
-    for (int i = 0; i < count; i++) { a->nodes[i].value = values[i]; strncpy(a->nodes[i].description, names[i], 15); }
+    list->type = type; list->resolution = resolution; list->relate = relate;
+    for (int i = 0; i < count; i++) {
+        list->node[list->count].value = codes[i].value;
+        strncpy(list->node[list->count++].desc, codes[i].name, sizeof list->node[0].desc - 1);
+    }
 }
 
-static BOOL compression_ability(uint8_t *out, int length)
+static BOOL compression_ability(int d, const void *in, int inLength, char *out, int outLength)
 {
-    static const int resolutions[] = { 0, 1, 3, 19, 27 }, rates[] = { 0, 5, 6, 7, 10, 14 }, types[] = { 0, 1 }, bitrates[] = { 15, 19, 20, 23, -1 };
-    static const char *const resolutionNames[] = { "DCIF", "CIF", "4CIF", "720P", "1080P" }, *const rateNames[] = { "Full", "1", "2", "4", "10", "15" },
-                      *const typeNames[] = { "Variable", "Constant" }, *const bitrateNames[] = { "512", "1024", "1280", "2048", "SelfDef" },
-                      *const streamNames[] = { "Video", "Video&Audio" };
-    if (length < 8 + 64 * (int)sizeof(ABILITY)) return fail(43);
-    memset(out, 0, length);
-    *(uint32_t *)out = (uint32_t)length;
-    ability_add(out, 0, 0, 0, types, streamNames, 2);
-    for (uint32_t type = 1; type <= 3; type++) ability_add(out, type, 0, 0, resolutions, resolutionNames, 5);
-    for (int i = 0; i < 5; i++) ability_add(out, 4, resolutions[i], 1, rates, rateNames, 6);
-    ability_add(out, 4, 0, 3, rates, rateNames, 6);
-    ability_add(out, 5, 0, 0, types, typeNames, 2);
-    ability_add(out, 6, 0, 0, bitrates, bitrateNames, 5);
+    enum { LISTS = 7 + COUNT(mainResolutions) + COUNT(subResolutions) };
+    if (!in || inLength < 4) return fail(17);
+    int channel = *(const int *)in;
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4);         /* NET_DVR_CHANNEL_ERROR */
+    if (!out || outLength < 8 + LISTS * (int)sizeof(ABILITY_LIST)) return fail(43);
+    memset(out, 0, outLength);
+    ABILITY_LIST *list = (ABILITY_LIST *)(out + 8);
+    ability_list(list++, 0, streamTypes, COUNT(streamTypes), 0, 0);
+    ability_list(list++, 1, mainResolutions, COUNT(mainResolutions), 0, 0);
+    ability_list(list++, 2, subResolutions, COUNT(subResolutions), 0, 0);
+    ability_list(list++, 3, mainResolutions, COUNT(mainResolutions), 0, 0);
+    ability_list(list++, 4, frameRates, COUNT(frameRates), 0, 0);
+    for (int i = 0; i < COUNT(mainResolutions); i++)
+        ability_list(list++, 4, frameRates + mainResolutions[i].fastest, COUNT(frameRates) - mainResolutions[i].fastest, mainResolutions[i].value, 1);
+    for (int i = 0; i < COUNT(subResolutions); i++)
+        ability_list(list++, 4, frameRates, COUNT(frameRates), subResolutions[i].value, 3);
+    ability_list(list++, 5, bitrateTypes, COUNT(bitrateTypes), 0, 0);
+    ability_list(list++, 6, bitrates, COUNT(bitrates), 0, 0);
+    ((uint32_t *)out)[0] = (uint32_t)outLength;
+    ((uint32_t *)out)[1] = LISTS;
     return 1;
 }
 
 /* Ability XML: the picture ability (DEVICE_VIDEOPIC_ABILITY, 14) of a camera with no OSD, motion,
-   tampering or privacy options; the compression ability as above; other abilities are empty. */
+   tampering or privacy options; the compression ability (above); other abilities are empty. */
 EXPORT BOOL NET_DVR_GetDeviceAbility(int userId, int type, void *in, int inLength, char *out, int outLength)
 {
     const char *xml = type == 14 ? "<VideoPicAbility version=\"2.0\"></VideoPicAbility>" : "";
-    if (session_dev(userId) < 0) return fail(17);
-    if (type == 0x403) return compression_ability((uint8_t *)out, outLength);
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (type == 0x403) return compression_ability(d, in, inLength, out, outLength);
     if (!out || outLength <= (int)strlen(xml)) return fail(43);
     memset(out, 0, outLength);
     strcpy(out, xml);
@@ -955,7 +974,7 @@ EXPORT int NET_DVR_PlayBackByTime_V40(int userId, uint8_t *vodPara)
     return NET_DVR_PlayBackByTime(userId, *(int32_t *)(vodPara + 40), (DVR_TIME *)(vodPara + 76), (DVR_TIME *)(vodPara + 100), NULL);
 }
 
-/* NET_DVR_PLAYCOND: channel at 0, start time at 4, stop time at 28; plays backwards from the last recorded second up to the stop time. */
+/* NET_DVR_PLAYCOND: channel at 0, start time at 4, stop time at 28; plays backwards from the earlier of the last recorded second and the stop time. */
 EXPORT int NET_DVR_PlayBackReverseByTime_V40(int userId, void *window, uint8_t *playCond)
 {
     int h = NET_DVR_PlayBackByTime(userId, *(int32_t *)playCond, (DVR_TIME *)(playCond + 4), (DVR_TIME *)(playCond + 28), NULL);
@@ -976,7 +995,7 @@ static BOOL playback_control(int h, int code, uint32_t in, void *out)
     switch (code) {
     case 1: case 4: case 7: p->paused = 0; break;                           /* Play, Restart, Normal */
     case 3: p->paused = 1; break;                                           /* Pause */
-    case 8: p->paused = 1; if (p->cur < p->to) p->cur++; break;             /* one frame */
+    case 8: p->paused = 1; if (p->reverse ? p->cur > p->from : p->cur < p->to) p->cur += p->reverse ? -1 : 1; break;   /* one frame, in the playback's direction */
     case 12: p->cur = p->from + (time_t)((p->to - p->from) * (int64_t)in / 100); break;   /* position set (percent) */
     case 13:                                                                /* position get (percent) */
         if (out) *(int *)out = p->to > p->from ? (int)((p->cur - p->from) * 100 / (p->to - p->from)) : 100;
