@@ -112,7 +112,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public override bool ConfigurationDeviceIsValid()
         {
             if (_configurationMvDeviceUiControl == null)
-                return true;
+                return base.ConfigurationDeviceIsValid();
             return _configurationMvDeviceUiControl.IsDeviceValidData();
         }
 
