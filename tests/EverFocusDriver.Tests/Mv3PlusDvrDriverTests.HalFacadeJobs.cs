@@ -154,6 +154,8 @@ namespace EverFocusDriver.Tests
                 Assert.Equal(start.AddMinutes(5 * camera), tag.VideoStartTime);
                 Assert.Equal(start.AddMinutes(5 * camera + 5), tag.VideoEndTime);
                 File.Delete(file);
+                // The driver reports 100 just before it closes the export's connection and takes the next export.
+                Thread.Sleep(1000);
             }
             _hal.DisconnectSync(_device);
         }
