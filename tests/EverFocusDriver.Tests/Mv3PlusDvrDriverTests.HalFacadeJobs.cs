@@ -65,6 +65,20 @@ namespace EverFocusDriver.Tests
             _hal.DisconnectSync(_device);
         }
 
+        [Fact]
+        public void HalLivePauseStopsThatCameraAndShowBringsItBack()
+        {
+            Video paused = HalShowLive(2);
+            _hal.LiveVideoShow(new Video(_device.Cameras[1]) { DrawingSurface = new Panel() });
+
+            _hal.LiveVideoPause(paused);
+            Assert.Equal(1u << 1, StandInGetVideoMap(LiveView));
+
+            _hal.LiveVideoShow(paused);
+            Assert.Equal(1u << 1 | 1u << 2, StandInGetVideoMap(LiveView));
+            _hal.DisconnectSync(_device);
+        }
+
         private static DateTime RecordedStart()
         {
             DateTime start = DateTime.Now.AddHours(-2);

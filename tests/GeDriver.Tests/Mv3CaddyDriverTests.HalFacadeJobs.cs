@@ -36,5 +36,15 @@ namespace GeDriver.Tests
             Assert.InRange(diagnostics.RecordingEndTime.Value, _dvr.Recordings[0].End.AddSeconds(-1), _dvr.Recordings[0].End.AddSeconds(1));
             _hal.DisconnectSync(caddy);
         }
+
+        [Fact]
+        public void HalClockRightAfterConnectIsTheLastRecordedTime()
+        {
+            HardDriveCaddy caddy = new HardDriveCaddy { Type = DeviceType.Mv3Caddy, Address = "127.0.0.1", Port = DevicePort, Password = "1234", HardDiskDrives = { new HardDiskDrive { Id = 1 } } };
+            _hal.ConnectSync(caddy);
+
+            Assert.InRange(_hal.GetDeviceDateTime(caddy), _dvr.Recordings[0].End.AddSeconds(-1), _dvr.Recordings[0].End.AddSeconds(1));
+            _hal.DisconnectSync(caddy);
+        }
     }
 }

@@ -108,6 +108,8 @@ namespace FenvoBex.Hal.Vendors.GE
 
                     if (result)
                     {
+                        _caddyLastRecordedTime = GetRecordingEndTime(blockNumber);
+                        _caddyStartRecordingTime = GetRecordingStartTime();
                         DisconnectPlaybackVideoSocket();
                     }
                     else

@@ -457,7 +457,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (cameraData.HasVideo)
                 {
-                    if (cameraData.Video.IsLive)
+                    if (cameraData.Video.IsLive && cameraData.Video.State != VideoState.LivePaused)
                     {
                         bitArray[cameraData.Video.Camera.Number] = true;
                     }

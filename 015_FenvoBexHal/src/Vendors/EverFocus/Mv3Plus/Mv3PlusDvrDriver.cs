@@ -273,6 +273,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override void LiveVideoPause(Video video)
         {
             SetVideoState(video, VideoState.LivePaused);
+            SetLiveVideoStream();
             FireCommandVideoCompleted(video, Command.LivePause);
         }
 
