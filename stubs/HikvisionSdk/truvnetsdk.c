@@ -3,9 +3,11 @@
  * 015_FenvoBexHal call through HikvisionInterop (DllImport "TruVNetSDK.dll").
  * It keeps the state a recorder would: the devices it answers for (address, port, user,
  * password, serial number, channel and alarm counts), logins, the configuration blocks
- * written with SetDVRConfig (read back by GetDVRConfig), recordings made for the test,
+ * written with SetDVRConfig (read back by GetDVRConfig, written to and restored from its configuration
+ * file by GetConfigFile and SetConfigFile), recordings made for the test,
  * searches, playbacks and exports (downloads into a file) over them, the alarms raised (for the
- * event, smart and log searches and the device log), the last PTZ command and the alarm callback.
+ * event, smart and log searches and the device log), the last PTZ command, the PTZ track (tour)
+ * recorded and run, and the alarm callback.
  * Nothing is rendered: a picture is a flat grey one (greyjpeg.h, PlayCtrl.dll's bitmap). The
  * HIKSTUB_* functions are for tests: they add devices and recordings, raise alarms and read the
  * last PTZ command.
@@ -87,6 +89,9 @@ static uint32_t lastError;
 static MSGCallBack msgCallback;
 static void *msgUser;
 static int lastPtzCommand = -1, lastPtzStop = -1, lastPtzSpeed = -1, lastPresetCommand = -1, lastPresetIndex = -1;
+/* The PTZ track (tour): the moves made while it is being recorded, replayed when it is run. */
+#define MAX_TRACK 64
+static int track[MAX_TRACK], trackLength, trackRecording;
 
 enum { H_LIVE = 1, H_FIND, H_PLAY, H_FILE, H_LISTEN, H_ALARMCHAN, H_UPGRADE, H_REMOTETEST, H_EVENTFIND, H_LOGDOWNLOAD, H_SMARTSEARCH, H_REMOTECONFIG, H_LOGFIND };
 
@@ -326,6 +331,7 @@ EXPORT void HIKSTUB_Reset(void)
     memset(ipchans, 0, sizeof ipchans);
     nblobs = nrecs = nevents = 0; lastError = 0; msgCallback = NULL; msgUser = NULL;
     lastPtzCommand = lastPtzStop = lastPtzSpeed = lastPresetCommand = lastPresetIndex = -1;
+    trackLength = trackRecording = 0;
 }
 
 EXPORT int HIKSTUB_AddDevice(const char *ip, int port, const char *user, const char *pass, const char *serial,
@@ -558,6 +564,52 @@ EXPORT BOOL NET_DVR_SetDeviceConfig(int userId, uint32_t command, uint32_t count
     return NET_DVR_SetDVRConfig(userId, command, channel, param, paramSize);
 }
 
+/* ---- the configuration file: the recorder's kept blocks, after its own mark (the format's name and
+   the recorder's serial number); each block as its command, channel, size and bytes ---- */
+static const char configMark[24] = "TRUVNET STANDIN CONFIG";
+
+EXPORT BOOL NET_DVR_GetConfigFile(int userId, const char *fileName)
+{
+    int d = session_dev(userId);
+    FILE *file;
+    if (d < 0) return fail(17);
+    if (!fileName || !(file = fopen(fileName, "wb"))) return fail(34);                         /* NET_DVR_CREATEFILE_ERROR */
+    fwrite(configMark, sizeof configMark, 1, file);
+    fwrite(devs[d].serial, sizeof devs[d].serial, 1, file);
+    for (int i = 0; i < nblobs; i++) {
+        if (blobs[i].dev != d) continue;
+        fwrite(&blobs[i].cmd, 4, 1, file); fwrite(&blobs[i].chan, 4, 1, file); fwrite(&blobs[i].size, 4, 1, file);
+        fwrite(blobs[i].data, 1, blobs[i].size, file);
+    }
+    fclose(file);
+    return 1;
+}
+
+/* A file without the mark is refused (NET_DVR_FILEFORMAT_ERROR); one with it replaces the kept blocks. */
+EXPORT BOOL NET_DVR_SetConfigFile(int userId, const char *fileName)
+{
+    int d = session_dev(userId), n = 0;
+    char mark[sizeof configMark], serial[48];
+    uint32_t head[3];
+    FILE *file;
+    if (d < 0) return fail(17);
+    if (!fileName || !(file = fopen(fileName, "rb"))) return fail(35);                          /* NET_DVR_OPENFILE_ERROR */
+    if (fread(mark, sizeof mark, 1, file) != 1 || memcmp(mark, configMark, sizeof mark) || fread(serial, sizeof serial, 1, file) != 1) {
+        fclose(file);
+        return fail(39);
+    }
+    for (int i = 0; i < nblobs; i++) if (blobs[i].dev == d) free(blobs[i].data); else blobs[n++] = blobs[i];
+    nblobs = n;
+    while (nblobs < MAX_BLOBS && fread(head, sizeof head, 1, file) == 1) {
+        BLOB *b = &blobs[nblobs++];
+        b->dev = d; b->cmd = head[0]; b->chan = (int)head[1]; b->size = head[2];
+        b->data = malloc(head[2]);
+        if (fread(b->data, 1, head[2], file) != head[2]) b->size = 0;
+    }
+    fclose(file);
+    return 1;
+}
+
 EXPORT BOOL NET_DVR_RebootDVR(int userId) { int d = session_dev(userId); if (d < 0) return fail(17); devs[d].rebooted = 1; return 1; }
 
 EXPORT BOOL NET_DVR_RestoreConfig(int userId)
@@ -762,10 +814,16 @@ EXPORT BOOL NET_DVR_CaptureJPEGPicture_NEW(int userId, int channel, int16_t *jpe
 }
 
 /* ---- PTZ ---- */
+static void track_move(int command, int stop)
+{
+    if (trackRecording && !stop && trackLength < MAX_TRACK) track[trackLength++] = command;
+}
+
 EXPORT BOOL NET_DVR_PTZControl(int h, int command, int stop)
 {
     if (!get_handle(h, H_LIVE)) return fail(17);
     lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = -1;
+    track_move(command, stop);
     return 1;
 }
 
@@ -773,6 +831,7 @@ EXPORT BOOL NET_DVR_PTZControlWithSpeed(int h, int command, int stop, int speed)
 {
     if (!get_handle(h, H_LIVE)) return fail(17);
     lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = speed;
+    track_move(command, stop);
     return 1;
 }
 
@@ -780,7 +839,23 @@ EXPORT BOOL NET_DVR_PTZControlWithSpeed_Other(int userId, int channel, int comma
 {
     if (session_dev(userId) < 0) return fail(17);
     lastPtzCommand = command; lastPtzStop = stop; lastPtzSpeed = speed;
+    track_move(command, stop);
     return 1;
+}
+
+/* PTZ track commands (PTZCruiseCodeEnum): 34 starts recording the track, 35 ends it, 36 runs it, its
+   moves replayed one after the other (the last PTZ command is its last move, stopped). Out of that
+   order, or run with no move recorded, they are refused (NET_DVR_ORDER_ERROR). */
+EXPORT BOOL NET_DVR_PTZTrack(int h, int command)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    switch (command) {
+    case 34: trackRecording = 1; trackLength = 0; return 1;
+    case 35: if (!trackRecording) return fail(12); trackRecording = 0; return 1;
+    case 36: if (trackRecording || !trackLength) return fail(12);
+             lastPtzCommand = track[trackLength - 1]; lastPtzStop = 1; lastPtzSpeed = -1; return 1;
+    }
+    return fail(17);
 }
 
 EXPORT BOOL NET_DVR_PTZPreset(int h, int command, int index)
@@ -1178,10 +1253,15 @@ EXPORT int NET_DVR_SetSyncDownloadCallBack(int h, SYNCDOWNLOADCallBack callback,
 EXPORT int NET_DVR_GetDownloadPos(int h) { return get_handle(h, H_FILE) ? downloads[h].percent : (fail(17), -1); }
 EXPORT BOOL NET_DVR_StopGetFile(int h) { HANDLE *f = get_handle(h, H_FILE); if (!f) return fail(17); download_stop(h); f->used = 0; return 1; }
 
-/* ---- firmware upgrade: done at once ---- */
+/* ---- firmware upgrade: done at once; a missing or empty file is refused ---- */
 EXPORT int NET_DVR_Upgrade(int userId, const char *fileName)
 {
+    FILE *file;
+    long size;
     if (session_dev(userId) < 0) return fail(17), -1;
+    if (!fileName || !(file = fopen(fileName, "rb"))) return fail(35), -1;                     /* NET_DVR_OPENFILE_ERROR */
+    fseek(file, 0, SEEK_END); size = ftell(file); fclose(file);
+    if (size <= 0) return fail(39), -1;                                                        /* NET_DVR_FILEFORMAT_ERROR */
     return new_handle(H_UPGRADE, userId);
 }
 EXPORT int NET_DVR_GetUpgradeProgress(int h) { return get_handle(h, H_UPGRADE) ? 100 : -1; }
@@ -1405,9 +1485,7 @@ EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
 EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_GetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_PTZTrack(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_PlayBackSetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
 EXPORT int NET_DVR_RealplayEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
@@ -1417,7 +1495,6 @@ EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
-EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }

@@ -205,6 +205,53 @@ namespace Hikvision.Tests
             Assert.NotEqual(true, back.Cameras[2].IsMotionDetectionEnabled);
         }
 
+        private void SetMotionDetection(int camera, bool enabled)
+        {
+            _hal.ConfigurationDeviceBulkRetrieve(_device);
+            HikvisionStateDevice state = (HikvisionStateDevice)_device.SettingsObject;
+            state.Cameras[camera].IsMotionDetectionEnabled = enabled;
+            _hal.ConfigurationDeviceBulkSet(_device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
+        }
+
+        [Fact]
+        public void ConfigurationFileUploadedBringsBackTheDownloadedSettingsAndAFileThatIsNotOneIsRefused()
+        {
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), "tvr40-config-" + Guid.NewGuid().ToString("N"));
+            try {
+                SetMotionDetection(1, true);
+                _hal.ConfigurationDeviceFileDownload(_device, file);
+                SetMotionDetection(1, false);
+                SetMotionDetection(2, true);
+
+                File.WriteAllText(file + ".txt", "This is not a configuration file.");
+                Exception refused = Assert.ThrowsAny<Exception>(() => _hal.ConfigurationDeviceFileUpload(_device, file + ".txt"));
+                Assert.Contains("invalid configuration file", refused.Message);
+                Assert.Equal(0, SdkStandIn.WasRebooted(_recorder));
+
+                _hal.ConfigurationDeviceFileUpload(_device, file);
+                Assert.Equal(1, SdkStandIn.WasRebooted(_recorder));
+                _hal.ConnectSync(_device);
+                _hal.ConfigurationDeviceBulkRetrieve(_device);
+            } finally {
+                File.Delete(file);
+                File.Delete(file + ".txt");
+            }
+
+            Assert.Empty(_exceptions);
+            HikvisionStateDevice back = (HikvisionStateDevice)_device.SettingsObject;
+            Assert.Equal(true, back.Cameras[1].IsMotionDetectionEnabled);
+            Assert.NotEqual(true, back.Cameras[2].IsMotionDetectionEnabled);
+        }
+
+        [Fact]
+        public void FirmwareUploadOfAMissingFileIsRefused()
+        {
+            _hal.ConnectSync(_device);
+
+            Assert.ThrowsAny<Exception>(() => _hal.FirmwareUpload(_device, Path.Combine(Path.GetTempPath(), "tvr40-missing-" + Guid.NewGuid().ToString("N") + ".dav")));
+        }
+
         [Fact]
         public void AlarmOutputTriggerReachesTheRecorder()
         {
