@@ -566,7 +566,7 @@ EXPORT BOOL NET_DVR_SetDeviceConfig(int userId, uint32_t command, uint32_t count
 
 /* ---- the configuration file: the recorder's kept blocks, after its own mark (the format's name and
    the recorder's serial number); each block as its command, channel, size and bytes ---- */
-static const char configMark[24] = "TRUVNET STANDIN CONFIG";
+static const char configMark[24] = "STANDIN RECORDER CONFIG";
 
 EXPORT BOOL NET_DVR_GetConfigFile(int userId, const char *fileName)
 {
