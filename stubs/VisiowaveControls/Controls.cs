@@ -86,7 +86,7 @@ namespace VWVIDEOEQUIPMENTMANAGERCONTROLLERLib
 
     public class VWVideoEquipmentManagerCtrlClass : RecorderSession, VWVideoEquipmentManagerCtrl
     {
-        public string GetSystemInfos() { return Connected.SystemInfos; }
+        public string GetSystemInfos() { return Connected.SystemInfos + " szDateTime=\"" + Tvn40Recorder.Format(DateTime.UtcNow + Connected.ClockOffset) + "\""; }
         public string GetDiskInfos() { return Connected.DiskInfos; }
         public string GetNetworkAdapterInfos() { return Connected.NetworkAdapterInfos; }
         public string GetSystemHealthStats() { return Connected.SystemHealthStats; }

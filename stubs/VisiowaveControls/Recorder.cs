@@ -1,5 +1,5 @@
 // Stand-in of a Visiowave TVN40 recorder as the controls of this assembly see it: its configuration XML, its
-// recordings (one clip list per source), its alarm and metadata logs, its system information and an event bus.
+// recordings (one clip list per source), its alarm and metadata logs, its system information, its clock and an event bus.
 // A test creates one with the host name the driver connects to; the controls find it by that host.
 using System;
 using System.Collections.Generic;
@@ -35,6 +35,8 @@ namespace VisiowaveControls
         public List<Clip> Clips = new List<Clip>();
         public string SystemInfos = "szEquipmentName=\"tvn40\" szModelName=\"TVN40\" szSerialNumber=\"TVN40-0001\" szHardwareRevision=\"1.0\""
             + " szSoftwareRevision=\"4.2.1\" szBuildTime=\"2014-01-01\" nMemorySize=\"2097152\" nCpuCount=\"2\" nVoltageCount=\"2\"";
+        /// <summary>The recorder's own clock runs this far from the host's; its system information gives its time (szDateTime, UTC).</summary>
+        public TimeSpan ClockOffset;
         public string DiskInfos = "logicalDiskCount=\"1\" ldVolumeName[0]=\"D:\" ldDeviceName[0]=\"disk0\" ldDiskNumber[0]=\"0\" ldSerialNumber[0]=\"SN0\""
             + " ldTotalSpace[0]=\"500000\" ldFreeSpace[0]=\"250000\" ldTotalSpace[1]=\"500000\" ldFreeSpace[1]=\"250000\" physicalDiskCount=\"1\""
             + " pdDiskSize[0]=\"500000\" pdStatus[0]=\"OK\" pdModelName[0]=\"DISK500\" pdInterfaceType[0]=\"SATA\" pdPartitionCount[0]=\"1\"";

@@ -37,6 +37,21 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalCatalogIpCameraIsAddedAndListedThroughANewConnection()
+        {
+            _hal.ConnectSync(_device);
+            // As the add window gives it: a camera of the TVN40 catalog (AXIS 211).
+            Camera camera = new Camera { Manufacturer = "Axis", Model = "211", Codec = VideoCodec.Mpeg4, Title = "Door", Address = "127.0.0.13", UserName = "root", Password = "pass" };
+
+            _hal.CameraIpAdd(_device, new List<Camera> { camera });
+
+            Device again = new Device { Type = DeviceType.Tvn40, Address = "127.0.0.1", Port = 80, UserName = "admin", Password = "1234" };
+            new HalFacade().ConnectSync(again);
+            Assert.Equal(new[] { "127.0.0.11", "127.0.0.12", "127.0.0.13" }, again.Cameras.Select(c => c.Address));
+            Assert.Equal("211", again.Cameras[2].Model);
+        }
+
+        [Fact]
         public void HalConnectWithAWrongPasswordFails()
         {
             _device.Password = "wrong";
@@ -143,8 +158,11 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
-        public void HalDiagnosticsReadTheRecorderInformation()
+        public void HalDiagnosticsAndDeviceTimeReadTheRecorderInformationAndClock()
         {
+            // The recorder's clock runs three hours behind the host's.
+            _recorder.ClockOffset = TimeSpan.FromHours(-3);
+            DateTime before = DateTime.Now.AddHours(-3).AddSeconds(-1);
             _hal.ConnectSync(_device);
             DeviceDiagnostics diagnostics = null;
             _hal.DiagnosticsRetrieved += (device, found) => diagnostics = found;
@@ -155,6 +173,8 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(new[] { "TVN40-0001", "127.0.0.1", "00:11:22:33:44:55" }, new[] { diagnostics.SerialNumber, diagnostics.IpAddress, diagnostics.MacAddress });
             Assert.Equal(40, diagnostics.SystemTemperatureC);
             Assert.Equal(DiskStatus.Normal, Assert.Single(diagnostics.Disks).Health);
+            Assert.InRange(diagnostics.DeviceDateTime, before, DateTime.Now.AddHours(-3));
+            Assert.InRange(_hal.GetDeviceDateTime(_device), diagnostics.DeviceDateTime, DateTime.Now.AddHours(-3));
         }
 
         [Fact]
