@@ -1,6 +1,7 @@
 // Stand-in of a DynaColor TVR30 recorder: `DynaColorClient.exe <port> [user] [password] [tvr31]` serves its HTTP
 // commands on http://127.0.0.1:<port>/. Lines on standard input: `alarm <notificationPort> <camera>` pushes an
-// alarm to the driver's notification listener on 127.0.0.1; `quit` stops.
+// alarm to the driver's notification listener on 127.0.0.1; `pos <camera> <text>` takes a POS text line for the
+// camera; `quit` stops.
 using System;
 
 namespace DynaColorClient
@@ -31,6 +32,8 @@ namespace DynaColorClient
                     string[] words = line.Split(' ');
                     if (words.Length == 3 && words[0] == "alarm")
                         recorder.PushAlarm(int.Parse(words[1]), int.Parse(words[2]));
+                    else if (words.Length > 2 && words[0] == "pos")
+                        recorder.AddPosLine(int.Parse(words[1]), line.Substring(words[0].Length + words[1].Length + 2));
                 }
             }
         }

@@ -1,8 +1,9 @@
 // Stand-in of a DynaColor TVR30/TVR31 recorder: answers on 127.0.0.1 the HTTP commands the TVR30 driver and the
 // Client.dll stand-in send (auth/login, info.get, auth/config.get|set|upload, auth/log.get, event.get, text.get,
-// StatusHDD.get, status.get, Forcekick.set, playback.set, archive.get, dome.set, reboot.set, upgrade.set|get) from
-// the state it keeps (login, configuration table, recordings, log, cameras in alarm, firmware upgrade), and pushes
-// alarms to the driver's notification listener (172-byte message).
+// StatusHDD.get, status.get, Forcekick.set, playback.set, archive.get, dome.set, reboot.set, upgrade.set|get,
+// stream.set, bandwidth.set, audio.set, talk.set, pos.get) from the state it keeps (login, configuration table,
+// recordings, log, cameras in alarm, firmware upgrade, each channel's stream, bandwidth, audio and talk choices, POS
+// text lines received and not yet given), and pushes alarms to the driver's notification listener (172-byte message).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +28,16 @@ namespace DynaColorClient
             public long Start;       // unix seconds
             public long End;
             public char Type;        // M motion, A alarm, L video loss
+        }
+
+        /// <summary>What the client chose for a channel.</summary>
+        public class ChannelChoices
+        {
+            public bool AlternateStream;
+            public int StreamLevel;  // 0 full, 3 CIF
+            public int Bandwidth;    // 0 high, 2 low
+            public bool Audio;       // audio input heard
+            public bool Talk;        // the client's audio played by the recorder
         }
 
         public class Row
@@ -58,10 +69,14 @@ namespace DynaColorClient
         public int FirmwareSize;
         public DateTime FirmwareAt;
         public int AlarmMask, MotionMask, LossMask;   // cameras in alarm, motion, video loss (bit 0 = camera 1)
+        public ChannelChoices[] Channels;               // by the SDK's channel number (camera 1 first)
+        public List<string>[] PosLines;                 // POS text lines received for a channel, not yet given
 
         public Tvr30StandIn(int port)
         {
             _listener = new TcpListener(IPAddress.Loopback, port);
+            Channels = Enumerable.Range(0, MaxChannels).Select(i => new ChannelChoices()).ToArray();
+            PosLines = Enumerable.Range(0, MaxChannels).Select(i => new List<string>()).ToArray();
 
             // Recordings of the last hour on cameras 1 and 2 (newest last).
             long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
@@ -155,6 +170,13 @@ namespace DynaColorClient
                 client.GetStream().Write(message, 0, message.Length);
                 Thread.Sleep(200);
             }
+        }
+
+        /// <summary>Takes a POS text line for a camera (1-based), as from the POS terminal on its text input.</summary>
+        public void AddPosLine(int camera, string line)
+        {
+            lock (_lock)
+                PosLines[camera - 1].Add(line);
         }
 
         private void Serve()
@@ -360,6 +382,39 @@ namespace DynaColorClient
 
                 case "/dome.set":
                     LastDomeCommand = query;
+                    return 200;
+
+                case "/stream.set":
+                case "/bandwidth.set":
+                case "/audio.set":
+                case "/talk.set":
+                    // A choice for channels (numbered from 0 by the SDK), kept for each.
+                    int[] chosen = Value(args, "ch").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+                    if (chosen.Length == 0 || chosen.Any(c => c < 0 || c >= MaxChannels))
+                        return 404;
+                    foreach (ChannelChoices choices in chosen.Select(c => Channels[c]))
+                    {
+                        if (path == "/stream.set")
+                        {
+                            choices.AlternateStream = Value(args, "alternate") == "1";
+                            choices.StreamLevel = int.Parse(Value(args, "level"));
+                        }
+                        else if (path == "/bandwidth.set")
+                            choices.Bandwidth = int.Parse(Value(args, "type"));
+                        else if (path == "/audio.set")
+                            choices.Audio = Value(args, "on") == "1";
+                        else
+                            choices.Talk = Value(args, "on") == "1";
+                    }
+                    return 200;
+
+                case "/pos.get":
+                    // The POS lines of a channel (numbered from 0 by the SDK) not yet given, each given once.
+                    int posChannel = int.Parse(Value(args, "ch"));
+                    if (posChannel < 0 || posChannel >= MaxChannels)
+                        return 404;
+                    body = string.Concat(PosLines[posChannel].Select(line => line + "\n"));
+                    PosLines[posChannel].Clear();
                     return 200;
 
                 case "/reboot.set":

@@ -2,12 +2,14 @@
  * Stand-in for the DynaColor recorder SDK "Client.dll" (native library used by 015
  * Vendors/DynaColor/Tvr30DriverInterop.cs). Built by gcc into an ELF file named Client.dll.
  * It keeps the connection state a client library would (logins, live/playback channels, play time,
- * archives being written, opened clip files) and sends what must reach the recorder (login,
- * configuration, PTZ, playback, archive, firmware, reboot) as HTTP requests to the recorder stand-in
+ * archives and local recordings being written, opened clip files, POS text not yet answered) and sends
+ * what must reach the recorder (login, configuration, PTZ, playback, archive, firmware, reboot, stream,
+ * bandwidth, audio and talk choices, POS text asked for) as HTTP requests to the recorder stand-in
  * (Tvr30StandIn, same folder). It renders nothing: an image asked for is a plain picture made from
  * the channel, its time and its status.
  */
 #include <stdio.h>
+#include <stdarg.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
@@ -21,6 +23,7 @@
 #define MAX_CONN 32
 #define MAX_SEG 64
 #define MAX_FILE 8
+#define MAX_CH 16
 #define IMAGE_W 352
 #define IMAGE_H 240
 
@@ -48,6 +51,12 @@ typedef struct {
     seg_t arch_seg[MAX_SEG];  /* the recorder's recordings of the channel in the range */
     time_t status_at;         /* when the camera status below was read from the recorder */
     int alarm, motion, loss;  /* camera bit masks */
+    char pos[MAX_CH][1024];   /* POS text taken from the recorder for a channel and not yet answered */
+    FILE *rec_file;           /* local recording (StartRecord): a clip as Archive writes */
+    int rec_on, rec_channel;
+    char rec_title[64];
+    long rec_start, rec_next;  /* its first second and the next second to write */
+    pthread_t rec_thread;
 } conn_t;
 
 static conn_t conns[MAX_CONN];
@@ -64,6 +73,8 @@ typedef struct {
     int state;                /* as pb_state */
     long time;
     time_t since;
+    char *pos;                /* "<time> <POS line>" lines of the clip */
+    long pos_time;            /* its POS text is answered up to this time */
 } file_t;
 static file_t files[MAX_FILE];
 static int next_file;
@@ -259,11 +270,25 @@ int LiveConnect(int i, const char *ch)
 int SetChannel(int i, const char *ch) { conn_t *c = get(i); if (!c) return -1; strncpy(c->channels, ch ? ch : "", sizeof c->channels - 1); return 0; }
 int Set_DecodedVideoType(int i, int type) { return get(i) ? 0 : -1; }
 int Set_DecodedVideoTypeByChannel(int i, int ch, int type) { return get(i) ? 0 : -1; }
-int SetBandWidth(int i, int type) { return get(i) ? 0 : -1; }
-int SetVStream(int i, int onoff, int level) { return get(i) ? 0 : -1; }
-int Sound(int i, int ch, int onoff) { return get(i) ? onoff : -1; }
+/* Sends a choice ("<path>?<choice>&ch=<channels>", the channels the connection shows unless ch is given) to the
+   recorder, which keeps it per channel; 0 when it took it. */
+static int choose(int i, const char *ch, const char *format, ...)
+{
+    conn_t *c = get(i);
+    char buf[1024], path[512], choice[128];
+    va_list args;
+    if (!c) return -1;
+    va_start(args, format);
+    vsnprintf(choice, sizeof choice, format, args);
+    va_end(args);
+    snprintf(path, sizeof path, "%s&ch=%s", choice, ch ? ch : c->channels);
+    return conn_get(i, path, buf, sizeof buf) == 200 ? 0 : -1;
+}
+int SetBandWidth(int i, int type) { return choose(i, NULL, "/bandwidth.set?type=%d", type); }
+int SetVStream(int i, int onoff, int level) { return choose(i, NULL, "/stream.set?alternate=%d&level=%d", onoff, level); }
+int Sound(int i, int ch, int onoff) { char n[16]; snprintf(n, sizeof n, "%d", ch); return choose(i, n, "/audio.set?on=%d", onoff) == 0 ? onoff : -1; }
 int FPBSound(int i, int ch, int onoff) { return get(i) ? onoff : -1; }
-int SetTalk(int i, int enabled, int caseIndex) { return get(i) ? 0 : -1; }
+int SetTalk(int i, int enabled, int caseIndex) { return choose(i, NULL, "/talk.set?on=%d", enabled); }
 /* camera status masks of the recorder ("status.get"), read again at most once a second */
 static int status_bit(int i, const int *mask, int ch)
 {
@@ -341,8 +366,55 @@ void FPBGetImage(int i, int ch, unsigned char *image)
     char type = file_frame(i, ch);
     picture(ch, get_file(i) ? file_time(get_file(i)) : 0, type == 0 || type == 'L', image);
 }
-int GetPosString(int i, int ch, signed char *buf, int size) { copy_out("", buf, size); return 0; }
-int GetFPBPosString(int i, int ch, signed char *buf, int size) { copy_out("", buf, size); return 0; }
+/* Takes the POS lines the recorder holds for the channel ("pos.get", each line given once) into the connection's
+   text not yet answered; the new lines in text. Called with the lock held. */
+static int pos_take(conn_t *c, int ch, char *text, int size)
+{
+    char path[64];
+    int status;
+    snprintf(path, sizeof path, "/pos.get?ch=%d", ch);
+    status = http_get(c->ip, c->port, c->user, c->pass, path, text, size);
+    if (status != 200) text[0] = 0;
+    strncat(c->pos[ch], text, sizeof c->pos[ch] - strlen(c->pos[ch]) - 1);
+    return status;
+}
+/* the text without its last line end */
+static void copy_lines(char *text, signed char *buf, int size)
+{
+    size_t n = strlen(text);
+    if (n && text[n - 1] == '\n') text[n - 1] = 0;
+    copy_out(text, buf, size);
+}
+int GetPosString(int i, int ch, signed char *buf, int size)
+{
+    conn_t *c = get(i);
+    char text[4096];
+    int status;
+    if (!c || ch < 0 || ch >= MAX_CH) return -1;
+    pthread_mutex_lock(&lock);
+    status = pos_take(c, ch, text, sizeof text);
+    copy_lines(c->pos[ch], buf, size);
+    c->pos[ch][0] = 0;
+    pthread_mutex_unlock(&lock);
+    return status == 200 ? 0 : -1;
+}
+/* the POS lines of the clip from the time last answered up to the play time */
+int GetFPBPosString(int i, int ch, signed char *buf, int size)
+{
+    file_t *f = get_file(i);
+    char text[4096] = "", *p, *e;
+    long t, at;
+    int n;
+    if (!f || ch != f->channel) return -1;
+    t = file_time(f);
+    if (t < f->pos_time) f->pos_time = t - 1;
+    for (p = f->pos; p && (e = strchr(p, '\n')); p = e + 1)
+        if (sscanf(p, "%ld %n", &at, &n) == 1 && at > f->pos_time && at <= t && strlen(text) + (e - p) < sizeof text)
+            strncat(text, p + n, e + 1 - p - n);
+    f->pos_time = t;
+    copy_lines(text, buf, size);
+    return 0;
+}
 int GetFPBCameraTitle(int i, int ch, signed char *buf, int size)
 {
     file_t *f = get_file(i);
@@ -372,12 +444,12 @@ int LocalPlayBackState(int i, int state)
     return 0;
 }
 
-/* Opens a clip written by Archive: "DynaColor clip channel=<ch> start=<t> end=<t> title=<title>", then one
-   "<time> <channel> <type>" line per recorded second. */
+/* Opens a clip written by Archive or StartRecord: "DynaColor clip channel=<ch> start=<t> end=<t> title=<title>", then
+   one "<time> <channel> <type>" line per recorded second, each after the "POS <time> <text>" lines taken with it. */
 int SetLocalFileName(const char *file)
 {
     FILE *in = fopen(file, "rb");
-    char line[256];
+    char line[1024];
     int h;
     file_t *f, clip;
     if (!in) return -1;
@@ -394,15 +466,23 @@ int SetLocalFileName(const char *file)
     f = &files[h];
     free(f->frame_time);
     free(f->frame_type);
+    free(f->pos);
     *f = clip;
     f->used = 1;
     f->time = f->start;
     f->state = 1;
     f->since = time(NULL);
+    f->pos_time = f->start - 1;
     f->frame_time = malloc(sizeof(long) * (f->end - f->start + 1));
     f->frame_type = malloc(f->end - f->start + 1);
     while (fgets(line, sizeof line, in) && f->frames <= f->end - f->start) {
         long t; int ch; char type;
+        if (sscanf(line, "POS %ld", &t) == 1) {
+            size_t n = f->pos ? strlen(f->pos) : 0;
+            f->pos = realloc(f->pos, n + strlen(line + 4) + 1);
+            strcpy(f->pos + n, line + 4);
+            continue;
+        }
         if (sscanf(line, "%ld %d %c", &t, &ch, &type) != 3) break;
         f->frame_time[f->frames] = t;
         f->frame_type[f->frames++] = type;
@@ -481,17 +561,65 @@ int RebootDevice(int i)
     return conn_get(i, "/reboot.set", buf, sizeof buf) == 200 ? 0 : -1;
 }
 
+/* the head of a local recording; the end is written at the start and again at the stop, in the same width */
+static void record_head(conn_t *c, long end)
+{
+    fprintf(c->rec_file, "DynaColor clip channel=%d start=%ld end=%010ld title=%s\n", c->rec_channel, c->rec_start, end, c->rec_title);
+}
+
+/* Writes the live frames of the channel, one a second of the recorder's clock with its camera status (L video loss,
+   A alarm, M motion, N none), each after the POS lines the recorder gave for the channel since the frame before,
+   until StopRecord. */
+static void *record(void *arg)
+{
+    conn_t *c = arg;
+    char text[4096], *line, *next;
+    int i = (int)(c - conns), last, ch = c->rec_channel;
+    do {
+        usleep(200000);
+        pthread_mutex_lock(&lock);
+        last = !c->rec_on || !c->used;
+        for (; c->rec_next <= time(NULL); c->rec_next++) {
+            char type = GetIsLoss(i, ch) ? 'L' : GetIsAlarm(i, ch) ? 'A' : GetIsMotion(i, ch) ? 'M' : 'N';
+            pos_take(c, ch, text, sizeof text);
+            for (line = strtok_r(text, "\n", &next); line; line = strtok_r(NULL, "\n", &next))
+                fprintf(c->rec_file, "POS %ld %s\n", c->rec_next, line);
+            fprintf(c->rec_file, "%ld %d %c\n", c->rec_next, ch, type);
+        }
+        pthread_mutex_unlock(&lock);
+    } while (!last);
+    return NULL;
+}
+
+/* The recorder refuses a channel it has no camera title for. */
 int StartRecord(int i, const char *fileName, const char *channel)
 {
-    FILE *f;
-    if (!get(i)) return -1;
-    f = fopen(fileName, "wb");
-    if (!f) return -1;
-    fprintf(f, "DynaColor stand-in recording, channel %s\n", channel);
-    fclose(f);
+    conn_t *c = get(i);
+    char buf[4096], *p;
+    int n;
+    if (!c || c->rec_on || conn_get(i, "/info.get?CAMERA_TITLE", buf, sizeof buf) != 200) return -1;
+    c->rec_channel = atoi(channel);
+    for (p = strchr(buf, '['), n = 0; p && n < c->rec_channel; n++) p = strchr(p + 1, ',');
+    if (c->rec_channel < 0 || c->rec_channel >= MAX_CH || !p || sscanf(p + 1, "%63[^],]", c->rec_title) != 1) return -1;
+    if (!(c->rec_file = fopen(fileName, "wb"))) return -1;
+    c->rec_start = c->rec_next = time(NULL);
+    record_head(c, c->rec_start);
+    c->rec_on = 1;
+    pthread_create(&c->rec_thread, NULL, record, c);
     return 0;
 }
-int StopRecord(int i) { return get(i) ? 0 : -1; }
+int StopRecord(int i)
+{
+    conn_t *c = get(i);
+    if (!c || !c->rec_on) return -1;
+    c->rec_on = 0;
+    pthread_join(c->rec_thread, NULL);
+    rewind(c->rec_file);
+    record_head(c, c->rec_next - 1);
+    fclose(c->rec_file);
+    c->rec_file = NULL;
+    return 0;
+}
 
 /* Writes the frames of the archive up to its play time: one line per recorded second of the channel. */
 static void archive_advance(conn_t *c)

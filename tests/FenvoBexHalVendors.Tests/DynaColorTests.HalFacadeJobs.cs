@@ -286,5 +286,76 @@ namespace FenvoBexHalVendors.Tests
             File.Delete(file);
             File.Delete(empty);
         }
+
+        /// <summary>Records a live video for the seconds given; the frame lines of the file and the time it took.</summary>
+        private string[] HalRecord(Video video, int seconds, out TimeSpan took)
+        {
+            string file = Path.GetTempFileName();
+            DateTime started = DateTime.UtcNow;
+            _hal.LocalRecordingStart(video, file);
+            Thread.Sleep(seconds * 1000);
+            _hal.LocalRecordingStop(video);
+            took = DateTime.UtcNow - started;
+            string[] frames = File.ReadAllLines(file).Skip(1).TakeWhile(line => line.Length > 0 && char.IsDigit(line[0])).ToArray();
+            File.Delete(file);
+            return frames;
+        }
+
+        /// <summary>One frame of the channel a second of the recorder's clock, from the start to the stop.</summary>
+        [Fact]
+        public void HalLocalRecordingHoldsTheSecondsRecorded()
+        {
+            Video video = HalConnectAndShowLive(1);
+            TimeSpan took;
+
+            foreach (int seconds in new[] { 1, 3 })
+            {
+                string[] frames = HalRecord(video, seconds, out took);
+                Assert.InRange(frames.Length, seconds + 1, (int)took.TotalSeconds + 2);
+                long first = long.Parse(frames[0].Split(' ')[0]);
+                Assert.Equal(Enumerable.Range(0, frames.Length).Select(i => (first + i) + " 1 N"), frames);
+            }
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
+        public void HalAlternateStreamIsKeptByTheRecorderForTheChannel()
+        {
+            Video video = HalConnectAndShowLive(1);
+
+            _hal.StreamSetAlternate(video);
+
+            Assert.True(_recorder.Channels[1].AlternateStream);
+            Assert.False(_recorder.Channels[0].AlternateStream);
+            _hal.DisconnectSync(_device);
+        }
+
+        /// <summary>Each POS line the recorder takes for the camera comes back once, as the POS text of its live video.</summary>
+        [Fact]
+        public void HalPosLineComesBackAsPosText()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            List<string> texts = new List<string>();
+            _hal.PosTextChanged += (v, text) => texts.Add(text);
+            using (Form form = new Form())
+            {
+                form.Show();
+                _hal.ConnectSync(_device);
+                Video video = new Video(_device.Cameras[1]) { DrawingSurface = form };
+                _hal.LiveVideoShow(video);
+                _hal.PosModeSet(video, PosMode.OutOfBand);
+
+                foreach (string line in new[] { "1 COFFEE 2.50", "TOTAL 2.50" })
+                {
+                    _recorder.AddPosLine(2, line);
+                    int count = texts.Count;
+                    for (DateTime end = DateTime.UtcNow.AddSeconds(20); texts.Count == count && DateTime.UtcNow < end; Thread.Sleep(50))
+                        Application.DoEvents();
+                }
+
+                Assert.Equal(new[] { "1 COFFEE 2.50", "TOTAL 2.50" }, texts);
+                _hal.DisconnectSync(_device);
+            }
+        }
     }
 }
