@@ -314,11 +314,12 @@ static void device_unlisten(int d)
 
 /* ---- test helpers ---- */
 static void player_stop(int h);
+static void live_stop(int h);
 static void download_stop(int h);
 
 EXPORT void HIKSTUB_Reset(void)
 {
-    for (int h = 0; h < MAX_HANDLES; h++) { player_stop(h); download_stop(h); }
+    for (int h = 0; h < MAX_HANDLES; h++) { player_stop(h); live_stop(h); download_stop(h); }
     for (int i = 0; i < nblobs; i++) free(blobs[i].data);
     for (int d = 0; d < MAX_DEVS; d++) device_unlisten(d);
     memset(devs, 0, sizeof devs); memset(sessions, 0, sizeof sessions); memset(blobs, 0, sizeof blobs);
@@ -744,7 +745,7 @@ EXPORT int NET_DVR_RealPlay_V40(int userId, void *previewInfo, void *callback, v
     return h;
 }
 
-EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); player_stop(h); x->used = 0; return 1; }
+EXPORT BOOL NET_DVR_StopRealPlay(int h) { HANDLE *x = get_handle(h, H_LIVE); if (!x) return fail(17); player_stop(h); live_stop(h); x->used = 0; return 1; }
 
 /* ---- JPEG capture: a grey picture (greyjpeg.h) of the asked size (NET_DVR_JPEGPARA PicSize 0
    CIF, 1 QCIF, 2 D1) ---- */
@@ -1414,17 +1415,14 @@ EXPORT int NET_DVR_RealplayEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RealplaySetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
 EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetTextInCFG(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_StartUploadFile(intptr_t a0, intptr_t a1) { return 0; }
 EXPORT int NET_DVR_StartVoiceCom_V30(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 0; }
-EXPORT int NET_DVR_StopSaveRealData(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopUploadFile(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
 
@@ -1539,5 +1537,86 @@ EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int us
     PLAY_PACKET packet = clock_packet(h);
     if (callback) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
     if (callback) callback(h, 2, &packet, sizeof packet, user);                      /* NET_DVR_STREAMDATA */
+    return 1;
+}
+
+/* ---- the live data of a live view, once asked for: the stream header, then one packet each 40 ms
+   holding the recorder's clock, on the view's data thread, to the real data callback and into the
+   file of NET_DVR_SaveRealData until NET_DVR_StopSaveRealData; both end with the view ---- */
+static struct { int running, header, user; PLAYDATACallBack callback; FILE *file; pthread_t thread; volatile int stop; } lives[MAX_HANDLES];
+static pthread_mutex_t liveLock = PTHREAD_MUTEX_INITIALIZER;
+
+static void *live_run(void *arg)
+{
+    int h = (int)(intptr_t)arg;
+    while (!lives[h].stop) {
+        usleep(40000);
+        PLAY_PACKET packet = clock_packet(h);
+        pthread_mutex_lock(&liveLock);
+        PLAYDATACallBack callback = lives[h].callback;
+        int user = lives[h].user, header = lives[h].header;
+        lives[h].header = 0;
+        if (lives[h].file) fwrite(&packet, sizeof packet, 1, lives[h].file);
+        pthread_mutex_unlock(&liveLock);
+        if (callback && header) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
+        if (callback) callback(h, 2, &packet, sizeof packet, user);                                /* NET_DVR_STREAMDATA */
+    }
+    return NULL;
+}
+
+/* Under liveLock. */
+static void live_start(int h)
+{
+    if (lives[h].running) return;
+    lives[h].running = 1; lives[h].stop = 0;
+    pthread_create(&lives[h].thread, NULL, live_run, (void *)(intptr_t)h);
+}
+
+static void live_stop(int h)
+{
+    pthread_mutex_lock(&liveLock);
+    int running = lives[h].running;
+    lives[h].running = 0;
+    pthread_mutex_unlock(&liveLock);
+    if (!running) return;
+    lives[h].stop = 1;
+    pthread_join(lives[h].thread, NULL);
+    if (lives[h].file) fclose(lives[h].file);
+    memset(&lives[h], 0, sizeof lives[h]);
+}
+
+EXPORT BOOL NET_DVR_SetRealDataCallBack(int h, PLAYDATACallBack callback, int user)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    pthread_mutex_lock(&liveLock);
+    lives[h].callback = callback; lives[h].user = user; lives[h].header = 1;
+    if (callback) live_start(h);
+    pthread_mutex_unlock(&liveLock);
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_SaveRealData(int h, const char *fileName)
+{
+    FILE *file;
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    if (lives[h].file) return fail(12);                                                        /* NET_DVR_ORDER_ERROR: saving already */
+    if (!fileName || !(file = fopen(fileName, "wb"))) return fail(34);                          /* NET_DVR_CREATEFILE_ERROR */
+    fwrite(streamHeader, sizeof streamHeader, 1, file);
+    pthread_mutex_lock(&liveLock);
+    lives[h].file = file;
+    live_start(h);
+    pthread_mutex_unlock(&liveLock);
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_StopSaveRealData(int h)
+{
+    if (!get_handle(h, H_LIVE)) return fail(17);
+    pthread_mutex_lock(&liveLock);
+    FILE *file = lives[h].file;
+    lives[h].file = NULL;
+    pthread_mutex_unlock(&liveLock);
+    if (!file) return fail(12);                                                                 /* NET_DVR_ORDER_ERROR: not saving */
+    fclose(file);
     return 1;
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
@@ -185,6 +186,75 @@ namespace Hikvision.Tests
             Assert.Empty(_exceptions);
             Assert.Equal(new Size(352, 288), live.Size);
             Assert.Equal(new Size(352, 288), device.Size);
+        }
+
+        /// <summary>The times of the stand-in's stream packets (40-byte "IMKH" header, then "HDST" packets of the recorder's clock) in data.</summary>
+        private static List<DateTime> StreamTimes(byte[] data)
+        {
+            List<DateTime> times = new List<DateTime>();
+            Assert.Equal("IMKH", System.Text.Encoding.ASCII.GetString(data, 0, 4));
+            for (int at = 40; at + 32 <= data.Length && BitConverter.ToInt32(data, at) == 0x54534448; at += 32) {
+                Func<int, int> field = i => BitConverter.ToInt32(data, at + 4 * i);
+                times.Add(new DateTime(field(1), field(2), field(3), field(4), field(5), field(6)));
+            }
+            return times;
+        }
+
+        [Fact]
+        public void LocalRecordingHoldsTheLiveStreamOfTheSecondsRecorded()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            string file = Path.Combine(Path.GetTempPath(), "tvr40-local-" + Guid.NewGuid().ToString("N") + ".mp4");
+            _hal.LiveVideoShow(video);
+
+            _hal.LocalRecordingStart(video, file);
+            VideoFile recording = video.LocalFileRecording;
+            Assert.Equal(VideoState.RecordingLocally, video.State);
+            Pump(() => _hal.GetDeviceDateTime(_device) >= recording.StartTime.AddSeconds(2));
+            _hal.LocalRecordingStop(video);
+            _hal.VideoClose(video);
+
+            try {
+                // No "enter a valid export path" from the footer step: the driver tagged the recorded file.
+                Assert.Empty(_exceptions);
+                byte[] data = File.ReadAllBytes(file);
+                Assert.Equal("TAG", System.Text.Encoding.ASCII.GetString(data, data.Length - 3, 3));
+                List<DateTime> times = StreamTimes(data);
+                Assert.NotEmpty(times);
+                Assert.All(times, time => Assert.InRange(time, recording.StartTime, recording.EndTime.AddSeconds(1)));
+                Assert.True(times[times.Count - 1] - times[0] >= TimeSpan.FromSeconds(1));
+            } finally {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void LiveStreamDeliversPacketsOfTheCamera()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[2]);
+            List<StreamPacketData> packets = new List<StreamPacketData>();
+            List<byte[]> buffers = new List<byte[]>();
+            _hal.StreamPacketReceived += (v, data) => {
+                byte[] buffer = new byte[data.BufferLength];
+                Marshal.Copy(data.Buffer, buffer, 0, buffer.Length);
+                lock (packets) { packets.Add(data); buffers.Add(buffer); }
+            };
+            DateTime from = _hal.GetDeviceDateTime(_device);
+
+            _hal.StreamOpen(video);
+            _hal.StreamPacketEnable(video, true);
+            Pump(() => { lock (packets) return packets.Count >= 3; });
+            _hal.StreamClose(video);
+
+            Assert.Empty(_exceptions);
+            lock (packets) {
+                Assert.True(packets.Count >= 3);
+                Assert.All(packets, packet => Assert.Equal((uint)_device.Cameras[2].Slot, packet.CameraNumber));
+                // Each packet goes out behind the stream header and holds the recorder's clock.
+                Assert.All(buffers, buffer => Assert.InRange(Assert.Single(StreamTimes(buffer)), from, _hal.GetDeviceDateTime(_device)));
+            }
         }
 
         [Fact]
