@@ -230,7 +230,7 @@ namespace Hikvision.Tests
         }
 
         [Fact]
-        public void LiveStreamDeliversPacketsOfTheCamera()
+        public void LiveStreamDeliversPacketsAndFramesOfTheCamera()
         {
             _hal.ConnectSync(_device);
             Video video = new Video(_device.Cameras[2]);
@@ -241,11 +241,14 @@ namespace Hikvision.Tests
                 Marshal.Copy(data.Buffer, buffer, 0, buffer.Length);
                 lock (packets) { packets.Add(data); buffers.Add(buffer); }
             };
+            List<StreamVideoData> frames = new List<StreamVideoData>();
+            _hal.StreamVideoReceived += (v, data) => { lock (frames) frames.Add(data); };
             DateTime from = _hal.GetDeviceDateTime(_device);
 
             _hal.StreamOpen(video);
             _hal.StreamPacketEnable(video, true);
-            Pump(() => { lock (packets) return packets.Count >= 3; });
+            _hal.StreamVideoEnable(video, true);
+            Pump(() => { lock (packets) lock (frames) return packets.Count >= 3 && frames.Count >= 3; });
             _hal.StreamClose(video);
 
             Assert.Empty(_exceptions);
@@ -254,6 +257,14 @@ namespace Hikvision.Tests
                 Assert.All(packets, packet => Assert.Equal((uint)_device.Cameras[2].Slot, packet.CameraNumber));
                 // Each packet goes out behind the stream header and holds the recorder's clock.
                 Assert.All(buffers, buffer => Assert.InRange(Assert.Single(StreamTimes(buffer)), from, _hal.GetDeviceDateTime(_device)));
+            }
+            // Decoded, each is a frame of the camera at the recorder's clock (ms since 1970).
+            lock (frames) {
+                Assert.True(frames.Count >= 3);
+                Assert.All(frames, frame => {
+                    Assert.Equal((uint)_device.Cameras[2].Slot, frame.CameraNumber);
+                    Assert.InRange(new DateTime(1970, 1, 1).AddMilliseconds(frame.TimeStamp), from, _hal.GetDeviceDateTime(_device));
+                });
             }
         }
 
