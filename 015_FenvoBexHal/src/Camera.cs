@@ -81,8 +81,12 @@ namespace FenvoBex.Hal
 
         #endregion
 
+        /// <summary>
+        /// A new camera has no slot yet (-1): the driver that adds it to a device gives it one.
+        /// </summary>
         public Camera()
         {
+            Slot = -1;
             Capabilities = new CameraCapabilities();
             Videos = new List<Video>();
         }

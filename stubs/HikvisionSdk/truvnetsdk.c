@@ -270,6 +270,13 @@ static void default_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t
         c->disks = 1;
     }
     if (cmd == 1060) ip_para_config(d, out, size);
+    /* NET_DVR_PICCFG_V30 (1002), NET_DVR_PICCFG_V31 (2022): the recorder names its channels (ChannelName[32] after
+       Size) until a name is set: "Camera 01" for analog channel 1, "IPCamera 01" for its first IP channel (33). */
+    if (cmd == 1002 || cmd == 2022) {
+        int ip = chan - 33;
+        if (chan >= 1 && chan <= devs[d].channels) put_name(out, size, 4, "Camera %02d", chan);
+        else if (ip >= 0 && ip < 32 && (ip < devs[d].ipChannels || ipchans[d][ip].used)) put_name(out, size, 4, "IPCamera %02d", ip + 1);
+    }
     /* NET_MV_GET_IPC_SPECIAL_FUNC_CFG: the camera's video output is on (EnableCamera). */
     if (cmd == 51053 && size >= 14) { *(uint32_t *)out = size; out[13] = 1; }
     if (mobile(d)) mobile_config(d, cmd, chan, out, size);
@@ -649,11 +656,31 @@ static BOOL zeros(int userId, void *out, size_t size)
 }
 
 EXPORT BOOL NET_DVR_GetUpnpNatState(int userId, void *state) { return zeros(userId, state, 3992); }
-EXPORT BOOL NET_DVR_GetCompressionPara(int userId, int channel, void *para) { return zeros(userId, para, 144); }
 EXPORT BOOL NET_DVR_GetDiskList(int userId, void *list) { return zeros(userId, list, 6152); }
 EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zeros(userId, format, 196); }
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
+
+/* ---- a channel's compression (NET_DVR_COMPRESSION_PARA, 144 bytes, laid out as NET_DVR_COMPRESSIONCFG_V30): the
+   recorder keeps one per channel, the block NET_DVR_SET_COMPRESSCFG_V30 (1041) stores and GET (1040) answers (zeros
+   until set); a channel outside the recorder's range is refused as its ability is ---- */
+static BOOL compression_channel(int userId, int channel)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (channel < 1 || channel > devs[d].channels + 64) return fail(4);          /* NET_DVR_CHANNEL_ERROR */
+    return 1;
+}
+
+EXPORT BOOL NET_DVR_GetCompressionPara(int userId, int channel, void *para)
+{
+    return compression_channel(userId, channel) && NET_DVR_GetDVRConfig(userId, 1040, channel, para, 144, NULL);
+}
+
+EXPORT BOOL NET_DVR_SetCompressionPara(int userId, int channel, const void *para)
+{
+    return compression_channel(userId, channel) && NET_DVR_SetDVRConfig(userId, 1041, channel, para, 144);
+}
 
 /* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel of the recorder: what its
    encoder offers each of its streams (main, sub, event), in NET_DVR_COMPRESSIONCFG_ABILITY_V30's lists:
@@ -1416,7 +1443,6 @@ EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SaveRealData(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
-EXPORT int NET_DVR_SetCompressionPara(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetConfigFile(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetRealDataCallBack(intptr_t a0, intptr_t a1, intptr_t a2) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }

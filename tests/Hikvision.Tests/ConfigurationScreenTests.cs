@@ -77,6 +77,62 @@ namespace Hikvision.Tests
             ShowChangeAndSaveCameraTitle(DeviceType.Tvr12, "TVR1216STANDIN", cameraWindow: true);
         }
 
+        /// <summary>
+        /// Camera 1's resolution, frame rate and bit rate picked on the Recording page and OK reach the recorder: the page
+        /// shows them through a new connection (the TVR40 sets them with NET_DVR_SetDVRConfig, the TVR12 with
+        /// NET_DVR_SetCompressionPara).
+        /// </summary>
+        [Theory]
+        [InlineData(DeviceType.Tvr40, "TVR4016STANDIN", "4CIF", "1", "2.0 Mbps")]
+        [InlineData(DeviceType.Tvr12, "TVR1216STANDIN", "1080P", "1", "2048K")]
+        public void RecordingPageSavesResolutionFrameRateAndBitrate(DeviceType type, string serial, params string[] picked)
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, 16, 16, 4);
+            string[] names = { "comboBoxResolution", "comboBoxFrameRate", "comboBoxMaxBitrate" };
+            List<string[]> shown = new List<string[]>();
+            MethodInfo commit = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
+            // Answers Yes when OK asks whether the recorder may restart (TVR40).
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (o, e) => {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    WindowControls.Descendants(box).OfType<Button>().First().PerformClick();
+            };
+            answer.Start();
+            try {
+                foreach (string[] values in new[] { picked, null }) {
+                    HalFacade hal = new HalFacade();
+                    try {
+                        Device device = new Device { Type = type, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+                        hal.ConnectSync(device);
+                        hal.ConfigurationDeviceRetrieve(device);
+                        using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                            form.Show();
+                            Pump(500);
+                            TabPage page = (TabPage)form.Controls.Find("tabPageRecording", true)[0];
+                            ((TabControl)page.Parent).SelectedTab = page;
+                            Pump(300);
+                            ComboBox[] lists = names.Select(name => (ComboBox)page.Controls.Find(name, true)[0]).ToArray();
+                            shown.Add(lists.Select(list => list.Text).ToArray());
+                            // Picked as the user picks: the page hears of each pick (a resolution brings its frame rates).
+                            for (int i = 0; values != null && i < values.Length; i++) {
+                                lists[i].Text = values[i];
+                                commit.Invoke(lists[i], new object[] { EventArgs.Empty });
+                            }
+                            ((Button)form.Controls.Find("buttonSave", true)[0]).PerformClick();
+                            Pump(500);
+                        }
+                    } finally {
+                        hal.Dispose();
+                    }
+                }
+            } finally {
+                answer.Dispose();
+            }
+
+            Assert.Equal(picked, shown[1]);
+        }
+
         [Fact]
         public void Tvn20WindowShowsAndSavesTheDnsServer()
         {
@@ -120,6 +176,32 @@ namespace Hikvision.Tests
             ShowChangeAndSave(DeviceType.Tvn50, "TVN5016STANDIN", 0, 0, "textBoxPassword", "cam", "gate",
                 (recorder, password) => recorder.CameraIpAdd(new List<Camera> { new Camera { Device = recorder.Device, Slot = -1, Title = "Gate", Address = "127.0.0.9", Port = SdkPort, UserName = "admin", Password = password, Manufacturer = "Hikvision" } }),
                 recorder => recorder.Device.Cameras.Single(c => c.Address == "127.0.0.9").Password);
+        }
+
+        [Fact]
+        public void Tvn50IpCameraAddedAsTheFormMakesItIsListed()
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.SetIpChannels(SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 16, 4), 16);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.Tvn50, Title = "TVN", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HalFacade hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                // A camera as FormCameraIpAdd makes it: no slot set.
+                hal.CameraIpAdd(device, new List<Camera> { new Camera { Device = device, Title = "Gate", Address = "127.0.0.9", Port = SdkPort, UserName = "admin", Password = "cam", Manufacturer = "Hikvision" } });
+            } finally {
+                hal.Dispose();
+            }
+
+            hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                Assert.Equal("127.0.0.9", Assert.Single(device.Cameras).Address);
+            } finally {
+                hal.Dispose();
+            }
         }
 
         [Fact]
@@ -247,12 +329,14 @@ namespace Hikvision.Tests
             string[] names = { "textBoxDeviceId", "textBoxMsgType1", "textBoxTitle", "textBoxEventName", "textBoxDiscoveryServerIp" };
             string[] typed = { "BUS 12", "Engine", "Rear door" };
             List<string[]> shown = new List<string[]>();
+            List<DialogResult> results = new List<DialogResult>();
             List<Exception> windowFaults = new List<Exception>();
             ThreadExceptionEventHandler onWindowFault = (o, e) => windowFaults.Add(e.Exception);
             Application.ThreadException += onWindowFault;
             try {
-                // The window opened twice, each time through a new connection: the first time OK sends the values typed.
-                foreach (string[] values in new[] { typed, null }) {
+                // The window opened three times, each time through a new connection: OK on it untouched, then OK sends the
+                // values typed.
+                foreach (string[] values in new[] { null, typed, null }) {
                     HalFacade hal = new HalFacade();
                     try {
                         Device device = new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
@@ -270,6 +354,7 @@ namespace Hikvision.Tests
                             for (int i = 0; values != null && i < values.Length; i++)
                                 fields[i].Text = values[i];
                             ((Button)Field(form, "buttonSave")).PerformClick();
+                            results.Add(form.DialogResult);
                             Pump(300);
                         }
                         // The IP camera window opens (with the catalog's manufacturers).
@@ -284,10 +369,13 @@ namespace Hikvision.Tests
             }
 
             Assert.Empty(windowFaults);
-            // The recorder's vehicle id (none), its first J1939 message type, camera 32's channel name (blank until set), its
-            // activated event and its discovery server; then what was typed.
-            Assert.Equal(new[] { "", "J1939 type 1", "", "Event 1", "127.0.0.1" }, shown[0]);
-            Assert.Equal(typed.Concat(new[] { "Event 1", "127.0.0.1" }), shown[1]);
+            // OK is accepted each time (the untouched window too: the recorder names its channels).
+            Assert.Equal(new[] { DialogResult.OK, DialogResult.OK, DialogResult.OK }, results.ToArray());
+            // The recorder's vehicle id (none), its first J1939 message type, camera 32's channel name (the recorder's until
+            // set), its activated event and its discovery server, kept by the untouched OK; then what was typed.
+            Assert.Equal(new[] { "", "J1939 type 1", "IPCamera 01", "Event 1", "127.0.0.1" }, shown[0]);
+            Assert.Equal(shown[0], shown[1]);
+            Assert.Equal(typed.Concat(new[] { "Event 1", "127.0.0.1" }), shown[2]);
         }
 
         /// <summary>

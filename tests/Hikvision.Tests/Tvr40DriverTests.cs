@@ -135,6 +135,21 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void StreamFromATimeOpensTheCamerasOwnRecording()
+        {
+            // Camera 2 recorded from noon yesterday, after camera 1's hour: the recorder plays a channel over its own
+            // recordings only, and refuses a range its channel has none in.
+            SdkStandIn.AddRecording(_recorder, 2, _recordingStart.AddHours(2), _recordingStart.AddHours(3), "ch02_0001.mp4");
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[1]);
+
+            _hal.StreamOpen(video, _recordingStart.AddHours(2));
+            _hal.StreamClose(video);
+
+            Assert.Empty(_exceptions);
+        }
+
+        [Fact]
         public void ExportWritesTheAskedChannelAndRangeFromTheRecordingAndTheFilePlaysBack()
         {
             _hal.ConnectSync(_device);

@@ -423,7 +423,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 stopPtr = Marshal.AllocHGlobal(Marshal.SizeOf(toTime));
                 Marshal.StructureToPtr(toTime, stopPtr, true);
 
-                cd.PlaybackStreamHandle = HikvisionInterop.NET_DVR_PlayBackByTime(_userId, video.Camera.Slot, startPtr, stopPtr, IntPtr.Zero);
+                cd.PlaybackStreamHandle = HikvisionInterop.NET_DVR_PlayBackByTime(_userId, DeviceChannelIndex(video.Camera.Slot), startPtr, stopPtr, IntPtr.Zero);
                 if (cd.PlaybackStreamHandle < 0)
                 {
                     throw new Exception("SDK call failed");

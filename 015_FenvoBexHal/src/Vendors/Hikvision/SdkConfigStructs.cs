@@ -551,11 +551,28 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public class NET_DVR_COMPRESSIONCFG_V30 : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 RecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NetPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 EventRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 AlarmRecordPara;
+
+        /// <summary>
+        /// Empty stream settings, for a configuration made before (or without) one read from the recorder.
+        /// </summary>
+        public NET_DVR_COMPRESSIONCFG_V30()
+        {
+            NormHighRecordPara = new NET_DVR_COMPRESSION_INFO_V30();
+            RecordPara = new NET_DVR_COMPRESSION_INFO_V30();
+            NetPara = new NET_DVR_COMPRESSION_INFO_V30();
+            EventRecordPara = new NET_DVR_COMPRESSION_INFO_V30();
+            AlarmRecordPara = new NET_DVR_COMPRESSION_INFO_V30();
+        }
 
         public INET_DVR_COMPRESSION_INFO GetRecordParam() { return NormHighRecordPara; }
         public void SetRecordParam(INET_DVR_COMPRESSION_INFO param) { NormHighRecordPara = (NET_DVR_COMPRESSION_INFO_V30)param; }
@@ -577,10 +594,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public class NET_DVR_COMPRESSIONCFG_EX : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 RecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NetPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 EventRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 AlarmRecordPara;
 
         public INET_DVR_COMPRESSION_INFO GetRecordParam() { return NormHighRecordPara; }
@@ -603,10 +625,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public class NET_DVR_COMPRESSION_PARA : INET_DVR_COMPRESSIONCFG
     {
         public uint Size;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NormHighRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 RecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 NetPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 EventRecordPara;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 AlarmRecordPara;
 
         public INET_DVR_COMPRESSION_INFO GetRecordParam() { return NormHighRecordPara; }

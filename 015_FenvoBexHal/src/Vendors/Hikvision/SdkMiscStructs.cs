@@ -47,6 +47,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     public struct NET_DVR_COMPRESSIONCFG_TIMELAPSE
     {
         public uint Size;
+        [MarshalAs(UnmanagedType.Struct)]
         public NET_DVR_COMPRESSION_INFO_V30 struTimeLapsePara;
     }
 

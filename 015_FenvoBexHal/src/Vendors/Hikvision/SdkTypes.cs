@@ -202,7 +202,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct NET_DVR_COMPRESSION_INFO_V30 : INET_DVR_COMPRESSION_INFO
+    public class NET_DVR_COMPRESSION_INFO_V30 : INET_DVR_COMPRESSION_INFO
     {
         public byte StreamType;
         public byte Resolution;
