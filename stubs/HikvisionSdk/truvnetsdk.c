@@ -1145,7 +1145,7 @@ EXPORT BOOL NET_DVR_GetPlayBackOsdTime(int h, DVR_TIME *osd)
     return 1;
 }
 
-EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); player_stop(h); p->used = 0; return 1; }
+EXPORT BOOL NET_DVR_StopPlayBack(int h) { HANDLE *p = get_handle(h, H_PLAY); if (!p) return fail(17); player_stop(h); live_stop(h); p->used = 0; return 1; }
 
 /* ---- export: a download copies the recorded seconds of the asked channels and range into the
    caller's file, one CLIP_PACKET a second (channel and time), in ten steps on the SDK's download
@@ -1534,7 +1534,8 @@ EXPORT int NET_DVR_StopVoiceCom(intptr_t a0) { return 1; }
 /* ---- the SDK's own player of a playback: the PlayCtrl.dll port (NET_DVR_GetPlayBackPlayerIndex)
    the SDK opens with the stream header and feeds in real time, one packet each 40 ms holding the
    playback clock's time (read back by PlayM4_GetSystemTime of playctrl_stream.c); the stream
-   header and a first packet of stream data also go to the play data callback as soon as one is set ---- */
+   header and a first packet of stream data also go to the play data callback as soon as one is set,
+   and the packets after them as a live view's live data ---- */
 #include <dlfcn.h>
 
 typedef void (*PLAYDATACallBack)(int handle, uint32_t type, void *buffer, uint32_t size, intptr_t user);
@@ -1636,15 +1637,6 @@ EXPORT BOOL NET_DVR_CapturePicture(int h, const char *fileName)
     return 1;
 }
 
-EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)
-{
-    if (!get_handle(h, H_PLAY)) return fail(17);
-    PLAY_PACKET packet = clock_packet(h);
-    if (callback) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
-    if (callback) callback(h, 2, &packet, sizeof packet, user);                      /* NET_DVR_STREAMDATA */
-    return 1;
-}
-
 /* ---- the live data of a live view, once asked for: the stream header, then one packet each 40 ms
    holding the recorder's clock, on the view's data thread, to the real data callback and into the
    file of NET_DVR_SaveRealData until NET_DVR_StopSaveRealData; both end with the view ---- */
@@ -1695,6 +1687,20 @@ EXPORT BOOL NET_DVR_SetRealDataCallBack(int h, PLAYDATACallBack callback, int us
     if (!get_handle(h, H_LIVE)) return fail(17);
     pthread_mutex_lock(&liveLock);
     lives[h].callback = callback; lives[h].user = user; lives[h].header = 1;
+    if (callback) live_start(h);
+    pthread_mutex_unlock(&liveLock);
+    return 1;
+}
+
+/* A playback's data: the header and a first packet at once, then its packets on its data thread as a live view's. */
+EXPORT BOOL NET_DVR_SetPlayDataCallBack(int h, PLAYDATACallBack callback, int user)
+{
+    if (!get_handle(h, H_PLAY)) return fail(17);
+    PLAY_PACKET packet = clock_packet(h);
+    if (callback) callback(h, 1, (void *)streamHeader, sizeof streamHeader, user);   /* NET_DVR_SYSHEAD */
+    if (callback) callback(h, 2, &packet, sizeof packet, user);                      /* NET_DVR_STREAMDATA */
+    pthread_mutex_lock(&liveLock);
+    lives[h].callback = callback; lives[h].user = user; lives[h].header = 0;
     if (callback) live_start(h);
     pthread_mutex_unlock(&liveLock);
     return 1;

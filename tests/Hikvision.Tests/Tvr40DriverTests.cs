@@ -143,11 +143,23 @@ namespace Hikvision.Tests
             SdkStandIn.AddRecording(_recorder, 2, _recordingStart.AddHours(2), _recordingStart.AddHours(3), "ch02_0001.mp4");
             _hal.ConnectSync(_device);
             Video video = new Video(_device.Cameras[1]);
+            List<DateTime> times = new List<DateTime>();
+            _hal.StreamPacketReceived += (v, data) => {
+                byte[] buffer = new byte[data.BufferLength];
+                Marshal.Copy(data.Buffer, buffer, 0, buffer.Length);
+                lock (times) times.AddRange(StreamTimes(buffer));
+            };
 
             _hal.StreamOpen(video, _recordingStart.AddHours(2));
+            _hal.StreamPacketEnable(video, true);
+            Pump(() => { lock (times) return times.Count >= 3; });
             _hal.StreamClose(video);
 
             Assert.Empty(_exceptions);
+            lock (times) {
+                Assert.True(times.Count >= 3);
+                Assert.All(times, time => Assert.InRange(time, _recordingStart.AddHours(2), _recordingStart.AddHours(3)));
+            }
         }
 
         [Fact]
