@@ -1,5 +1,6 @@
 // Stand-in of a Visiowave TVN40 recorder as the controls of this assembly see it: its configuration XML, its
-// recordings (one clip list per source), its alarm and metadata logs, its system information, its clock and an event bus.
+// recordings (one clip list per source), its alarm and metadata logs, its system information, its clock and an event bus,
+// and its web administration page (credentials, time setting).
 // A test creates one with the host name the driver connects to; the controls find it by that host.
 using System;
 using System.Collections.Generic;
@@ -35,7 +36,8 @@ namespace VisiowaveControls
         public List<Clip> Clips = new List<Clip>();
         public string SystemInfos = "szEquipmentName=\"tvn40\" szModelName=\"TVN40\" szSerialNumber=\"TVN40-0001\" szHardwareRevision=\"1.0\""
             + " szSoftwareRevision=\"4.2.1\" szBuildTime=\"2014-01-01\" nMemorySize=\"2097152\" nCpuCount=\"2\" nVoltageCount=\"2\"";
-        /// <summary>The recorder's own clock runs this far from the host's; its system information gives its time (szDateTime, UTC).</summary>
+        /// <summary>The recorder's own clock runs this far from the host's; its system information gives its time (szDateTime, UTC),
+        /// and its web page's time setting sets it.</summary>
         public TimeSpan ClockOffset;
         public string DiskInfos = "logicalDiskCount=\"1\" ldVolumeName[0]=\"D:\" ldDeviceName[0]=\"disk0\" ldDiskNumber[0]=\"0\" ldSerialNumber[0]=\"SN0\""
             + " ldTotalSpace[0]=\"500000\" ldFreeSpace[0]=\"250000\" ldTotalSpace[1]=\"500000\" ldFreeSpace[1]=\"250000\" physicalDiskCount=\"1\""
@@ -73,7 +75,8 @@ namespace VisiowaveControls
 
         /// <summary>
         /// Serves the recorder's web administration page (/admin/index.php, basic authentication with
-        /// User/Password) on 127.0.0.1:port; the driver checks credentials against it.
+        /// User/Password) on 127.0.0.1:port; the driver checks credentials against it, and an admin_what=admin_time request
+        /// with CHANGE_DATE_TIME=Apply sets the recorder's clock to its DATE_YEAR..DATE_SECOND (UTC).
         /// </summary>
         public void StartWebServer(int port)
         {
@@ -103,8 +106,15 @@ namespace VisiowaveControls
                     while (!string.IsNullOrEmpty(header = reader.ReadLine()))
                         if (header.StartsWith("Authorization: Basic ", StringComparison.OrdinalIgnoreCase))
                             credentials = System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(header.Substring(21).Trim()));
-                    bool page = requestLine.Split(' ').Length > 1 && requestLine.Split(' ')[1] == "/admin/index.php";
+                    string target = requestLine.Split(' ').Length > 1 ? requestLine.Split(' ')[1] : string.Empty;
+                    string query = target.Substring(target.IndexOf('?') + 1).Replace('&', ',');
+                    bool page = target.Split('?')[0] == "/admin/index.php";
                     string status = !page ? "404 Not Found" : credentials == User + ":" + Password ? "200 OK" : "401 Unauthorized";
+                    DateTime time;
+                    if (status == "200 OK" && Value("admin_what", query) == "admin_time" && Value("CHANGE_DATE_TIME", query) == "Apply"
+                        && DateTime.TryParseExact(string.Join(" ", new[] { "DATE_YEAR", "DATE_MONTH", "DATE_MDAY", "DATE_HOUR", "DATE_MINUTE", "DATE_SECOND" }.Select(n => Value(n, query))),
+                            "yyyy M d H m s", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+                        ClockOffset = time - DateTime.UtcNow;
                     string body = status == "200 OK" ? "<html><body>TVN40</body></html>" : status;
                     string response = "HTTP/1.1 " + status + "\r\nContent-Type: text/html\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n"
                         + (status.StartsWith("401") ? "WWW-Authenticate: Basic realm=\"TVN40\"\r\n" : "") + "\r\n" + body;

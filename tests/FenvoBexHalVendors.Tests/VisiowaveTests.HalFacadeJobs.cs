@@ -178,6 +178,23 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalDeviceTimeSetOnTheSystemPageIsTheRecorderTime()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceRetrieve(_device);
+            DateTime time = DateTime.Now.AddDays(-2);
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
+            {
+                form.Show();
+                ((DateTimePicker)Find(form, "dateTimePickerDeviceTime")).Value = time;
+                ((Button)Find(form, "buttonSave")).PerformClick();
+            }
+
+            Assert.InRange(_hal.GetDeviceDateTime(_device), time.AddSeconds(-1), DateTime.Now.AddDays(-2).AddSeconds(1));
+        }
+
+        [Fact]
         public void HalFrameNextAndPreviousStepAPausedPlayback()
         {
             Video video = HalShowLive(0);
