@@ -521,10 +521,18 @@ static BOOL ip_para_config_v40(int d, int group, uint8_t *out, uint32_t size)
     return 1;
 }
 
+/* A TVR40 (serial TVR40...) has no zero channel (V-Stream), as its device info says (no zero channels): it refuses the
+   zero channel's configuration (NET_DVR_GET_ZEROCHANCFG 1102, SET 1103) as not supported (NET_DVR_NOSUPPORT). */
+static int no_zero_channel(int d, uint32_t command)
+{
+    return (command == 1102 || command == 1103) && strncmp(devs[d].serial, "TVR40", 5) == 0;
+}
+
 EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void *out, uint32_t outSize, uint32_t *returned)
 {
     int d = session_dev(userId);
     if (d < 0) return fail(17);
+    if (no_zero_channel(d, command)) return fail(23);
     BLOB *b = find_blob(d, command, channel);
     if (b) {
         memset(out, 0, outSize);
@@ -545,6 +553,7 @@ EXPORT BOOL NET_DVR_SetDVRConfig(int userId, uint32_t command, int channel, cons
 {
     int d = session_dev(userId);
     if (d < 0) return fail(17);
+    if (no_zero_channel(d, command)) return fail(23);
     uint32_t key = get_command(command, 1);
     BLOB *b = find_blob(d, key, channel);
     if (!b) {

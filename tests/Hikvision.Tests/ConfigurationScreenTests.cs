@@ -80,7 +80,7 @@ namespace Hikvision.Tests
         /// <summary>
         /// Camera 1's resolution, frame rate and bit rate picked on the Recording page and OK reach the recorder: the page
         /// shows them through a new connection (the TVR40 sets them with NET_DVR_SetDVRConfig, the TVR12 with
-        /// NET_DVR_SetCompressionPara).
+        /// NET_DVR_SetCompressionPara). The page lists the 16-channel recorder's cameras up to camera 16.
         /// </summary>
         [Theory]
         [InlineData(DeviceType.Tvr40, "TVR4016STANDIN", "4CIF", "1", "2.0 Mbps")]
@@ -91,6 +91,7 @@ namespace Hikvision.Tests
             SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, 16, 16, 4);
             string[] names = { "comboBoxResolution", "comboBoxFrameRate", "comboBoxMaxBitrate" };
             List<string[]> shown = new List<string[]>();
+            string lastCamera = null;
             MethodInfo commit = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
             // Answers Yes when OK asks whether the recorder may restart (TVR40).
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -114,6 +115,8 @@ namespace Hikvision.Tests
                             Pump(300);
                             ComboBox[] lists = names.Select(name => (ComboBox)page.Controls.Find(name, true)[0]).ToArray();
                             shown.Add(lists.Select(list => list.Text).ToArray());
+                            ComboBox cameras = (ComboBox)page.Controls.Find("comboBoxChannel", true)[0];
+                            lastCamera = cameras.GetItemText(cameras.Items[cameras.Items.Count - 1]);
                             // Picked as the user picks: the page hears of each pick (a resolution brings its frame rates).
                             for (int i = 0; values != null && i < values.Length; i++) {
                                 lists[i].Text = values[i];
@@ -131,6 +134,7 @@ namespace Hikvision.Tests
             }
 
             Assert.Equal(picked, shown[1]);
+            Assert.Equal("Camera 16", lastCamera);   // the camera list holds all 16 channels (none taken for a V-Stream)
         }
 
         [Fact]
