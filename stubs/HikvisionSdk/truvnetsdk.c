@@ -277,6 +277,10 @@ static void default_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t
         c->disks = 1;
     }
     if (cmd == 1060) ip_para_config(d, out, size);
+    /* NET_DVR_GET_IPPARACFG (1048), NET_DVR_IPPARACFG: size, 32 NET_DVR_IPDEVINFO of 232 bytes, then the analog channels'
+       enables, each analog channel enabled */
+    if (cmd == 1048 && size >= 4 + 32 * 232 + 32)
+        for (int i = 0; i < devs[d].channels && i < 32; i++) out[4 + 32 * 232 + i] = 1;
     /* NET_DVR_PICCFG_V30 (1002), NET_DVR_PICCFG_V31 (2022): the recorder names its channels (ChannelName[32] after
        Size) until a name is set: "Camera 01" for analog channel 1, "IPCamera 01" for its first IP channel (33). */
     if (cmd == 1002 || cmd == 2022) {

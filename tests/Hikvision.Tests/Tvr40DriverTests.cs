@@ -68,6 +68,9 @@ namespace Hikvision.Tests
             Assert.True(_device.IsConnected);
             Assert.Equal("TVR4016STANDIN", _device.SerialNumber);
             Assert.Equal(16, _device.Cameras.Count);
+            // Each analog channel is enabled on the recorder, so each camera shows, under the name the recorder gives it.
+            Assert.All(_device.Cameras, camera => Assert.True(camera.IsVisible));
+            Assert.Equal("Camera 16", _device.Cameras[15].Title);
 
             _hal.UpdateDigitalAlarmIO(_device);
 
