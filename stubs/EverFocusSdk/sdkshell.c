@@ -60,7 +60,7 @@ typedef struct { char magic[8]; unsigned int start, end, video_map, count; } arc
 typedef struct { unsigned int number, size_gb, start, end, video_map; char vehicle[16]; } disk;
 
 typedef struct {
-    int used, open, view;
+    int used, open, view, opened;
     unsigned int type, model, disk_id;
     unsigned int video_map, audio_map, stream_ctrl, speed;
     int play_time, play_ms, cancel;
@@ -79,7 +79,7 @@ static disk disks[MAX_DISKS];
 static int disk_count;
 static status_cb on_status;
 static meta_cb on_metadata;
-static int renders;
+static int renders, opens;
 static struct { device *d; int ch; } render_of[MAX_RENDERS];
 
 /* ---- stand-in controls used by the tests ---- */
@@ -163,16 +163,21 @@ int StandInMountDisk(unsigned int number)
 unsigned int StandInGetVideoMap(int view)
 {
     unsigned int map = 0;
+    int last = 0;
     for (int i = 0; i < MAX_DEVICES; i++)
-        if (devices[i].used && devices[i].open && devices[i].view == view) map = devices[i].video_map;
+        if (devices[i].used && devices[i].open && devices[i].view == view && devices[i].opened > last) {
+            map = devices[i].video_map; last = devices[i].opened;
+        }
     return map;
 }
 
 int StandInGetPlayTime(void)
 {
-    int t = 0;
+    int t = 0, last = 0;
     for (int i = 0; i < MAX_DEVICES; i++)
-        if (devices[i].used && devices[i].open && devices[i].view == 2) t = devices[i].play_time;
+        if (devices[i].used && devices[i].open && devices[i].view == 2 && devices[i].opened > last) {
+            t = devices[i].play_time; last = devices[i].opened;
+        }
     return t;
 }
 
@@ -311,6 +316,7 @@ int SdkShellOpenSource(device *d, open_param *param, unsigned int viewMode, int 
     }
     pthread_mutex_lock(&lock);
     d->open = 1;
+    d->opened = ++opens;
     d->disk_id = param->dwDiskID;
     d->view = (int)viewMode;
     d->play_time = parameter;
