@@ -67,7 +67,8 @@ namespace FenvoBex.Hal
             // 
             // motionGrid
             // 
-            this.motionGrid.Dock = DockStyle.Fill;
+            this.motionGrid.Location = new Point(7, 54);
+            this.motionGrid.Size = new Size(352, 240);
             this.motionGrid.Name = "motionGrid";
             this.motionGrid.SizeMode = PictureBoxSizeMode.StretchImage;
             // 
