@@ -152,19 +152,34 @@ namespace Hikvision.Tests
         [Fact]
         public void BulkConfigurationChangeIsWrittenAndReadBack()
         {
+            // What the host does: the bulk control of the state read, a DNS server typed on its Network page (its MTU box left
+            // empty: the stand-in's bond MTU 0 is below its range), the state saved and applied; a new connection reads it back.
             _hal.ConnectSync(_device);
             _hal.ConfigurationDeviceBulkRetrieve(_device);
-            HikvisionStateDevice state = (HikvisionStateDevice)_device.SettingsObject;
-            Assert.NotEqual("Back door", state.Alarms.InputAlarms[1].AlarmTitle);
+            UserControl control = _hal.ConfigurationDeviceBulkGetUi(_device, _device.SettingsObject);
+            _form.Controls.Add(control);
+            TextBox dns = (TextBox)control.Controls.Find("textBoxDnsServer", true)[0];
+            TabPage page = (TabPage)control.Controls.Find("tabPageNetwork", true)[0];
+            ((TabControl)page.Parent).SelectedTab = page;
+            Pump(() => dns.Visible);
+            Assert.NotEqual("127.0.0.53", dns.Text);
+            dns.Text = "127.0.0.53";
+            // The stand-in holds no mask and the page refuses an empty one (a bulk push keeps each recorder's own).
+            control.Controls.Find("textBoxSubnetMask", true)[0].Text = "255.255.255.0";
+            Assert.True(_hal.ConfigurationDeviceBulkSaveState(_device, control));
+            _hal.ConfigurationDeviceBulkSet(_device, _device.Settings);
 
-            state.Alarms.InputAlarms[1].AlarmTitle = "Back door";
-            _hal.ConfigurationDeviceBulkSet(_device, ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), state));
-            _hal.ConfigurationDeviceBulkRetrieve(_device);
-
+            Device device = new Device { Type = DeviceType.Tvn50, Title = "TVN50", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HalFacade hal = new HalFacade();
+            try {
+                hal.ConnectSync(device);
+                hal.ConfigurationDeviceBulkRetrieve(device);
+            } finally {
+                hal.Dispose();
+            }
             Assert.Empty(_exceptions);
-            HikvisionStateDevice back = (HikvisionStateDevice)_device.SettingsObject;
-            Assert.Equal("Back door", back.Alarms.InputAlarms[1].AlarmTitle);
-            Assert.NotEqual("Back door", back.Alarms.InputAlarms[2].AlarmTitle);
+            HikvisionStateDevice back = (HikvisionStateDevice)device.SettingsObject;
+            Assert.Equal("127.0.0.53", back.Network.DnsServer1);
         }
 
         [Fact]

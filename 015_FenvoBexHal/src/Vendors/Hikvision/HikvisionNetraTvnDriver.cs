@@ -2205,7 +2205,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
 
             var networkSettings = (NET_DVR_NETCFG_COMPLEX)_configurationDevice.NetworkConfig.NetworkSettings;
-            if (NatConfigurationChanged)
+            // The general V30 block also holds the DNS servers.
+            if (NatConfigurationChanged || _currentDeviceState.NetworkState.DnsServer1 != _initialDeviceState.NetworkState.DnsServer1
+                || _currentDeviceState.NetworkState.DnsServer2 != _initialDeviceState.NetworkState.DnsServer2)
             {
                 SetConfigurationForNetwork_V30(networkSettings.NetGenCfg);
             }

@@ -1780,8 +1780,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // are written. From 2 upward each card is configured on its own with a default route.
             if (NetworkState.WorkMode < 2)
             {
-                multiNetworkCfg.NetBonding.BondMTU = (UInt16)NetworkState.MTU;
-                multiNetworkCfg.NetBonding.BondMasterNIC = (Byte)NetworkState.MainNIC;
+                if (NetworkState.MTU.HasValue)
+                    multiNetworkCfg.NetBonding.BondMTU = (UInt16)NetworkState.MTU;
+                if (NetworkState.MainNIC.HasValue)
+                    multiNetworkCfg.NetBonding.BondMasterNIC = (Byte)NetworkState.MainNIC;
             }
             else
             {
