@@ -375,11 +375,11 @@ namespace FenvoBex.Hal
                 models.Add(modelInfo);
             }
 
-            // With zero or one remaining model the combo stays empty and disabled and the views
-            // box is hidden. Only two or more models are bound.
+            // With zero or one remaining model the combo is disabled and the views box is hidden.
+            // A single model is still bound, so it is the one chosen.
             comboBoxModels.Enabled = groupBoxCameraViews.Visible = (models.Count > 1);
             
-            if (models.Count > 1)
+            if (models.Count > 0)
             {
                 BindingSource bindingSource = new BindingSource();
                 bindingSource.DataSource = models;

@@ -169,6 +169,37 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         }
 
         [Fact]
+        public void CameraAddWindow_AnAxis211SavedWithOk_IsListedThroughANewConnection_RefusingAnEmptyAddress()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            using (var form = hal.CameraIpAddGetUiForm(device))
+            {
+                form.Show();
+                Application.DoEvents();
+                var save = (Button)form.Controls.Find("buttonSaveConfiguration", true).Single();
+                form.Controls.Find("textBoxTitle", true).Single().Text = "Door";
+                form.Controls.Find("textBoxUsername", true).Single().Text = "root";
+                form.Controls.Find("textBoxPassword", true).Single().Text = "pass";
+
+                save.PerformClick();
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                form.Controls.Find("textBoxIpAddress", true).Single().Text = "127.0.0.1";
+                save.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                hal.CameraIpAdd(device, form.Cameras);
+            }
+
+            hal.DisconnectSync(device);
+            device = Connect(hal);
+            var door = device.Cameras.Single(c => c.Title == "Door");
+            Assert.Equal(new[] { "Axis", "211", "127.0.0.1" }, new[] { door.Manufacturer, door.Model, door.Address });
+            hal.CameraIpDelete(door); // the recorder as the other tests find it
+            hal.DisconnectSync(device);
+        }
+
+        [Fact]
         public void Notification_RaisedByTheRecorder_ReachesTheHalFacadeEvent()
         {
             var hal = new HalFacade();

@@ -340,6 +340,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             LnrApi.SourcesSource source = GetCameraCapabilities(camera);
             if (source == null) throw new Exception("Camera model not supported");
+            // The ConfigurationUtil defaults read a capability as the JSON made from its XML.
+            dynamic capabilities = GetJsonObjectFromXml(SerializeObjectIntoXml(source.SourceCapabilities, typeof(LnrApi.SourceCapabilities))).SourceCapabilities;
             LnrApi.Channel channel = new LnrApi.Channel();
             channel.Name = new ChannelName();
             channel.Name.Value = camera.Title;
@@ -354,26 +356,26 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             channel.VideoSource.Password = camera.Password;
             channel.VideoSource.Address = camera.Address;
             channel.VideoSource.Port = camera.Port.ToString();
-            channel.VideoSource.BacklightComp = GetDefaultCapability(source.SourceCapabilities.VideoSource.BacklightComp);
-            channel.VideoSource.Bitrate = GetDefaultBitrate(source.SourceCapabilities.VideoSource.Bitrate);
-            channel.VideoSource.Brightness = GetDefaultCapability(source.SourceCapabilities.VideoSource.Brightness);
-            channel.VideoSource.Contrast = GetDefaultCapability(source.SourceCapabilities.VideoSource.Contrast);
-            channel.VideoSource.Exposure = GetDefaultCapability(source.SourceCapabilities.VideoSource.Exposure);
-            channel.VideoSource.Gamma = GetDefaultCapability(source.SourceCapabilities.VideoSource.Gamma);
-            channel.VideoSource.Hue = GetDefaultCapability(source.SourceCapabilities.VideoSource.Hue);
+            channel.VideoSource.BacklightComp = GetDefaultCapability(capabilities.VideoSource.BacklightComp);
+            channel.VideoSource.Bitrate = GetDefaultBitrate(capabilities.VideoSource.Bitrate);
+            channel.VideoSource.Brightness = GetDefaultCapability(capabilities.VideoSource.Brightness);
+            channel.VideoSource.Contrast = GetDefaultCapability(capabilities.VideoSource.Contrast);
+            channel.VideoSource.Exposure = GetDefaultCapability(capabilities.VideoSource.Exposure);
+            channel.VideoSource.Gamma = GetDefaultCapability(capabilities.VideoSource.Gamma);
+            channel.VideoSource.Hue = GetDefaultCapability(capabilities.VideoSource.Hue);
             channel.VideoSource.Monochrome = source.SourceCapabilities.VideoSource.Monochrome == "1";
-            channel.VideoSource.Quality = GetDefaultCapability(source.SourceCapabilities.VideoSource.Quality);
-            var resolution = GetDefaultResolution(source.SourceCapabilities.VideoSource, null);
+            channel.VideoSource.Quality = GetDefaultCapability(capabilities.VideoSource.Quality);
+            var resolution = GetDefaultResolution(capabilities.VideoSource.Resolutions, null);
             channel.VideoSource.Resolution = new ChannelVideoSourceResolution { Width = new ChannelVideoSourceResolutionWidth { Value = resolution.Width }, Height = new ChannelVideoSourceResolutionHeight { Value = resolution.Height } };
-            channel.VideoSource.Saturation = GetDefaultCapability(source.SourceCapabilities.VideoSource.Saturation);
-            channel.VideoSource.Sharpness = GetDefaultCapability(source.SourceCapabilities.VideoSource.Sharpness);
-            channel.VideoSource.WhiteBalance = GetDefaultCapability(source.SourceCapabilities.VideoSource.WhiteBalance);
+            channel.VideoSource.Saturation = GetDefaultCapability(capabilities.VideoSource.Saturation);
+            channel.VideoSource.Sharpness = GetDefaultCapability(capabilities.VideoSource.Sharpness);
+            channel.VideoSource.WhiteBalance = GetDefaultCapability(capabilities.VideoSource.WhiteBalance);
             channel.VideoSource.Rotation = source.SourceCapabilities.VideoSource.Rotation != null ? source.SourceCapabilities.VideoSource.Rotation.min : null;
             channel.VideoSource.FrameRate = new ChannelVideoSourceFrameRate();
-            channel.VideoSource.FrameRate.Value = Convert.ToString(1000 / int.Parse(GetDefaultFrameRate(source.SourceCapabilities.VideoSource.FrameRates)));
+            channel.VideoSource.FrameRate.Value = GetDefaultFrameRate(capabilities.VideoSource.FrameRates);
             channel.VideoSource.FrameRate.units = FrameRateUnitsType.milliseconds;
             channel.VideoSource.FrameRate.unitsSpecified = true;
-            channel.VideoSource.RTP = GetDefaultRtp(source.SourceCapabilities.VideoSource.RTP);
+            channel.VideoSource.RTP = GetDefaultRtp(capabilities.VideoSource.RTP);
             channel.VideoSource.VideoStandard = (LnrApi.VideoStandard)camera.VideoStandard;
             channel.VideoSource.VideoStandardSpecified = (source.SourceCapabilities.VideoSource.VideoStandards != null);
 
@@ -396,7 +398,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             channel.AudioSource2.AudioTwoWayOn.Value = false;
             if (source.SourceCapabilities.AudioSource2 != null)
             {
-                channel.AudioSource2.AudioInVolume = GetDefaultCapability(source.SourceCapabilities.AudioSource2.AudioInVolume);
+                channel.AudioSource2.AudioInVolume = GetDefaultCapability(capabilities.AudioSource2.AudioInVolume);
                 channel.AudioSource2.AudioInSource = source.SourceCapabilities.AudioSource2.AudioInSource != null ? source.SourceCapabilities.AudioSource2.AudioInSource.Default : null;
             }
             channel.Event = new ChannelEvent();

@@ -51,6 +51,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // What the SvrDriver pieces implement; none of them plays recorded video back.
             _deviceCapabilities = new DeviceCapabilities();
             _deviceCapabilities.IsNvr = true;
+            _deviceCapabilities.MaxNumberOfIpCameras = 32;
             _deviceCapabilities.Live = true;
             _deviceCapabilities.LivePause = true;
             _deviceCapabilities.LiveLocalRecording = true;
@@ -250,7 +251,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             return CamerasByManufacturer[manufacturer].CameraModels.Find(cameraModel => cameraModel.Name == model);
         }
 
-        private LnrApi.ChannelVideoSourceBitrate GetDefaultBitrate(LnrApi.NormalSettingCapability capability)
+        private LnrApi.ChannelVideoSourceBitrate GetDefaultBitrate(dynamic capability)
         {
             if (capability == null) return null;
             return new LnrApi.ChannelVideoSourceBitrate { Value = GetDefaultCapability(capability) };
