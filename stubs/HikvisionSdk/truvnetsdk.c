@@ -3,9 +3,10 @@
  * 015_FenvoBexHal call through HikvisionInterop (DllImport "TruVNetSDK.dll").
  * It keeps the state a recorder would: the devices it answers for (address, port, user,
  * password, serial number, channel and alarm counts, channel names), logins, each channel's compression, the
- * configuration blocks
+ * POS frame format, the configuration blocks
  * written with SetDVRConfig (read back by GetDVRConfig, written to and restored from its configuration
- * file by GetConfigFile and SetConfigFile), recordings made for the test,
+ * file by GetConfigFile and SetConfigFile, back to their defaults by RestoreConfig, the network ones by
+ * RestoreConfig_V30), recordings made for the test,
  * searches, playbacks and exports (downloads into a file) over them, the alarms raised (for the
  * event, smart and log searches and the device log), the last PTZ command, the PTZ track (tour)
  * recorded and run, the alarm callback, and the live data of a live view (to the real data callback and
@@ -635,12 +636,35 @@ EXPORT BOOL NET_DVR_SetConfigFile(int userId, const char *fileName)
 
 EXPORT BOOL NET_DVR_RebootDVR(int userId) { int d = session_dev(userId); if (d < 0) return fail(17); devs[d].rebooted = 1; return 1; }
 
+/* Factory defaults: the recorder's blocks go back to their defaults (dropped, as never set), all of them or only the
+   network parameters: NET_DVR_GET_NETCFG (102), NET_DVR_GET_NETCFG_V30 (1000), NET_DVR_GET_NETCFG_MULTI (1161) and
+   NET_DVR_GET_NETWORK_BONDING (1254). */
+static void restore(int d, int network)
+{
+    int n = 0;
+    for (int i = 0; i < nblobs; i++) {
+        uint32_t c = blobs[i].cmd;
+        if (blobs[i].dev == d && (!network || c == 102 || c == 1000 || c == 1161 || c == 1254)) free(blobs[i].data);
+        else blobs[n++] = blobs[i];
+    }
+    nblobs = n;
+}
+
 EXPORT BOOL NET_DVR_RestoreConfig(int userId)
 {
     int d = session_dev(userId);
     if (d < 0) return fail(17);
-    for (int i = 0; i < nblobs; i++) if (blobs[i].dev == d) blobs[i].size = 0;
+    restore(d, 0);
     devs[d].restored = 1;
+    return 1;
+}
+
+/* Restores what the mode names, the rest is kept: 0x1 the network parameters. */
+EXPORT BOOL NET_DVR_RestoreConfig_V30(int userId, int mode)
+{
+    int d = session_dev(userId);
+    if (d < 0) return fail(17);
+    if (mode & 0x1) restore(d, 1);
     return 1;
 }
 
@@ -725,7 +749,6 @@ static BOOL zeros(int userId, void *out, size_t size)
 
 EXPORT BOOL NET_DVR_GetUpnpNatState(int userId, void *state) { return zeros(userId, state, 3992); }
 EXPORT BOOL NET_DVR_GetDiskList(int userId, void *list) { return zeros(userId, list, 6152); }
-EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return zeros(userId, format, 196); }
 EXPORT BOOL NET_DVR_GetTextInCFG(int userId, void *input, void *cfg) { return zeros(userId, cfg, 2572); }
 EXPORT BOOL NET_DVR_GetRtspConfig(int userId, uint32_t command, void *cfg, uint32_t size) { return zeros(userId, cfg, size); }
 
@@ -749,6 +772,12 @@ EXPORT BOOL NET_DVR_SetCompressionPara(int userId, int channel, const void *para
 {
     return compression_channel(userId, channel) && NET_DVR_SetDVRConfig(userId, 1041, channel, para, 144);
 }
+
+/* ---- the POS frame format (NET_DVR_FRAMEFORMAT_V30, 196 bytes): a block the recorder keeps as the others (zeros until
+   set), under a key of the stand-in's own (FRAMEFORMAT, its SET one more), as no configuration command carries it ---- */
+#define FRAMEFORMAT 0xff00
+EXPORT BOOL NET_DVR_ClientGetframeformat(int userId, void *format) { return NET_DVR_GetDVRConfig(userId, FRAMEFORMAT, 0, format, 196, NULL); }
+EXPORT BOOL NET_DVR_ClientSetframeformat(int userId, const void *format) { return NET_DVR_SetDVRConfig(userId, FRAMEFORMAT + 1, 0, format, 196); }
 
 /* ---- the compression ability (COMPRESSIONCFG_ABILITY_V30, 0x403) of a channel of the recorder: what its
    encoder offers each of its streams (main, sub, event), in NET_DVR_COMPRESSIONCFG_ABILITY_V30's lists:
@@ -1525,7 +1554,6 @@ EXPORT BOOL NET_DVR_CloseAlarmChan_V30(int h) { HANDLE *a = get_handle(h, H_ALAR
 EXPORT int NET_DVR_AddDVR_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStart_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_ClientAudioStop(void) { return 1; }
-EXPORT int NET_DVR_ClientSetframeformat(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_CloseSoundShare(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_FocusOnePush(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_OpenSoundShare(intptr_t a0) { return 1; }
@@ -1534,7 +1562,6 @@ EXPORT int NET_DVR_PlayBackSetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a
 EXPORT int NET_DVR_RealplayEnableIVS(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_RealplaySetDisplayRegion(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3, intptr_t a4) { return 1; }
 EXPORT int NET_DVR_ResetLens(intptr_t a0, intptr_t a1) { return 1; }
-EXPORT int NET_DVR_RestoreConfig_V30(intptr_t a0, intptr_t a1) { return 1; }
 EXPORT int NET_DVR_SetAudioMode(intptr_t a0) { return 1; }
 EXPORT int NET_DVR_SetRtspConfig(intptr_t a0, intptr_t a1, intptr_t a2, intptr_t a3) { return 1; }
 EXPORT int NET_DVR_SetSyncGroup(intptr_t a0, intptr_t a1) { return 1; }

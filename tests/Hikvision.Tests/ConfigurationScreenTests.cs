@@ -156,6 +156,65 @@ namespace Hikvision.Tests
                 recorder => recorder.GetConfigForNetworkBonding().BondMTU.ToString());
         }
 
+        /// <summary>
+        /// A DVSRxU's POS protocol picked on the System page and OK reach the recorder (NET_DVR_ClientSetframeformat): the
+        /// window of a new connection shows it.
+        /// </summary>
+        [Fact]
+        public void DvsrxuSystemPageSavesThePosProtocol()
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "DVSRXU16STANDIN", 16, 16, 4);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.Dvsrxu, Title = "DVS", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            // The Cameras page rejects an empty title (the DVSRxU reads it with NET_DVR_GET_PICCFG_EX, which the stand-in
+            // leaves unnamed): camera 1's is written first.
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+            recorder.Initialize();
+            recorder.ConnectSync();
+            INET_DVR_PICCFG picture = recorder.GetConfigurationForPicture(1);
+            picture.ChannelName = "Entrance";
+            recorder.SetConfigurationForPicture(picture, 1, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_EX);
+            recorder.DisconnectSync();
+
+            List<string> shown = new List<string>();
+            // Answers Yes when OK asks whether the recorder may restart.
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (o, e) => {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    WindowControls.Descendants(box).OfType<Button>().First().PerformClick();
+            };
+            answer.Start();
+            try {
+                foreach (string picked in new[] { "NUCLEUS", null }) {
+                    HalFacade hal = new HalFacade();
+                    try {
+                        Device device = newDevice();
+                        hal.ConnectSync(device);
+                        hal.ConfigurationDeviceRetrieve(device);
+                        using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                            form.Show();
+                            Pump(500);
+                            TabPage page = (TabPage)form.Controls.Find("tabPageSystem", true)[0];
+                            ((TabControl)page.Parent).SelectedTab = page;
+                            Pump(300);
+                            ComboBox protocol = (ComboBox)page.Controls.Find("comboBoxRs232PosProtocol", true)[0];
+                            shown.Add(protocol.Text);
+                            if (picked != null)
+                                protocol.Text = picked;
+                            ((Button)form.Controls.Find("buttonSave", true)[0]).PerformClick();
+                            Pump(500);
+                        }
+                    } finally {
+                        hal.Dispose();
+                    }
+                }
+            } finally {
+                answer.Dispose();
+            }
+
+            Assert.Equal(new[] { "Universal", "NUCLEUS" }, shown);
+        }
+
         [Fact]
         public void GoVision2IpCameraWindowShowsAndSavesThePassword()
         {

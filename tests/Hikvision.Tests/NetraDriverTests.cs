@@ -167,6 +167,36 @@ namespace Hikvision.Tests
             Assert.NotEqual("Back door", back.Alarms.InputAlarms[2].AlarmTitle);
         }
 
+        /// <summary>
+        /// Factory defaults (NET_DVR_RestoreConfig_V30 of the network parameters) put back the DNS server set on the
+        /// recorder: a new connection reads the default again.
+        /// </summary>
+        [Fact]
+        public void FactoryDefaultsPutTheDnsServerBack()
+        {
+            Func<HikvisionDriver> connect = () => {
+                HikvisionDriver driver = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(new Device { Type = DeviceType.Tvn50, Title = "TVN50", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() });
+                driver.Initialize();
+                driver.ConnectSync();
+                return driver;
+            };
+            HikvisionDriver recorder = connect();
+            INET_DVR_NETCFG network = recorder.GetConfigurationForNetwork_V30();
+            string factory = network.DnsServer1;
+            network.DnsServer1 = "127.0.0.77";
+            recorder.SetConfigurationForNetwork_V30(network);
+            recorder.DisconnectSync();
+
+            _hal.ConnectSync(_device);
+            _hal.RestoreDeviceToFactoryDefaults(_device);
+
+            recorder = connect();
+            string dns = recorder.GetConfigurationForNetwork_V30().DnsServer1;
+            recorder.DisconnectSync();
+            Assert.Empty(_exceptions);
+            Assert.Equal(factory, dns);
+        }
+
         [Fact]
         public void MotionAlarmFromTheRecorderReachesTheNotificationEvent()
         {
