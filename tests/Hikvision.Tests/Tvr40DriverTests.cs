@@ -241,7 +241,7 @@ namespace Hikvision.Tests
             _hal.LocalRecordingStart(video, file);
             VideoFile recording = video.LocalFileRecording;
             Assert.Equal(VideoState.RecordingLocally, video.State);
-            Pump(() => _hal.GetDeviceDateTime(_device) >= recording.StartTime.AddSeconds(2));
+            Pump(() => _hal.GetDeviceDateTime(_device) >= recording.StartTime.AddSeconds(3));
             _hal.LocalRecordingStop(video);
             _hal.VideoClose(video);
 
