@@ -1,7 +1,8 @@
-// Stand-in of an EverFocus TVR20 recorder (4 cameras, 4 alarm inputs): the XML pages Tvr20Http GETs (DvrInfo, Info,
+// Stand-in of an EverFocus TVR20 recorder (4 cameras, 4 alarm inputs): the XML pages Tvr20Http GETs (DvrInfo,
 // System, Network, Camera, Alarm, Event, ScheduleExp, Holidays, Motion, Disk), a POSTed page replaces the stored one
 // and is answered <ack><result>0</result></ack> (success on this recorder), the clock (cur_time) reads the time of
-// the request; /Live.cgi registers streams
+// the request; its information page (Info.xml) answers its model and serial number and the LAN IP address and DVR
+// name of its stored Network page; /Live.cgi registers streams
 // (cmd=register_stream answers the new stream id) and starts/stops cameras on them (cmd=stream_ctrl). PushNotification
 // connects to the driver's notification port and sends one notification message.
 using System;
@@ -10,6 +11,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Linq;
 using System.Text;
+using System.Xml;
 
 namespace EverFocusSdk
 {
@@ -18,6 +20,8 @@ namespace EverFocusSdk
         public const int Cameras = 4;
         private const int NotificationLength = 68;
         private int _nextStreamId = 1;
+        public string Model = "TVR20";
+        public string SerialNumber = "TVR20-0001";
 
         /// <summary>
         /// Camera mask sent on each registered stream (0 until started, again 0 when stopped).
@@ -41,7 +45,6 @@ namespace EverFocusSdk
 
             Pages["DvrInfo.xml"] = "<DVR_Info><product>4</product><cur_time>0</cur_time><ch_num>" + Cameras
                 + "</ch_num><audio_num>1</audio_num><ALARM_OUT>1</ALARM_OUT></DVR_Info>";
-            Pages["Info.xml"] = "<Info></Info>";
             Pages["System.xml"] = "<SYSTEM><DATETIME_SETTING><cur_time>0</cur_time><DATEFORMAT>0</DATEFORMAT><TIMEFORMAT>0</TIMEFORMAT>"
                 + "<TIMEZONE>0</TIMEZONE><NTPENABLE>0</NTPENABLE><SYNCINTERVAL>1</SYNCINTERVAL><NTPSERVER>127.0.0.1</NTPSERVER></DATETIME_SETTING>"
                 + "<DLS_SETTING><ENABLEDAYLIGHT>0</ENABLEDAYLIGHT><STARTMONTH>3</STARTMONTH><STARTPOSITION>2</STARTPOSITION><STARTWEEKDAY>0</STARTWEEKDAY>"
@@ -75,6 +78,14 @@ namespace EverFocusSdk
 
         protected override string Command(string page, Dictionary<string, string> query)
         {
+            if (page.Equals("Info.xml", StringComparison.OrdinalIgnoreCase))
+            {
+                XmlDocument network = new XmlDocument();
+                network.LoadXml(Pages["Network.xml"]);
+                return "<Info><System><Model>" + Model + "</Model><SN>" + SerialNumber + "</SN></System><Network><DVR_Name>"
+                    + network.SelectSingleNode("/NETWORK_SETTING/DDNS_SETTING/DVRNAME")?.InnerXml + "</DVR_Name><IP>"
+                    + network.SelectSingleNode("/NETWORK_SETTING/LAN/IP")?.InnerXml + "</IP></Network></Info>";
+            }
             if (!page.Equals("Live.cgi", StringComparison.OrdinalIgnoreCase))
                 return null;
 
