@@ -169,6 +169,29 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         }
 
         [Fact]
+        public void CameraWindow_PortSavedWithOk_IsReadBackThroughANewConnection()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var hal = new HalFacade();
+            var device = Connect(hal);
+            var changed = new ManualResetEvent(false);
+            hal.ConfigurationCameraChanged += c => changed.Set();
+            using (var form = hal.ConfigurationCameraGetUi(device.Cameras[0]))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((NumericUpDown)form.Controls.Find("numericUpDownPort", true).Single()).Value = 8080;
+                ((Button)form.Controls.Find("buttonSave", true).Single()).PerformClick();
+                Assert.True(changed.WaitOne(10000));
+            }
+
+            hal.DisconnectSync(device);
+            device = Connect(hal);
+            Assert.Equal(8080, device.Cameras[0].Port);
+            hal.DisconnectSync(device);
+        }
+
+        [Fact]
         public void CameraAddWindow_AnAxis211SavedWithOk_IsListedThroughANewConnection_RefusingAnEmptyAddress()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;

@@ -198,7 +198,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 		/// <summary>
 		/// Null camera data leaves the panels as they are. The connection fields are shown
-		/// read-only.
+		/// read-only, but for the address, port and password.
 		/// </summary>
 		private void LoadData()
 		{
@@ -232,6 +232,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			}
 
 			_connectionUi.SaveData();
+			_cameraData.Channel.VideoSource.Address = _cameraData.Camera.Address;
+			_cameraData.Channel.VideoSource.Port = _cameraData.Camera.Port.ToString();
 			_cameraVideoUi.SaveData();
 			_cameraRecordingUi.SaveData();
 			_cameraInputOutputUi.SaveData();
