@@ -282,9 +282,10 @@ static void default_config(int d, uint32_t cmd, int chan, uint8_t *out, uint32_t
        enables, each analog channel enabled */
     if (cmd == 1048 && size >= 4 + 32 * 232 + 32)
         for (int i = 0; i < devs[d].channels && i < 32; i++) out[4 + 32 * 232 + i] = 1;
-    /* NET_DVR_PICCFG_V30 (1002), NET_DVR_PICCFG_V31 (2022): the recorder names its channels (ChannelName[32] after
-       Size) until a name is set: "Camera 01" for analog channel 1, "IPCamera 01" for its first IP channel (33). */
-    if (cmd == 1002 || cmd == 2022) {
+    /* NET_DVR_PICCFG_EX (200), NET_DVR_PICCFG_V30 (1002), NET_DVR_PICCFG_V31 (2022): the recorder names its channels
+       (ChannelName[32] after Size) until a name is set: "Camera 01" for analog channel 1, "IPCamera 01" for its first IP
+       channel (33). */
+    if (cmd == 200 || cmd == 1002 || cmd == 2022) {
         int ip = chan - 33;
         if (chan >= 1 && chan <= devs[d].channels) put_name(out, size, 4, "Camera %02d", chan);
         else if (ip >= 0 && ip < 32 && (ip < devs[d].ipChannels || ipchans[d][ip].used)) put_name(out, size, 4, "IPCamera %02d", ip + 1);

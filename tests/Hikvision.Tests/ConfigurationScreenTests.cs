@@ -156,6 +156,18 @@ namespace Hikvision.Tests
                 recorder => recorder.GetConfigForNetworkBonding().BondMTU.ToString());
         }
 
+        [Fact]
+        public void Tvn50WindowShowsAndSavesTheHttpPort()
+        {
+            ShowChangeAndSave(DeviceType.Tvn50, "TVN5016STANDIN", 0, -1, "numericUpDownHttpPort", "80", "8080",
+                (recorder, port) => {
+                    INET_DVR_NETCFG network = recorder.GetConfigurationForNetwork_V30();
+                    network.HttpPort = ushort.Parse(port);
+                    recorder.SetConfigurationForNetwork_V30(network);
+                },
+                recorder => recorder.GetConfigurationForNetwork_V30().HttpPort.ToString());
+        }
+
         /// <summary>
         /// A DVSRxU's POS protocol picked on the System page and OK reach the recorder (NET_DVR_ClientSetframeformat): the
         /// window of a new connection shows it.
@@ -166,15 +178,6 @@ namespace Hikvision.Tests
             SdkStandIn.Reset();
             SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "DVSRXU16STANDIN", 16, 16, 4);
             Func<Device> newDevice = () => new Device { Type = DeviceType.Dvsrxu, Title = "DVS", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
-            // The Cameras page rejects an empty title (the DVSRxU reads it with NET_DVR_GET_PICCFG_EX, which the stand-in
-            // leaves unnamed): camera 1's is written first.
-            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
-            recorder.Initialize();
-            recorder.ConnectSync();
-            INET_DVR_PICCFG picture = recorder.GetConfigurationForPicture(1);
-            picture.ChannelName = "Entrance";
-            recorder.SetConfigurationForPicture(picture, 1, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_EX);
-            recorder.DisconnectSync();
 
             List<string> shown = new List<string>();
             // Answers Yes when OK asks whether the recorder may restart.

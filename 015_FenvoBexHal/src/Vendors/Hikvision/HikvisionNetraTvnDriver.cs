@@ -2205,12 +2205,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
 
             var networkSettings = (NET_DVR_NETCFG_COMPLEX)_configurationDevice.NetworkConfig.NetworkSettings;
-            // The general V30 block also holds the DNS servers.
-            if (NatConfigurationChanged || _currentDeviceState.NetworkState.DnsServer1 != _initialDeviceState.NetworkState.DnsServer1
-                || _currentDeviceState.NetworkState.DnsServer2 != _initialDeviceState.NetworkState.DnsServer2)
-            {
-                SetConfigurationForNetwork_V30(networkSettings.NetGenCfg);
-            }
+            // The general V30 block (DNS servers, multicast, gateway, ports, PPPoE, NAT) is written on every save.
+            SetConfigurationForNetwork_V30(networkSettings.NetGenCfg);
 
             // When the IP changes in work modes below 2, the NIC addresses are written before
             // bonding, so the new address is set before the bonding settings are applied.
