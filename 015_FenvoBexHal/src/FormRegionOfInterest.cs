@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace FenvoBex.Hal
 {
     /// <summary>
-    /// Lets the user mark the search region of a camera on a snapshot, as cells of a motion grid.
+    /// Lets the user mark the search region of a camera on a snapshot, as cells of a motion grid of
+    /// 22 columns by 18 rows (16x16-pixel cells), the grid the Hikvision smart search reads.
     /// The region goes in and comes out in MotionGridControl's mask form (one byte per cell,
     /// 1 = selected); a search passes it on as SearchRequest.RegionOfInterest.
     /// </summary>
@@ -68,7 +69,9 @@ namespace FenvoBex.Hal
             // motionGrid
             // 
             this.motionGrid.Location = new Point(7, 54);
-            this.motionGrid.Size = new Size(352, 240);
+            this.motionGrid.Size = new Size(352, 288);
+            this.motionGrid.Col = 22;
+            this.motionGrid.Row = 18;
             this.motionGrid.Name = "motionGrid";
             this.motionGrid.SizeMode = PictureBoxSizeMode.StretchImage;
             // 
@@ -104,7 +107,7 @@ namespace FenvoBex.Hal
             // 
             this.AcceptButton = this.buttonOk;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(366, 356);
+            this.ClientSize = new Size(366, 404);
             this.Controls.Add(this.motionGrid);
             this.Controls.Add(this.labelMessage);
             this.Controls.Add(this.panelBottom);

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using DynaColorClient;
 using FenvoBex.Hal;
@@ -242,39 +241,6 @@ namespace FenvoBexHalVendors.Tests
                 Assert.Equal(new Size(352, 240), snapshot.Size);
                 Assert.Equal(Color.FromArgb(254, 0, 60), snapshot.GetPixel(351, 239));
             }
-            _hal.DisconnectSync(_device);
-        }
-
-        /// <summary>The search region form shows the snapshot under its grid; OK gives the cell clicked, Clear then OK none.</summary>
-        [Fact]
-        public void HalSearchRegionOfInterestGivesBackTheCellsMarked()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            Video video = HalConnectAndShowLive(1);
-            // On its own thread, so a form that never stops repainting fails the wait instead of hanging the run.
-            Task shown = Task.Run(() =>
-            {
-                using (FormRegionOfInterest form = _hal.SearchRegionOfInterestGetUi(video.Camera, video, null))
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    PictureBox grid = (PictureBox)form.Controls.Find("motionGrid", true)[0];
-                    Assert.Equal(new Size(352, 240), grid.Image.Size);
-                    // A left click in the cell of row 1, column 2.
-                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-                        typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.Width * 5 / 16, grid.Height * 3 / 16, 0) });
-                    Button ok = (Button)form.AcceptButton;
-                    ok.PerformClick();
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
-                    Assert.Equal(Enumerable.Range(0, 64).Select(i => (byte)(i == 1 * 8 + 2 ? 1 : 0)), form.RegionOfInterest);
-                    Hikvision.Tests.WindowControls.Descendants(form).OfType<Button>().Single(b => b.Text == "Deselect All").PerformClick();
-                    ok.PerformClick();
-                    Assert.Equal(new byte[64], form.RegionOfInterest);
-                }
-            });
-
-            Assert.True(shown.Wait(20000));
             _hal.DisconnectSync(_device);
         }
 

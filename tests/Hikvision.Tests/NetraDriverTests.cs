@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenvoBex.Hal;
 using FenvoBex.Hal.Vendors.Hikvision;
@@ -110,6 +113,63 @@ namespace Hikvision.Tests
             _hal.VideoClose(video);
             Assert.Empty(_exceptions);
             Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
+        }
+
+        /// <summary>
+        /// The search region window shows the live snapshot under its 22x18 grid; OK gives the cell clicked (Deselect All
+        /// then OK none), and a smart search of cameras 1 and 2 in that region finds camera 1's motion.
+        /// </summary>
+        [Fact]
+        public void SearchRegionOfInterestFindsCamera1sMotion()
+        {
+            // A second IP camera (device channel 34); motion raised on the first (device channel 33).
+            SdkStandIn.AddIpChannel(_recorder, "127.0.0.3", 80, "admin", "1234");
+            SdkStandIn.RaiseAlarm(_recorder, 3, 33);
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            _hal.LiveVideoShow(video);
+            byte[] region = null;
+            // On its own thread, so a form that never stops repainting fails the wait instead of hanging the run.
+            Task shown = Task.Run(() =>
+            {
+                using (FormRegionOfInterest form = _hal.SearchRegionOfInterestGetUi(video.Camera, video, null))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    PictureBox grid = (PictureBox)form.Controls.Find("motionGrid", true)[0];
+                    Assert.Equal(new Size(352, 288), grid.Image.Size);
+                    // A left click in the cell of row 9, column 13.
+                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.Width * 27 / 44, grid.Height * 19 / 36, 0) });
+                    Button ok = (Button)form.AcceptButton;
+                    ok.PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    region = form.RegionOfInterest;
+                    WindowControls.Descendants(form).OfType<Button>().Single(b => b.Text == "Deselect All").PerformClick();
+                    ok.PerformClick();
+                    Assert.Equal(new byte[22 * 18], form.RegionOfInterest);
+                }
+            });
+            Assert.True(shown.Wait(20000));
+            Assert.Equal(Enumerable.Range(0, 22 * 18).Select(i => (byte)(i == 9 * 22 + 13 ? 1 : 0)), region);
+
+            List<SearchResult> results = null;
+            bool done = false;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            _hal.SearchProgress += (device, percent) => done = percent == 100;
+            SearchRequest request = new SearchRequest { FromDate = DateTime.Now.AddHours(-1), ToDate = DateTime.Now.AddHours(1), RegionOfInterest = region };
+            request.CameraNumbers.Add(_device.Cameras[0].Slot);
+            request.CameraNumbers.Add(_device.Cameras[1].Slot);
+            request.IncludeEvent(SearchRequestType.SmartSearch);
+            _hal.Search(_device, request);
+            Pump(() => done);
+
+            _hal.VideoClose(video);
+            Assert.Empty(_exceptions);
+            SearchResult motion = Assert.Single(results);
+            Assert.Equal(SearchResultType.SmartSearch, motion.Type);
+            Assert.Equal(_device.Cameras[0].Slot, motion.CameraNumber);
         }
 
         [Fact]
