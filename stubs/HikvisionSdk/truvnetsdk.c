@@ -155,7 +155,8 @@ static BLOB *find_blob(int dev, uint32_t cmd, int chan)
 }
 
 /* ---- IP channels of an NVR or mobile recorder: the IP cameras bound to its channels, as
-   NET_DVR_GET_IPPARACFG (1060) answers them in NET_DVR_IPPARACFG_V31 (one IP device per channel) ---- */
+   NET_DVR_GET_IPPARACFG (1060) answers them in NET_DVR_IPPARACFG_V31 (one IP device per channel) until a table is set
+   with NET_DVR_SET_IPPARACFG_V40 (1063); then that table (see NET_DVR_GetDVRConfig) ---- */
 typedef struct {                                                                          /* NET_DVR_IPDEVINFO_V31 */
     uint8_t enable, protocolType, enableQuickAdd, ipcValue; char user[32]; char pass[16]; char domain[64];
     char ip[16]; uint8_t ipv6[128]; uint16_t port; uint8_t linkMode, poePort, res[32];
@@ -547,6 +548,12 @@ EXPORT BOOL NET_DVR_GetDVRConfig(int userId, uint32_t command, int channel, void
         from_epoch(time(NULL), (DVR_TIME *)out);
     } else if (command == 1062) {                              /* NET_DVR_GET_IPPARACFG_V40: the IP channel table */
         if (!ip_para_config_v40(d, channel, (uint8_t *)out, outSize)) return 0;
+    } else if (command == 1060 && (b = find_blob(d, 1062, 0)) && outSize >= sizeof(IPPARACFG_V31)) {
+        /* NET_DVR_GET_IPPARACFG once the table was set with NET_DVR_SET_IPPARACFG_V40: the same table, its first 32 channels */
+        IPPARACFG_V31 *cfg = (IPPARACFG_V31 *)out; const IPPARACFG_V40 *set = (const IPPARACFG_V40 *)b->data;
+        memset(out, 0, outSize); cfg->size = sizeof *cfg;
+        memcpy(cfg->dev, set->dev, sizeof cfg->dev); memcpy(cfg->analogChanEnable, set->analogChanEnable, sizeof cfg->analogChanEnable);
+        memcpy(cfg->chan, set->chan, sizeof cfg->chan);
     } else {
         default_config(d, command, channel, (uint8_t *)out, outSize);
     }

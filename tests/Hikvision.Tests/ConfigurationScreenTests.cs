@@ -242,6 +242,22 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void Tvn50WindowSavesAnIpCameraTitleWithTheCompressionUntouchedAndCloses()
+        {
+            // The stand-in's first recorder gets an IP camera (camera 32) on its first IP channel; OK closes the window.
+            Assert.Equal(DialogResult.OK, ShowChangeAndSave(DeviceType.Tvn50, "TVN5016STANDIN", 0, -1, "textBoxTitle", "IPCamera 01", "Lobby",
+                (recorder, title) => SdkStandIn.AddIpChannel(0, "127.0.2.1", 80, "admin", "1234"), recorder => recorder.Device.Cameras.Single().Title));
+        }
+
+        [Fact]
+        public void Mv7000CameraWindowSavesTheIpCameraPort()
+        {
+            // The Connection tab of the IP camera on the stand-in's first recorder's first IP channel (camera 32).
+            ShowChangeAndSave(DeviceType.MV7000, "MVN7008STANDIN", 0, 0, "numericUpDownPort", "80", "8082",
+                (recorder, port) => SdkStandIn.AddIpChannel(0, "127.0.2.1", int.Parse(port), "admin", "1234"), recorder => recorder.Device.Cameras.Single().Port.ToString());
+        }
+
+        [Fact]
         public void Tvn50IpCameraAddedAsTheFormMakesItIsListed()
         {
             SdkStandIn.Reset();
@@ -533,11 +549,12 @@ namespace Hikvision.Tests
         /// <summary>
         /// Writes a setting into the stand-in recorder through the driver's SDK setter, opens the window as a host does
         /// (connect, read the configuration, get the window through HalFacade), checks the control shows the setting,
-        /// types another value, presses OK and reads the setting back from the recorder.
+        /// types another value, presses OK and reads the setting back from the recorder; returns the window's result.
         /// </summary>
-        private static void ShowChangeAndSave(DeviceType type, string serial, int channels, int camera, string controlName,
+        private static DialogResult ShowChangeAndSave(DeviceType type, string serial, int channels, int camera, string controlName,
             string shown, string typed, Action<HikvisionDriver, string> write, Func<HikvisionDriver, string> read)
         {
+            DialogResult result;
             SdkStandIn.Reset();
             int standIn = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, channels, 16, 4);
             // A network recorder (no analog channel) takes 16 IP cameras.
@@ -605,6 +622,7 @@ namespace Hikvision.Tests
                     answer.Start();
                     ((Button)form.Controls.Find("buttonSave", true)[0]).PerformClick();
                     Pump(500);
+                    result = form.DialogResult;
                 }
             } finally {
                 answer.Dispose();
@@ -617,6 +635,7 @@ namespace Hikvision.Tests
             recorder = connect();
             Assert.Equal(typed, read(recorder));
             recorder.DisconnectSync();
+            return result;
         }
     }
 }

@@ -2722,11 +2722,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         /// <summary>
         /// Writes one camera's configuration. Most parts are written only when they changed.
-        /// Returns false for an IP camera whose compression write did not succeed or was not done.
+        /// Returns false for an IP camera whose compression write did not succeed.
         /// </summary>
         protected override bool SetCameraConfig(ConfigurationCameraInterop cameraConfig, bool isBulk)
         {
-            bool compressionSaved = false;
+            bool compressionSaved = true;
             int channel = DeviceChannelIndex(cameraConfig.ChannelNumber);
             int stateIndex = FindCameraStateIndex(channel - 1);
 
@@ -2775,8 +2775,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 compressionSaved = SetConfigurationForCompression_Para(cameraConfig.CompressionConfig, channel);
             }
 
-            // When the compression is unchanged, compressionSaved stays false, so IP cameras also
-            // return false in that case.
+            // An unchanged compression is not written and does not count as a failure.
             if (!compressionSaved && cameraConfig.IsIPCamera) return false;
             return true;
         }
