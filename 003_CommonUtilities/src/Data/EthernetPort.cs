@@ -48,6 +48,8 @@ namespace CommonUtilities.Data
         // LinkLocal IP address like 169.254.0.100 etc...
         public void DeterminePerferredIPAddress()
         {
+            lock (this._mutex)
+            {
             int connectionAttempts = 0;
            
             foreach (string str in this._wsStatus)
@@ -148,6 +150,7 @@ namespace CommonUtilities.Data
                    }
                }
            }
+            }
         }
         public String PerferredIPAddress
         {
