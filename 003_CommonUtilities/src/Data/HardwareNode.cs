@@ -227,6 +227,10 @@ namespace CommonUtilities.Data
                         deviceTypeInt = DEVICE_TYPE_READER;
                         break;
 
+                    case DEVICE_TYPE.DEVICE_TYPE_DOOR_CONTROLLER_BUILT_IN:
+                        deviceTypeInt = DEVICE_TYPE_DOOR_CONTROLLER_BUILT_IN;
+                        break;
+
                     case DEVICE_TYPE.DEVICE_TYPE_COMPASSCONTROLLER:
                         deviceTypeInt = DEVICE_TYPE_COMPASSCONTROLLER;
                         break;
