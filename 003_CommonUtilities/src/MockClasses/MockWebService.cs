@@ -491,7 +491,7 @@ namespace CommonUtilities.MockClasses
         {
             List<Event> events = new List<Event>();
 
-            int min = (id > 50) ? (id - 50) : id;
+            int min = (id > 50) ? (id - 50) : 0;
 
             if (min < 0)
             {
