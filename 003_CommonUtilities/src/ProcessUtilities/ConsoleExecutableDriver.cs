@@ -83,7 +83,21 @@ namespace CommonUtilities.ProcessUtilities
                 process.ErrorDataReceived += NewConsoleLineReceived;
                 process.OutputDataReceived += NewConsoleLineReceived;
                 
-                process.Start();
+                try
+                {
+                    process.Start();
+                }
+                catch (System.Exception)
+                {
+                    // Not started: a non-zero code, so a waiter does not take it for success.
+                    ExitCode = -1;
+                    process.Close();
+                    if (TerminationEvent != null)
+                    {
+                        TerminationEvent.Set();
+                    }
+                    return;
+                }
                 process.BeginOutputReadLine();
                 process.BeginErrorReadLine();   
 
