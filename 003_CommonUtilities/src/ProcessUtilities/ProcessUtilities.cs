@@ -38,12 +38,8 @@ namespace CommonUtilities.ProcessUtilities
                 ConsoleExecutableDriver.ExecutionTerminationHandler executionTerminationHandler = processOutputHandler.GetExecutionTermination();
                 ConsoleExecutableDriver.NewConsoleLineHandler newConsoleLineHandler = processOutputHandler.GetNewConsoleLine();
 
-                // The event is created only when a timeout is given; without it Launch returns at
-                // once and ExitCode is read before the program can finish, so it is still 0.
-                if (timeout >= 0)
-                {
-                    consoleDriver.TerminationEvent = new AutoResetEvent(false);
-                }
+                // The event is always created so that ExitCode is read only after the program finishes.
+                consoleDriver.TerminationEvent = new AutoResetEvent(false);
 
                 if (executionTerminationHandler != null)
                 {
@@ -63,6 +59,10 @@ namespace CommonUtilities.ProcessUtilities
                     // A timeout of 0 tests once without waiting; on timeout the program keeps
                     // running and false is returned.
                     launchSucceeded = consoleDriver.TerminationEvent.WaitOne(timeout);
+                }
+                else
+                {
+                    consoleDriver.TerminationEvent.WaitOne();
                 }
 
                 // if process launched and executed, check passed error etc.
