@@ -64,11 +64,11 @@ namespace CommonUtilities.SystemClasses {
                 if (nId == 1000) {
 
                     //Get App BuiltVersion
-                    builtVersion = Assembly.GetExecutingAssembly().GetName().Version;
+                    builtVersion = Assembly.GetEntryAssembly().GetName().Version;
                     attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(true);
 
                     // AppVersion must be a format string with a {0} slot, which receives the
-                    // executing assembly's version.
+                    // entry assembly's version.
                     appVersionInfo = string.Format(_appVersion, builtVersion);
 
                     attributes = Assembly.GetEntryAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
