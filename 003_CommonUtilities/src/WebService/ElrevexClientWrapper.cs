@@ -465,7 +465,7 @@ namespace CommonUtilities.WebService
             try
             {
                 CheckConnection();
-                ioBoardChanges = _elrevexClient.GetIOBoards(username, password, count, 0, 0);
+                ioBoardChanges = _elrevexClient.GetIOBoards(username, password, count, offset, 0);
 
                 if (ioBoardChanges.Length > 0)
                 {
