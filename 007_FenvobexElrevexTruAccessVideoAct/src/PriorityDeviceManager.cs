@@ -102,9 +102,9 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
             livedevice.Password = password;
             livedevice.Port = port;
             livedevice.Type = deviceType;
-            // Requires GlobalHALInstance to have been read first, since halInstance starts as null
-            // and is cleared again by CloseCameraConnection.
-            halInstance.ConnectSync(livedevice);
+            // Builds the facade if GlobalHALInstance was not read first or CloseCameraConnection
+            // cleared it.
+            (halInstance ?? GlobalHALInstance).ConnectSync(livedevice);
             return livedevice;
         }
         /// <summary>

@@ -139,7 +139,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                     device.Port = port;
                     device.Type = deviceType;
                     //connect to remote device
-                    halInstance.ConnectSync(device);
+                    GlobalHALInstance.ConnectSync(device);
                     livedevicePool.Add(ipAddress + "-" + port+"-"+deviceType, device);
                     return device;
                 }
@@ -152,7 +152,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl
                         // replaced.
                         if (!device.IsConnected)
                         {
-                            halInstance.ConnectSync(device);
+                            GlobalHALInstance.ConnectSync(device);
                         }
 
                         //device is not connected or connected, return the device now  
