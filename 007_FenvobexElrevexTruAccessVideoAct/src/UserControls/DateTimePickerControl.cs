@@ -146,18 +146,24 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls
         /// </summary>
         private void tbPlaybackRecording_ValueChanged(object sender, EventArgs e)
         {
+            if (tbPlaybackRecording.Value >= trackValues.Length)
+                return;
             tip.SetToolTip(tbPlaybackRecording, trackValues[tbPlaybackRecording.Value]);
             CurrentValue = trackValues[tbPlaybackRecording.Value];
         }
 
         private void tbPlaybackRecording_MouseUp(object sender, MouseEventArgs e)
         {
+            if (tbPlaybackRecording.Value >= trackValues.Length)
+                return;
             tip.SetToolTip(tbPlaybackRecording, trackValues[tbPlaybackRecording.Value]);
             CurrentValue = trackValues[tbPlaybackRecording.Value];
         }
 
         private void tbPlaybackRecording_KeyUp(object sender, KeyEventArgs e)
         {
+            if (tbPlaybackRecording.Value >= trackValues.Length)
+                return;
             tip.SetToolTip(tbPlaybackRecording, trackValues[tbPlaybackRecording.Value]);
             CurrentValue = trackValues[tbPlaybackRecording.Value];
         }
