@@ -104,7 +104,7 @@ namespace InstallationWizard.Comparer
 
         /// <summary>
         /// Copies the items, sorts them ascending by the typed Compare, then reverses them for
-        /// Descending. The sorted items are appended to _panels, and that same list is returned.
+        /// Descending. The sorted items replace the contents of _panels, and that same list is returned.
         /// </summary>
         public List<Panel> SortItBy(string header, System.Windows.Controls.ItemCollection panelCollection)
         {
@@ -144,6 +144,7 @@ namespace InstallationWizard.Comparer
                     }
                 } while (flipped == false);
             }
+            _panels.Clear();
             foreach (Panel p in itemList)
             {
                 _panels.Add(p);
