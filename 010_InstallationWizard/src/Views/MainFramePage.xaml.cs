@@ -573,8 +573,10 @@ namespace InstallationWizard.Views
         /// </summary>
         private void OnBack(object sender, RoutedEventArgs e)
         {
-            // Throws when the stack is empty; Back is disabled only at start, so it stays usable
-            // after the stack has been emptied.
+            // With nothing left on the stack there is no page to go back to, so the click is
+            // ignored.
+            if (_wizardURIPageStack.Count == 0)
+                return;
             ViewInfo viewInfo = _wizardURIPageStack[_wizardURIPageStack.Count - 1];
             _wizardURIPageStack.Remove(viewInfo);
 
