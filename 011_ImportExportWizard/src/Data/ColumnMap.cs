@@ -361,6 +361,10 @@ namespace ImportExportWizard.Data
             foreach (var index in _dataSetColumns)
             {
                 var userDefinedItem = index as System.Windows.Controls.ComboBoxItem;
+                if (userDefinedItem == null)
+                {
+                    continue;
+                }
                 var userDefinedColumn = userDefinedItem.Content.ToString();
 
                 userDefinedItem = _selectedDataSetColumn as System.Windows.Controls.ComboBoxItem;
@@ -451,6 +455,7 @@ namespace ImportExportWizard.Data
 				// Plain values such as strings are wrapped in a new ComboBoxItem, while an
 				// existing ComboBoxItem is kept as given. Either way the stored item is a
 				// ComboBoxItem.
+				var previousItem = _selectedDataSetColumn as System.Windows.Controls.ComboBoxItem;
 				var transferObject = value as System.Windows.Controls.ComboBoxItem;
 
 				if (transferObject == null)
@@ -468,9 +473,9 @@ namespace ImportExportWizard.Data
 				//This is to fix the issue in IE.  When you have two credentials belonging to the same person, it create two CredentialIds in IE.
 				//Check to make sure IE users do not have this issue with two Credential ID's
 				var cBox = _selectedDataSetColumn as System.Windows.Controls.ComboBoxItem;
-				if (_selectedDataSetColumn != null && transferObject != null && cBox != null)
+				if (_selectedDataSetColumn != null && transferObject != null && previousItem != null)
 				{
-					if (cBox.Content.ToString().CompareTo(Resources.StringResources.CredentialId) == 0 &&
+					if (previousItem.Content.ToString().CompareTo(Resources.StringResources.CredentialId) == 0 &&
 						transferObject.Content.ToString().CompareTo(Resources.StringResources.CredentialId) != 0)
 					{
 						_unique = false;
@@ -485,7 +490,7 @@ namespace ImportExportWizard.Data
                     foreach (var index in _dataSetColumns)
                     {
                         var comboBxItem = index as System.Windows.Controls.ComboBoxItem;
-                        if (comboBxItem != null && comboBxItem.Content.ToString().CompareTo(transferObject.Content.ToString()) == 0)
+                        if (metaDataIndex < _metaData.Count && comboBxItem != null && comboBxItem.Content.ToString().CompareTo(transferObject.Content.ToString()) == 0)
                         {
                             SelectedMetaDataColumn = _metaData[metaDataIndex];
                             _selectedIndex = metaDataIndex;
