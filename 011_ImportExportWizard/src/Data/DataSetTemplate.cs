@@ -659,8 +659,8 @@ namespace ImportExportWizard.Data
             string[] metaData = null;
             string[] options = null;
             
-            // Stays false unless validation succeeds. An exception after validation leaves it true
-            // with only part of the columns loaded.
+            // Stays false unless validation succeeds. An exception after validation sets it back to
+            // false with the exception message as the error.
             mTemplateValid = false;
 
             try
@@ -825,6 +825,8 @@ namespace ImportExportWizard.Data
             }
             catch (Exception eLoadTemplate)
             {
+                mTemplateValid = false;
+                mErrorMessage = eLoadTemplate.Message;
                 mDiag.Debug(String.Format("Caught an exception loading a template file. Error - {0}", eLoadTemplate.Message));
             }
 
@@ -905,13 +907,13 @@ namespace ImportExportWizard.Data
                 }
 
                 Escape escape = new Escape(',');
-                // This escapes the field itself, so a comma delimeter stays escaped in memory
-                // after the save.
-                escape.EscapeString(ref mColumnDelimeter);
+                // This escapes a copy of the field, so the delimeter in memory is left as it is.
+                string columnDelimeter = mColumnDelimeter;
+                escape.EscapeString(ref columnDelimeter);
 
                 // Option order is date format, delimeter, include header, data set and culture;
                 // LoadTemplate reads them in this same order.
-                optionsList = string.Format("{0},{1},{2},{3},{4}", mDateFormat, mColumnDelimeter, mIncludeHeader, mDataSetSelection, App.GetApp.CurrentCulture);
+                optionsList = string.Format("{0},{1},{2},{3},{4}", mDateFormat, columnDelimeter, mIncludeHeader, mDataSetSelection, App.GetApp.CurrentCulture);
                 using (StreamWriter sw = new StreamWriter(filePath))
                 {
                     // The first line names the program and its version; the loader starts reading
