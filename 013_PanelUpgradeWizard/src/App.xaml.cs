@@ -270,8 +270,11 @@ namespace PanelUpgradeWizard
             }
             catch (Exception ex)
             {
-                // Startup failures are only logged, and the main window still opens.
-                _diag.Debug(String.Format("Caught an exception in App_Startup. Error - {0}", ex.Message));
+                // Startup failures are only logged once the logger exists, and the main window still opens.
+                if (_diag != null)
+                {
+                    _diag.Debug(String.Format("Caught an exception in App_Startup. Error - {0}", ex.Message));
+                }
             }
         }
 
