@@ -124,7 +124,17 @@ namespace PanelUpgradeWizard.Model {
                 executableProcess.OutputDataReceived += NewConsoleLineReceived;
 
                 // Start
-                executableProcess.Start();
+                try {
+                    executableProcess.Start();
+                } catch (Exception) {
+                    // Not started: a non-zero code, so a waiter does not take it for success.
+                    ExitCode = -1;
+                    executableProcess.Close();
+                    if (TerminationEvent != null) {
+                        TerminationEvent.Set();
+                    }
+                    return;
+                }
 
                 // Receive bursts of data from the process' STDOUT.
                 // NewConsoleLineReceived should catch it
@@ -167,8 +177,8 @@ namespace PanelUpgradeWizard.Model {
                 // If this executable was run synchronously, we can now continue execution
                 if (TerminationEvent != null) {
                     // A caller waiting on TerminationEvent resumes only after ExitCode has been
-                    // stored and ExecutionTermination has finished. If Start() throws, the runner
-                    // thread ends here without setting it.
+                    // stored and ExecutionTermination has finished. If Start() throws, it is set
+                    // with ExitCode -1.
                     TerminationEvent.Set();
                 }
             });
@@ -201,7 +211,9 @@ namespace PanelUpgradeWizard.Model {
             // lines share this handler, so both end up in one stream.
             if (NewConsoleLine == null) {
                 // Append to string[] result if we have no event subscriber
-                ConsoleOutputLines.Add(line);
+                lock (ConsoleOutputLines) {
+                    ConsoleOutputLines.Add(line);
+                }
             } else {
                 // Else, raise it
                 NewConsoleLineArgs eventArgs = new NewConsoleLineArgs(line);
