@@ -514,9 +514,8 @@ namespace PanelUpgradeWizard.Model
                     throw new InvalidDataException(string.Format("Backup file name {0} does not resolve inside the target directory.", backupFilename));
                 var webClient = new WebClient();
                 webClient.Credentials = new NetworkCredential(_currentPanel.Username, _currentPanel.Password);
-                // HTTPS is used only when the panel has SSL on and the address carries a port
-                // after a colon; otherwise plain HTTP is used.
-                string url = "http" + (IsHTTPS() && _currentPanel.SelectedIPAddress.Contains(":") ? "s" : "") + "://" + _currentPanel.SelectedIPAddress + "//" +
+                // HTTPS is used whenever the panel has SSL on; otherwise plain HTTP is used.
+                string url = "http" + (IsHTTPS() ? "s" : "") + "://" + _currentPanel.SelectedIPAddress + "//" +
                              backupFilename;
                 webClient.DownloadFile(url, fullFilePath);
                 Thread.Sleep(PINGTIMEOUT); // give controller time to recompute checksum
