@@ -838,6 +838,8 @@ namespace PanelUpgradeWizard.Presenter
             catch
             {
                 _diag.Warn("Cannot parse Panel info: " + events.ToString());
+                _model.ClearConsoleEvents(GetPanelInfoExecutionTermination, null);
+                CallBack.ExecutionTermination(e.ReturnCode);
             }
         }
 
@@ -954,9 +956,9 @@ namespace PanelUpgradeWizard.Presenter
                                 // Sample: goEntry FW VERSION = 3.0-a124.15.SP
                                 if (line.Contains("-"))
                                 {
-                                    line = line.Replace("-", null);
+                                    line = rgx.Replace(line.Replace("-", " - "), " ");
                                     string[] newArr = line.Split(' ');
-                                    // With the dash removed, word 3 is the part before it and word
+                                    // With the dash set apart as its own word, word 3 is the part before it and word
                                     // 5 is the build, giving a three-part version for
                                     // CalculateTruPortalRevision.
                                     goEntryFwVersion = newArr[3] + "." + newArr[5];
