@@ -264,6 +264,9 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
             StringBuilder errorString = new StringBuilder(512);
             int numrcds = 0;
             float percentage =0;
+            personNamesList.Clear();
+            accessGroupsUsed.Clear();
+            numRecordsExtracted = 0;
 
             // get UDF names
             if (!GetUserDefinedFieldNames(syscfgFile, errorString))
@@ -506,6 +509,7 @@ namespace RALTANOR.Elrevex.TopazMigration.Controller
             StringBuilder accessGroupName = new StringBuilder(Constants.ACSGRPNAMELEN);
 
             int numOfAccessGroups = 0;
+            accessGroups.Clear();
 
             if (-1 == (numOfAccessGroups = getAccessGroupsNumRecords(accessGroupsFilename, errorString)))
             {
