@@ -70,6 +70,11 @@ namespace FenvoBex.Hal
                         // leaves 195 to read after them.
                         int bytesToRead = messageLength - headerLength;
                         count = ns.Read(headerBytes, headerLength, bytesToRead);
+                        int read;
+                        while (count > 0 && count < bytesToRead && (read = ns.Read(headerBytes, headerLength + count, bytesToRead - count)) > 0)
+                        {
+                            count += read;
+                        }
                         if (count < bytesToRead)
                         {
                             throw new Exception(string.Format("ProcessMessageHandler failed.  Invalid message size.  Expected size={0}, Received Packet Data = {1}, Length = {2}", messageLength, headerBytes, count));
