@@ -517,9 +517,8 @@ namespace FenvoBex.Hal
                     if (cm.Element("DefaultProperties") != null)
                     {
                         // DefaultProperties and Capabilities go through ConfigUtilities as whole
-                        // elements here. The XElement overload maps them field by field and reads
-                        // MaxViews, Rtp/Protocols and Views by hand, so the same XML can give
-                        // different results on the two paths.
+                        // elements here, and Capabilities is then also read field by field as in
+                        // the XElement overload, which maps both field by field.
                         CameraIpDefaultProperties ccp = (CameraIpDefaultProperties)ConfigUtilities.GetDeserializedObjectFromXml(typeof(CameraIpDefaultProperties), cm.Element("DefaultProperties").ToString(), "DefaultProperties");
                         cameraModelInfo.DefaultProperties = ccp;
                     }
@@ -527,6 +526,7 @@ namespace FenvoBex.Hal
                     if (cm.Element("Capabilities") != null)
                     {
                         CameraIpCapabilities capabilities = (CameraIpCapabilities)ConfigUtilities.GetDeserializedObjectFromXml(typeof(CameraIpCapabilities), cm.Element("Capabilities").ToString(), "Capabilities");
+                        LoadCapabilities(capabilities, cm.Element("Capabilities"));
                         cameraModelInfo.Capabilities = capabilities;
                     }
 
@@ -540,14 +540,16 @@ namespace FenvoBex.Hal
 
                             foreach (Codec codec in resolution.Codecs)
                             {
-                                // Codecs are not merged here, unlike in
-                                // GetCameraModelInfo(XElement). Each codec of each resolution gets
-                                // its own VideoCodecInfo, so one type can appear several times,
-                                // each time with a single resolution.
-                                VideoCodecInfo vci = new VideoCodecInfo();
-                                vci.Type = GetVideoCodec(codec.Name);
+                                // Codecs are merged into one VideoCodecInfo per codec type, as in
+                                // GetCameraModelInfo(XElement).
+                                VideoCodecInfo vci = GetVideoCodec(cameraModelInfo, codec);
+                                if (vci == null)
+                                {
+                                    vci = new VideoCodecInfo();
+                                    vci.Type = GetVideoCodec(codec.Name);
+                                    cameraModelInfo.Codecs.Add(vci);
+                                }
                                 vci.Resolutions.Add(resolution);
-                                cameraModelInfo.Codecs.Add(vci);
                             }
                         }
                     }
