@@ -574,7 +574,8 @@ namespace FenvoBex.Hal
                 this.comboBoxCodecs.Text = string.Empty;
             }
             
-            this.comboBoxVideoStandard.SelectedItem = Model.Capabilities.VideoStandard.ToString();
+            if (this.comboBoxVideoStandard.Items.Count > 0)
+                this.comboBoxVideoStandard.SelectedIndex = 0;
 
             if (Model.Capabilities.VideoProtocols.Count > 0)
             {
@@ -737,6 +738,10 @@ namespace FenvoBex.Hal
                 }
                 // The first view in Cameras is taken as the PoE camera. The property is true when
                 // that view's stream number is no longer checked.
+                if (_panoramicCamera.Cameras.Count == 0)
+                {
+                    return false;
+                }
                 var camera = (CameraView)_panoramicCamera.Cameras[0];
                 if (!checkedListBoxCameraViews.CheckedIndices.Contains(camera.StreamNumber))
                 {
@@ -767,6 +772,7 @@ namespace FenvoBex.Hal
                 this.errorProvider.SetError(this.textBoxIpAddress, errorMessage);
                 errorCount++;
             }
+            errorMessage = this.FireIsValidPanoramicCameraIpAddress(_panoramicCamera);
             if (!String.IsNullOrEmpty(errorMessage))
             {
                 this.errorProvider.SetError(this.textBoxIpAddress, errorMessage);
