@@ -147,7 +147,17 @@ namespace FenvoBex.Hal
         /// <returns>Bool</returns>
         public static bool operator ==(CircleD left, CircleD right)
         {
-            // Dereferences both operands without a null check, so comparing against null throws.
+            // Two null operands are equal; a null and a non-null operand are not.
+            if (ReferenceEquals(left, right))
+            {
+                return true;
+            }
+
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+            {
+                return false;
+            }
+
             return left.Origin == right.Origin && left.Radius == right.Radius;
         }
 
@@ -195,10 +205,9 @@ namespace FenvoBex.Hal
         public bool Contains(RectangleD rect)
         {
             PointD loc = rect.Location;
-            // The far corner is Location plus Size. Only this corner and Location are tested; the
-            // other two corners are not checked.
+            // The far corner is Location plus Size. All four corners are tested.
             PointD p2 = rect.Location + rect.Size;
-            return Contains(loc) && Contains(p2);
+            return Contains(loc) && Contains(p2) && Contains(loc.X, p2.Y) && Contains(p2.X, loc.Y);
         }
         
         /// <summary>
@@ -248,8 +257,12 @@ namespace FenvoBex.Hal
         /// <returns></returns>
         public bool IntersectsWith(RectangleD rect)
         {
-            // doesn't actually perform a true intersection - it's more like IsContainedWith()
-            return (Contains(rect.Location) && Contains(rect.BottomRight));
+            // Tests whether the point of the rectangle nearest the origin lies within the circle.
+            PointD loc = rect.Location;
+            PointD p2 = rect.BottomRight;
+            double cx = Math.Max(Math.Min(loc.X, p2.X), Math.Min(Math.Max(loc.X, p2.X), Origin.X));
+            double cy = Math.Max(Math.Min(loc.Y, p2.Y), Math.Min(Math.Max(loc.Y, p2.Y), Origin.Y));
+            return Contains(cx, cy);
         }
 
         /// <summary>
