@@ -18,9 +18,10 @@ namespace FenvoBex.Hal {
         {
             // BlockCopy copies Length bytes, which is one byte per element for an sbyte array. The
             // text is cut at the first NUL. Without a NUL, IndexOf returns -1 and Remove throws
-            // ArgumentOutOfRangeException.
+            // ArgumentOutOfRangeException. The native text is in the ANSI code page, as the
+            // strings the DllImports pass to it with their default marshalling.
             var data = new Byte[sArray.Length];
-            var enc = new System.Text.UTF7Encoding();
+            var enc = System.Text.Encoding.Default;
             System.Buffer.BlockCopy(sArray, 0, data, 0, sArray.Length);
             var temp = enc.GetString(data);
             return temp.Remove(temp.IndexOf("\0"));
