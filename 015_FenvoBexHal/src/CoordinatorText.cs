@@ -142,7 +142,7 @@ namespace FenvoBex.Hal
                 if (s.Contains("Localized_Strings"))
                 {
                     LocalLanguagesFileNameList.Add(s.ToString());
-                    if (s.Contains("en"))
+                    if (s.EndsWith("Text_en.resources"))
                     {
                         // All names share one prefix, so the last dot of the English name marks
                         // where a two-letter code ends.
@@ -193,7 +193,7 @@ namespace FenvoBex.Hal
                 }
 
                 _languagesSupported.Add(displayName);
-                _languagesAndCodesMap.Add(displayName, s);
+                _languagesAndCodesMap.Add(displayName, s.Replace('-', '_'));
             }
 
             return _languagesSupported;
