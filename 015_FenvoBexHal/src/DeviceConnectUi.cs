@@ -50,7 +50,7 @@ namespace FenvoBex.Hal
 				textBoxPassword.Enabled = _device.Capabilities.MaxPasswordLength > 0;
 				textBoxPassword.MaxLength = _device.Capabilities.MaxPasswordLength;
 
-				comboBoxStreamingType.SelectedValue = _device.StreamingProtocol;
+				comboBoxStreamingType.SelectedValue = (int)_device.StreamingProtocol;
 			}
 		}
 
@@ -90,7 +90,7 @@ namespace FenvoBex.Hal
 					return;
 
 				// A protocol not in the list falls back to the first entry.
-				int selectedIndices = comboBoxStreamingType.Items.IndexOf(value);
+				int selectedIndices = comboBoxStreamingType.Items.IndexOf(new KeyValuePair<int, string>((int)value, VideoStreamingProtocolConverter.GetDisplayText(value)));
 				if (selectedIndices < 0)
 					selectedIndices = 0;
 
