@@ -1988,11 +1988,11 @@ namespace FenvoBex.Hal
 
                 // Uses the last entry of the device's exported file extensions.
                 fileExtIndex = video.Camera.Device.Capabilities.ExportedVideoFileExtensions.Length - 1;
-                // Trim with a char array strips any of the extension's characters from both ends
-                // of the path, not the extension as a unit. Example: extension ".avi" on
-                // "C:\exp\clip.avi" leaves "C:\exp\clip". The result is then used as a substring
-                // match below.
-                filename = videoFile.Filepath.Trim(video.Camera.Device.Capabilities.ExportedVideoFileExtensions[fileExtIndex].ToCharArray());
+                // The extension is removed as a unit from the end of the path. Example: extension
+                // ".avi" on "C:\exp\clip.avi" leaves "C:\exp\clip". The result is then used as a
+                // file name prefix match below.
+                string fileExt = video.Camera.Device.Capabilities.ExportedVideoFileExtensions[fileExtIndex];
+                filename = videoFile.Filepath.EndsWith(fileExt, StringComparison.OrdinalIgnoreCase) ? videoFile.Filepath.Substring(0, videoFile.Filepath.Length - fileExt.Length) : videoFile.Filepath;
 
                 cameraNumbers.Add(video.Camera.Number);
                 cameraTitles.Add(video.Camera.Title);
@@ -2006,11 +2006,11 @@ namespace FenvoBex.Hal
             FileInfo[] fileInfos = dirInfo.GetFiles();
             bool fileWritten = false;
 
-            // The tag is appended to every file in the export directory whose full path contains
+            // The tag is appended to every file in the export directory whose name starts with
             // the trimmed name, so all split parts of one export get the same footer.
             foreach (FileInfo fileInfo in fileInfos)
             {
-                if (fileInfo.FullName.Contains(filename))
+                if (fileInfo.Name.StartsWith(Path.GetFileName(filename), StringComparison.OrdinalIgnoreCase))
                 {
                     videoFileTag.AppendToFile(fileInfo.FullName);
                     fileWritten = true;
