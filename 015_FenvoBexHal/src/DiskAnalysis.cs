@@ -261,11 +261,14 @@ namespace FenvoBex.Hal
                     allTimeGapTrackClips.AddRange(list);
                 }
 
-                // Only device.Cameras are walked here, and the match count is compared with
-                // device.Cameras.Count. Encoder cameras' clips still feed the pool through
-                // dictionaryTrackClips.Values.
+                // Only device.Cameras are walked here, and the match count is compared with the
+                // number of those that are not virtual streams. Encoder cameras' clips still feed
+                // the pool through dictionaryTrackClips.Values.
                 for (int y = 0; y < device.Cameras.Count; y++)
                 {
+                    if (device.Cameras[y].IsVirtualStream)
+                        continue;
+
                     // Iterate over a copy because the loop removes from the dictionary's own list,
                     // and removing from a List<T> during foreach throws.
                     var trackClips = new List<TrackClip>(dictionaryTrackClips[device.Cameras[y].Number]);
@@ -275,10 +278,11 @@ namespace FenvoBex.Hal
                         {
                             // A non-None clip survives only when the number of TimeGap clips,
                             // across every camera's list, whose start and end both lie within
-                            // _timeGapRelaxRangeInMinutes of its own start and end equals
-                            // device.Cameras.Count. For example, with 4 cameras and a gap from
-                            // 10:00 to 20:00 found on only 3 of them (ends differing by up to 2
-                            // minutes), 3 != 4, so the gap is dropped from that camera's track.
+                            // _timeGapRelaxRangeInMinutes of its own start and end equals the
+                            // number of non-virtual device.Cameras. For example, with 4 cameras
+                            // and a gap from 10:00 to 20:00 found on only 3 of them (ends
+                            // differing by up to 2 minutes), 3 != 4, so the gap is dropped from
+                            // that camera's track.
                             var entries = allTimeGapTrackClips.Where(TimeGapClip => {
 
                                 var rt = true;
@@ -304,7 +308,7 @@ namespace FenvoBex.Hal
                                 return rt;
                             }).ToList();
 
-                            if (entries.Count != device.Cameras.Count)
+                            if (entries.Count != device.Cameras.Count(c => !c.IsVirtualStream))
                             {
                                 dictionaryTrackClips[device.Cameras[y].Number].Remove(trackClip);
                             }
@@ -434,7 +438,8 @@ namespace FenvoBex.Hal
                 // that assignment below the result loop would break this branch.
                 foreach (var camera in this.Device.Cameras)
                 {
-                    this.AddTimeGapClip(trackClips, camera.Number, searchResult, compressedTimeDays);
+                    if (camera.IsVirtualStream == false)
+                        this.AddTimeGapClip(trackClips, camera.Number, searchResult, compressedTimeDays);
                 }
             }
         }
@@ -625,6 +630,9 @@ namespace FenvoBex.Hal
             set
             {
                 this._trackCheckBoxesVisible = value;
+
+                if (this._tracks == null)
+                    return;
 
                 foreach (DiskAnalysisTrack track in this._tracks.Values)
                 {
