@@ -173,6 +173,7 @@ namespace FenvoBex.Hal {
             {
                 Cursor = Cursors.Default;
                 MessageBox.Show(e.Message, CoordinatorText.GetText(TextId.CommonErrorMessageCaption), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
                 return false;
             }
         }
