@@ -151,7 +151,10 @@ namespace FenvoBex.Hal
                 return;
             }
 
-            SaveStateCamera();
+            if (!SaveStateCamera())
+            {
+                return;
+            }
 
             DialogResult = DialogResult.OK;
         }
@@ -410,11 +413,11 @@ namespace FenvoBex.Hal
                     return true;
                 }
                 else
-                    throw new Exception("Timed out");
+                    return false;
             }
             catch(Exception)
             {
-                throw new Exception(" (Ping failed)");
+                return false;
             }
         }
 
