@@ -59,6 +59,7 @@ namespace FenvoBex.Hal
 
             diskAnalysis.AddTracks(device, searchResults);
 
+            diskAnalysis.TracksDoubleClicked -= FireTracksDoubleClicked;
             diskAnalysis.TracksDoubleClicked +=
                 FireTracksDoubleClicked;
         }
