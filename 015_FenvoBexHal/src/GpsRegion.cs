@@ -180,8 +180,8 @@ namespace FenvoBex.Hal
         /// <returns>The result of the operator.</returns>
         public static bool operator ==(GpsRegion left, GpsRegion right)
         {
-            // Calls Equals on the left operand, so a null left operand throws.
-            return left.Equals(right);
+            // Handles null operands before calling Equals on the left operand.
+            return object.Equals(left, right);
         }
 
         /// <summary>
