@@ -32,8 +32,8 @@ namespace FenvoBex.Hal
     }
 
     /// <summary>
-    /// Unlike the base class, these constructors store the error code in HResult. The inherited
-    /// ErrorCode field therefore keeps its default value here.
+    /// Like the base class, the error-code constructors store the error code in the inherited
+    /// ErrorCode field.
     /// </summary>
     public class CameraNotAllowedToBeDeletedException : HalException
     {
@@ -48,17 +48,13 @@ namespace FenvoBex.Hal
         }
 
         public CameraNotAllowedToBeDeletedException(string message, ErrorCode errorCode)
-            : base(message)
+            : base(message, errorCode)
         {
-            // The enum value is cast straight to HResult, replacing the value the base exception
-            // had set.
-            this.HResult = (int)errorCode;
         }
 
         public CameraNotAllowedToBeDeletedException(string message, Exception innerException, ErrorCode errorCode)
-            : base(message, innerException)
+            : base(message, innerException, errorCode)
         {
-            this.HResult = (int)errorCode;
         }
     }
 }
