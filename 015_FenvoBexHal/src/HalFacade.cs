@@ -3880,11 +3880,11 @@ namespace FenvoBex.Hal
 
         public void LocalRecordingStart(Video video, string destinationDirectory)
         {
-            // Directory existence is checked on the parent of destinationDirectory, but the path
-            // itself is what gets created. This runs before the null check on video.
+            // destinationDirectory is the recording's file path; its folder is created when it
+            // does not exist. This runs before the null check on video.
             if (!Directory.Exists(Path.GetDirectoryName(destinationDirectory)))
             {
-                Directory.CreateDirectory(destinationDirectory);
+                Directory.CreateDirectory(Path.GetDirectoryName(destinationDirectory));
             }
             try
             {
@@ -4038,6 +4038,19 @@ namespace FenvoBex.Hal
                 VideoFileTag videoFileTag = new VideoFileTag();
                 videoFileTag.LoadFromFile(sourceFilepath);
                 Video[] videos = GetVideoFromPlaybackFileTag(sourceFilepath, videoFileTag);
+                // A null or empty camera list means every camera in the file.
+                if (videos != null && cameraNumbers != null && cameraNumbers.Count > 0)
+                {
+                    List<Video> selectedVideos = new List<Video>();
+                    foreach (Video fileVideo in videos)
+                    {
+                        if (cameraNumbers.Contains(fileVideo.Camera.Number))
+                        {
+                            selectedVideos.Add(fileVideo);
+                        }
+                    }
+                    videos = selectedVideos.ToArray();
+                }
                 if (videos == null || videos.Length == 0)
                 {
                     return null;
