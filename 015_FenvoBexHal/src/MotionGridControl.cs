@@ -726,10 +726,11 @@ namespace FenvoBex.Hal
         public Rectangle[] GetZones()
         {
             // Merges cells, in list order, into rectangles measured in cells. Each cell goes to
-            // the first zone that already covers it, ends just left of it on the same top row, or
-            // ends just above it with the same left edge. Otherwise the cell opens the first empty
-            // slot. Row 0, columns 0 and 1 become the zone (0,0,2,1). Once all _maxzones slots are
-            // in use, a cell that fits nowhere is left out.
+            // the first zone that already covers it, ends just left of it as a single row level
+            // with it, or ends just above it as a single column with the same left edge.
+            // Otherwise the cell opens the first empty slot. Row 0, columns 0 and 1 become the
+            // zone (0,0,2,1). Once all _maxzones slots are in use, a cell that fits nowhere is
+            // left out.
             Rectangle[] zoneRects = new Rectangle[_maxzones];
 
             // Make a rectangle for each cell withen Zone structures that
@@ -757,13 +758,13 @@ namespace FenvoBex.Hal
                     // what about if the right of the other Zone structure is
                     // on the left of this rectangle and there sides are the same
                     // this rectangles width is increased to the point of the new rectangle
-                    else if ((zoneRects[i].Right == cellR.Left) && (zoneRects[i].Top == cellR.Top))
+                    else if ((zoneRects[i].Right == cellR.Left) && (zoneRects[i].Top == cellR.Top) && (zoneRects[i].Height == cellR.Height))
                     {
                         zoneRects[i].Width++;
                         break;
                     }
                     // similarly with the bottom
-                    else if ((zoneRects[i].Bottom == cellR.Top) && (zoneRects[i].Left == cellR.Left))
+                    else if ((zoneRects[i].Bottom == cellR.Top) && (zoneRects[i].Left == cellR.Left) && (zoneRects[i].Width == cellR.Width))
                     {
                         zoneRects[i].Height++;
                         break;
