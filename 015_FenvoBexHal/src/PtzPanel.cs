@@ -199,7 +199,7 @@ namespace FenvoBex.Hal
                 return;
             if (_video.Camera.Device.Capabilities.DigitalZoomNotSupported)
                 return;
-            if (!Bounds.Contains(e.Location)) 
+            if (!ClientRectangle.Contains(e.Location)) 
                 return;
             if (e.Delta == 0)
                 return;
@@ -227,7 +227,7 @@ namespace FenvoBex.Hal
             if (!IsValidKeyCode(e.KeyCode))
                 return;
             Point mouseRelToForm = PointToClient(Cursor.Position);
-            if (this.Bounds.Contains(mouseRelToForm) == false)
+            if (this.ClientRectangle.Contains(mouseRelToForm) == false)
                 return;
             if (null == _video)
                 return;
@@ -445,11 +445,11 @@ namespace FenvoBex.Hal
                 DigitalPtzEvent();
             }
 
-            // The pointer position is scaled by the old magnification, and the panel shifts by how
-            // much that value grows. For example, at X 100, magnification 1 and step 1.1, deltaX
-            // goes from 100 to 110, so Left moves by -10.
-            int deltaX = (int)(MouseCoordinates.X * Magnification);
-            int deltaY = (int)(MouseCoordinates.Y * Magnification);
+            // This is the distance from the panel's left and top edges to the pointer, and the
+            // panel shifts by how much that value grows. For example, at X 100, Left 0 and step
+            // 1.1, deltaX goes from 100 to 110, so Left moves by -10.
+            int deltaX = MouseCoordinates.X - panelVideo.Left;
+            int deltaY = MouseCoordinates.Y - panelVideo.Top;
 
             originalRect.Width = this.Width;
             originalRect.Height = this.Height;
