@@ -70,6 +70,7 @@ namespace FenvoBex.Hal
                 _increment = value;
                 // This reallocates the schedule, so every mark is lost.
                 Initialize();
+                _maxWidth = (_cols * _colWidth) + _rowHeaderWidth;
                 this.Invalidate();
             }
         }
