@@ -31,7 +31,7 @@ namespace FenvoBex.Hal
             {
                 if (resourceMan == null)
                 {
-                    resourceMan = new ResourceManager("GE.Security.HAL.Design.UI.Standard.Standard_de", typeof(Standard_de).Assembly);
+                    resourceMan = new ResourceManager("GE.Security.HAL.Design.UI.Standard.Standard_ar", typeof(Standard_ar).Assembly);
                 }
                 return resourceMan;
             }
