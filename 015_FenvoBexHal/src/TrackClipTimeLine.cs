@@ -71,9 +71,9 @@ namespace FenvoBex.Hal
                 return;
             }
 
-            // _trackClipHeight is the top offset (Y) of the bar, 20 unless the constructor is
-            // given one. The height argument sets its height.
-            Rectangle rectangle = new Rectangle(StartX, _trackClipHeight, width, height);
+            // _trackClipHeight is the height of the bar, 20 unless the constructor is
+            // given one. The bar is centred vertically in a track of the given height.
+            Rectangle rectangle = new Rectangle(StartX, (height - _trackClipHeight) / 2, width, _trackClipHeight);
 
             if (Enabled)
             {
