@@ -109,21 +109,22 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
             if (!recordingConfigControl.Save())
             {
-                tabControlMain.SelectedTab = tabControlMain.TabPages[1];
+                if (tabControlMain.TabPages.Count > 1)
+                    tabControlMain.SelectedTab = tabControlMain.TabPages[1];
 
                 return false;
             }
 
             if (!alarmsConfigControl.Save())
             {
-                tabControlMain.SelectedTab = tabControlMain.TabPages[2];
+                tabControlMain.SelectedTab = tabPageAlarms;
 
                 return false;
             }
 
             if (!networkConfigControl.Save())
             {
-                tabControlMain.SelectedTab = tabControlMain.TabPages[3];
+                tabControlMain.SelectedTab = tabPageNetwork;
 
                 return false;
             }
@@ -133,14 +134,14 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             // 5.
             if (!notificationConfigControl.Save())
             {
-                tabControlMain.SelectedTab = tabControlMain.TabPages[4];
+                tabControlMain.SelectedTab = tabPageNotifications;
 
                 return false;
             }
 
             if (!systemConfigControl.Save())
             {
-                tabControlMain.SelectedTab = tabControlMain.TabPages[5];
+                tabControlMain.SelectedTab = tabPageSystem;
 
                 return false;
             }
