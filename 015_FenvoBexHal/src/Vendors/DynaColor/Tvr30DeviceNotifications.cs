@@ -122,15 +122,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
         {
             bool retVal = true;
 
-            // An empty notify address returns true at once, so the email and SMTP checks below are
-            // not run at all.
-            if (string.IsNullOrEmpty(this.textBoxNotifyIpAddress.Text))
-            {
-                return retVal;
-            }
-
+            // An empty notify address skips only the address check. The email and SMTP checks
+            // below still run.
             string temp = string.Empty;
-            if(!DataValidation.IsValidIpAddress(this.textBoxNotifyIpAddress.Text,out temp))
+            if(!string.IsNullOrEmpty(this.textBoxNotifyIpAddress.Text) && !DataValidation.IsValidIpAddress(this.textBoxNotifyIpAddress.Text,out temp))
             {
                 this.errorProvider.SetError(this.textBoxNotifyIpAddress,this._msgInvalidIP);
 				this.errorProvider.SetIconAlignment(this.textBoxNotifyIpAddress, ErrorIconAlignment.MiddleRight);
