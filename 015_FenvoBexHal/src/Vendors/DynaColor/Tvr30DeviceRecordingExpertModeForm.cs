@@ -224,6 +224,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             int columnIndex = dataGridViewExpertModes.CurrentCell.ColumnIndex;
             int rowIndex = dataGridViewExpertModes.CurrentCell.RowIndex;
             ComboBox currentComboBox = (ComboBox)sender;
+            if (currentComboBox.SelectedIndex < 0 || currentComboBox.SelectedItem == null)
+            {
+                return;
+            }
 
             //calculate index
             int recordingIndex = GetRecordingTimeFrame();
