@@ -134,7 +134,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             ConfigUtilities.AddOnChangeHandlerAndToolTipToInputControls(this, new EventHandler(this.InputControls_OnChange));
             
             // The device clock is polled once a second, starting at construction. The timer stops
-            // for good as soon as the user edits the picker.
+            // when the user edits the picker and starts again once the edited time is saved.
             this._timerUpdateDeviceTime = new Timer();
             this._timerUpdateDeviceTime.Tick += new EventHandler(this._timerUpdateDeviceTime_Tick);
             this._timerUpdateDeviceTime.Interval = 1000;
@@ -239,6 +239,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 string strSessionId = _tvr30Driver.RequestHttpSessionId();
                 Tvr30Driver.SendHttpCommand(_tvr30Driver.Device, "auth/config.set", string.Format("Date={0}", Converters.ConvertToUnixTime(this.dateTimePickerDeviceTime.Value)), strSessionId);
                 _tvr30Driver.LogOffHttpSession(_tvr30Driver.Device, strSessionId);
+                this._timerUpdateDeviceTime.Start();
             }
           
             this._dirty = false; // reset dirty flag
@@ -842,6 +843,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             Application.UseWaitCursor = false;
             this.buttonSystemLog.Enabled = true;
 
+            if (e.Error != null)
+            {
+                return;
+            }
             List<Tvr30DriverLogItem> logItems = e.Result as List<Tvr30DriverLogItem>;
             Tvr30DeviceSystemLog systemLog = new Tvr30DeviceSystemLog();
             systemLog.Log = logItems;
@@ -867,6 +872,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (this._timerUpdateDeviceTime != null))
+            {
+                this._timerUpdateDeviceTime.Stop();
+                this._timerUpdateDeviceTime.Dispose();
             }
             base.Dispose(disposing);
         }
