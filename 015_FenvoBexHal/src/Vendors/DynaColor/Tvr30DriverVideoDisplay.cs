@@ -250,6 +250,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 				{
 					g.ReleaseHdc(dc);
 				}
+				if (g != null)
+				{
+					g.Dispose();
+				}
 			}
 		}
 
@@ -276,7 +280,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 				int fontSize = 10;
 				using (Graphics g = Graphics.FromHdc(memory))
 				{
-					SizeF sizeF = g.MeasureString(posText, new Font("Arial", fontSize, FontStyle.Bold));
+					SizeF sizeF;
+					using (Font measureFont = new Font("Arial", fontSize, FontStyle.Bold))
+					{
+						sizeF = g.MeasureString(posText, measureFont);
+					}
 					// With a 240 px high control the limit is 230 px: 10 pt text measuring 230 px
 					// or more is drawn at 6 pt, without measuring again.
 					if (sizeF.Height >= (height - fontSize))
@@ -289,8 +297,13 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 					}
 					// Black at (2,2) then white at (1,1) gives a drop shadow; white must be drawn
 					// last to stay on top.
-					g.DrawString(posText, new Font("Arial", fontSize, FontStyle.Bold), new SolidBrush(Color.Black), new PointF(2, 2));
-					g.DrawString(posText, new Font("Arial", fontSize, FontStyle.Bold), new SolidBrush(Color.White), new PointF(1, 1));
+					using (Font drawFont = new Font("Arial", fontSize, FontStyle.Bold))
+					using (SolidBrush blackBrush = new SolidBrush(Color.Black))
+					using (SolidBrush whiteBrush = new SolidBrush(Color.White))
+					{
+						g.DrawString(posText, drawFont, blackBrush, new PointF(2, 2));
+						g.DrawString(posText, drawFont, whiteBrush, new PointF(1, 1));
+					}
 				}
 				WindowsInterop.BitBlt(dc, 0, 0, width, height, memory, 0, 0, WindowsInterop.SRCCOPY);
 			}
