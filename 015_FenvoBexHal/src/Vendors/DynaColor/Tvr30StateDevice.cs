@@ -972,13 +972,13 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             result += ToSaveString("Parity", (_parity == null) ? string.Empty : Convert.ToInt32(_parity).ToString(), (_initialState.Parity == null) ? string.Empty : Convert.ToInt32(_initialState.Parity).ToString());
             result += ToSaveString("Audio_Output", (_audioOutput == null) ? string.Empty : Convert.ToInt32(_audioOutput).ToString(), (_initialState.AudioOutput == null) ? string.Empty : Convert.ToInt32(_initialState.AudioOutput).ToString());
             result += ToSaveString("Key_Beep", Convert.ToInt32(_keyBeep).ToString(), Convert.ToInt32(_initialState.KeyBeep).ToString());
-            // These .Value calls throw when the initial state lacks the value.
-            result += ToSaveString("Text_Baud_Rate", Convert.ToInt32(_textBaudRate).ToString(), Convert.ToInt32(_initialState.TextBaudRate.Value).ToString());
-            result += ToSaveString("Text_Bits", _textBits, _initialState.TextBits.Value);
-            result += ToSaveString("Text_Stop", _textStop, _initialState.TextStop.Value);
-            result += ToSaveString("Text_Parity", Convert.ToInt32(_textParity).ToString(), Convert.ToInt32(_initialState.TextParity.Value).ToString());
-            result += ToSaveString("Date_Display_Mode", Convert.ToInt32(_dateDisplayMode).ToString(), Convert.ToInt32(_initialState.DateDisplayMode.Value).ToString());
-            result += ToSaveString("Time_Display_Mode", Convert.ToInt32(_timeDisplayMode).ToString(), Convert.ToInt32(_initialState.TimeDisplayMode.Value).ToString());
+            // A value missing from the initial state is passed as empty or null, so a set value counts as changed.
+            result += ToSaveString("Text_Baud_Rate", (_textBaudRate == null) ? string.Empty : Convert.ToInt32(_textBaudRate).ToString(), (_initialState.TextBaudRate == null) ? string.Empty : Convert.ToInt32(_initialState.TextBaudRate).ToString());
+            result += ToSaveString("Text_Bits", _textBits, _initialState.TextBits);
+            result += ToSaveString("Text_Stop", _textStop, _initialState.TextStop);
+            result += ToSaveString("Text_Parity", (_textParity == null) ? string.Empty : Convert.ToInt32(_textParity).ToString(), (_initialState.TextParity == null) ? string.Empty : Convert.ToInt32(_initialState.TextParity).ToString());
+            result += ToSaveString("Date_Display_Mode", (_dateDisplayMode == null) ? string.Empty : Convert.ToInt32(_dateDisplayMode).ToString(), (_initialState.DateDisplayMode == null) ? string.Empty : Convert.ToInt32(_initialState.DateDisplayMode).ToString());
+            result += ToSaveString("Time_Display_Mode", (_timeDisplayMode == null) ? string.Empty : Convert.ToInt32(_timeDisplayMode).ToString(), (_initialState.TimeDisplayMode == null) ? string.Empty : Convert.ToInt32(_initialState.TimeDisplayMode).ToString());
             return result;
         }
 
@@ -1429,14 +1429,14 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                 // For wizard mode
                 case (int)Tvr30StateDeviceEnums.PresetConfig.Recording_Wizard:
-                    // The wizard values are cast with (int) and .Value, so a null current or
-                    // initial value throws InvalidOperationException.
-                    SetConfigData(ToSaveString("Daytime_Record", ((int)_daytimeRecord).ToString(), initalState.DaytimeRecord.Value.ToString()));
-                    SetConfigData(ToSaveString("Night_Record", ((int)_nightRecord).ToString(), initalState.NightRecord.Value.ToString()));
-                    SetConfigData(ToSaveString("Weekend_Record", ((int)_weekendRecord).ToString(), initalState.WeekendRecord.Value.ToString()));
-                    SetConfigData(ToSaveString("Average_Normal_Quality", ((int)_averageNormalQuality).ToString(), initalState.AverageNormalQuality.ToString()));
-                    SetConfigData(ToSaveString("Average_Normal_PPS", ((int)_averageNormalPPS).ToString(), initalState.AverageNormalPPS.ToString()));
-                    SetConfigData(ToSaveString("How_Many_Days_To_Record", _howManyDaysToRecord.ToString(), initalState.HowManyDaysToRecord.Value.ToString()));
+                    // The wizard values are cast with (int), so a null current value throws
+                    // InvalidOperationException. A null initial value is passed as empty.
+                    SetConfigData(ToSaveString("Daytime_Record", ((int)_daytimeRecord).ToString(), initalState.DaytimeRecord == null ? string.Empty : ((int)initalState.DaytimeRecord).ToString()));
+                    SetConfigData(ToSaveString("Night_Record", ((int)_nightRecord).ToString(), initalState.NightRecord == null ? string.Empty : ((int)initalState.NightRecord).ToString()));
+                    SetConfigData(ToSaveString("Weekend_Record", ((int)_weekendRecord).ToString(), initalState.WeekendRecord == null ? string.Empty : ((int)initalState.WeekendRecord).ToString()));
+                    SetConfigData(ToSaveString("Average_Normal_Quality", ((int)_averageNormalQuality).ToString(), initalState.AverageNormalQuality == null ? string.Empty : ((int)initalState.AverageNormalQuality).ToString()));
+                    SetConfigData(ToSaveString("Average_Normal_PPS", ((int)_averageNormalPPS).ToString(), initalState.AverageNormalPPS == null ? string.Empty : ((int)initalState.AverageNormalPPS).ToString()));
+                    SetConfigData(ToSaveString("How_Many_Days_To_Record", _howManyDaysToRecord.ToString(), initalState.HowManyDaysToRecord.ToString()));
                     break;
             }
         }
@@ -2805,11 +2805,11 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                         // skipped above.
                         if (temp != Convert.ToSingle(InvalidInt))
                         {
-                            // Casting a null initial element to float throws. Callers pass the -1
+                            // A null initial element counts as changed. Callers pass the -1
                             // filled _invalidPPS or parsed arrays of the same length.
-                            float initState = (float)initialState.GetValue(i);
+                            object initState = initialState.GetValue(i);
 
-                            if (initState == Convert.ToSingle(InvalidInt) || initState != temp)
+                            if (initState == null || (float)initState == Convert.ToSingle(InvalidInt) || (float)initState != temp)
                             {
                                 stringBuffer.Append(string.Format("{0}[{1}]={2}&", command, i, temp));
                             }
@@ -2820,8 +2820,8 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                         int temp = (int)currentState.GetValue(i);
                         if (temp != InvalidInt)
                         {
-                            int initState = (int)initialState.GetValue(i);
-                            if (initState == InvalidInt || temp != initState)
+                            object initState = initialState.GetValue(i);
+                            if (initState == null || (int)initState == InvalidInt || temp != (int)initState)
                             {
                                 stringBuffer.Append(string.Format("{0}[{1}]={2}&", command, i, temp));
                             }
@@ -2844,8 +2844,8 @@ namespace FenvoBex.Hal.Vendors.DynaColor
         {
             string result = string.Empty;
 
-            // initialState.Value throws when the initial value is null and number is set.
-            if (number != null && number != InvalidInt && number != initialState.Value)
+            // A null initial value counts as changed when number is set.
+            if (number != null && number != InvalidInt && number != initialState)
             {
                 result = string.Format("{0}={1}&", command, number.ToString());
             }
