@@ -35,7 +35,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				if (val > max) return 100;
 
 				int x = (max - min);
-				val = (int)((((((float)val - (float)min) * 100) + ((float)max + (float)min) / 2)) / x);
+				val = (int)((((((float)val - (float)min) * 100) + (float)x / 2)) / x);
 			}
 			else
 			{
@@ -43,7 +43,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				if (val < max) return 100;
 
 				int x = (min - max);
-				val = (int)(100 - ((((((float)val - (float)max) * 100) + ((float)max + (float)min) / 2)) / x));
+				val = (int)(100 - ((((((float)val - (float)max) * 100) + (float)x / 2)) / x));
 			}
 
 			if (val > 100) return 100;
