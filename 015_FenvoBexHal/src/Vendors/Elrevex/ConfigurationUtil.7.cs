@@ -112,14 +112,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
                     if (cameraName.Contains("PTZ") || camera.Model.Contains("PTZ"))
                     {
-                        // Example: "Interlogix *TVD-M12xxV-2* PTZ H264". The name parts are not
-                        // escaped, so " *" allows any number of spaces and the model's last
+                        // Example: "Interlogix *TVD-M12xxV-2\+* PTZ H264". The model part is
+                        // escaped, but " *" allows any number of spaces and the model's last
                         // character may repeat.
-                        pattern = string.Format("{0} *{1}* PTZ {2}", seperatedName[0], seperatedName[1], videoCodec);
+                        pattern = string.Format("{0} *{1}* PTZ {2}", seperatedName[0], Regex.Escape(seperatedName[1]), videoCodec);
                     }
                     else
                     {
-                        pattern = string.Format("{0} *{1}* {2}", seperatedName[0], seperatedName[1], videoCodec);
+                        pattern = string.Format("{0} *{1}* {2}", seperatedName[0], Regex.Escape(seperatedName[1]), videoCodec);
                     }
 
                     // Trim drops the trailing space left by an empty codec tag.
@@ -179,13 +179,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 camera.Model = "TVD-M32xxV-2";
             }
-            else if (Regex.IsMatch(originalCameraModelValue, @"TVD-M32\d\dV-4"))
-            {
-                camera.Model = "TVD-M32xxV-4";
-            }
             else if (Regex.IsMatch(originalCameraModelValue, @"TVD-M32\d\dV-4[+]"))
             {
                 camera.Model = "TVD-M32xxV-4+";
+            }
+            else if (Regex.IsMatch(originalCameraModelValue, @"TVD-M32\d\dV-4"))
+            {
+                camera.Model = "TVD-M32xxV-4";
             }
         }
 
