@@ -258,18 +258,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             if (svrStateCamera.CameraEvent.BlindRoi != null)
             {
-                int processorIdLength = svrStateCamera.CameraEvent.BlindRoi.ProcessorId.Length;
                 svrStateCamera.CameraEvent.BlindRoi.Polygons = new string[tempPolygonPoints];
 
-                for (int id = 0; id < processorIdLength; id++)
+                for (int i = 0; i < tempPolygonPoints; i++)
                 {
-                    if (svrStateCamera.CameraEvent.BlindRoi.ProcessorId == "2004")
-                    {
-                        for (int i = 0; i < tempPolygonPoints; i++)
-                        {
-                            svrStateCamera.CameraEvent.BlindRoi.Polygons[i] = tempPolygonPointsList[i];
-                        }
-                    }
+                    svrStateCamera.CameraEvent.BlindRoi.Polygons[i] = tempPolygonPointsList[i];
                 }
             }
             else

@@ -253,20 +253,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             if (cameraState.CameraEvent.BrightnessRoi != null)
             {
-                int conditions = cameraState.CameraEvent.BrightnessRoi.ProcessorId.Length;
-                // The array is sized before the loop, so its entries stay null unless ProcessorId
-                // equals "2008".
                 cameraState.CameraEvent.BrightnessRoi.Polygons = new string[polyPoints];
-                for (var i = 0; i < conditions; i++)
+                for (var j = 0; j < polyPoints; j++)
                 {
-                    //"2008" is the Brightness change processor Id.
-                    if (cameraState.CameraEvent.BrightnessRoi.ProcessorId == "2008")
-                    {
-                        for (var j = 0; j < polyPoints; j++)
-                        {
-                            cameraState.CameraEvent.BrightnessRoi.Polygons[j] = polygonPoints[j];
-                        }
-                    }
+                    cameraState.CameraEvent.BrightnessRoi.Polygons[j] = polygonPoints[j];
                 }
             }
             // In case of driver auto detect, all these fields will be null, just assigning some default values for these fields

@@ -508,17 +508,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             if (stateData.CameraEvent.MotionRoi != null)
             {
-                int l = stateData.CameraEvent.MotionRoi.ProcessorId.Length;
                 stateData.CameraEvent.MotionRoi.Polygons = new string[p];
-                for (int i = 0; i < l; i++)
+                for (int j = 0; j < p; j++)
                 {
-                    if (stateData.CameraEvent.MotionRoi.ProcessorId == "2000")
-                    {
-                        for (int j = 0; j < p; j++)
-                        {
-                            stateData.CameraEvent.MotionRoi.Polygons[j] = polygonPoints[j];
-                        }
-                    }
+                    stateData.CameraEvent.MotionRoi.Polygons[j] = polygonPoints[j];
                 }
             }
             else
