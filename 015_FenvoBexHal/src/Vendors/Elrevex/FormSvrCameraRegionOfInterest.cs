@@ -291,7 +291,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             // Live video is snapshotted through ExportSnapshot; otherwise the snapshot is
             // requested from the device.
-            if (_cameraData.Video.IsLive)
+            if (_cameraData.Video != null && _cameraData.Video.IsLive)
             {
                 motionGrid.Image = (Image)_cameraData.Driver.ExportSnapshot(_cameraData.Video);
             }
