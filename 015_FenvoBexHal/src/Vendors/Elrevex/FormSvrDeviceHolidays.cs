@@ -552,7 +552,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// </summary>
         private void SaveData()
         {
-            // Replaces the whole ExtraDay array with the holidays in dictionary order.
+            // Creates the holiday section if the settings have none, then replaces the whole
+            // ExtraDay array with the holidays in dictionary order.
+            if (_driver.Configuration.Recorder.Settings.ExtraDays == null)
+            {
+                _driver.Configuration.Recorder.Settings.ExtraDays = new ExtraDaysType();
+            }
+
             _driver.Configuration.Recorder.Settings.ExtraDays.ExtraDay = _extraDays.Values.ToArray();
         }
 
