@@ -255,8 +255,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 return;
             }
 
-            // The entry is replaced with a new object under the same key, and the key order stays
-            // the same.
+            SvrStateDevice.StateExtraDay existingExtraDay = _stateDeviceSchedule.ExtraDaysDictionary[holidayId];
+            existingExtraDay.StartDate = extraDay.StartDate;
+            existingExtraDay.EndDate = extraDay.EndDate;
+            extraDay = existingExtraDay;
+
+            // The existing object gets the new dates in place, so interval lists that hold it see
+            // them, and it is re-added under the same key, and the key order stays the same.
             _stateDeviceSchedule.ExtraDaysDictionary.Remove(holidayId);
             _stateDeviceSchedule.ExtraDaysDictionary.Add(holidayId, extraDay);
 
@@ -358,6 +363,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            dataGridViewHolidays.Enabled = true;
             buttonOk.Visible = false;
             buttonCancel.Visible = false;
             buttonAdd.Visible = true;
@@ -471,6 +477,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 if (stateSchedule.ScheduleId != 2)
                 {
                     continue;
+                }
+
+                if (stateSchedule.IntervalsList == null)
+                {
+                    break;
                 }
 
                 foreach (SvrStateDevice.StateInterval stateInterval in stateSchedule.IntervalsList)
