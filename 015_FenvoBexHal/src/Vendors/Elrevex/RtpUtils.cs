@@ -62,7 +62,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		{
 			uint intValue = (uint)((value >> 32) & 0xFFFFFFFF);
 			uint fracValue = (uint)(value & 0xFFFFFFFF);
-			double fraction = ((fracValue / 2147483647.0) * 1000);
+			double fraction = ((fracValue / 4294967296.0) * 1000);
 			int millisecond = (int)fraction;
 
 			if (value == 0)
@@ -85,7 +85,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			}
 
 			TimeSpan delta = value - new DateTime(1900, 1, 1, 0, 0, 0);
-			uint fraction = (uint)(2147483647.0 * (delta.Milliseconds / 1000.0));
+			uint fraction = (uint)(4294967296.0 * (delta.Milliseconds / 1000.0));
 
 			return ((ulong)delta.TotalSeconds << 32) + fraction;
 		}
