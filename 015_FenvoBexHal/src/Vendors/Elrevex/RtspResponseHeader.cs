@@ -10,7 +10,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 {
     class RtspResponseHeader
     {
-        System.Collections.Hashtable _headers = new Hashtable();
+        System.Collections.Hashtable _headers = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
         private HttpStatusCode statusCode = new HttpStatusCode();
         public Hashtable Headers { get { return _headers; } }
@@ -236,7 +236,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             string headerName = line.Substring(0, colonIndex);
             string headerValue = line.Substring(colonIndex + 1).Trim();
 
-            _headers.Add(headerName, headerValue);
+            if (_headers.Contains(headerName))
+                _headers[headerName] = (string)_headers[headerName] + ", " + headerValue;
+            else
+                _headers.Add(headerName, headerValue);
         }
     }
 }
