@@ -201,10 +201,12 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             var camera = _cameraData.SvrStateCamera;
             if (camera == null) return;
 
-            // A codec event that keeps the same source rebinds from the stored configuration. Only
-            // a new source type switches to defaults taken from the capabilities passed with the
-            // event.
-            if (_newSourceType != source)
+            // A codec event with the camera's stored source type rebinds from the stored
+            // configuration. Only a new source type switches to defaults taken from the
+            // capabilities passed with the event.
+            string storedSourceType;
+            _cameraList.TryGetValue(camera, out storedSourceType);
+            if (storedSourceType != source)
             {
                 _codecChanged = true;
                 // The source and capabilities are stored before the Bind calls, since the
@@ -222,6 +224,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             else
             {
                 _codecChanged = false;
+                _newSourceType = source;
                 BindRecordingSettings(false);
                 BindVideoSettings(false);
             }
