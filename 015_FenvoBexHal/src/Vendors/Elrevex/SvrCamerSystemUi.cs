@@ -251,6 +251,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             NormalSettingCapability capConfig = _cameraData.Source.SourceCapabilities.CameraMemory.CameraMemoryPort;
+            if (capConfig == null)
+            {
+                return;
+            }
             // The range comes from the capability and is set before Value. A stored port outside
             // min..max throws ArgumentOutOfRangeException.
             numericUpDownFtpPort.Minimum = capConfig.Manual.min;
@@ -424,7 +428,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				}
 
 				CameraData siblingCameraData = _cameraData.Driver.GetCameraData(sibling);
-				_cameraData.Driver.PasswordChange(_cameraData, form.UserName, form.OldPassword, form.NewPassword);
+				_cameraData.Driver.PasswordChange(siblingCameraData, form.UserName, form.OldPassword, form.NewPassword);
 			}
 		}
 
