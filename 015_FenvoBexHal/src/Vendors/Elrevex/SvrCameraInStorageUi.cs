@@ -370,7 +370,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			{
 				cameraState.Recording.Port = Convert.ToString(numericUpDownFtpPort.Value);
 			}
-			cameraState.Recording.RetrievalTzId = Convert.ToString(comboBoxTimeZone.SelectedValue);
+			if (comboBoxTimeZone.SelectedValue != null)
+				cameraState.Recording.RetrievalTzId = Convert.ToString(comboBoxTimeZone.SelectedValue);
 		}
 
 		private void checkBoxActivate_MouseClick(object sender, MouseEventArgs e)
@@ -378,7 +379,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			// Runs on mouse clicks only and only when the click leaves the box checked, so
 			// keyboard toggles and unchecking raise nothing.
 			if(checkBoxActivate.Checked)
-			InStorageSettingsChanged();
+			FireRecordingSettingsChanged();
 		}
 		public void UncheckInMemoryStorage()
 		{
