@@ -426,6 +426,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // again only when at least one input was built.
             groupBoxOnCameraInputs.Enabled = false;
 
+            _bindingSourceInputs = null;
             LoadInputNumbers();
 
             if (_bindingSourceInputs==null)
@@ -537,6 +538,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             groupBoxOnCameraOutputs.Enabled = false;
 
+            _bindingSourceOutputs = null;
             LoadOutputNumbers();
 
             if (_bindingSourceOutputs==null)
@@ -604,7 +606,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 alarmConfig.Name = cameraInput.Title;
                 // This reverses the load mapping: index 2 is written as "3".
                 alarmConfig.Value = (cameraInput.TypeIndex + 1).ToString();
-                alarmConfig.TzId = comboBoxSchedule.SelectedValue.ToString();
+                alarmConfig.TzId = cameraInput.ScheduleId;
                 alarmConfig.GenerateAlarm = new LnrApi.ConditionTypeGenerateAlarm();
                 alarmConfig.GenerateAlarm.Value = cameraInput.TriggerAlarm;
                 alarmConfig.EventMode = cameraInput.TriggerEventRecording;
