@@ -223,9 +223,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
 
         /// <summary>
-        /// Undoes rotation on the stored cells before anything else, so the cells stay in unrotated
-        /// form after this call. The caller's buffer is filled row by row with a stride of
-        /// ColumnsPerRow. It must hold at least (_row - 1) * ColumnsPerRow + _col bytes.
+        /// Undoes rotation on the stored cells before anything else and reapplies it at the end, so
+        /// the stored cells keep their rotated form after this call. The caller's buffer is filled
+        /// row by row with a stride of ColumnsPerRow. It must hold at least
+        /// (_row - 1) * ColumnsPerRow + _col bytes.
         /// </summary>
         public List<string> UpdatePolygons(byte[] motionScope, int ColumnsPerRow)
         {
@@ -251,6 +252,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             // Polygons are built from the grid data, not from the caller's buffer.
             allPolygons = SetCoordinates(source);
+            ChangeCoordinatesOnRotation();
 
             return allPolygons;
         }
@@ -314,19 +316,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         if (_selectedCells.Count < _col * _row)
                         {
                             System.Drawing.Point point = new System.Drawing.Point(x, y);
-                            x += CalculateWidthFromResolution();
                             if (!(_selectedCells.Contains(PointToCellWithResolution(point))))
                             {
                                 _selectedCells.Add(PointToCellWithResolution(point));
                             }
                         }
+                        x += CalculateWidthFromResolution();
                     }
                     y += CalculateHeightFromResolution();
-                    x = Convert.ToInt16(allPolygonCoordinates[i][6]);
+                    x = Convert.ToInt16(allPolygonCoordinates[i][0]);
                 }
             }
-            // Stored cells end up in rotated orientation, which is the inverse of what
-            // UpdatePolygons expects on entry.
+            // Stored cells end up in rotated orientation, which UpdatePolygons undoes on entry.
             ChangeCoordinatesOnRotation();
             _polygonPoints.Clear();
         }
@@ -505,7 +506,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     {
                         if (currentGridCellPosition == 0 && nextGritCellPosition == 0)
                             continue;
-                        if (currentGridCellPosition == 1)
+                        if (currentGridCellPosition == 1 && (motionScope[0] == 1 || motionScope[0] == 49))
                             currentGridCellPosition = 0;
                         AddRange(currentGridCellPosition, nextGritCellPosition);
                         
@@ -529,7 +530,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
                 else if (currentGridCellPosition != 0)
                 {
-                    if (currentGridCellPosition == 1)
+                    if (currentGridCellPosition == 1 && (motionScope[0] == 1 || motionScope[0] == 49))
                         currentGridCellPosition = 0;
                     AddRange(currentGridCellPosition, nextGritCellPosition);
 
