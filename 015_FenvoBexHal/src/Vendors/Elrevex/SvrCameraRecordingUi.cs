@@ -451,7 +451,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 }
                 else
                 {
-                    if (resolution.VideoStandard != VideoStandard.NONE && resolution.VideoStandard != VideoStandard.PAL)
+                    if (resolution.VideoStandard == VideoStandard.NONE)
                     {
                         resolutionList.Add(value);
                         continue;
@@ -843,7 +843,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 
                 if (checkBoxContinuousRecording.Checked)
                 {
-                    int recordingFrameRate = string.IsNullOrEmpty(comboBoxRecordingFrameRate.Text) ? 1 : Convert.ToInt32(comboBoxRecordingFrameRate.Text);
+                    int recordingFrameRate = string.IsNullOrEmpty(comboBoxRecordingFrameRate.Text) || comboBoxRecordingFrameRate.Text == KeyFrame ? 1 : Convert.ToInt32(comboBoxRecordingFrameRate.Text);
                     // A zero rate is stored as 1 so the division below never divides by zero.
                     recordingFrameRate = recordingFrameRate == 0 ? 1 : recordingFrameRate;
                     // Key-frame-only is written as 1000 ms, one frame per second. On load, a
