@@ -644,12 +644,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 			if (_newOutputs.Count != 0)
 			{
+				bool found = false;
 				for (int index = 0; index < _newOutputs.Count; index++)
 				{
-					// An entry whose list holds this output number gets its title and duration
-					// replaced. A new entry is added only when the list is empty.
-					if (_newOutputs[index].Contains(alarmOutput[0]))
+					// An entry whose id equals this output number gets its title and duration
+					// replaced. A new entry is added when no entry has this output number.
+					if (_newOutputs[index][0] == alarmOutput[0])
 					{
+						found = true;
 						if ((_newOutputs[index][1] != alarmOutput[1]) || (_newOutputs[index][2] != alarmOutput[2]))
 						{
 							_newOutputs[index][1] = alarmOutput[1];
@@ -657,6 +659,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 						}
 					}
 				}
+				if (!found)
+					_newOutputs.Add(alarmOutput);
 			}
 			else
 			{
@@ -965,7 +969,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     }
 					if (comboBoxInputNumber.SelectedIndex == index)
 					{
-						if (cameraState.CameraAlarmInputSettings.IVServerId.Length == index)
+						if (cameraState.CameraAlarmInputSettings.IVServerId.Length == index + 1)
                             break;
 						if (index == 0)
 							return;
@@ -991,7 +995,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				return;
 			for (int index = 0; index < _newOutputs.Count; index++)
 			{
-				if (_newOutputs[index][1].Contains(nodeText))
+				if (_newOutputs[index][1] == nodeText)
 				{
 					treeViewAlarmOutputs.SelectedNode.Remove();
 					// The entry is blanked but kept, so positions in _newOutputs stay aligned with
