@@ -241,7 +241,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             this.DeviceState.RecorderSystemSettings.DesiredDuration = numericUpDownStorageSendAlarm.Value.ToString();
             this.DeviceState.RecorderSystemSettings.AutoDeleteDuration = numericUpDownDeleteOldVideo.Value.ToString();
             this.DeviceState.DeviceDriverSettings.StorageAlarm = checkBoxIfStorageFails.Checked;
+            this.DeviceState.RecorderSystemSettings.SendAlarm = checkBoxIfStorageFails.Checked;
             this.DeviceState.DeviceDriverSettings.DeleteVideo = checkBoxDeleteOldVideo.Checked;
+            this.DeviceState.RecorderSystemSettings.DeleteVideo = checkBoxDeleteOldVideo.Checked;
         }
         #endregion
 
