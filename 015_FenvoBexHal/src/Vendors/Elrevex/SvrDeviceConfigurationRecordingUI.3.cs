@@ -335,9 +335,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			else
 				MotionDetectionValidation(false);
 
-			// Sets the combo text to the numeric event rate after every branch above, including
-			// the Key Frame Only and MJPEG cases.
-			comboBoxEventFrameRates.Text = Convert.ToString(eventFR);
+			// Sets the combo text to the numeric event rate for an MJPEG stream with event
+			// recording on; the other branches above keep their own selection.
+			if (sourceType == "MJPEG" && checkBoxEventRecording.Checked)
+				comboBoxEventFrameRates.Text = Convert.ToString(eventFR);
 
 			if (svrStateCamera.Recording.TriggerEvent == "1")
 			{
