@@ -72,7 +72,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 string cameraWidth = ((dynamic)svrCameraData.JsonCameraConfig).VideoSource.Resolution.Width;
                 string cameraHeight = ((dynamic)svrCameraData.JsonCameraConfig).VideoSource.Resolution.Height;
 
-                strResolution = string.Format("{0}x{1}", cameraWidth, cameraHeight);
+                strResolution = string.Format("{0} x {1}", cameraWidth, cameraHeight);
                 comboBoxResolution.Text = strResolution;
             }
         }
