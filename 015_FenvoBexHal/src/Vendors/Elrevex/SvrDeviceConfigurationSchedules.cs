@@ -328,6 +328,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             buttonAdd.Visible = false;
             buttonModify.Visible = false;
             buttonDelete.Visible = false;
+            comboBoxSchedules.Enabled = false;
 
             _operationType = OperationType.Delete;
         }
@@ -587,6 +588,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 }
             }
 
+            comboBoxSchedules.Enabled = true;
             InitializeButtons();
         }
 
@@ -1020,11 +1022,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (item is CustomRowControlForIntervalData)
                 {
-                    IsValid = IsIntervalDataValid((CustomRowControlForIntervalData)item);
-
-                    if (!IsValid)
+                    if (!IsIntervalDataValid((CustomRowControlForIntervalData)item))
                     {
-                        return IsValid;
+                        return false;
                     }
                 }
             }
