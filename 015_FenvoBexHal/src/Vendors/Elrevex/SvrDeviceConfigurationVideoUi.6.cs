@@ -33,9 +33,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         customNumericControl.Default = ConfigurationUtil.Denormalize(customNumericControl.CapMax.Value, customNumericControl.CapMin.Value, int.Parse(sensorValue));
                     }
                 }
-                // Non-numeric settings reach this too, so their text must still parse as an int or
-                // this throws.
-                customNumericControl.Value = int.Parse(sensorValue);
+                // Only numeric settings carry an integer value to parse here.
+                if (customNumericControl.IsNumeric)
+                {
+                    customNumericControl.Value = int.Parse(sensorValue);
+                }
             }
             else
             {
