@@ -54,9 +54,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
             // When the box is still unchecked, the source and volume controls stay disabled
             // whatever the capabilities allowed.
-            if (checkBoxCapturing.Checked) {
-                // caps.AudioSource2 is read here without a null check, so a checked box with no
-                // AudioSource2 in the capabilities would fail on this line.
+            if (checkBoxCapturing.Checked && caps.AudioSource2 != null) {
+                // Without AudioSource2 in the capabilities, the source and volume controls
+                // stay disabled.
                 if (caps.AudioSource2.AudioInSource != null) {
                     checkAudio(customNumericAudioSource, cameraState.VideoSource.AudioSource);
                 }
