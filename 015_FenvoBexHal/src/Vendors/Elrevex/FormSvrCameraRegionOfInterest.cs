@@ -129,11 +129,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         private void LoadSchedules()
         {
-            // Keys are long names, so a duplicate TzLongName throws on Add.
+            // Keys are schedule IDs, so schedules sharing a TzLongName are all listed.
             var dict = new Dictionary<string, string>();
             foreach (LnrApi.TimeZonesTypeTZ tz in _cameraData.Driver.Configuration.Recorder.Settings.TimeZones.TZ)
             {
-                dict.Add(tz.TzLongName, tz.ID);
+                dict.Add(tz.ID, tz.TzLongName);
             }
 
             // selectedScheduleId can have integer value (0,1,2...)
@@ -144,8 +144,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             comboBoxSchedule.DataSource = new BindingSource(dict, null);
-            comboBoxSchedule.DisplayMember = "Key";
-            comboBoxSchedule.ValueMember = "Value";
+            comboBoxSchedule.DisplayMember = "Value";
+            comboBoxSchedule.ValueMember = "Key";
             comboBoxSchedule.SelectedValue = selectedScheduleId;
         }
 

@@ -80,16 +80,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 return;
             }
-            // Keys are the display names and values are the IDs. Two time zones with the same
-            // TzLongName make Add throw ArgumentException.
+            // Keys are the IDs and values are the display names, so time zones sharing a
+            // TzLongName are all listed.
             Dictionary<string, string> dic = new Dictionary<string, string>();
             foreach (TimeZonesTypeTZ tz in _driver.Configuration.Recorder.Settings.TimeZones.TZ)
             {
-                dic.Add(tz.TzLongName, tz.ID);
+                dic.Add(tz.ID, tz.TzLongName);
             }
             comboBoxSchedule.DataSource = new BindingSource(dic, null);
-            comboBoxSchedule.DisplayMember = "Key";
-            comboBoxSchedule.ValueMember = "Value";
+            comboBoxSchedule.DisplayMember = "Value";
+            comboBoxSchedule.ValueMember = "Key";
             // The values are strings, so the default schedule is selected by the string "1", not
             // the integer 1.
             comboBoxSchedule.SelectedValue = 1.ToString();

@@ -513,10 +513,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             var schedules = new Dictionary<string, string>();
 
-            // The dictionary is keyed by display name. Two time zones with the same TzLongName
-            // make Add throw an ArgumentException.
+            // The dictionary is keyed by schedule ID, so time zones sharing a TzLongName are all
+            // listed.
             foreach (var timeZone in _driver.Configuration.Recorder.Settings.TimeZones.TZ)
-                schedules.Add(timeZone.TzLongName, timeZone.ID);
+                schedules.Add(timeZone.ID, timeZone.TzLongName);
 
             // Default set on the 'Always'
             string selectedValue = 2.ToString();
@@ -526,8 +526,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 selectedValue = comboBoxSchedule.SelectedValue as string;
 
             comboBoxSchedule.DataSource = new BindingSource(schedules, null);
-            comboBoxSchedule.DisplayMember = "Key";
-            comboBoxSchedule.ValueMember = "Value";
+            comboBoxSchedule.DisplayMember = "Value";
+            comboBoxSchedule.ValueMember = "Key";
             comboBoxSchedule.SelectedValue = selectedValue;
         }
 

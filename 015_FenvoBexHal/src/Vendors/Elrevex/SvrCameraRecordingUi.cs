@@ -106,11 +106,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             Dictionary<string, string> dict = new Dictionary<string, string>();
 
-            // Keyed by display name, so two schedules with the same TzLongName make Dictionary.Add
-            // throw ArgumentException.
+            // Keyed by schedule ID, so schedules sharing a TzLongName are all listed.
             foreach (TimeZonesTypeTZ schedule in _driver.Configuration.Recorder.Settings.TimeZones.TZ)
             {
-                dict.Add(schedule.TzLongName, schedule.ID);
+                dict.Add(schedule.ID, schedule.TzLongName);
             }
 
             this.LoadSchedule(dict, this.comboBoxRecordingSchedule);
@@ -123,7 +122,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             foreach (TimeZonesTypeTZ schedule in scheduleslist)
             {
-                dict.Add(schedule.TzLongName, schedule.ID);
+                dict.Add(schedule.ID, schedule.TzLongName);
             }
 
             this.LoadSchedule(dict, this.comboBoxRecordingSchedule);
@@ -143,11 +142,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 last = comboBox.SelectedValue as string;
             }
 
-            // The binding lists KeyValuePair items, so Key gives the shown name and Value the
+            // The binding lists KeyValuePair items, so Value gives the shown name and Key the
             // schedule ID returned by SelectedValue.
             comboBox.DataSource = new BindingSource(schedules, null);
-            comboBox.DisplayMember = "Key";
-            comboBox.ValueMember = "Value";
+            comboBox.DisplayMember = "Value";
+            comboBox.ValueMember = "Key";
 
             comboBox.SelectedValue = last;
         }

@@ -43,8 +43,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             Dictionary<string, string> schedules = new Dictionary<string, string>();
             foreach (LnrApi.TimeZonesTypeTZ schedule in _driver.Configuration.Recorder.Settings.TimeZones.TZ)
             {
-                // Keyed by display name, so two schedules with the same long name make Add throw.
-                schedules.Add(schedule.TzLongName, schedule.ID);
+                // Keyed by schedule ID, so schedules sharing a long name are all listed.
+                schedules.Add(schedule.ID, schedule.TzLongName);
             }
 
             LoadSchedule(schedules, comboBoxCpuScheduleId);
@@ -61,7 +61,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             Dictionary<string, string> schedules = new Dictionary<string, string>();
             foreach (LnrApi.TimeZonesTypeTZ schedule in scheduleslist)
             {
-                schedules.Add(schedule.TzLongName, schedule.ID);
+                schedules.Add(schedule.ID, schedule.TzLongName);
             }
 
             LoadSchedule(schedules, comboBoxCpuScheduleId);
@@ -83,8 +83,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // DataSource is cleared first because Items cannot be changed while a data source is
             // bound.
             comboBox.DataSource = new BindingSource(schedules, null);
-            comboBox.DisplayMember = "Key";
-            comboBox.ValueMember = "Value";
+            comboBox.DisplayMember = "Value";
+            comboBox.ValueMember = "Key";
             comboBox.SelectedValue = selectedValue;
         }
 
@@ -94,8 +94,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             checkBoxIfStorageFails.Checked = ((storageSettings.DesiredDuration != null) && (storageSettings.DesiredDuration.Value != "0"));
             // Must follow the checkbox line: ticking the box raises CheckedChanged, which resets
-            // the value to 1. The control keeps the default 0 to 100 range, so a larger stored
-            // value throws.
+            // the value to 1. The maximum is raised when the stored value is larger.
+            if (checkBoxIfStorageFails.Checked)
+            {
+                numericUpDownStorageSendAlarm.Maximum = Math.Max(numericUpDownStorageSendAlarm.Maximum, Int32.Parse(storageSettings.DesiredDuration.Value));
+            }
             numericUpDownStorageSendAlarm.Value = (checkBoxIfStorageFails.Checked ? Int32.Parse(storageSettings.DesiredDuration.Value) : 0);
 
             checkBoxDeleteOldVideo.Checked = ((storageSettings.AutoDeleteDuration != null) && (storageSettings.AutoDeleteDuration.Value != "0"));
@@ -298,9 +301,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         private void EnableThresholdField(NumericUpDown numericDropdown, ComboBox comboBox)
         {
-            // A threshold is editable only when its schedule ID is not "1". The combo must have a
-            // selection.
-            numericDropdown.Enabled = (comboBox.SelectedValue.ToString() != (1).ToString());
+            // A threshold is editable only when its schedule ID is not "1". With no selection the
+            // field stays editable.
+            numericDropdown.Enabled = (Convert.ToString(comboBox.SelectedValue) != (1).ToString());
         }
 
         private void checkBoxIfStorageFails_CheckedChanged(object sender, EventArgs e)
