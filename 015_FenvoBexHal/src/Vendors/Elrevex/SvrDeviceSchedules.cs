@@ -475,6 +475,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
       // Rows are capped at six, so adding the sixth leaves no plus button.
       if (_numberOfIntervalRows < MaximumNumberOfIntervals)
         ButtonPlusAdd();
+      else
+        ButtonPlusRemove();
     }
 
     #endregion
@@ -604,9 +606,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
     private void buttonRevert_Click(object sender, EventArgs e)
     {
-      // Only an add leaves an unconfirmed entry in the combo box, so only an add needs a reload.
+      // Only an add leaves an unconfirmed entry in the combo box, so only an add needs the list reloaded.
       if ((_operationType.HasValue) && (_operationType.Value == OperationType.Add))
         LoadSchedules();
+      else
+        LoadData();
       InitializeControls();
       ButtonPlusRemove();
 
@@ -644,7 +648,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
       panelScheduleData.Enabled = true;
       comboBoxSchedules.Enabled = false;
       _operationType = OperationType.Modify;
-      if (_rowNumber < MaximumNumberOfIntervals)
+      if (_numberOfIntervalRows < MaximumNumberOfIntervals)
         ButtonPlusAdd();
     }
 
