@@ -232,7 +232,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public void SaveData()
         {
-            // Missing limit objects are created so that the edited values are always written back
+            // Without recorder settings there is nothing to write the edited values into.
+            if (_driver.Configuration.Recorder.Settings == null)
+            {
+                return;
+            }
+
+            // Missing limit objects are created so that the edited values are written back
             // into the driver's configuration.
             if (_driver.Configuration.Recorder.Settings.LiveClientsLimit == null)
             {
