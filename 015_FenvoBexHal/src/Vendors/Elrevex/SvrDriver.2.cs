@@ -478,9 +478,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             foreach (var camera in cameras.ToArray())
             {
                 var cameraData = GetCameraData(camera);
-                // Stops the whole batch, not just this camera, at the first camera without
-                // CameraData; the remaining cameras are left untouched.
-                if (cameraData == null) { break; }
+                // Skips a camera without CameraData and carries on with the rest of the
+                // batch.
+                if (cameraData == null) { continue; }
 
                 var result = SvrInterop.RemoveChannel(_connectionPointer, cameraData.ChannelId, false);
                 // A non-zero result from RemoveChannel is only logged; the local CameraData and
@@ -544,6 +544,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             video.DrawingSurface.BackgroundImage = null;
+            cameraData.IsInVideoLoss = false;
         }
         
         public override void LiveVideoShow(Video video)
