@@ -148,9 +148,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				thread.IsBackground = true;
 				thread.Start();
 
-				// Unlike the events search there is no Join here, so this returns before
-				// GetGapMaps has run and response is normally still 0; segment results arrive only
-				// through the callback.
+				// As in the events search, Join blocks until GetGapMaps returns, so response is the
+				// value the background thread set; segment results arrive through the callback.
+				thread.Join();	// Make it synchronous!
 				return response;
 			}
 			else
@@ -248,21 +248,28 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			// The native configuration call runs on a background MTA thread, so this method
 			// returns at once. The result is reported only through
 			// FireConfigurationCameraRetrieved, or through FireException when the returned XML is
-			// empty.
+			// empty or cannot be parsed.
 			Thread thread = new Thread(new ThreadStart(() =>
 				{
-					string xml = SvrInterop.CallGetConfig2(_connectionPointer, cameraData.ChannelId);
-					if (string.IsNullOrEmpty(xml))
+					try
 					{
-						FireException(new Exception("Unable to retrieve camera configuration!"));
-						return;
+						string xml = SvrInterop.CallGetConfig2(_connectionPointer, cameraData.ChannelId);
+						if (string.IsNullOrEmpty(xml))
+						{
+							FireException(new Exception("Unable to retrieve camera configuration!"));
+							return;
+						}
+						camera.Settings = xml;
+
+						// Simple parse for UI
+						ConfigurationCameraParseXml(xml);
+
+						FireConfigurationCameraRetrieved(cameraData.Camera);
 					}
-					camera.Settings = xml;
-
-					// Simple parse for UI
-					ConfigurationCameraParseXml(xml);
-
-					FireConfigurationCameraRetrieved(cameraData.Camera);
+					catch (Exception exception)
+					{
+						FireException(exception);
+					}
 				}));
 			thread.SetApartmentState(ApartmentState.MTA);
 			thread.IsBackground = true;
@@ -396,8 +403,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				cameraData.Camera.Device = this.Device;
 				// What camera number is next?...
 				cameraData.Camera.Number = GetTotalCamerasInDevice();
-				_cameraData.Add(cameraData.Camera, cameraData);
 			}
+			_cameraData.Add(cameraData.Camera, cameraData);
 			return cameraData;
 		}
 
