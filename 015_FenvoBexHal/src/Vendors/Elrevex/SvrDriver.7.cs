@@ -576,6 +576,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             // Use same thread when initializing & connecting (don't waste resources)
 
+            _connectAutoResetEvent.Reset();
             Thread thread = new Thread(() => {
                                                 if (_connectionPointer == IntPtr.Zero)
                                                     _connectionPointer = SvrInterop.InitializeLnvrInstance();
@@ -590,7 +591,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // Presumably, our callback will be called eventually when the device comes online
             if (!_connectAutoResetEvent.WaitOne(TimeSpan.FromSeconds(15)))
             {
+                thread.Join();
+                if (_connectionPointer != IntPtr.Zero)
+                {
+                    SvrInterop.Disconnect(_connectionPointer);
+                    SvrInterop.DestroyLnvrInstance(_connectionPointer);
+                }
                 _connectionPointer = IntPtr.Zero;
+                _connectAutoResetEvent.Reset();
                 string deviceTypeText = DeviceTypeConverter.GetDisplayText(Device.Type);
                 string text = string.Format(CoordinatorText.GetText(TextId.ElrevexSvrCouldNotConnectToDevice), deviceTypeText, Device.Address);
                 throw new Exception(text);
