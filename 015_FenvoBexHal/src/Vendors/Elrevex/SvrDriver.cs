@@ -575,11 +575,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 return;
             }
 
-            // Exactly two standards are shown as "/". A single standard shows its own name, and
-            // three or more show only the first one.
+            // Exactly two standards are shown as both names separated by "/". A single standard
+            // shows its own name, and three or more show only the first one.
             if (source.SourceCapabilities.VideoSource.VideoStandards.Length == 2)
             {
-                cameraModelInfo.Capabilities.VideoStandard = "/";
+                cameraModelInfo.Capabilities.VideoStandard = string.Format("{0}/{1}",
+                    source.SourceCapabilities.VideoSource.VideoStandards[0],
+                    source.SourceCapabilities.VideoSource.VideoStandards[1]);
                 return;
             }
 
@@ -787,7 +789,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             // Recording capacity reserved
-            _diagnostics.RecordingCapacityReservedTb = Configuration.Recorder.Settings.Storage.LeaveFreeSpaceMB != null ? Convert.ToInt32(Configuration.Recorder.Settings.Storage.LeaveFreeSpaceMB.Value) / (1024 * 1024) : 0; 
+            _diagnostics.RecordingCapacityReservedTb = Configuration.Recorder.Settings.Storage.LeaveFreeSpaceMB != null ? Convert.ToInt32(Configuration.Recorder.Settings.Storage.LeaveFreeSpaceMB.Value) / (1024f * 1024) : 0; 
 
             // Recording retention period:
             int recordingRetentionPeriodInDays = Configuration.Recorder.Settings.Storage.AutoDeleteDuration != null ? Convert.ToInt32(Configuration.Recorder.Settings.Storage.AutoDeleteDuration.Value) : 0;
