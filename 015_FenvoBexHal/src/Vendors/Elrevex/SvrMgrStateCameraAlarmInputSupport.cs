@@ -21,9 +21,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 return false;
             }
 
-            if (p.IVServerId != null)
+            if (p.IVServerId != null || this.IVServerId != null)
             {
-                if (this.IVServerId == null) return false;
+                if (this.IVServerId == null || p.IVServerId == null) return false;
                 // Entries are compared by position, so the same inputs in a different order are
                 // unequal.
                 if (p.IVServerId.Length != this.IVServerId.Length) return false;
@@ -49,7 +49,24 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            if (IVServerId == null) return 0;
+            unchecked
+            {
+                int hash = 17;
+                foreach (var e in IVServerId)
+                {
+                    hash *= 31;
+                    if (e == null) continue;
+                    hash += (e.InputNumber ?? "").GetHashCode();
+                    hash = hash * 31 + (e.Supervision ?? "").GetHashCode();
+                    hash = hash * 31 + (e.TzId ?? "").GetHashCode();
+                    hash = hash * 31 + (e.TriggerAlarm ?? "").GetHashCode();
+                    hash = hash * 31 + (e.TriggerEvent ?? "").GetHashCode();
+                    hash = hash * 31 + (e.ProcessorId ?? "").GetHashCode();
+                    hash = hash * 31 + (e.ConditionID ?? "").GetHashCode();
+                }
+                return hash;
+            }
         }
     }
 
