@@ -239,8 +239,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             var source = GetMotionScopeData();
             if (motionScope == null)
             {
-                // With no buffer given, the grid data is copied onto itself.
-                motionScope = source;
+                // With no buffer given, the copy below goes into a separate array large enough
+                // for either stride.
+                motionScope = new byte[_row * Math.Max(ColumnsPerRow, _col)];
             }
 
             for (int y = 0; y < _row; y++)

@@ -18,7 +18,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         #region MemberVariables
         private System.ComponentModel.IContainer components;
         /// <summary>
-        /// SetCoordinates returns this same list; only GetCoordinates clears it.
+        /// SetCoordinates returns this same list, clearing it first; GetCoordinates also clears it.
         /// </summary>
         List<string> _polygonPoints = new List<string>();
         /// <summary>
@@ -183,13 +183,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             ResetCoordinates();
             //gets motion scope from display with rotation
             byte[] tempMotionScope = GetMotionScope();
+            //puts the cells back in display orientation
+            ChangeCoordinatesOnRotation();
           
 
             //changes motionscope to be compatible with hikvision devices
             if (motionScope == null)
             {
-                // With no caller array, the copy below writes into the scope it reads from.
-                motionScope = tempMotionScope;
+                // With no caller array, the copy below goes into a separate array large enough
+                // for either stride.
+                motionScope = new byte[_row * Math.Max(ColumnsPerRow, _col)];
             }
             for (int i = 0; i < _row;i++)
             {
@@ -372,19 +375,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             return strCoordinates;
         }
         /// <summary>
-        /// The parameters are the range start and end. A start that is not a multiple of _col gets
-        /// 1 added back, undoing the j - 1 that SetCoordinates stores. With _col 15, AddRange(4, 9)
-        /// stores [5, 9], while AddRange(15, 17) stores [15, 17].
+        /// The parameters are the range start and end, stored as given. With _col 15, AddRange(5, 9)
+        /// stores [5, 9], and AddRange(15, 17) stores [15, 17].
         /// </summary>
         protected void AddRange(int row, int col)
         {
             List<int> temp = new List<int>();
-            if ((row % _col) == 0)
-            {
-                temp.Add(row );
-            }
-            else
-                temp.Add(row +1);
+            temp.Add(row);
             temp.Add(col);
             _selectedRanges.Add(temp);
         }
@@ -412,13 +409,15 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <summary>
         /// A cell counts as selected when its byte is 1 or the character '1'. At most _row * _col
         /// bytes are scanned, and a shorter array scans only its own length. Here 0 means no open
-        /// range, so the first cell opens a range as 1, and 1 is turned back into 0 before
-        /// AddRange. Example with _col 15 and bytes 1 1 1 0: range [0, 3] and polygon "0 0 3w 0 3w
+        /// range, so an open range holds its start plus 1, and 1 is taken off before AddRange.
+        /// Example with _col 15 and bytes 1 1 1 0: range [0, 3] and polygon "0 0 3w 0 3w
         /// h 0 h".
         /// </summary>
         public List<string> SetCoordinates(byte[] motionScope)
         {
 
+            _polygonPoints.Clear();
+            _selectedRanges.Clear();
             int i = motionScope.Length;
             int minRange = 0;
             int maxRange = 0;
@@ -431,17 +430,15 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 {
                     // At the start of each row an open range is closed, so no polygon spans two
                     // rows. The range then continues from the old end.
-                    if (j % _col == 0 && j != 0)
+                    if (j % _col == 0 && j != 0 && minRange != 0)
                     {
                         if (minRange == 0 && maxRange == 0)
                             continue;
                         else
                         {
-                            if (minRange == 1)
-                                minRange = 0;
-                            AddRange(minRange, maxRange);
+                            AddRange(minRange - 1, maxRange);
 
-                            minRange = maxRange;
+                            minRange = maxRange + 1;
                         }
                         }
                     //if the program hasn't set any values to min or max ranges, 
@@ -457,7 +454,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         else
                         {
 
-                            minRange = j - 1;
+                            minRange = j + 1;
                             maxRange = j + 1;
                         }
 
@@ -471,9 +468,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 {
                     if (minRange != 0)
                     {
-                        if (minRange == 1)
-                            minRange = 0;
-                        AddRange(minRange, maxRange);
+                        AddRange(minRange - 1, maxRange);
 
                         minRange = maxRange = 0;
                     }
@@ -481,7 +476,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             // A range still open when the scan ends is closed here.
             if (minRange != 0)
-                AddRange(minRange, maxRange);
+                AddRange(minRange - 1, maxRange);
             CellToCoordinates(_selectedRanges);
 
             //polygonPoints is a list of coordinates
