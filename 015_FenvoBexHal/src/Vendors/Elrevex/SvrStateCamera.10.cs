@@ -64,9 +64,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 }
 
                 int n = condition.ProcessorConfig.ParamGroup.Param.Count;
-                // More than two entries means entries 1, 2 and 3 hold direction, threshold and
+                // More than three entries means entries 1, 2 and 3 hold direction, threshold and
                 // duration in that order.
-                if (n > 2)
+                if (n > 3)
                 {
                     CameraEvent.BrightnessRoi.Direction = condition.ProcessorConfig.ParamGroup.Param[1].value.Value;
 
@@ -76,7 +76,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     return;
                 }
 
-                // With one or two entries, entry 1 is read as the threshold and Direction and
+                // With three entries or fewer, entry 1 is read as the threshold and Direction and
                 // Duration are left unset.
                 CameraEvent.BrightnessRoi.Threshold = condition.ProcessorConfig.ParamGroup.Param[1].value.Value;
             }
