@@ -21,7 +21,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 }
             }
 
-            if (JsonCameraConfig.Event.Conditions.Condition == null)
+            if (JsonCameraConfig.Event == null || JsonCameraConfig.Event.Conditions.Condition == null)
                 return;
 
             // A single condition arrives as one object rather than an array, so it is handled on
@@ -48,9 +48,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
         private bool IsAlarmInputIndexInRange(int index) {
             var ids = CameraAlarmInputSettings.IVServerId;
-            // A null array passes any index, so conditions are still applied when the capabilities
+            // A null array passes no index, so conditions are skipped when the capabilities
             // reported no inputs; otherwise the index must fall inside the sized array.
-            return ids == null || (index >= 0 && index < ids.Length);
+            return ids != null && index >= 0 && index < ids.Length;
         }
       }
 }
