@@ -450,8 +450,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         private void StartIsStreamingTimer()
         {
             if (!_timerEnabled) return;
-            // Each call adds another Tick handler without removing the old one, so after a restart
-            // the check runs more than once per second.
+            // The Tick handler is removed before it is added, so after a restart the check runs
+            // once per second.
+            _isStreamingTimer.Tick -= new EventHandler(IsStreamingTimer_Tick);
             _isStreamingTimer.Tick += new EventHandler(IsStreamingTimer_Tick);
             _isStreamingTimer.Interval = 1000;
             _isStreamingTimer.Enabled = true;
