@@ -161,9 +161,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 get
                 {
                     var flowFlagAsNumber = 0;
-                    // FlagsForAllChannelsAsString is dereferenced here, so reading this property
-                    // needs the FLAG element to have been present.
-                    var flagsAsStringForAllChannels = FlagsForAllChannelsAsString.Split(new[]{','});
+                    // FlagsForAllChannelsAsString is null when the FLAG element was absent; that
+                    // gives an empty list.
+                    var flagsAsStringForAllChannels = FlagsForAllChannelsAsString == null ? new string[0] : FlagsForAllChannelsAsString.Split(new[]{','});
                     var flagsForAllChannels = new List<int>();
                     foreach (var flagAsStringForAChannel in flagsAsStringForAllChannels)
                     {
