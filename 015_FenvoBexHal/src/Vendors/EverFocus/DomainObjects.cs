@@ -152,6 +152,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 (this.Resolution != state.Resolution) ||
                 (this.ImageQuality != state.ImageQuality) ||
                 (this.Framerate != state.Framerate) ||
+                (this.FramerateForAlarm != state.FramerateForAlarm) ||
                 (this.FramerateForEvent != state.FramerateForEvent) ||
                 (this.RecordAudio != state.RecordAudio) ||
                 (this.PtzId != state.PtzId) ||
@@ -168,6 +169,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 (this.Sharpness != state.Sharpness) ||
                 (this.MotionTrigger != state.MotionTrigger) ||
                 (this.MotionSensitivity != state.MotionSensitivity) ||
+                (this.TargetSize != state.TargetSize) ||
                 (this.GridAsString != state.GridAsString))
             {
                 return false;
