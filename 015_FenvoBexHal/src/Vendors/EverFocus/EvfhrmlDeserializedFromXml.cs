@@ -265,14 +265,14 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 // significant bit, which mirrors the layout GetRowAsByteArray produces.
                 for (int i = rowGrid.Length - 1; i >= 0; i--)
                 {
-                    // Only cells equal to 49 or 0 add a digit. Any other value, including 48, adds
-                    // nothing, which shifts all lower bits down by one place.
+                    // Only cells equal to 49, 48 or 0 add a digit. Any other value adds nothing,
+                    // which shifts all lower bits down by one place.
                     if (Convert.ToString(rowGrid[i], 10) == "49")
                     {
                         sb.Append(1);
                     }
 
-                    if (Convert.ToString(rowGrid[i], 10) == "0")
+                    if (Convert.ToString(rowGrid[i], 10) == "0" || Convert.ToString(rowGrid[i], 10) == "48")
                     {
                         sb.Append(0);
                     }
