@@ -103,7 +103,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 				else if(LiveChannel02Enabled == true)
 					return 11;
 				else
-					return 1;
+					return null;
 			}
 			// Setting an index only raises that one flag and never clears the others. Assigning
 			// twice can leave two flags true, and the getter then returns the lower index.
