@@ -174,7 +174,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             ConfigUtilities.SetValue(textBoxServicePortGateway, _deviceState.NetworkSettings.ServicePortStaticGateway);
             ConfigUtilities.SetValue(textBoxServicePortDnsServer1, _deviceState.NetworkSettings.ServicePortStaticDnsServe1);
             ConfigUtilities.SetValue(textBoxServicePortDnsServer2, _deviceState.NetworkSettings.ServicePortStaticDnsServer2);
-            ConfigUtilities.SetValue(numericUpDownServicePortHttpPort, _deviceState.NetworkSettings.HttpPort);
+            ConfigUtilities.SetValue(numericUpDownServicePortHttpPort, _deviceState.NetworkSettings.ServicePortHttpPort);
         }
 
         private void LoadAlarmServerSettings()
