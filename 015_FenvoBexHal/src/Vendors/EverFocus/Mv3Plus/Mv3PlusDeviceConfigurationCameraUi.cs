@@ -140,12 +140,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             ConfigUtilities.SetValue(numericUpDownBrightness, SelectedCamera == null ? (int?)null : GetVideoAdjustmentValue(SelectedCamera.Brightness));
             ConfigUtilities.SetValue(numericUpDownContrast, SelectedCamera == null ? (int?)null : GetVideoAdjustmentValue(SelectedCamera.Contrast));
             ConfigUtilities.SetValue(numericUpDownColor, SelectedCamera == null ? (int?)null : GetVideoAdjustmentValue(SelectedCamera.Color));
-            ConfigUtilities.SetValue(checkBoxPrimaryEnabled, SelectedCamera.EnableRecordingPrimary);
-            ConfigUtilities.SetValue(checkBoxAlternateEnabled, SelectedCamera.EnableRecordingAlternate);
-            ConfigUtilities.SetValue(comboBoxFrameratePrimay, SelectedCamera.FrameratePrimary);
-            ConfigUtilities.SetValue(comboBoxFramerateAlternate, SelectedCamera.FramerateAlternate);
-            ConfigUtilities.SetValue(comboBoxFramerateForEventPrimay, SelectedCamera.FramerateForEventPrimary);
-            ConfigUtilities.SetValue(comboBoxFramerateForEventAlternate, SelectedCamera.FramerateForEventAlternate);
+            ConfigUtilities.SetValue(checkBoxPrimaryEnabled, SelectedCamera == null ? (bool?)null : SelectedCamera.EnableRecordingPrimary);
+            ConfigUtilities.SetValue(checkBoxAlternateEnabled, SelectedCamera == null ? (bool?)null : SelectedCamera.EnableRecordingAlternate);
+            ConfigUtilities.SetValue(comboBoxFrameratePrimay, SelectedCamera == null ? (int?)null : SelectedCamera.FrameratePrimary);
+            ConfigUtilities.SetValue(comboBoxFramerateAlternate, SelectedCamera == null ? (int?)null : SelectedCamera.FramerateAlternate);
+            ConfigUtilities.SetValue(comboBoxFramerateForEventPrimay, SelectedCamera == null ? (int?)null : SelectedCamera.FramerateForEventPrimary);
+            ConfigUtilities.SetValue(comboBoxFramerateForEventAlternate, SelectedCamera == null ? (int?)null : SelectedCamera.FramerateForEventAlternate);
 
             ConfigUtilities.SetValue(textBoxAudioInput, SelectedAudio == null ? null : SelectedAudio.InputTitle);
             ConfigUtilities.SetValue(checkBoxAudioInputRecord, SelectedAudio == null ? (bool?)null : SelectedAudio.Enabled);
@@ -160,9 +160,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 groupBoxCameraAudio.Enabled = false;
 
             // A null resolution leaves the previous camera's selection in place.
-            if (SelectedCamera.ResolutionPrimary != null)
+            if (SelectedCamera != null && SelectedCamera.ResolutionPrimary != null)
                 comboBoxResolutionPrimay.SelectedValue = SelectedCamera.ResolutionPrimary;
-            if (SelectedCamera.ResolutionAlternate != null)
+            if (SelectedCamera != null && SelectedCamera.ResolutionAlternate != null)
                 comboBoxResolutionAlternate.SelectedValue = SelectedCamera.ResolutionAlternate;
             labelTotalImagePerSec.Text = Convert.ToString(CalucateTotalImagePerSecond());
         }
@@ -202,7 +202,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             SelectedCamera.Contrast = SetVideoAdjustmentValue((int)numericUpDownContrast.Value);
             SelectedCamera.Color = SetVideoAdjustmentValue((int)numericUpDownColor.Value);
             SelectedCamera.EnableRecordingPrimary = ConfigUtilities.GetValue(checkBoxPrimaryEnabled);
-            SelectedCamera.EnableRecordingAlternate = true ;
+            SelectedCamera.EnableRecordingAlternate = ConfigUtilities.GetValue(checkBoxAlternateEnabled);
             SelectedCamera.FrameratePrimary = ConfigUtilities.GetValue(comboBoxFrameratePrimay);
             SelectedCamera.FramerateAlternate = ConfigUtilities.GetValue(comboBoxFramerateAlternate);
             SelectedCamera.FramerateForEventPrimary = ConfigUtilities.GetValue(comboBoxFramerateForEventPrimay);
@@ -596,14 +596,14 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         {
             get
             {
-                int totalIPs = -1;
+                double totalIPs = -1;
                 if (labelTotalImagePerSec == null)
                 {
                     return 0;
                 }
                 if (!string.IsNullOrEmpty(labelTotalImagePerSec.Text.Trim()))
                 {
-                    int.TryParse(labelTotalImagePerSec.Text.ToString(),out totalIPs);
+                    double.TryParse(labelTotalImagePerSec.Text.ToString(),out totalIPs);
                     if (totalIPs > 960)
                     { 
                     errorProvider.SetError(labelTotalImagePerSec, CoordinatorText.GetText(TextId.EverfocusMv3PlusErrorMessageExceedImagePerSecondValue));
