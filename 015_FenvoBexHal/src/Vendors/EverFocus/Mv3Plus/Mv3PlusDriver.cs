@@ -355,7 +355,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                     if ((Math.Abs(degree - (i + 1) * 450) * 10) < 1125)
                     {
-                        return 2 * (i + 1);
+                        return (2 * (i + 1)) % 16;
                     }
 
                     return (2 * i) + 1;
@@ -378,6 +378,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             double min = (double)(doubleGpsCoordinate - (deg * divisor));
             min = (double)(Decimal.Round(Convert.ToDecimal(min / divisor), 8));
             return deg + ((min * 100) / 60);
+        }
+
+        /// <summary>
+        /// Inverse of ConvertIntoLatLonFormat for the magnitude; about 45.502057 becomes 45301234.
+        /// </summary>
+        private uint ConvertFromLatLonFormat(double coordinate)
+        {
+            double deg = Math.Floor(Math.Abs(coordinate));
+            return (uint)(deg * 1000000 + Math.Round((Math.Abs(coordinate) - deg) * 60 * 10000));
         }
 
         private void ProcessGpsData(GPSInfo gps, GSensorInfo gsensor, string vehicleId)
@@ -809,6 +818,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             if (_snapshotConnectionPointer != IntPtr.Zero)
             {
                 ConnectionRelease(_snapshotConnectionPointer);
+                _snapshotConnectionPointer = IntPtr.Zero;
             }
             _isConnected = false;
             FireDeviceDisconnected(this, ConnectionType.All);
@@ -844,10 +854,16 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             }
             // When the DST period starts in a later month than it ends, the period crosses New
             // Year, so the start is taken from the previous year while the end stays in the given
-            // year.
+            // year; a date after that end uses the period starting in the given year and ending in
+            // the next.
             int year = _daylightSavingInformation.StartMonth > _daylightSavingInformation.EndMonth ? datetime.Year - 1 : datetime.Year;
             DateTime start = DayOccurrence(year, _daylightSavingInformation.StartMonth, (DayOfWeek)_daylightSavingInformation.StartWeekday, _daylightSavingInformation.StartWeek, _daylightSavingInformation.StartHour, _daylightSavingInformation.StartMinute);
             DateTime end = DayOccurrence(datetime.Year, _daylightSavingInformation.EndMonth, (DayOfWeek)_daylightSavingInformation.EndWeekday, _daylightSavingInformation.EndWeek, _daylightSavingInformation.EndHour, _daylightSavingInformation.EndMinute);
+            if (year < datetime.Year && datetime > end.AddHours(1))
+            {
+                start = DayOccurrence(datetime.Year, _daylightSavingInformation.StartMonth, (DayOfWeek)_daylightSavingInformation.StartWeekday, _daylightSavingInformation.StartWeek, _daylightSavingInformation.StartHour, _daylightSavingInformation.StartMinute);
+                end = DayOccurrence(datetime.Year + 1, _daylightSavingInformation.EndMonth, (DayOfWeek)_daylightSavingInformation.EndWeekday, _daylightSavingInformation.EndWeek, _daylightSavingInformation.EndHour, _daylightSavingInformation.EndMinute);
+            }
             // The end is pushed one hour later so times in the repeated hour after clocks go back
             // still count as inside daylight saving.
             end = end.AddHours(1);
@@ -976,6 +992,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             int year = _daylightSavingInformation.StartMonth > _daylightSavingInformation.EndMonth ? datetime.Year - 1 : datetime.Year;
             DateTime start = DayOccurrence(year, _daylightSavingInformation.StartMonth, (DayOfWeek) _daylightSavingInformation.StartWeekday, _daylightSavingInformation.StartWeek, _daylightSavingInformation.StartHour, _daylightSavingInformation.StartMinute);
             DateTime end = DayOccurrence(datetime.Year, _daylightSavingInformation.EndMonth, (DayOfWeek)_daylightSavingInformation.EndWeekday, _daylightSavingInformation.EndWeek, _daylightSavingInformation.EndHour, _daylightSavingInformation.EndMinute);
+            if (year < datetime.Year && datetime > end.AddHours(1))
+            {
+                start = DayOccurrence(datetime.Year, _daylightSavingInformation.StartMonth, (DayOfWeek)_daylightSavingInformation.StartWeekday, _daylightSavingInformation.StartWeek, _daylightSavingInformation.StartHour, _daylightSavingInformation.StartMinute);
+                end = DayOccurrence(datetime.Year + 1, _daylightSavingInformation.EndMonth, (DayOfWeek)_daylightSavingInformation.EndWeekday, _daylightSavingInformation.EndWeek, _daylightSavingInformation.EndHour, _daylightSavingInformation.EndMinute);
+            }
             if ((datetime >= start.AddHours(1)) && (end.AddHours(-1) > datetime))
             {
                 return true;
@@ -1095,6 +1116,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 // A video map above 0xFFFF means channels sit in the upper 16 bits, which is where
                 // alternate-stream channels are placed; later partial-file playback reads this
                 // flag to pick the stream layout.
+                isFileWithAltenateStream = false;
                 if (deviceInfo.VideoMap > 65535) 
                 {
                     isFileWithAltenateStream = true;
@@ -1620,14 +1642,17 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             _currentViewType = GetPlaybackPlayViewState();
 
             // For local files PlaybackLocalFileOpen already opens _playbackConnectionPointer; the
-            // ConnectionCreate after it then replaces that handle.
+            // ConnectionCreate is used only for device playback.
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
                 if (video.IsLocalFilePlayback)
                 {
                     PlaybackLocalFileOpen(video);
                 }
-                _playbackConnectionPointer = ConnectionCreate(ViewType.PlaybackView);
+                else
+                {
+                    _playbackConnectionPointer = ConnectionCreate(ViewType.PlaybackView);
+                }
             }
             
             if (_playbackConnectionPointer == IntPtr.Zero)
@@ -1948,6 +1973,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 return;
             }
 
+            VideoState previousState = video.State;
             SetVideoState(video, VideoState.Closed);
 
             Mv3PlusInterop.SdkShellRemoveVideoWindow(cd.VideoPointer);
@@ -1956,7 +1982,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
             if (SetPlaybackVideoStream(video.IsAlternateStream))
             {
-                FireVideoClosed(video, (video.State == VideoState.Live ? ConnectionType.Live : ConnectionType.Playback));
+                FireVideoClosed(video, (previousState == VideoState.Live ? ConnectionType.Live : ConnectionType.Playback));
                 FireCommandVideoCompleted(video, Command.VideoClose);
             }
             else
@@ -2691,12 +2717,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             double lattitude2 = _searchRequest.GpsRegion.Rectangle.Right;
             double longitude2 = _searchRequest.GpsRegion.Rectangle.Bottom;
 
-            // The cast to uint is applied before multiplying, so the fraction is dropped, 45.7
-            // becomes 45000000, and negative values are not valid uint values.
-            metaSearchParameters.gps_lon1 = (uint)lattitude1 * 1000000;
-            metaSearchParameters.gps_lat1 = (uint)longitude1 * 1000000;
-            metaSearchParameters.gps_lon2 = (uint)lattitude2 * 1000000;
-            metaSearchParameters.gps_lat2 = (uint)longitude2 * 1000000;
+            // The magnitude is written in the device's degrees-and-minutes form, so 45.7 becomes
+            // 45420000; the sign is carried by the hemisphere flags.
+            metaSearchParameters.gps_lon1 = ConvertFromLatLonFormat(lattitude1);
+            metaSearchParameters.gps_lat1 = ConvertFromLatLonFormat(longitude1);
+            metaSearchParameters.gps_lon2 = ConvertFromLatLonFormat(lattitude2);
+            metaSearchParameters.gps_lat2 = ConvertFromLatLonFormat(longitude2);
             #region When MODE==1 (DVR)
             if (_modelType == MobileModelType.Dvr)
             {
@@ -3092,12 +3118,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         public override void ExportVideo(Video[] videos, string filePath, DateTime startTime, DateTime endTime, string stateXml, uint maxFileSize, string applicationData)
         {
+            VideoExportData runningExport = _videoExportData;
             DoVideoExport(videos, filePath, startTime, endTime, stateXml, maxFileSize, applicationData);
-            if (_videoExportData != null)
+            if (_videoExportData != null && _videoExportData != runningExport)
             {
                 GetCameraData(_videoExportData.Videos[0]).ExportProgressCheckTimer.Start();
+                FireCommandVideoCompleted(videos[0], Command.ExportStart);
             }
-            FireCommandVideoCompleted(videos[0], Command.ExportStart);
         }
 
         protected void DoVideoExport(Video[] videos, string filePath, DateTime startTime, DateTime endTime, string stateXml, uint maxFileSize, string applicationData)
@@ -3242,7 +3269,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 else
                 {
                     //assume to have the directory as the same as dirname(_videoExportData.VideoFile.Filepath)
-                    videoFileName = Path.Combine(Path.GetFullPath(_videoExportData.VideoFile.Filepath), _videoExportData.LastArchiveFilename);
+                    videoFileName = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(_videoExportData.VideoFile.Filepath)), _videoExportData.LastArchiveFilename);
                 }
 
                 bool asDataFile = false;
