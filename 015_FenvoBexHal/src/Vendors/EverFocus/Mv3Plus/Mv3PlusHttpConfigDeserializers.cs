@@ -346,12 +346,64 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 	public class DeviceHealthDeserializedFromXml
 	{
 		// vloss=11111111111
-		[XmlElement(ElementName = "vloss")]
+		[XmlIgnore]
 		public int? VideolossBitmap;
 
+		[XmlElement(ElementName = "vloss")]
+		public string VideolossAsString
+		{
+			get { return ToDigitPerChannel(this.VideolossBitmap); }
+			set { this.VideolossBitmap = FromDigitPerChannel(value); }
+		}
+
 		// alarm=00000000000
-		[XmlElement(ElementName = "alarm")]
+		[XmlIgnore]
 		public int? AlarmBitmap;
+
+		[XmlElement(ElementName = "alarm")]
+		public string AlarmAsString
+		{
+			get { return ToDigitPerChannel(this.AlarmBitmap); }
+			set { this.AlarmBitmap = FromDigitPerChannel(value); }
+		}
+
+		/// <summary>
+		/// One digit per channel, first channel first, so digit n is bit n.
+		/// </summary>
+		internal static string ToDigitPerChannel(int? bitmap)
+		{
+			if (bitmap.HasValue == false)
+			{
+				return null;
+			}
+
+			var digits = new System.Text.StringBuilder();
+			for (int bits = bitmap.Value; bits != 0; bits = (int)((uint)bits >> 1))
+			{
+				digits.Append((bits & 1) == 1 ? '1' : '0');
+			}
+
+			return digits.Length == 0 ? "0" : digits.ToString();
+		}
+
+		internal static int? FromDigitPerChannel(string digits)
+		{
+			if (digits == null)
+			{
+				return null;
+			}
+
+			int bitmap = 0;
+			for (int i = 0; i < digits.Length; i++)
+			{
+				if (digits[i] == '1')
+				{
+					bitmap |= 1 << i;
+				}
+			}
+
+			return bitmap;
+		}
 
 		// fan=2
 		[XmlElement(ElementName = "fan")]
@@ -366,8 +418,22 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 		public int HddTemparature;
 		
 		// hdd_usage=36.05
-		[XmlElement(ElementName = "hdd_usage")]
+		[XmlIgnore]
 		public int HddUsage;
+
+		[XmlElement(ElementName = "hdd_usage")]
+		public string HddUsageAsString
+		{
+			get
+			{
+				return this.HddUsage.ToString(CultureInfo.InvariantCulture);
+			}
+
+			set
+			{
+				this.HddUsage = (int)decimal.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
+			}
+		}
 
 		// audio_map=0
 		[XmlElement(ElementName = "audio_map")]
@@ -450,8 +516,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 	public class DeviceInfoDeserializedFromXml
 	{
 		// vloss=11111111111
-		[XmlElement(ElementName = "vloss")]
+		[XmlIgnore]
 		public int? VideolossBitmap;
+
+		[XmlElement(ElementName = "vloss")]
+		public string VideolossAsString
+		{
+			get { return DeviceHealthDeserializedFromXml.ToDigitPerChannel(this.VideolossBitmap); }
+			set { this.VideolossBitmap = DeviceHealthDeserializedFromXml.FromDigitPerChannel(value); }
+		}
 
 		// short model name
 		[XmlElement(ElementName = "model_name")]
