@@ -330,7 +330,6 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 this.PopulateVideoSettings();
                 this.PopulateRecoridngSettingsForPrimary();
                 this.PopulateRecordingSettingsForAlternate();
-                this.PopulateCamerasList();
                 this.PopulateEventsList();
                 this.PopulateAlarmInputList();
                
