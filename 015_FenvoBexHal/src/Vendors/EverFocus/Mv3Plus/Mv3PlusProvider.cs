@@ -75,9 +75,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         {
             get
             {
-                // Enabled only counts once activated is not false. A disabled event therefore
+                // Enabled only counts once activated is true. A disabled event therefore
                 // always writes 0, whatever EventEnabled holds.
-                return (((this.EventActivated == false) ? 0 : ((this.EventEnabled == false) ? 0x80 : 0x81)));
+                return (((this.EventActivated != true) ? 0 : ((this.EventEnabled != true) ? 0x80 : 0x81)));
             }
 
             set
