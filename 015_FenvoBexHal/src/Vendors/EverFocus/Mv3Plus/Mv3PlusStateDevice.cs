@@ -184,8 +184,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public void LoadAlarmInput(Mv3PlusHttpConfiguration httpConfig)
         {
            
-            // Appends one entry per reply input without clearing AlarmInputList first. A second
-            // load doubles the list, and the save below then reads only the first twelve.
+            // Clears AlarmInputList, then adds one entry per reply input, so a second load
+            // replaces the list rather than doubling it.
+            AlarmInputList.Clear();
             foreach (AlarmInput IoItem in httpConfig.AlarmInputDeserialzedFromXml.AlarmInputs)
             {
                 var StateDeviceAlarmInputTemp = new StateDeviceAlarmInput();
@@ -457,8 +458,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         {
             // The reply's Cameras, RecordingSettingsPrimary, RecordingSettingsAlternate and
             // VideoSettings lists must each hold at least SupportedChannelCount entries, or
-            // indexing throws ArgumentOutOfRangeException. New entries are appended to Cameras, so
-            // calling this again adds another full set.
+            // indexing throws ArgumentOutOfRangeException. Cameras is cleared first, so calling
+            // this again replaces the set.
+            Cameras.Clear();
             for (int i = 0; i < SupportedChannelCount; i++)
             {
                 var stateDeviceCamera = new StateDeviceCamera();
@@ -743,7 +745,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         private void LoadEventSettings(Mv3PlusHttpConfiguration httpConfig)
         {
             // Reads exactly SupportedAlarmsCount (15) events. The reply's Events list must have at
-            // least that many entries. Each call appends to EventsList.
+            // least that many entries. Each call replaces the contents of EventsList.
+            EventsList.Clear();
             for (int i = 0; i < SupportedAlarmsCount; i++)
             {
                 var stateDeviceEvent = new StateDeviceEvent();
