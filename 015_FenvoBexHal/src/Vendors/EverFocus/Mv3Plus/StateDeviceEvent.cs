@@ -153,7 +153,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
             // Takes the shorter of the two camera list lengths, so the loop never indexes past
             // either list. For example, lists of 4 and 6 flags give min = 4.
-            var min = this.ActivatedEventRecordingCameras.Count <= item.ActivatedEventRecordingCameras.Count
+            if ((this.ActivatedEventRecordingCameras == null) != (item.ActivatedEventRecordingCameras == null))
+            {
+                return false;
+            }
+            var min = this.ActivatedEventRecordingCameras == null ? 0
+                : this.ActivatedEventRecordingCameras.Count <= item.ActivatedEventRecordingCameras.Count
                 ? this.ActivatedEventRecordingCameras.Count
                 : item.ActivatedEventRecordingCameras.Count;
             // The first camera flag that differs ends the comparison with false, before any scalar
@@ -210,7 +215,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 && (FourupModeCameraMap == item.FourupModeCameraMap)
                 && (SixupModeCameraMap == item.SixupModeCameraMap)
                 && (EightupModeCameraMap == item.EightupModeCameraMap)
-                && (NineupModeCameraMap == item.NineupModeCameraMap))      
+                && (NineupModeCameraMap == item.NineupModeCameraMap)
+                && (TwelveModeCameraMap == item.TwelveModeCameraMap))      
                 return true;
             return false;
         }
