@@ -141,6 +141,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
             return (GSensorEnabled == p.GSensorEnabled) &&
                    (HddEnabled == p.HddEnabled) &&
+                   (HddMode == p.HddMode) &&
                    (BuzzerEnabled == p.BuzzerEnabled) &&
                    (BuzzerMode == p.BuzzerMode) &&
                    (FaultLedEnabled == p.FaultLedEnabled) &&
