@@ -25,6 +25,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         private Dictionary<string, Tvr20Enums.DayOfMonth> _dayOfMonth =
             new Dictionary<string, Tvr20Enums.DayOfMonth>();
 
+        private decimal _shownHolidayNumber;
+
+        // Each holiday stored on a holiday switch, with its values from before; Cancel puts them back.
+        private readonly List<KeyValuePair<StateDeviceHoliday, StateDeviceHoliday>> _holidaysBeforeSwitch =
+            new List<KeyValuePair<StateDeviceHoliday, StateDeviceHoliday>>();
+
         private System.ComponentModel.IContainer components;
 
         private Label labelWeekendStart;
@@ -229,6 +235,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             LocalizeControls();
             LoadData();
             SetStateOnHolidayControls();
+            _shownHolidayNumber = numericUpDownHoliday.Value;
         }
 
         private void LocalizeControls()
@@ -981,11 +988,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         /// <summary>
         /// Enables only the inputs the chosen occurrence uses: the picker for Once, month and day
         /// for Annually, and month, day-of-month and day-of-week for On day. Disabled controls keep
-        /// their values. SelectedValue must hold a HolidayOccurrence for the cast to succeed.
+        /// their values. With no occurrence selected the controls are set as for Never.
         /// </summary>
         private void SetStateOnHolidayControls()
         {
-            switch ((Tvr20Enums.HolidayOccurrence) comboBoxHolidayOccurrence.SelectedValue)
+            switch (comboBoxHolidayOccurrence.SelectedValue == null
+                ? Tvr20Enums.HolidayOccurrence.Never
+                : (Tvr20Enums.HolidayOccurrence) comboBoxHolidayOccurrence.SelectedValue)
             {
                 case Tvr20Enums.HolidayOccurrence.Never:
                     dateTimePickerHoliday.Enabled = false;
@@ -1029,8 +1038,41 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         /// </summary>
         private void numericUpDownHoliday_ValueChanged(object sender, EventArgs e)
         {
+            // Keep the edits of the holiday shown until now before the new one is loaded.
+            var newHolidayNumber = numericUpDownHoliday.Value;
+            numericUpDownHoliday.ValueChanged -= numericUpDownHoliday_ValueChanged;
+            numericUpDownHoliday.Value = _shownHolidayNumber;
+            var shownHoliday = SelectedHoliday;
+            var before = new StateDeviceHoliday();
+            CopyHoliday(shownHoliday, before);
+            _holidaysBeforeSwitch.Add(new KeyValuePair<StateDeviceHoliday, StateDeviceHoliday>(shownHoliday, before));
+            SaveHolidayData();
+            numericUpDownHoliday.Value = newHolidayNumber;
+            numericUpDownHoliday.ValueChanged += numericUpDownHoliday_ValueChanged;
+            _shownHolidayNumber = newHolidayNumber;
+
             LoadHolidayData();
             SetStateOnHolidayControls();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+            {
+                for (var i = _holidaysBeforeSwitch.Count - 1; i >= 0; i--)
+                {
+                    CopyHoliday(_holidaysBeforeSwitch[i].Value, _holidaysBeforeSwitch[i].Key);
+                }
+            }
+            base.OnFormClosed(e);
+        }
+
+        private static void CopyHoliday(StateDeviceHoliday from, StateDeviceHoliday to)
+        {
+            to.Occurrence = from.Occurrence;
+            to.OnceDate = from.OnceDate;
+            to.AnuallyDate = from.AnuallyDate;
+            to.OnDayDate = from.OnDayDate;
         }
 
         /// <summary>
