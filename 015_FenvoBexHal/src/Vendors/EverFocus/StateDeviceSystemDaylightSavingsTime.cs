@@ -1,8 +1,8 @@
 namespace FenvoBex.Hal.Vendors.EverFocus
 {
     /// <summary>
-    /// Daylight saving start and end rule. Hours are strings whose spaces are stripped on this side
-    /// only before comparing.
+    /// Daylight saving start and end rule. Hours are strings whose spaces are stripped on both sides
+    /// before comparing.
     /// </summary>
     public class StateDeviceSystemDaylightSavingsTime
     {
@@ -30,18 +30,17 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 return false;
             }
 
-            // Throws NullReferenceException if this StartHour or EndHour is null. Spaces are
-            // removed from this instance only, so "02 00" equals "0200" but not the reverse;
-            // swapping the operands can change the result.
+            // Null hours compare as equal only to null. Spaces are removed from both
+            // instances, so "02 00" equals "0200" in either order.
             return DaylightSavingsEnable == other.DaylightSavingsEnable
                    && StartMonth == other.StartMonth
                    && StartDayOfMonth == other.StartDayOfMonth
                    && StartDayOfWeek == other.StartDayOfWeek
-                   && StartHour.Replace(" ",string.Empty) == other.StartHour
+                   && StartHour?.Replace(" ",string.Empty) == other.StartHour?.Replace(" ", string.Empty)
                    && EndMonth == other.EndMonth
                    && EndDayOfMonth == other.EndDayOfMonth
                    && EndDayOfWeek == other.EndDayOfWeek
-                   && EndHour.Replace(" ", string.Empty) == other.EndHour;
+                   && EndHour?.Replace(" ", string.Empty) == other.EndHour?.Replace(" ", string.Empty);
 
         }
 
