@@ -182,6 +182,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             else
             {
                 cameraData.VideoDisplayContainer.VideoDisplay.OnButtonJpgEx(0, _filepathForSnapshot);
+                if (!File.Exists(_filepathForSnapshot))
+                {
+                    motionGridControl.BackgroundImage = null;
+                    return;
+                }
             }
             // Image.FromFile keeps the file locked until the image is disposed, which FormClosed
             // does before deleting the file.
