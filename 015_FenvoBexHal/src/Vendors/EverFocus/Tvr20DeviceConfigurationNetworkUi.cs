@@ -342,7 +342,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         {
             get
             {
-                if (DeviceState.SystemNetwork.IpAddress == null) { return 0; }
+                if (DeviceState.Lan.IpAddress == null) { return 0; }
                 if (string.IsNullOrEmpty(textBoxIpAddress.Text.Trim())) { errorProvider.SetError(textBoxIpAddress, _errorMessageBlanksNotAllowed); return 1; }
                 string errorMessage;
                 if (!DataValidation.IsValidIpAddress(textBoxIpAddress.Text.Trim(), out errorMessage)) { errorProvider.SetError(textBoxIpAddress, _errorMessageInvalidIpAddress); return 1; }
@@ -402,7 +402,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         {
             get
             {
-                if (DeviceState.SystemNetwork.DvrName == null) { return 0; }
+                if (DeviceState.Ddns.DvrName == null) { return 0; }
                 // Unlike the LAN fields, a blank DDNS entry passes.
                 if (string.IsNullOrEmpty(textBoxddnsDvrName.Text.Trim())) { return 0; }
                 if (!DataValidation.IsValidAlphaNumeric(textBoxddnsDvrName.Text.Trim())) { errorProvider.SetError(textBoxddnsDvrName, _errorMessageOnlyAlphaNumericAllowed); return 1; }
