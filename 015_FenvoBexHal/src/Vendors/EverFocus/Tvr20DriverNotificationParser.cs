@@ -99,7 +99,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 
         private int ParseIntegerFromBytes(byte byte1, byte byte2, byte byte3, byte byte4)
         {
-            return (byte1 << 4) + (byte2 << 4) + (byte3 << 4) + (byte4);
+            return (byte1 << 24) + (byte2 << 16) + (byte3 << 8) + (byte4);
         }
 
         private int? ParseCameraNumber(byte[] message)
