@@ -167,16 +167,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 
         private bool AlarmsAreEqual(Tvr20StateDevice tvr20StateDevice)
         {
-            // Each alarm here is compared against every alarm in the other state, not only the one
-            // at the same index. With an empty list on either side the result is true.
-            foreach (var thisAlarm in this.Alarms)
+            // Each alarm here is compared against the alarm at the same index in the other state.
+            // Lists of different lengths are unequal.
+            if (this.Alarms.Count != tvr20StateDevice.Alarms.Count)
+                return false;
+            for (var i = 0; i < this.Alarms.Count; i++)
             {
-                foreach (var stateAlarm in tvr20StateDevice.Alarms)
+                if (!this.Alarms[i].Equals(tvr20StateDevice.Alarms[i]))
                 {
-                    if (!thisAlarm.Equals(stateAlarm))
-                    {
-                        return false;
-                    }
+                    return false;
                 }
             }
             return true;
@@ -184,16 +183,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 
         private bool CamerasAreEqual(Tvr20StateDevice tvr20StateDevice)
         {
-            // Each camera here is compared against every camera in the other state. An empty list
-            // on either side gives true.
-            foreach (var thisCamera in Cameras)
+            // Each camera here is compared against the camera at the same index in the other state.
+            // Lists of different lengths are unequal.
+            if (Cameras.Count != tvr20StateDevice.Cameras.Count)
+                return false;
+            for (var i = 0; i < Cameras.Count; i++)
             {
-                foreach (var thatCamera in tvr20StateDevice.Cameras)
+                if (!Cameras[i].Equals(tvr20StateDevice.Cameras[i]))
                 {
-                    if (!thisCamera.Equals(thatCamera))
-                    {
-                        return false;
-                    }
+                    return false;
                 }
             }
             return true;
