@@ -58,7 +58,13 @@ namespace FenvoBex.Hal.Vendors.GE
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = 17;
+            for (int i = 0; i < 16; i++)
+            {
+                hash = unchecked(hash * 31 + _blockData[i]);
+            }
+
+            return hash;
         }
 
         public override bool Equals(object obj)
