@@ -304,12 +304,12 @@ namespace FenvoBex.Hal.Vendors.GE
 
             int index = startBlockIndex;
             // Blocks are laid out at a 16-byte stride in the buffer. Each block contributes
-            // byteCount bytes starting at its offset 0.
+            // byteCount bytes starting at startByteIndex.
             byte[] buffer = new byte[blockCount * 16];
 
             for (int i = 0; i < blockCount; i++)
             {
-                Array.Copy(configBlocks[index++].BlockData, 0, buffer,
+                Array.Copy(configBlocks[index++].BlockData, startByteIndex, buffer,
                     i * 16, byteCount);
             }
 
