@@ -165,8 +165,16 @@ namespace FenvoBex.Hal.Vendors.GE
                 GCHandle dataHandle = GCHandle.Alloc(message.MessageData, GCHandleType.Pinned);
                 // Used to Refer System.Int32 or System.Int64 or any type. Used to get the Size of unmanaged memory
                 int Size = Marshal.SizeOf(typeof(LegacyStatus.DvmreStatusMessage));
-                LegacyStatus.DvmreStatusMessage statusMessage = (LegacyStatus.DvmreStatusMessage)Marshal.PtrToStructure(dataHandle.AddrOfPinnedObject(),
+                LegacyStatus.DvmreStatusMessage statusMessage;
+                try
+                {
+                    statusMessage = (LegacyStatus.DvmreStatusMessage)Marshal.PtrToStructure(dataHandle.AddrOfPinnedObject(),
                                    typeof(LegacyStatus.DvmreStatusMessage));
+                }
+                finally
+                {
+                    dataHandle.Free();
+                }
                 string deviceModel = new string(statusMessage.ModelStr).Trim('\0');
                 _channelCount = Utilities.GetLegacyNumberOfCamerasFromDeviceModel(deviceModel);
             }
