@@ -365,15 +365,18 @@ namespace FenvoBex.Hal.Vendors.GE
 
         private byte[] DoGetResponse()
         {
-            _waitingForResponse = true;
-            try
+            lock (this)
             {
-                return GetResponse();
-            }
-            finally
-            {
-                _waitingForResponse = false;
-                socketShutDown.Set();
+                _waitingForResponse = true;
+                try
+                {
+                    return GetResponse();
+                }
+                finally
+                {
+                    _waitingForResponse = false;
+                    socketShutDown.Set();
+                }
             }
         }
 
