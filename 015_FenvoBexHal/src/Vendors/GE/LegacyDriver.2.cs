@@ -812,9 +812,10 @@ namespace FenvoBex.Hal.Vendors.GE
 				if (frameType == LocalPlaybackFrameType.VideoFrame)
 				{
 					if (cd.LocalPlaybackBufferSize < start) return;
-					// The frame time is read from bytes 7 to 10 of the buffer.
-					cd.LocalPlaybackEndTime = LocalFileGetDateTime(cd.LocalPlaybackBuffer[7], cd.LocalPlaybackBuffer[8],
-						cd.LocalPlaybackBuffer[9], cd.LocalPlaybackBuffer[10]);
+					// The frame time is read from bytes 7 to 10 of the frame's header.
+					int headerStart = start - LOCAL_PLAYBACK_VIDEOHEADER_DATASIZE;
+					cd.LocalPlaybackEndTime = LocalFileGetDateTime(cd.LocalPlaybackBuffer[headerStart + 7], cd.LocalPlaybackBuffer[headerStart + 8],
+						cd.LocalPlaybackBuffer[headerStart + 9], cd.LocalPlaybackBuffer[headerStart + 10]);
 					if (cd.LocalPlaybackEndTime >= cd.LocalPlaybackSeekTime)
 					{
 						cd.LocalPlaybackCurrentPosition = start - LOCAL_PLAYBACK_VIDEOHEADER_DATASIZE;
