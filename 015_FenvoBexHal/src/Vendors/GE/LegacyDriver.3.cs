@@ -75,6 +75,9 @@ namespace FenvoBex.Hal.Vendors.GE
             // mode and does not block on its first wait.
             fileTitleCd.LocalPlaybackFrameStepEvent.Set();
             fileTitleCd.LocalPlaybackPlayEvent.Set();
+            // The stop event is reset before the new thread starts, so a stop signal left from the
+            // last session does not end this one at once.
+            fileTitleCd.LocalPlaybackEventStopThread.Reset();
 
             LocalPlaybackThreadObject localPlaybackThreadObject = new LocalPlaybackThreadObject(fileTitleCd, _videoRenderList);
             fileTitleCd.LocalPlaybackThread = new Thread(new ParameterizedThreadStart(DoLocalFilePlayback));
@@ -96,7 +99,8 @@ namespace FenvoBex.Hal.Vendors.GE
                 cd.LocalPlaybackEventStopThread.Set();
             }
 
-            cd.LocalPlaybackThread.Join();
+            if (cd.LocalPlaybackThread != null)
+                cd.LocalPlaybackThread.Join();
             cd.LocalPlaybackBuffer = null;
             if (cd.LocalPlaybackVideoRenderer != null)
                 cd.LocalPlaybackVideoRenderer.Dispose();
@@ -123,9 +127,6 @@ namespace FenvoBex.Hal.Vendors.GE
 
             try
             {
-                // The stop event is reset on the new thread before it reads, so a stop signal left
-                // from the last session does not end this one at once.
-                localPlaybackThreadObj.Cd.LocalPlaybackEventStopThread.Reset();
                 this.LocalFileStartPlaying(localPlaybackThreadObj);
             }
             catch (Exception e)
@@ -291,6 +292,7 @@ namespace FenvoBex.Hal.Vendors.GE
                             }
                             else
                             {
+                                ActiveGeSocketPlaybackCountIncrement();
                                 DisconnectPlaybackVideoSocket();
                                 return false;
                             }
@@ -299,6 +301,7 @@ namespace FenvoBex.Hal.Vendors.GE
                     }
                     catch (Exception ex)
                     {
+                        ActiveGeSocketPlaybackCountIncrement();
                         DisconnectPlaybackVideoSocket();
                         this.FireLogWarning(ex.Message);
                         return false;
@@ -1041,6 +1044,12 @@ namespace FenvoBex.Hal.Vendors.GE
                 {
                     PerformSwitchStream(video, false);
                 }
+                else
+                {
+                    // The video already holds a playback socket reference, so the one just added
+                    // by InitializePlaybackMode is released.
+                    DisconnectPlaybackVideoSocket();
+                }
 
                 // The processor is stopped and the screens cleared before the read pointer moves,
                 // so no frames from the old position get drawn after the seek.
@@ -1153,8 +1162,8 @@ namespace FenvoBex.Hal.Vendors.GE
                 _legacyDevicePlaybackSpeed = 0;
 
                 // Stepping and fast modes stop the processor while normal play only pauses it.
-                // Resume restarts it either way. If normal play has no processor, PausePlayback is
-                // called on null.
+                // Resume restarts it either way. If normal play has no processor, nothing is
+                // paused.
                 if (_legacyDevicePlaybackState == VideoState.PlaybackRewinding ||
                     _legacyDevicePlaybackState == VideoState.PlaybackFastForwarding ||
                     _legacyDevicePlaybackState == VideoState.PlaybackFrameNext ||
@@ -1165,7 +1174,7 @@ namespace FenvoBex.Hal.Vendors.GE
                         _playbackProcessor.StopPlayback();
                     }
                 }
-                else
+                else if (_playbackProcessor != null)
                 {
                     _playbackProcessor.PausePlayback();
                 }
