@@ -264,7 +264,9 @@ namespace FenvoBex.Hal.Vendors.GE
                 DisconnectCommandAndControlSocket();
             }
             if (_diskAnalysisWorker != null) _diskAnalysisWorker.Dispose();
-            FireDiskAnalysisRetrieved(this.Device, e.Result as List<SearchResult>);
+            if (_device.Type == DeviceType.Dvse) _waitingForLegacyDeviceToProcessCommand.Set();
+            if (e.Error != null) FireException(e.Error);
+            FireDiskAnalysisRetrieved(this.Device, e.Error == null ? e.Result as List<SearchResult> : new List<SearchResult>());
         }
 
         public virtual void _diskAnalysisWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -298,7 +300,7 @@ namespace FenvoBex.Hal.Vendors.GE
                     return;
                 }
                 // This gate stays closed for the whole Dvse analysis, which stalls the live frame
-                // handlers. It is reopened only at the end; the early returns leave it closed.
+                // handlers. It is reopened when the analysis completes, including early returns.
                 _waitingForLegacyDeviceToProcessCommand.Reset();
                 do
                 {
@@ -470,7 +472,7 @@ namespace FenvoBex.Hal.Vendors.GE
 
                 // A rejected handshake tears the socket down, so _geSocketLiveVideoControl is
                 // non-null only after an accepted connection.
-                if (ProcessLiveVideoHandshakingMessage(responseMsg) == false)
+                if (responseMsg == null || ProcessLiveVideoHandshakingMessage(responseMsg) == false)
                 {
                     // A socket connection is not vaild in this app if the handshaking has not completed successfully.
                     DisconnectLiveVideoSocket();
