@@ -55,14 +55,14 @@ namespace FenvoBex.Hal.Vendors.GE
             if (messageData == null)
             {
                 // Retries the same request every 700 ms with no retry limit, so this worker blocks
-                // until the recorder answers with data. The reset event stays unset for the whole
-                // wait.
+                // until the recorder answers with data or the worker is cancelled. The reset event
+                // stays unset for the whole wait.
                 do
                 {
                     Thread.Sleep(700);
                     socketMessageResponse = Utilities.CreateSocketMessage(_geSocketCommandAndControl.SendSync(sendData));
                     messageData = socketMessageResponse.MessageData;
-                } while (messageData == null);
+                } while (messageData == null && !((BackgroundWorker)sender).CancellationPending);
             }
 
             
@@ -186,6 +186,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 {
                     FireCommandVideoFailed(video, Command.LiveShow, e.Message.ToString());
                     FireException(new Exception("Failed to connect.", e));
+                    return;
                 }
 
             }
@@ -252,10 +253,15 @@ namespace FenvoBex.Hal.Vendors.GE
                     _geSocketLiveVideoControl.Send(sendData);
                 }
                 _geSocketCommandAndControl.SendAndDontWaitForResponse(sendData);
+                if (_legacyDeviceLiveState == VideoState.Closed)
+                {
+                    FireCommandVideoFailed(video, Command.LiveShow, "Camera is disconnected or uninstalled.");
+                    return;
+                }
             }
 
-            // Reached even after the camera-disconnected reply above, so the video is still
-            // reported as Live and completed.
+            // Not reached after the camera-disconnected reply above, which reports the command
+            // as failed.
             SetVideoState(video, VideoState.Live);
             FireCommandVideoCompleted(video, Command.LiveShow);
             // A new checker worker is created on each call that gets this far. Any worker already
