@@ -30,6 +30,7 @@ namespace FenvoBex.Hal.Vendors.GE {
             }
         }
         public const DeviceType Type = DeviceType.Dvse;
+        private bool _videoExportFailed;
         #endregion
 
         #region Public Methods
@@ -76,8 +77,8 @@ namespace FenvoBex.Hal.Vendors.GE {
             }
             catch (Exception e) {
                 DisconnectCommandAndControlSocket();
-                Device.IsConnected = true;
-                _isConnected = true;
+                Device.IsConnected = false;
+                _isConnected = false;
                 throw e;
             }
         }
@@ -352,7 +353,9 @@ namespace FenvoBex.Hal.Vendors.GE {
 
             // This also runs for local files. It needs a renderer already created by LiveVideoShow
             // or by a seek from Closed.
-            cameraData.VideoRenderer.ClearVideoManager();
+            if (cameraData.VideoRenderer != null) {
+                cameraData.VideoRenderer.ClearVideoManager();
+            }
         }
 
         public override void PlaybackResume(Video video) {
@@ -497,10 +500,13 @@ namespace FenvoBex.Hal.Vendors.GE {
                 byte[] playbackFrame = ProtocolRawData.SendNextPreviousWaveletImage(100, 1, this._legacyDevicePlaybackSpeed);
                 // The frame comes back in the synchronous reply and is drawn directly after the
                 // renderer is cleared.
+                this.ConnectOnCommandAndControlSocket(false);
                 SocketMessage socketMessage = Utilities.CreateSocketMessage(_geSocketCommandAndControl.SendSync(playbackFrame));
 
-                cameraData.VideoRenderer.ClearVideoManager();
-                cameraData.VideoRenderer.ProcessWaveletData(socketMessage.MessageData, socketMessage.MessageData.Length, 11);
+                if (cameraData.VideoRenderer != null) {
+                    cameraData.VideoRenderer.ClearVideoManager();
+                    cameraData.VideoRenderer.ProcessWaveletData(socketMessage.MessageData, socketMessage.MessageData.Length, 11);
+                }
             }
             // The video ends up stored as paused, while listeners are told FramePrevious.
             this.SetVideoState(video, VideoState.PlaybackFramePrevious);
@@ -539,10 +545,13 @@ namespace FenvoBex.Hal.Vendors.GE {
                 this._legacyDevicePlaybackSpeed = 0;
 
                 byte[] playbackFrame = ProtocolRawData.SendNextPreviousWaveletImage((byte)cameraData.Video.Camera.Number, 0, this._legacyDevicePlaybackSpeed);
+                this.ConnectOnCommandAndControlSocket(false);
                 SocketMessage socketMessage = Utilities.CreateSocketMessage(_geSocketCommandAndControl.SendSync(playbackFrame));
 
-                cameraData.VideoRenderer.ClearVideoManager();
-                cameraData.VideoRenderer.ProcessWaveletData(socketMessage.MessageData, socketMessage.MessageData.Length, 11);
+                if (cameraData.VideoRenderer != null) {
+                    cameraData.VideoRenderer.ClearVideoManager();
+                    cameraData.VideoRenderer.ProcessWaveletData(socketMessage.MessageData, socketMessage.MessageData.Length, 11);
+                }
             }
             // The video ends up stored as paused, while listeners are told FrameNext.
             this.SetVideoState(video, VideoState.PlaybackFrameNext);
@@ -656,6 +665,7 @@ namespace FenvoBex.Hal.Vendors.GE {
             cameraData.ExportInfo.StatusChecker = videoExportStatusCheckerWorker;
             cameraData.Video = video;
             _videoExportAborted = false;
+            _videoExportFailed = false;
             // ExportStart is reported before the worker starts. The final completion is reported
             // from the worker's completed event.
             this.FireCommandVideoCompleted(video, Command.ExportStart);
@@ -738,13 +748,15 @@ namespace FenvoBex.Hal.Vendors.GE {
         private void videoExportStatusChecker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
                 // The socket is dropped first, and the next command reconnects through
                 // ConnectOnCommandAndControlSocket. The footer and the 100 percent report are
-                // written only when the abort flag is not set.
+                // written only when the export was neither aborted nor failed.
                 this.DisconnectCommandAndControlSocket();
                 CameraData cameraData = e.Result as CameraData;
                 if (cameraData != null) {
                     if (_videoExportAborted) {
                         cameraData.ExportInfo = null;
                         this.FireCommandVideoCompleted(cameraData.Video, Command.ExportStop);
+                    } else if (_videoExportFailed) {
+                        cameraData.ExportInfo = null;
                     } else {
                         this.WriteVideoFileFooter(cameraData.Video, cameraData.ExportInfo.VideoFile);
                         this.FireExportProgress(cameraData.Video, 100);
@@ -804,6 +816,7 @@ namespace FenvoBex.Hal.Vendors.GE {
                     // of 10:15:30.400 becomes 10:15:30, so a frame stamped 10:15:30 can match.
                     if (isFirstFrame == true && timeOfLastProcessedWaveletImage != exportInfo.VideoFile.StartTime) {
                         this.FireCommandVideoFailed(cameraData.Video, Command.ExportVideo, string.Format("No recorded data for specified time range.\nLast recorded data is {0}\n", timeOfLastProcessedWaveletImage));
+                        _videoExportFailed = true;
                         return;
                     }
                     isFirstFrame = false;
@@ -841,6 +854,7 @@ namespace FenvoBex.Hal.Vendors.GE {
             }
 
             catch (Exception x) {
+                _videoExportFailed = true;
                 this.FireCommandVideoFailed(cameraData.Video, Command.ExportVideo, x.Message);
                 this.FireException(x);
             }
