@@ -45,7 +45,8 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             // The loop exits after its current sleep, which can take up to 10 s.
             _stopRequested = true;
-            _devicesPresent.Clear();
+            lock (_devicesPresent)
+                _devicesPresent.Clear();
         }
 
 
@@ -69,7 +70,10 @@ namespace FenvoBex.Hal.Vendors.GE
             while (!_stopRequested)
             {
                 List<Device> offlines = new List<Device>();
-                foreach (Device cm in _devicesPresent)
+                List<Device> snapshot;
+                lock (_devicesPresent)
+                    snapshot = new List<Device>(_devicesPresent);
+                foreach (Device cm in snapshot)
                 {
                     try
                     {
@@ -88,11 +92,14 @@ namespace FenvoBex.Hal.Vendors.GE
                 {
                     // Removal waits until after the foreach, because the list cannot change while
                     // it is being enumerated.
-                    foreach (Device cm in offlines)
+                    lock (_devicesPresent)
                     {
-                        _devicesPresent.Remove(cm);
+                        foreach (Device cm in offlines)
+                        {
+                            _devicesPresent.Remove(cm);
+                        }
                     }
-                    DevicesOfflineDetected(offlines);
+                    FireDevicesOfflineDetected(offlines);
                 }
                 // Also sets the longest delay before an offline caddy is reported.
                 Thread.Sleep(10000);
@@ -108,7 +115,8 @@ namespace FenvoBex.Hal.Vendors.GE
 
         public void MonitorDevice(Device device)
         {
-            _devicesPresent.Add(device);
+            lock (_devicesPresent)
+                _devicesPresent.Add(device);
         }
 
         #endregion
