@@ -7,6 +7,7 @@ using System.Net.NetworkInformation;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Globalization;
 
 
 using FenvoBex.Hal;
@@ -415,7 +416,7 @@ namespace FenvoBex.Hal.Vendors.GE
             // The two capacity fields are joined as whole and fraction parts. For example, 500 and
             // 25 give 500.25.
             double diskCapacity = Convert.ToDouble(string.Format("{0}.{1}", _statusMessage.DiskCapacity1,
-                                                                 _statusMessage.DiskCapacity2));
+                                                                 _statusMessage.DiskCapacity2), CultureInfo.InvariantCulture);
             
             _diagnostics.IpAddress = _device.Address;
             // The minor part is padded to two digits. For example, 3 and 5 give "3.05".
@@ -582,7 +583,10 @@ namespace FenvoBex.Hal.Vendors.GE
             string deviceAddress = remoteEndPoint.Address.ToString();
             // A repeated announcement from a known address is ignored until the checker reports
             // that address offline.
-            if (_foundDevices.Exists( address => string.Compare(address, deviceAddress) == 0)) return;
+            lock (_foundDevices)
+            {
+                if (_foundDevices.Exists( address => string.Compare(address, deviceAddress) == 0)) return;
+            }
             String csSerial = Utilities.ExtractString(bytes, 27, 4);//iHdCaddySerialNumber.Numeric should be displayed
             short serialNumber = 0;
             // A missing serial is accepted as 0. A non-numeric serial drops the whole
@@ -594,7 +598,10 @@ namespace FenvoBex.Hal.Vendors.GE
             }
             // The address is recorded before the event fires, so a second packet arriving during
             // handling is ignored.
-            _foundDevices.Add(deviceAddress);
+            lock (_foundDevices)
+            {
+                _foundDevices.Add(deviceAddress);
+            }
             
             HardDriveCaddy device = new HardDriveCaddy();
 
@@ -633,7 +640,10 @@ namespace FenvoBex.Hal.Vendors.GE
             {
                 // Removing the address lets a later announcement from it be added again. This runs
                 // on the status checker's thread.
-                _foundDevices.Remove(device.Address);
+                lock (_foundDevices)
+                {
+                    _foundDevices.Remove(device.Address);
+                }
             }
 
             FireDevicesPresentNotDetectedChanged(lostDevices);
