@@ -15,7 +15,7 @@ namespace FenvoBex.Hal.Vendors.GE
         private LegacyMv3SystemParameter systemParameters;
         /// <summary>
         /// Set just before LoadData assigns the date picker, so the ValueChanged raised by loading
-        /// is not counted as a user edit. The handler clears it on the next change.
+        /// is not counted as a user edit. LoadData clears it again once the pickers are assigned.
         /// </summary>
         private bool _isLocalTimeUpdating;
         /// <summary>
@@ -62,6 +62,7 @@ namespace FenvoBex.Hal.Vendors.GE
             // only the time, and the two are recombined on save.
             dateTimePickerDeviceDate.Value = _stateDevice.TimeSettings.DeviceDateTime;
             dateTimePickerDeviceTime.Value = _stateDevice.TimeSettings.DeviceDateTime;
+            _isLocalTimeUpdating = false;
 
             // Must run after DataSource is set, because SelectedValue only matches items that are
             // already bound.
@@ -156,9 +157,9 @@ namespace FenvoBex.Hal.Vendors.GE
         private void SaveState()
         {
             // Stores the bound item's Value member as text.
-            _stateDevice.SystemSettings.AudioLevel = comboBoxAudioLevel.SelectedValue.ToString();
-            _stateDevice.SystemSettings.VideoStandard = comboBoxVideoStandard.SelectedValue.ToString();
-            _stateDevice.SystemSettings.DaylightRegion = comboBoxDaylightRegion.SelectedValue.ToString();
+            _stateDevice.SystemSettings.AudioLevel = comboBoxAudioLevel.SelectedValue?.ToString() ?? _stateDevice.SystemSettings.AudioLevel;
+            _stateDevice.SystemSettings.VideoStandard = comboBoxVideoStandard.SelectedValue?.ToString() ?? _stateDevice.SystemSettings.VideoStandard;
+            _stateDevice.SystemSettings.DaylightRegion = comboBoxDaylightRegion.SelectedValue?.ToString() ?? _stateDevice.SystemSettings.DaylightRegion;
 
             if (_isDeviceTimeModified)
             {
@@ -223,6 +224,17 @@ namespace FenvoBex.Hal.Vendors.GE
             // it.
             _isDeviceTimeModified = true;
             _deviceTimer.Stop();
+        }
+
+        private void dateTimePickerDeviceTime_ValueChanged(object sender, EventArgs e)
+        {
+            // A click on the up/down buttons raises no key event, so it is treated like a key edit.
+            if (Control.MouseButtons != MouseButtons.None
+                && dateTimePickerDeviceTime.ClientRectangle.Contains(dateTimePickerDeviceTime.PointToClient(Control.MousePosition)))
+            {
+                _isDeviceTimeModified = true;
+                _deviceTimer.Stop();
+            }
         }
 
         private void buttonReload_Click(object sender, EventArgs e)
@@ -377,6 +389,7 @@ namespace FenvoBex.Hal.Vendors.GE
             this.dateTimePickerDeviceTime.Value = new System.DateTime(2012, 2, 11, 0, 0, 0, 0);
             this.dateTimePickerDeviceTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DateTimePickerDeviceTime_ManualUpdate);
             this.dateTimePickerDeviceTime.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DateTimePickerDeviceTime_ManualUpdate);
+            this.dateTimePickerDeviceTime.ValueChanged += new System.EventHandler(this.dateTimePickerDeviceTime_ValueChanged);
             // 
             // buttonReload
             // 
