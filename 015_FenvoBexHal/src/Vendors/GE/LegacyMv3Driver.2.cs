@@ -362,8 +362,8 @@ namespace FenvoBex.Hal.Vendors.GE
                 cameraData.VideoRenderer.ClearScreen();
                 cameraData.VideoRenderer.Dispose();
             }
-            // The playback socket is dropped on every playback close, even when other playback
-            // cameras remain in the mask.
+            // Each playback video holds one reference on the shared playback socket (taken by
+            // InitializePlaybackMode when it was opened), so its close releases that reference.
             DisconnectPlaybackVideoSocket();
             cameraData.VideoRenderer = null;
             cameraData.EventHandlerControl = null;
@@ -468,8 +468,9 @@ namespace FenvoBex.Hal.Vendors.GE
                 long blockSize = 2097152;
                 long noOfBlocks = fileInfo.Length / blockSize;
                 // This is the start offset of the last whole block. For 3 blocks it is 2 * 2097152
-                // = 4194304. With fewer than 1 block it goes negative, and the Seek below throws.
-                long noOfBytesAfterLastBlock = ((noOfBlocks - 1) * blockSize);
+                // = 4194304. With exactly one block, the end of that block is used instead. With
+                // fewer than 1 block it goes negative, and the Seek below throws.
+                long noOfBytesAfterLastBlock = ((noOfBlocks == 1 ? 1 : noOfBlocks - 1) * blockSize);
 
                 // Only every second block boundary is probed (i = 2, 4, ...). Each probe reads the
                 // time 8 bytes into the trailing 1024-byte area of the block ending at blockSize *
@@ -613,18 +614,23 @@ namespace FenvoBex.Hal.Vendors.GE
                 if (ConnectOnPlaybackSocket() == false) return;
                 // Playback streams are paused around the header requests, which share the playback
                 // socket. They are restored afterwards with the saved speed and state.
-                SetPlaybackStateBeforeCommandAndControlOperation();
-
                 List<SearchResult> historyResults = new List<SearchResult>();
                 List<LegacyMv3MiniHeader> resultData = new List<LegacyMv3MiniHeader>();
+                try
+                {
+                SetPlaybackStateBeforeCommandAndControlOperation();
                 // The midi headers must be read and the protected ranges filled before the mini
                 // headers are fetched. GetMiniHeaders uses _protectedBlocksRange to set
                 // _protectedFlag on each header.
                 byte[] midiHeaders = GetMidiheaders();
                 GetProtectedBlocks(midiHeaders);
                 resultData = GetMiniHeaders();
-                SetPlaybackStateAfterCommandAndControlOperation();
-                DisconnectPlaybackVideoSocket();
+                }
+                finally
+                {
+                    SetPlaybackStateAfterCommandAndControlOperation();
+                    DisconnectPlaybackVideoSocket();
+                }
 
                 // GetMiniHeaders returns null when the device sends an empty body, so both null
                 // and an empty list lead to an empty result.
@@ -937,6 +943,8 @@ namespace FenvoBex.Hal.Vendors.GE
                 _geSocketLiveVideoControl.MessageReceived += _geSocketLiveVideoControl_MessageReceived;
                 _geSocketLiveVideoControl.Exception += _geSocketLiveVideoControl_Exception;
                 _geSocketLiveVideoControl.Disconnected += _geSocketLiveVideoControl_Disconnected;
+                try
+                {
                 _geSocketLiveVideoControl.Connect(ipAddress, Device.Port);
                 // Priority/type 10 (0x0A) requests a live-stream connection, with the encoded
                 // device password.
@@ -944,8 +952,6 @@ namespace FenvoBex.Hal.Vendors.GE
                 byte[] responseData = _geSocketLiveVideoControl.SendSync(connectionRequest);
 
                 SocketMessage socketMessage = Utilities.CreateSocketMessage(responseData);
-                try
-                {
                     ProcessLiveVideoHandshakingMessageSync(socketMessage);
                 }
                 catch (Exception ex)
