@@ -613,14 +613,15 @@ namespace FenvoBex.Hal.Vendors.GE
 			// refill the stack. The pop below then gives that block's last frame.
 			if (cd.LocalPlaybackIndexStack.Count == 0)
 			{
-				// Need to get previous block.
-				cd.LocalPlaybackCurrentBlockNumber--;
+				// Need to get previous block. The counter is the number of blocks loaded, so the
+				// current block is counter - 1 and the previous one counter - 2.
+				cd.LocalPlaybackCurrentBlockNumber -= 2;
 				// Block 0 stepping back gives -1, so a negative position means the file start was
 				// passed.
 				long position = cd.LocalPlaybackCurrentBlockNumber * LOCAL_PLAYBACK_BUFFER_SIZE;
 				if (position < 0)
 				{
-					cd.LocalPlaybackCurrentBlockNumber = 0;
+					cd.LocalPlaybackCurrentBlockNumber += 2;
 					return LocalPlaybackFrameType.EndOfData;
 				}
 				cd.LocalPlaybackBinReader.BaseStream.Seek(position, SeekOrigin.Begin);
@@ -634,9 +635,9 @@ namespace FenvoBex.Hal.Vendors.GE
 					frameType = LocalFileGetNextFrame(cd, ref dummyStart, ref dummyLength, ref cameraNumber);
 				} while (frameType != LocalPlaybackFrameType.InvalidFrame
 					&& cd.LocalPlaybackCurrentPosition < cd.LocalPlaybackBufferSize);
-				// Parsing forward increments the block number, so it is restored to the block just
-				// re-read.
-				cd.LocalPlaybackCurrentBlockNumber = currentBlockPosition;
+				// Parsing forward increments the block number, so it is restored to the count with
+				// the block just re-read as the last one loaded.
+				cd.LocalPlaybackCurrentBlockNumber = currentBlockPosition + 1;
 			}
 			if (cd.LocalPlaybackIndexStack.Count == 0)
 			{

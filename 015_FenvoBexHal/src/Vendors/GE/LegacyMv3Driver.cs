@@ -10,6 +10,7 @@ using System.Management;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows.Forms;
@@ -238,14 +239,14 @@ namespace FenvoBex.Hal.Vendors.GE
             {
                 // Going back from block 0 gives a negative offset, which is reported as the start
                 // of the data.
-                cd.LocalPlaybackCurrentBlockNumber--;
+                cd.LocalPlaybackCurrentBlockNumber -= 2;
                 // The product is computed as a long so that large block numbers cannot overflow
                 // int before the sign check. For example, block 3 starts at 3 ×
                 // LOCAL_PLAYBACK_BUFFER_SIZE.
                 long fsetValue = (long)cd.LocalPlaybackCurrentBlockNumber * LegacyDriver.LOCAL_PLAYBACK_BUFFER_SIZE;
                 if (fsetValue < 0)
                 {
-                    cd.LocalPlaybackCurrentBlockNumber = 0;
+                    cd.LocalPlaybackCurrentBlockNumber += 2;
                     return LegacyDriver.LocalPlaybackFrameType.EndOfData;
                 }
                 cd.LocalPlaybackBinReader.BaseStream.Seek(fsetValue, SeekOrigin.Begin);
@@ -262,7 +263,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 while (frameType != LegacyDriver.LocalPlaybackFrameType.InvalidFrame && cd.LocalPlaybackCurrentPosition < cd.LocalPlaybackBufferSize);
                 // The forward scan above increments the block number, so it is restored here to
                 // keep this block as the current one.
-                cd.LocalPlaybackCurrentBlockNumber = blockNumber;
+                cd.LocalPlaybackCurrentBlockNumber = blockNumber + 1;
             }
             if (cd.LocalPlaybackIndexStack.Count == 0)
             {
@@ -603,7 +604,7 @@ namespace FenvoBex.Hal.Vendors.GE
             byte storageStatus = this._statusMessage.DiskCapacity2;
             // The two capacity bytes are joined as whole and fractional parts of one number. For
             // example, 2 and 5 give 2.5, which is then divided by 1024 below.
-            double totalStorage = Convert.ToDouble(String.Format("{0}.{1}", this._statusMessage.DiskCapacity1, this._statusMessage.DiskCapacity2));
+            double totalStorage = Convert.ToDouble(String.Format("{0}.{1}", this._statusMessage.DiskCapacity1, this._statusMessage.DiskCapacity2), CultureInfo.InvariantCulture);
             _diagnostics.IpAddress = this._device.Address;
             // The minor part is padded to two digits, so 3 and 7 give "3.07".
             _diagnostics.FirmwareVersion = String.Format("{0}.{1:00}", Convert.ToInt16(this._statusMessage.PpcSwVer1), Convert.ToInt16(this._statusMessage.PpcSwVer2));
