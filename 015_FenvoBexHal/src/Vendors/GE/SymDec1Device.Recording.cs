@@ -78,7 +78,7 @@ namespace FenvoBex.Hal.Vendors.GE
             //
             // groupBoxRecordTimers
             //
-            this.groupBoxRecordTimers.Location = new System.Drawing.Point(1873, 159);
+            this.groupBoxRecordTimers.Location = this.groupBoxSpeedStream.Location;
             
             //
             // groupBoxCopyCameras
