@@ -348,15 +348,11 @@ namespace FenvoBex.Hal.Vendors.GE
 			Wavelet         = 0
 		}
 
-		/// <summary>
-		/// Both members serialize as "UDP", so reading the XML back always gives the first match
-		/// and never tells unicast from multicast.
-		/// </summary>
 		public enum NetworkStreamingProtocolSymDec1
 		{
 			[XmlEnum("UDP")]
 			UdpUnicast      = 0,
-			[XmlEnum("UDP")]
+			[XmlEnum("UDP Multicast")]
 			UdpMulticast    = 1
 		}
 

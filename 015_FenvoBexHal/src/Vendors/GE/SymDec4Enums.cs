@@ -123,7 +123,7 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             [XmlEnum("UDP")]
             UdpUnicast,
-            [XmlEnum("UDP")]
+            [XmlEnum("UDP Multicast")]
             UdpMulticast,
         }
 
