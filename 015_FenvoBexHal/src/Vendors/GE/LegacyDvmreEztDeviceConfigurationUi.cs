@@ -151,14 +151,14 @@ namespace FenvoBex.Hal.Vendors.GE
         }
 
         /// <summary>
-        /// Selecting fires before the switch, so SelectedTab is still the page being left. Leaving
-        /// the recording page saves cameras and recording first, so the frame-rate controls are
-        /// rebuilt from the saved values. Save results are ignored and e.Cancel is never set, so
+        /// Selecting fires before the switch, so SelectedTab is still the page being left and
+        /// e.TabPage is the page entered. Entering the recording page saves cameras and recording
+        /// first, so the frame-rate controls are rebuilt from the saved values. Save results are ignored and e.Cancel is never set, so
         /// the switch always proceeds.
         /// </summary>
         private void tabControlMain_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            if (tabControlMain.SelectedTab == tabPageRecording)
+            if (e.TabPage == tabPageRecording)
             {
                 cameras.Save();
                 recording.Save();

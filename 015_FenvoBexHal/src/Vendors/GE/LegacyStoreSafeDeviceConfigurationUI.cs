@@ -131,14 +131,14 @@ namespace FenvoBex.Hal.Vendors.GE
     #region Event Handlers
 
     /// <summary>
-    /// Selecting fires before the switch, so SelectedTab is still the tab being left. Leaving
-    /// Recording saves Cameras first, then Recording, so the frame rate controls reflect the camera
-    /// settings.
+    /// Selecting fires before the switch, so SelectedTab is still the tab being left and e.TabPage
+    /// the tab entered. Entering Recording saves Cameras first, then Recording, so the frame rate
+    /// controls reflect the camera settings.
     /// </summary>
     private void tabControlMain_Selecting(object sender, TabControlCancelEventArgs e)
     {
       // recording must save cameras first because the recording settings must be in sync with camera settings for the controls to update correctly
-      if (tabControlMain.SelectedTab == tabPageRecording)
+      if (e.TabPage == tabPageRecording)
       {
         cameras.Save();
 

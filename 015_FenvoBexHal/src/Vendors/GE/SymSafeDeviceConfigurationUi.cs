@@ -153,7 +153,7 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             // Saving cameras first lets the recording inputs be rebuilt from the saved camera
             // settings.
-            if (tabControlMain.SelectedTab == tabPageRecording)
+            if (e.TabPage == tabPageRecording)
             {
                 cameras.Save();
                 recording.UpdateRecordingInputControls();
