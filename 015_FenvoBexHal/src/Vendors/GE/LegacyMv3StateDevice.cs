@@ -119,7 +119,7 @@ namespace FenvoBex.Hal.Vendors.GE
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return DeviceDateTime.GetHashCode();
             }
         }
     }
@@ -152,7 +152,14 @@ namespace FenvoBex.Hal.Vendors.GE
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = WifiEnable.GetHashCode();
+                hash = hash * 31 + (WifiServer1 == null ? 0 : WifiServer1.GetHashCode());
+                hash = hash * 31 + (WifiServer2 == null ? 0 : WifiServer2.GetHashCode());
+                hash = hash * 31 + (Gateway == null ? 0 : Gateway.GetHashCode());
+                return hash * 31 + WifiPort;
+            }
         }
 
     }
