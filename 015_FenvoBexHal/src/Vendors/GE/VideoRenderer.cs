@@ -176,7 +176,7 @@ namespace FenvoBex.Hal.Vendors.GE
 
 		/// <summary>
 		/// Both resources are released whether bDisposing is true or false, and bDisposing only
-		/// decides whether finalization is suppressed. Each pointer is zeroed after release, so a
+		/// decides whether the size handler is removed and finalization is suppressed. Each pointer is zeroed after release, so a
 		/// repeated call does nothing.
 		/// </summary>
 		protected virtual void Dispose(bool bDisposing)
@@ -200,6 +200,11 @@ namespace FenvoBex.Hal.Vendors.GE
 
 				if (bDisposing)
 				{
+					if (_videoControl != null)
+					{
+						_videoControl.SizeChanged -= new EventHandler (VideoControl_SizeChanged);
+						_videoControl = null;
+					}
 					System.GC.SuppressFinalize (this);
 				}
 			}
