@@ -200,6 +200,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected void UploadAudioFile()
         {
+            if (_uploadHandle != -1) { return; }
             var pUploadParam = IntPtr.Zero;
             try
             {
@@ -253,9 +254,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Runs on a worker thread. Polls the upload every 500 ms until the state is 1 (success) or
-        /// 3 (failure); any other state keeps the loop going, so the thread only ends on one of
-        /// those two.
+        /// Runs on a worker thread. Polls the upload every 500 ms while the state is 2 (in progress);
+        /// 1 ends it as success and any other state ends it as a failure.
         /// </summary>
         protected void GetUploadFileStatus()
         {
@@ -276,14 +276,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // before touching controls.
                         DisplayImportedAudioFile(retMsg);
                     }
-                    else if (pStatus == 3)
+                    else if (pStatus == 2)
                     {
-                        flag = false;
-                        retMsg = CoordinatorText.GetText(TextId.HikvisionDeviceAlarmAudioMsgFailedUploadAudioFile);
+                        Thread.Sleep(500);
                     }
                     else
                     {
-                        Thread.Sleep(500);
+                        flag = false;
+                        retMsg = CoordinatorText.GetText(TextId.HikvisionDeviceAlarmAudioMsgFailedUploadAudioFile);
                     }
                 }
 
