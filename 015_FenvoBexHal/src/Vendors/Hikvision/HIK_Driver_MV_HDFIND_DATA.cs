@@ -33,7 +33,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             get
             {
                 if (_startTime == null) return null;
-                return Encoding.ASCII.GetString(_startTime, 0, Array.IndexOf<byte>(_startTime, 0x00));
+                int end = Array.IndexOf<byte>(_startTime, 0x00);
+                return Encoding.ASCII.GetString(_startTime, 0, end < 0 ? _startTime.Length : end);
             }
         }
 
@@ -44,7 +45,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             get
             {
                 if (_stopTime == null) return null;
-                return Encoding.ASCII.GetString(_stopTime, 0, Array.IndexOf<byte>(_stopTime, 0x00));
+                int end = Array.IndexOf<byte>(_stopTime, 0x00);
+                return Encoding.ASCII.GetString(_stopTime, 0, end < 0 ? _stopTime.Length : end);
             }
         }
 
