@@ -369,7 +369,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             IPAddress deviceIpAddress;
             if (!IPAddress.TryParse(ipAddress, out deviceIpAddress))
             {
-                return string.Empty;
+                ResolveDdnsConnection(device.Address, device.Port, device.UserName, device.Password, out ipAddress, out port);
+                ipAddress = ResolveDeviceAddress(ipAddress);
             }
             commandStr = string.Format("http://{0}:{1}/{2}", ipAddress, device.HttpPort, command);
             var request = this.SetupHttpRequest(device, postData, timeout, method, commandStr);
@@ -740,14 +741,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 int searchIndex = 0;
                 do
                 {
+                    hasMoreItems = false;
                     try
                     {
                         DoSearch(request, cameraNumber, searchId, ref searchIndex, ref hasMoreItems, ref results);
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine(ex.Message);
-                        return;
+                        FireException(ex);
+                        break;
                     }
                 }
                 while (hasMoreItems);
@@ -839,7 +841,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             cmSearchDescription.timeSpanList[0] = new CMSearchDescriptionTimeSpanListTimeSpan();
             cmSearchDescription.timeSpanList[0].startTime = request.FromDate.ToString("o");
             cmSearchDescription.timeSpanList[0].endTime = request.ToDate.ToString("o");
-            cmSearchDescription.searchResultPostion = searchIndex > 0 ? (searchIndex - 1).ToString() : searchIndex.ToString();
+            cmSearchDescription.searchResultPostion = searchIndex.ToString();
             cmSearchDescription.metadataList = new CMSearchDescriptionMetadataList[1];
             cmSearchDescription.metadataList[0] = new CMSearchDescriptionMetadataList();
             cmSearchDescription.metadataList[0].metadataDescriptor = "//recordType.meta.std-cgi.com";
