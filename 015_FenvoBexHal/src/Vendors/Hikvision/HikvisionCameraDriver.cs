@@ -614,14 +614,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 				vodParam.IDInfo.Channel = Convert.ToUInt32(this.DeviceChannelIndex(video.Camera.Slot));
 
 				// video.IsAlternateStream denotes whether we want the main or sub stream
-				vodParam.DrawFrame = Convert.ToByte(video.IsAlternateStream);
+				vodParam.DrawFrame = 0;
 
 				vodParam.BeginTime = playbackStartTime;
 
 				vodParam.EndTime = playbackEndTime;
 
-				// The same flag picks both the stream type and the draw-frame byte: false gives 0,
-				// true gives 1.
+				// The same flag picks the stream type: false gives 0, true gives 1.
 				vodParam.StreamType = Convert.ToByte(video.IsAlternateStream);
 
 				vodParam.SingleChanDecodeMode = 0;

@@ -804,7 +804,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     }
                 }
 
-                para.DrawFrame = playbackChoice;
+                para.DrawFrame = 0;
                 para.StreamType = playbackChoice;
                 para.SingleChanDecodeMode = Convert.ToByte(HardDecodeGpu);
 
