@@ -193,22 +193,25 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             framerate = (string)cboFrameRateAlt.SelectedItem;
 
-            // Creates a single stream with index "0" so the writes below can index [0].
-            if (this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList == null)
+            if (resolution != null)
             {
-                VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream stream =
-                    new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream();
-                stream.Index = "0";
-                stream.Resolution = 
-                    new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStreamResolution();
+                // Creates a single stream with index "0" so the writes below can index [0].
+                if (this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList == null)
+                {
+                    VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream stream =
+                        new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream();
+                    stream.Index = "0";
+                    stream.Resolution = 
+                        new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStreamResolution();
 
-                this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList = 
-                    new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream[] { stream };
+                    this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList = 
+                        new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream[] { stream };
+                }
+
+                this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].Resolution.Width  = resolution.Size.Split('x')[0];
+                this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].Resolution.Height = resolution.Size.Split('x')[1];
+                this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].FrameRate = Converters.FloatParse(framerate);
             }
-
-            this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].Resolution.Width  = resolution.Size.Split('x')[0];
-            this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].Resolution.Height = resolution.Size.Split('x')[1];
-            this._vosConfig.VideoInputList[0].PrimaryStream.DecimatedStreamList[0].FrameRate = Converters.FloatParse(framerate);
 
             // When activity detection is on, SNMP traps go only to the camera's device address.
             // When it is off, the destination list is emptied.
