@@ -488,6 +488,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			}
 			EnableUPnP = source.EnableUPnP;
 			UPnPMappedType = source.UPnPMappedType;
+			ExternalServerPort = source.ExternalServerPort;
+			ExternalHttpPort = source.ExternalHttpPort;
+			ExternalRtspPort = source.ExternalRtspPort;
 			for (int i = 0; i < UPnPNATState.Count; ++i)
 			{
 				if (UPnPNATState[i] == null)
@@ -554,6 +557,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			IpAddress = source.IpAddress;
 			SubnetMask = source.SubnetMask;
 			Gateway = source.Gateway;
+			DnsServer1 = source.DnsServer1;
+			DnsServer2 = source.DnsServer2;
 			MacAddress = source.MacAddress;
 			EnableDHCP = source.EnableDHCP;
 			MTU = source.MTU;
