@@ -317,8 +317,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     for (int index = 0; index < lnkrecCam.Count; index++)
                     {
                         HikvisionDeviceAlarmsAdvanced.CameraEnableId val = lnkrecCam[index];
-                        this._currentSelectedChannel.MotionTriggerCamera[val.Index] =
-                            checkedListBoxRecordCameras.GetItemChecked(index);
+                        if (checkedListBoxRecordCameras.GetItemCheckState(index) != System.Windows.Forms.CheckState.Indeterminate)
+                        {
+                            this._currentSelectedChannel.MotionTriggerCamera[val.Index] =
+                                checkedListBoxRecordCameras.GetItemChecked(index);
+                        }
                     }
                     break;
                 case 1:
@@ -337,16 +340,28 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             rule.IsNotifyMeOn = ConfigUtilities.GetValue(this.checkBoxUploadToClientOnAlarm);
             rule.IsEmailOn = ConfigUtilities.GetValue(this.checkBoxSendEmailOnAlarm);
             rule.IsTriggerAlarm = ConfigUtilities.GetValue(this.checkBoxTriggerAlarmOutOnAlarm);
-            rule.IsTriggerAlarm1On = this.chkListBoxTriggerAlmOut.GetItemChecked(0);
-            rule.IsTriggerAlarm2On = this.chkListBoxTriggerAlmOut.GetItemChecked(1);
-            rule.IsTriggerAlarm3On = this.chkListBoxTriggerAlmOut.GetItemChecked(2);
-            rule.IsTriggerAlarm4On = this.chkListBoxTriggerAlmOut.GetItemChecked(3);
+            rule.IsTriggerAlarm1On = this.GetTriggerAlarmItemValue(0);
+            rule.IsTriggerAlarm2On = this.GetTriggerAlarmItemValue(1);
+            rule.IsTriggerAlarm3On = this.GetTriggerAlarmItemValue(2);
+            rule.IsTriggerAlarm4On = this.GetTriggerAlarmItemValue(3);
             for (int index = 4; index < this.chkListBoxTriggerAlmOut.Items.Count; index++)
             {
                 var arr = this.alarmState.IPAlmOutName[index - 4].Key - 32;
-                rule.IsTriggerIPAlmOut[arr] = this.chkListBoxTriggerAlmOut.GetItemChecked(
-                    index);
+                if (this.chkListBoxTriggerAlmOut.GetItemCheckState(index) != System.Windows.Forms.CheckState.Indeterminate)
+                {
+                    rule.IsTriggerIPAlmOut[arr] = this.chkListBoxTriggerAlmOut.GetItemChecked(
+                        index);
+                }
             }
+        }
+
+        protected System.Boolean? GetTriggerAlarmItemValue(int index)
+        {
+            if (this.chkListBoxTriggerAlmOut.GetItemCheckState(index) == System.Windows.Forms.CheckState.Indeterminate)
+            {
+                return null;
+            }
+            return this.chkListBoxTriggerAlmOut.GetItemChecked(index);
         }
 
         private ConfigMode _mode;

@@ -137,8 +137,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         HikvisionDeviceAlarmsAdvanced.CameraEnableId cameraEnableId = lnkrecCam[i];
                         // Same row-to-camera mapping as on load; a row without a matching
                         // lnkrecCam entry is never saved.
-                        this._currentSelectedChannel.MotionTriggerCamera[cameraEnableId.Index] =
-                            this.checkedListBoxRecordCameras.GetItemChecked(i);
+                        if (this.checkedListBoxRecordCameras.GetItemCheckState(i) != CheckState.Indeterminate)
+                            this._currentSelectedChannel.MotionTriggerCamera[cameraEnableId.Index] =
+                                this.checkedListBoxRecordCameras.GetItemChecked(i);
                     }
                     eventRule.IsUploadFTPOn = ConfigUtilities.GetValue(checkBoxUploadToFTP);
                     break;
@@ -171,7 +172,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // Written for every event type, even when trigger-alarm is off, so the saved flag
             // always mirrors the first list item.
-            eventRule.IsTriggerAlarm1On = chkListBoxTriggerAlmOut.GetItemChecked(0);
+            eventRule.IsTriggerAlarm1On = GetTriggerAlarmItemValue(0);
         }
         
         protected override void Dispose(bool disposing)
