@@ -69,11 +69,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             var masks = new byte[_row*_col];
 
-            // Pixels are rounded up to cells. For example, X 40 gives column ceil(40/32) = 2 and
-            // width 70 gives 3 cells. Start plus span must stay within 15 rows and 22 columns, or
+            // The start is rounded down to a cell and the size up. For example, X 40 gives column
+            // floor(40/32) = 1 and width 70 gives 3 cells. Start plus span must stay within 15 rows and 22 columns, or
             // the index leaves masks.
-            var column = (int) Math.Ceiling(_topLeftX/_cellWidth);
-            var row = (int) Math.Ceiling(_topLeftY/_cellHeight);
+            var column = (int) Math.Floor(_topLeftX/_cellWidth);
+            var row = (int) Math.Floor(_topLeftY/_cellHeight);
             int startColumn = Convert.ToInt32(column);
             int startRow = Convert.ToInt32(row);
 
