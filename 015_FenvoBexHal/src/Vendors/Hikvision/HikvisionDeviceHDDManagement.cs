@@ -246,7 +246,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             switch (_hDDState.HDDStorageMode)
             {
                 case 1:
-                    SaveStateDiskQuota(false);
+                    if (!SaveStateDiskQuota(false))
+                    {
+                        DialogResult = DialogResult.None;
+                    }
                     break;
                 case 2:
                     SaveStateDualStream();
@@ -260,6 +263,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void comboBoxMode_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
             EnableStorageMode();
+        }
+
+        private void comboBoxGroup_SelectionChangeCommitted(object sender, System.EventArgs e)
+        {
+            LoadGroupDiskControls();
         }
 
         private void comboBoxCamera_SelectionChangeCommitted(object sender, System.EventArgs e)
@@ -290,6 +298,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected void LoadGroupDiskControls()
         {
+            if (comboBoxGroup.SelectedValue == null)
+            {
+                return;
+            }
             int grpnum = (int)comboBoxGroup.SelectedValue;
             NET_DVR_SINGLE_HDGROUP grp = _hDDState.GrpCameras.Find(
                 delegate(NET_DVR_SINGLE_HDGROUP fgrp)
@@ -488,6 +500,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected void SaveStateDiskGroupCapacity()
         {
+            if (comboBoxGroup.SelectedValue == null)
+            {
+                return;
+            }
             int grpnum = (int)comboBoxGroup.SelectedValue;
             NET_DVR_SINGLE_HDGROUP grp = _hDDState.GrpCameras.Find(
                 delegate(NET_DVR_SINGLE_HDGROUP fgrp)
@@ -711,6 +727,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.comboBoxGroup.Name = "comboBoxGroup";
             this.comboBoxGroup.Size = new Size(121, 21);
             this.comboBoxGroup.TabIndex = 89;
+            this.comboBoxGroup.SelectionChangeCommitted += new EventHandler(this.comboBoxGroup_SelectionChangeCommitted);
             // 
             // labelRecordOnGroup
             // 
