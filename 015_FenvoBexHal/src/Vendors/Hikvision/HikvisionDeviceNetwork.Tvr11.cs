@@ -301,6 +301,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _deviceState.Network.DdnsServiceProvider = ConfigUtilities.GetValue(comboBoxDdnsProvider);
 
             SaveStateDDNSPara();
+            _deviceState.NetworkState.EnableNAT = ConfigUtilities.GetValue(chkEnableNAT);
+            _deviceState.NetworkState.NATHttpPort = ConfigUtilities.GetValue(numericUpDownNATHPort);
+            _deviceState.NetworkState.NATServerPort = ConfigUtilities.GetValue(numericUpDownNATSPort);
 
             _deviceState.Network.DnsServer1 = ConfigUtilities.GetValue(textBoxDnsServer);
             _deviceState.Network.DnsServer2 = ConfigUtilities.GetValue(textBoxDnsServer2);
