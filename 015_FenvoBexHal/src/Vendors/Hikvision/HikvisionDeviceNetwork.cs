@@ -25,6 +25,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected Dictionary<uint, string> nicTypes;
         protected HikvisionDeviceNetworkAdvanced _advConfigForm;
         protected bool _isStateLoaded;
+        private bool _isDhcpLoaded;
 
         protected System.Windows.Forms.NumericUpDown numericUpDownTimeSyncInterval;
         protected System.Windows.Forms.Label labelTimeSyncInterval;
@@ -592,10 +593,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected virtual void SaveState()
         {
-            _deviceState.NetworkState.EnableDHCP = ConfigUtilities.GetValue(chkDHCP);
-            // With DHCP checked, the stored IP address, subnet mask and gateway keep their
+            // The DHCP flag is written back only when LoadDHCP filled the box from the state.
+            if (_isDhcpLoaded)
+            {
+                _deviceState.NetworkState.EnableDHCP = ConfigUtilities.GetValue(chkDHCP);
+            }
+            bool dhcpOn = _isDhcpLoaded ? chkDHCP.Checked : Convert.ToBoolean(_deviceState.NetworkState.EnableDHCP);
+            // With DHCP on, the stored IP address, subnet mask and gateway keep their
             // previous values and only the DHCP flag changes.
-            if (!chkDHCP.Checked)
+            if (!dhcpOn)
             {
                 _deviceState.Network.IpAddress = ConfigUtilities.GetValue(textBoxIpAddress);
                 _deviceState.Network.SubnetMask = ConfigUtilities.GetValue(textBoxSubnetMask);
@@ -662,6 +668,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (chkDHCP.Visible)
             {
                 ConfigUtilities.SetValue(chkDHCP, _deviceState.NetworkState.EnableDHCP);
+                _isDhcpLoaded = true;
                 ChangeIPControls();
             }
         }

@@ -113,6 +113,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// Set once Load has filled the controls from _deviceState.
         /// </summary>
         protected bool _isStateLoaded;
+        private bool _isDhcpLoaded;
 
         public HikvisionNetraDeviceNetwork()
         {
@@ -544,8 +545,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected virtual void SaveState()
         {
             this.ValidatePpoeMode();
-            this._deviceState.NetworkState.EnableDHCP = ConfigUtilities.GetValue(this.chkDHCP);
-            if (!this.chkDHCP.Checked)
+            // The DHCP flag is written back only when LoadDHCP filled the box from the state.
+            if (this._isDhcpLoaded)
+            {
+                this._deviceState.NetworkState.EnableDHCP = ConfigUtilities.GetValue(this.chkDHCP);
+            }
+            bool dhcpOn = this._isDhcpLoaded ? this.chkDHCP.Checked : Convert.ToBoolean(this._deviceState.NetworkState.EnableDHCP);
+            if (!dhcpOn)
             {
                 this._deviceState.Network.IpAddress = ConfigUtilities.GetValue(this.textBoxIpAddress);
                 this._deviceState.Network.SubnetMask = ConfigUtilities.GetValue(this.textBoxSubnetMask);
@@ -602,6 +608,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (this.chkDHCP.Visible)
             {
                 ConfigUtilities.SetValue(this.chkDHCP, this._deviceState.NetworkState.EnableDHCP);
+                this._isDhcpLoaded = true;
                 this.ChangeIPControls();
             }
         }
