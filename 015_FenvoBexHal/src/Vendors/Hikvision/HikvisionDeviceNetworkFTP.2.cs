@@ -336,6 +336,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // numericUpDownPort
             // 
             this.numericUpDownPort.Location = new System.Drawing.Point(134, 93);
+            this.numericUpDownPort.Maximum = new decimal(new int[] {
+            65535,
+            0,
+            0,
+            0});
             this.numericUpDownPort.Name = "numericUpDownPort";
             this.numericUpDownPort.Size = new System.Drawing.Size(120, 20);
             this.numericUpDownPort.TabIndex = 4;
