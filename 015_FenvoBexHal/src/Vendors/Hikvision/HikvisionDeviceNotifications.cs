@@ -70,6 +70,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         public void Reset()
         {
+            this.currentSelectedNotificationTypeIndex = 0;
+            this.comboBoxNotificationType.SelectedIndex = 0;
             this.LoadState(0);
         }
 
@@ -420,7 +422,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.InitControls();
             // Type 0 matches the initial value of currentSelectedNotificationTypeIndex. That way
             // the first combo change saves to the type that was loaded.
-            this.LoadState(0);
+            if (this._mode == ConfigMode.Single || this._mode == ConfigMode.BulkFromDevice)
+            {
+                this.LoadState(0);
+            }
+            else
+            {
+                this.CreateBlankControls();
+            }
             // This flag is set only after loading, so Save and IsValidData do nothing until the
             // controls hold real values.
             this._isStateLoaded = true;
