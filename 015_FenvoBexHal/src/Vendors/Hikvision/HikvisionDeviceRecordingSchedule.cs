@@ -236,7 +236,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // Writes the controls back into the day being left before LoadState overwrites them
             // with the newly selected day.
-            SaveState();
+            if (!SaveState())
+            {
+                comboboxWeekdays.SelectedIndex = _scheduleList.IndexOf(_currentRecordingSchedule);
+                return;
+            }
 
             _currentRecordingSchedule = _scheduleList[comboboxWeekdays.SelectedIndex];
             
