@@ -25,7 +25,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             sb.Append(string.Format("Major Type: {0}\r\n", logEntry.MajorType));
             sb.Append(string.Format("Minor Type: {0}\r\n", logEntry.MinorType));
             sb.Append(string.Format("Camera Number: {0}\r\n", logEntry.CameraNumber));
-            sb.Append(string.Format("Remote User: {0}\r\n", logEntry.RemoteHost));
+            sb.Append(string.Format("Remote User: {0}\r\n", logEntry.RemoteUser));
             sb.Append(string.Format("Remote Host: {0}\r\n", logEntry.RemoteHost));
             sb.Append(string.Format("Local User: {0}\r\n", logEntry.LocalUser));
             sb.Append(string.Format("Details: \r\n{0}", logEntry.Info));
