@@ -527,15 +527,15 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         public override void SearchAbort()
         {
-            _searchAborted = true;
-            // The flag is set before the null check, so an abort that comes before any search
-            // exists still marks the next completion as aborted.
+            // The flag is set only when a search is running, so its completion is the one marked
+            // as aborted.
             if (null == _searchWorker)
             {
                 return;
             }
             if (_searchWorker.IsBusy)
             {
+                _searchAborted = true;
                 _searchWorker.CancelAsync();
             }
         }
@@ -943,6 +943,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // RunWorkerAsync on a busy worker throws.
             if (_cameraAnalysisWorker != null && _cameraAnalysisWorker.IsBusy)
             {
+                CameraAnalysisAbort(null);
                 _cameraAnalysisWorker = CreateCameraAnalysisWorker();
             }
             if ((_diskAnalysisWorker != null && _diskAnalysisWorker.IsBusy) || (_searchWorker != null && _searchWorker.IsBusy))
