@@ -175,8 +175,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 			/// </summary>
 			protected void OnRealDataCallback(int handle, uint type, IntPtr buffer, uint size, IntPtr user) {
 				// The header has to be captured before the other steps run, because packet
-				// forwarding and decoding use it on the same call. Audio and video both call
-				// StreamFrameDecode, so with both enabled every buffer is decoded twice.
+				// forwarding and decoding use it on the same call. Audio and video share
+				// StreamFrameDecode, so with both enabled each buffer is decoded once.
 				StreamSystemHeadCollect(type, buffer, size);
 				StreamPacketProcess(type, buffer, size);
 				StreamVideoProcess(type, buffer, size);
@@ -237,6 +237,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 				packetData.Tag = Video.Tag;
 
 				StreamPacketDataCallback(Video, packetData);
+
+				if(packetData.Buffer != buffer)
+					Marshal.FreeHGlobal(packetData.Buffer);
 			}
 
 			protected void StreamVideoProcess(uint type, IntPtr buffer, uint size) {
@@ -259,7 +262,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 				if(type != 0x02)
 					return;
 
-				if(!StreamAudioEnable)
+				if(!StreamAudioEnable || StreamVideoEnable)
 					return;
 
 				StreamFrameDecode(buffer, size);
@@ -389,7 +392,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 				System.Buffer.BlockCopy(dataBuffer, 0, combinedArray, _sysHeadBuffer.Length, (int)size);
 
 				// The combined buffer comes from AllocHGlobal and is handed to the consumer.
-				// Nothing in this class frees it. For example, a 40-byte header followed by a
+				// It is freed once the consumer callback returns. For example, a 40-byte header followed by a
 				// 1000-byte payload gives BufferLength 1040.
 				packetData.Buffer = Marshal.AllocHGlobal(combinedArray.Length);
 				Marshal.Copy(combinedArray, 0, packetData.Buffer, combinedArray.Length);
