@@ -380,6 +380,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 case AlarmType.IpcIpConflict:
                     return NotificationType.Other;
 
+                case AlarmType.NetworkException:
+                    return NotificationType.NetworkFailure;
+
+                case AlarmType.DisksSpaceLow:
+                    return NotificationType.DiskSpaceLow;
+
                 default:
                     FireLogWarning(string.Format("Received unknown notification type ({0})", alarmType));
                     return NotificationType.Spam;
