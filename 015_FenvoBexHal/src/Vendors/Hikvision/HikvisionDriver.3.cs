@@ -900,7 +900,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 				{
 					MemoryStream memoryStream = new MemoryStream(buffer);
 					Image image = Image.FromStream(memoryStream);
-					image.Save(memoryStream, ImageFormat.Jpeg);
 					// The source is the one-based channel that was sent in the request, so one is
 					// subtracted to get back the camera number.
 					Camera camera = GetCamera(cameraNumber - 1);
