@@ -66,8 +66,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
                 // separate from the image read from the memory stream.
                 cameraData.Bitmap = new Bitmap(image);
             }
-            // ExportSnapshot also fires this completion event after calling this method, so the
-            // event is raised twice for one request through that path.
+            // ExportSnapshot relies on this method to fire the completion event for this path.
             FireCommandVideoCompleted(video, Command.ExportSnapshot);
             return cameraData.Bitmap;
         }
@@ -108,7 +107,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             else {
                 sshot = FrameExportSnapshotVideoNotOpen(video);
             }
-            FireCommandVideoCompleted(video, Command.ExportSnapshot);
             return sshot;
         }
 
@@ -774,8 +772,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             else if (IsLive(cd.Video))
             {
                 // With no live port known, a second real-play session is opened just to get a
-                // player port. Its handle is not kept, and the allocated client-info memory is not
-                // released here.
+                // player port. Its handle is not kept; the client-info memory is released once the
+                // call returns.
                 if (cd.LiveStreamPort < 0)
                 {
                     ClientInfo _clientInfo = new ClientInfo();
@@ -783,8 +781,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
                     _clientInfo.WindowHandle = cd.Video.DisplayHandle;
                     _clientInfo.LinkMode = 0;
                     IntPtr _clientInfoPtr = Marshal.AllocHGlobal(Marshal.SizeOf(_clientInfo));
-                    Marshal.StructureToPtr(_clientInfo, _clientInfoPtr, false);
-                    int _liveHandle = HikvisionInterop.NET_DVR_RealPlay_V30(_userId, _clientInfoPtr, null, IntPtr.Zero, true);
+                    int _liveHandle;
+                    try
+                    {
+                        Marshal.StructureToPtr(_clientInfo, _clientInfoPtr, false);
+                        _liveHandle = HikvisionInterop.NET_DVR_RealPlay_V30(_userId, _clientInfoPtr, null, IntPtr.Zero, true);
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(_clientInfoPtr);
+                    }
                     if (_liveHandle < 0)
                     {
                         throw new Exception(@"SDK call failed");
