@@ -525,7 +525,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
             StringBuilder builder = new StringBuilder();
             builder.Append("DATE,MAJOR TYPE,MINOR TYPE,CAMERA NUMBER,REMOTE USER,REMOTE HOST,LOCAL USER,INFO\r\n");
             foreach (HikvisionDriverSystemLogEntry entry in logEntries) {
-                builder.Append(string.Format("{0},{1} {2},{3},{4},{5},{6},{7},{8}\r\n",
+                builder.Append(string.Format("{0} {1},{2},{3},{4},{5},{6},{7},{8}\r\n",
                     entry.Date.ToShortDateString(),
                     entry.Date.ToString("h:mm:ss tt"),
                     entry.MajorType,
