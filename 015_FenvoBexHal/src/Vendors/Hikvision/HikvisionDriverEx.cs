@@ -504,6 +504,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     //Then report error and exit
                     FireLogWarning("Get_JPEG_CaptureConfig - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
+                    return CaptureConfig;
                 }
                 // 将非托管内存空间转换成结构体类型
                 CaptureConfig = (NET_DVR_JPEG_CAPTURE_CFG)Marshal.PtrToStructure(lpOutBuffer, typeof(NET_DVR_JPEG_CAPTURE_CFG));
@@ -670,14 +671,22 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 SetVideoState(video, VideoState.Closed);
 
                 // Local file playback is stopped, its file closed and its port freed in this
-                // order, and the camera entry is removed straight from the dictionary instead of
-                // through CameraDataRemove.
+                // order, and the video's camera data is removed straight from the camera's list
+                // instead of through CameraDataRemove.
                 int port = cd.FileData.LocalFilePort;
                 HikvisionInterop.PlayM4_Stop(port);
                 HikvisionInterop.PlayM4_CloseFile(port);
                 HikvisionInterop.PlayM4_FreePort(port);
 
-                _cameraData.Remove(video.Camera);
+                List<CameraData> cameraDataList;
+                if (_cameraData.TryGetValue(video.Camera, out cameraDataList))
+                {
+                    cameraDataList.Remove(cd);
+                    if (cameraDataList.Count == 0)
+                    {
+                        _cameraData.Remove(video.Camera);
+                    }
+                }
             }
             else
             {
