@@ -511,6 +511,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                                 "SDK call failed - Can't get Timezone DST - {0}",
                                 GetErrorMessage()));
                     }
+                    return new NET_DVR_ZONEANDDST();
                 }
                
                  m_struZoneAndDST= (NET_DVR_ZONEANDDST)Marshal.PtrToStructure(ptrSseV6Bank,
@@ -573,6 +574,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                                 "SDK call failed at GetDeviceHolidaysConfig: {0}",
                                 GetErrorMessage()));
                     }
+                    return new NET_DVR_HOLIDAY_PARAM_CFG();
                 }
                 m_struHoliday = (NET_DVR_HOLIDAY_PARAM_CFG)Marshal.PtrToStructure(ptrSseV6Bank, typeof(NET_DVR_HOLIDAY_PARAM_CFG));
 
