@@ -625,14 +625,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             try
             {
-                // A failed call only logs the SDK error text here and does not throw. The method
-                // then goes on to build T from the same buffer, so on failure the caller gets a
-                // struct from whatever the buffer holds, which is zeros unless the SDK wrote to
-                // it.
+                // A failed call logs the SDK error text and throws, so the caller never receives
+                // a struct built from a buffer the SDK did not fill.
                 if (!NET_DVR_GetDVRWorkState_V30(connectionIndex, pStruct.AddrOfPinnedObject()))
                 {
-                    Console.WriteLine(HikvisionDriver.GetErrorMessage());
-
+                    string errorMessage = HikvisionDriver.GetErrorMessage();
+                    Console.WriteLine(errorMessage);
+                    throw new InvalidOperationException(errorMessage);
                 }
                 // PtrToStructure copies the bytes into a new T before the handle is freed. The
                 // returned value therefore never points into the pinned array.
