@@ -372,7 +372,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Copies every field but shares the two camera lists. Changing a field here means changing
+        /// Copies every field and gives this object its own copies of the two camera lists. Changing a field here means changing
         /// Equals' XML form too, since equality depends on the serialized fields.
         /// </summary>
         public void CopyEvents(HikvisionMvStateDeviceEvent eventobj)
@@ -416,16 +416,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.CameraCallupTimeout = eventobj.CameraCallupTimeout;
             this.MultiplexDisplay = eventobj.MultiplexDisplay;
             this.CycleDisplayEnabled = eventobj.CycleDisplayEnabled;
-            // Shares the source's list instead of copying it, so later edits to either object's
-            // cycle display cameras show up in both.
-            this.CycleDisplayCameras = eventobj.CycleDisplayCameras;
+            // Copies the source's list, so later edits to either object's cycle display cameras
+            // stay separate.
+            this.CycleDisplayCameras = eventobj.CycleDisplayCameras == null ? null : new List<bool>(eventobj.CycleDisplayCameras);
             this.ProtectVideoEnabled = eventobj.ProtectVideoEnabled;
             this.PreAlarmDuration = eventobj.PreAlarmDuration;
             this.PostAlarmDuration = eventobj.PostAlarmDuration;
             this.ActivateAlarmFramerate = eventobj.ActivateAlarmFramerate;
-            // Shares the source's list as well, so the recording camera flags stay linked between
+            // Copies the source's list as well, so the recording camera flags stay separate between
             // the two objects after the copy.
-            this.ActivatedEventRecordingCameras = eventobj.ActivatedEventRecordingCameras;
+            this.ActivatedEventRecordingCameras = eventobj.ActivatedEventRecordingCameras == null ? null : new List<bool>(eventobj.ActivatedEventRecordingCameras);
             this.AlarmAudioEnabled = eventobj.AlarmAudioEnabled;
             this.ShutdownDvrEnabled = eventobj.ShutdownDvrEnabled;
             this.ShutDownHddEnabled = eventobj.ShutDownHddEnabled;
