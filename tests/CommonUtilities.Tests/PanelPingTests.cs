@@ -1,6 +1,8 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using CommonUtilities.General;
+using CommonUtilities.ProcessUtilities;
 using Xunit;
 
 namespace CommonUtilities.Tests
@@ -27,6 +29,36 @@ namespace CommonUtilities.Tests
         public void AnswersFalseForAClosedPort()
         {
             Assert.False(PanelPing.PerformPanelPortPing("127.0.0.4", 500));
+        }
+    }
+
+    /// <summary>LaunchConsoleProgram answers true only for a program that ran and ended with exit code 0.</summary>
+    public class LaunchConsoleProgramTests : IProcessOutputHandler
+    {
+        public ConsoleExecutableDriver.ExecutionTerminationHandler GetExecutionTermination() { return null; }
+
+        public ConsoleExecutableDriver.NewConsoleLineHandler GetNewConsoleLine() { return null; }
+
+        public void SetConsoleExecutableDriver(ConsoleExecutableDriver conExecDrv) { }
+
+        private bool Launch(string command, string args, int timeout = -1)
+        {
+            return CommonUtilities.ProcessUtilities.ProcessUtilities.LaunchConsoleProgram(command, args, this, timeout);
+        }
+
+        [Fact]
+        public void WithoutTimeout_WaitsForTheExitCode()
+        {
+            Assert.True(Launch("/bin/sh", "-c \"sleep 1; exit 0\""));
+            Assert.False(Launch("/bin/sh", "-c \"sleep 1; exit 3\""));
+        }
+
+        [Fact]
+        public void MissingProgram_AnswersFalse()
+        {
+            Task<bool> launch = Task.Run(() => Launch("missing-program.exe", ""));
+            Assert.True(launch.Wait(30000), "the launch did not return");
+            Assert.False(launch.Result);
         }
     }
 }
