@@ -116,6 +116,22 @@ namespace RALTANOR.Elrevex.TopazMigration.Tests
         }
 
         [Fact]
+        public void SecondRun_OnTheSameController_WritesTheSameRecords()
+        {
+            Run();
+            string[] records = File.ReadAllLines(Path.Combine(mOutput, "TopazRecords.csv"));
+            string second = Path.Combine(mOutput, "second");
+            Directory.CreateDirectory(second);
+            mController.SetOutputFolder(second);
+            mView.Completed = false;
+
+            Run();
+
+            Assert.Equal("Topaz Migration Complete", mView.Logs.Last());
+            Assert.Equal(records, File.ReadAllLines(Path.Combine(second, "TopazRecords.csv")));
+        }
+
+        [Fact]
         public void Cancel_RemovesTheOutputs()
         {
             mContext.OnPost = state =>
