@@ -185,5 +185,39 @@ namespace PanelUpgradeWizard.Tests
             StandInPanel.WaitUntil(() => _view.All<long>().Count == 2, 30);
             Assert.Equal(PanelUpgradeWizardPresenter.NGPBINARYINVALIDVERSION, _view.All<long>()[1]);
         }
+
+        [Fact]
+        public void SourceFileInfo_GoEntryVersionWithADash_IsChecked()
+        {
+            string image = Path.Combine(_folder, "NGP.bin");
+            // goEntry 4.0 is TruPortal 2.0, which the wizard does not take.
+            StandInPanel.WriteFirmware(image, "1.5.0", "4.0-a124.15.SP", Partitions(2, 2), 100);
+            LogIn();
+
+            _presenter.GetSourceFileInfo(image);
+
+            StandInPanel.WaitUntil(() => _view.All<long>().Count == 2, 30);
+            Assert.Equal(PanelUpgradeWizardPresenter.NGPBINARYINVALIDVERSION, _view.All<long>()[1]);
+        }
+
+        [Fact]
+        public void PanelInfo_ThatCannotBeRead_StillEndsTheRun()
+        {
+            ResetToolPanelState();
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ngpupgrade-127.0.0.1.state"), "ioboard=n/a\n");
+            try
+            {
+                LogIn();
+
+                _presenter.GetPanelInfo(_panel.Address);
+
+                StandInPanel.WaitUntil(() => _view.All<long>().Count == 1, 30);
+                Assert.Empty(_view.All<List<NGPPanelInfo>>());
+            }
+            finally
+            {
+                ResetToolPanelState();
+            }
+        }
     }
 }
