@@ -71,6 +71,48 @@ namespace FenvoBex.Hal.Tests
         }
 
         [Fact]
+        public void TcpMessageHandler_ReadsAMessageThatArrivesInSeveralSegments()
+        {
+            // Over TCP, bytes 3 and 4 hold the whole message length.
+            var packet = Packet("127.0.0.1", 8000, "SN123", "2.1.4 build7", "Tvn21", "Lobby", "Tcp");
+            packet[3] = (byte)(packet.Length >> 8);
+            packet[4] = (byte)packet.Length;
+            int sum = 0;
+            for (int i = 0; i < packet.Length; i++) if (i != 18 && i != 19) sum += packet[i];
+            packet[18] = (byte)((sum >> 8) & 0xFF);
+            packet[19] = (byte)(sum & 0xFF);
+
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, ((IPEndPoint)server.LocalEndpoint).Port);
+                    client.NoDelay = true;
+                    var stream = client.GetStream();
+                    var writer = new Thread(() =>
+                    {
+                        stream.Write(packet, 0, 15);
+                        Thread.Sleep(300);
+                        stream.Write(packet, 15, packet.Length - 15);
+                    });
+                    writer.Start();
+
+                    Device found = new AutoDiscoveryMessageHandlerTcp(server.AcceptTcpClient()).ProcessMessage();
+                    writer.Join();
+
+                    Assert.Equal(DeviceType.Tvn21, found.Type);
+                    Assert.Equal("Lobby", found.Title);
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void MessageHandler_RejectsABadChecksum()
         {
             var packet = Packet("127.0.0.1", 8000, "SN123", "1.0", "Tvn21", "Lobby", "Tcp");
