@@ -55,5 +55,26 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 
             Assert.True(loaded.Join(10000), "loading the region hangs");
         }
+
+        [Fact]
+        public void DeviceWindow_TwoSchedulesOfOneNameAndAStorageAlarmAfter150Hours_Opens()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var driver = _recorder.Connect();
+            var settings = driver.Configuration.Recorder.Settings;
+            settings.Storage.DesiredDuration.Value = "150";
+            settings.TimeZones.TZ = settings.TimeZones.TZ
+                .Concat(new[] { new LnrApi.TimeZonesTypeTZ { ID = "3", TzLongName = "Night" }, new LnrApi.TimeZonesTypeTZ { ID = "4", TzLongName = "Night" } })
+                .ToArray();
+
+            using (var form = driver.ConfigurationDeviceGetUi())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(150, ((NumericUpDown)form.Controls.Find("numericUpDownStorageSendAlarm", true).Single()).Value);
+                Assert.Equal(4, ((ComboBox)form.Controls.Find("comboBoxCpuScheduleId", true).Single()).Items.Count);
+            }
+            driver.DisconnectSync();
+        }
     }
 }
