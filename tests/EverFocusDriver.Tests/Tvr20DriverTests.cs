@@ -56,5 +56,46 @@ namespace EverFocusDriver.Tests
             Assert.Equal("-1", _driver.ParseResultValue("<ack><error>3</error></ack>"));
             Assert.Equal("-1", _driver.ParseResultValue(string.Empty));
         }
+
+        /// <summary>
+        /// Sets holiday 1, switches to holiday 2 and sets it, then presses the button; OK saves the window.
+        /// </summary>
+        private static void EditTwoHolidays(Tvr20StateDevice state, Tvr20Enums.HolidayOccurrence first, Tvr20Enums.HolidayOccurrence second, string button)
+        {
+            using (RecordingScheduleForm form = new RecordingScheduleForm(state))
+            using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                user.Tick += (o, e) =>
+                {
+                    user.Stop();
+                    ComboBox occurrence = (ComboBox)form.Controls.Find("comboBoxHolidayOccurrence", true).Single();
+                    occurrence.SelectedValue = first;
+                    ((NumericUpDown)form.Controls.Find("numericUpDownHoliday", true).Single()).Value = 2;
+                    occurrence.SelectedValue = second;
+                    ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+                };
+                user.Start();
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    form.SaveData();
+                }
+            }
+        }
+
+        [Fact]
+        public void ScheduleWindowOpensWithoutHolidaysAndKeepsEachEditedHolidayWithOkOnly()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
+            Tvr20StateDevice state = _driver.ConfigurationState;
+
+            EditTwoHolidays(state, Tvr20Enums.HolidayOccurrence.Once, Tvr20Enums.HolidayOccurrence.Anually, "buttonOk");
+            Assert.Equal(new Tvr20Enums.HolidayOccurrence?[] { Tvr20Enums.HolidayOccurrence.Once, Tvr20Enums.HolidayOccurrence.Anually }, new[] { state.Holiday1.Occurrence, state.Holiday2.Occurrence });
+
+            EditTwoHolidays(state, Tvr20Enums.HolidayOccurrence.Never, Tvr20Enums.HolidayOccurrence.Never, "buttonCancel");
+            Assert.Equal(new Tvr20Enums.HolidayOccurrence?[] { Tvr20Enums.HolidayOccurrence.Once, Tvr20Enums.HolidayOccurrence.Anually }, new[] { state.Holiday1.Occurrence, state.Holiday2.Occurrence });
+            Assert.Empty(_exceptions);
+        }
     }
 }
