@@ -42,5 +42,32 @@ namespace GeDriver.Tests
             Assert.Equal(new byte[] { 1, 2 }, message.MessageData);
             Assert.Null(Utilities.CreateSocketMessage(new byte[] { 0xFF, 0xFF, 105 }));
         }
+
+        [Fact]
+        public void StringFieldAfterAnotherFieldReadsBackWhatWasWritten()
+        {
+            Block[] blocks = { new Block(), new Block() };
+            // Bytes 0..3 of block 1 hold another field, the title is in its bytes 4..15.
+            BlockConverters.StringSet("ID01", blocks, 1, 1, 0, 3);
+            BlockConverters.StringSet("Front door", blocks, 1, 1, 4, 15);
+
+            Assert.Equal("Front door", BlockConverters.StringGet(blocks, 1, 1, 4, 15));
+            Assert.Equal("ID01", BlockConverters.StringGet(blocks, 1, 1, 0, 3));
+        }
+
+        [Fact]
+        public void SymDec1MulticastProtocolReadsBackFromXml()
+        {
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(SymDec4Enums.NetworkStreamingProtocolSymDec1));
+            var text = new System.IO.StringWriter();
+            serializer.Serialize(text, SymDec4Enums.NetworkStreamingProtocolSymDec1.UdpMulticast);
+
+            object read = serializer.Deserialize(new System.IO.StringReader(text.ToString()));
+
+            Assert.Equal(SymDec4Enums.NetworkStreamingProtocolSymDec1.UdpMulticast, read);
+            // Settings stored earlier hold "UDP" for unicast, which still reads as unicast.
+            Assert.Equal(SymDec4Enums.NetworkStreamingProtocolSymDec1.UdpUnicast, serializer.Deserialize(new System.IO.StringReader(
+                "<?xml version=\"1.0\"?><NetworkStreamingProtocolSymDec1>UDP</NetworkStreamingProtocolSymDec1>")));
+        }
     }
 }
