@@ -74,6 +74,25 @@ namespace GeDriver.Tests
         }
 
         [Fact]
+        public void HalPlaybackSocketClosesWithTheVideoAfterRepeatedSeeks()
+        {
+            _hal.ConnectSync(_device);
+            Video video = NewVideo(0);
+            DateTime seekTime = _dvr.Recordings[0].Start.AddMinutes(10);
+            _hal.PlaybackSeek(video, seekTime);
+            _hal.PlaybackSeek(video, seekTime.AddMinutes(5));
+            _hal.PlaybackSeek(video, seekTime.AddMinutes(10));
+            _hal.VideoClose(video);
+            int playbackConnections = _dvr.Connections.Count(priority => priority == 2);
+
+            // The playback connection was closed with the video, so the next seek opens a new one.
+            _hal.PlaybackSeek(video, seekTime);
+
+            Assert.Equal(playbackConnections + 1, _dvr.Connections.Count(priority => priority == 2));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
         public void HalAnAlarmOfTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);

@@ -46,6 +46,25 @@ namespace GeDriver.Tests
         }
 
         [Fact]
+        public void HalPlaybackSocketClosesWhenTheLastOfTwoPlaybackVideosCloses()
+        {
+            _hal.ConnectSync(_device);
+            Video first = NewVideo(0), second = NewVideo(1);
+            DateTime seekTime = _dvr.Recordings[0].Start.AddMinutes(10);
+            _hal.PlaybackSeek(first, seekTime);
+            _hal.PlaybackSeek(second, seekTime);
+            _hal.VideoClose(first);
+            _hal.VideoClose(second);
+            int playbackConnections = _dvr.Connections.Count(priority => priority == 2);
+
+            // The playback connection was closed with the last video, so the next seek opens a new one.
+            _hal.PlaybackSeek(first, seekTime);
+
+            Assert.Equal(playbackConnections + 1, _dvr.Connections.Count(priority => priority == 2));
+            _hal.DisconnectSync(_device);
+        }
+
+        [Fact]
         public void HalDiskAnalysisGivesTheClipTypesAndSearchTheRequestedOnes()
         {
             _dvr.Recordings.Add(new Recording { Camera = 2, Start = DateTime.Now.AddHours(-3), End = DateTime.Now.AddMinutes(-150), Event = true });
@@ -106,6 +125,32 @@ namespace GeDriver.Tests
             _hal.PlaybackPlay(video);
             Assert.True(WaitFor(() => _hal.VideoGetTime(video) >= start.AddSeconds(-5)));
             _hal.VideoClose(video);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void HalFileTagOfAnExportOfOneBlockGivesItsTimes()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".Mv3.video");
+            // One 2 MiB block: its trailing 1024-byte record holds the first and last second at 4
+            // and 8 (seconds since 1960, big-endian).
+            byte[] block = new byte[2 * 1024 * 1024];
+            int record = block.Length - 1024;
+            DateTime first = new DateTime(2024, 3, 5, 10, 0, 0);
+            uint seconds = (uint)(first - new DateTime(1960, 1, 1)).TotalSeconds;
+            for (int i = 0; i < 4; i++)
+            {
+                block[record + 4 + i] = (byte)(seconds >> (24 - 8 * i));
+                block[record + 8 + i] = (byte)((seconds + 9) >> (24 - 8 * i));
+            }
+            File.WriteAllBytes(path, block);
+            _hal.ConnectSync(_device);
+
+            VideoFileTag tag = _hal.GetVideoFileTag(_device, path);
+
+            Assert.Equal(first, tag.VideoStartTime);
+            Assert.Equal(first.AddSeconds(9), tag.VideoEndTime);
+            _hal.DisconnectSync(_device);
             File.Delete(path);
         }
 
