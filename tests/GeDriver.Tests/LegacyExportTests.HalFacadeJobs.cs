@@ -146,5 +146,24 @@ namespace GeDriver.Tests
             Directory.Delete(Path.GetDirectoryName(path), true);
             _hal.DisconnectSync(_device);
         }
+
+        [Fact]
+        public void HalExportVideoOfAnUnrecordedRangeFailsWithoutCompleting()
+        {
+            _hal.ConnectSync(_device);
+            string failure = null;
+            _hal.CommandVideoFailed += (v, command, message) => { if (command == Command.ExportVideo) failure = message; };
+            string path = NewExportPath("clip.Dvse.video");
+            DateTime start = ExportStart().AddHours(-5);
+
+            _hal.ExportVideo(new List<Video> { NewVideo(1) }, path, start, start.AddMinutes(2));
+
+            Assert.True(WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return failure != null; }, 30000));
+            Assert.StartsWith("No recorded data for specified time range.", failure);
+            // A completion would follow the failure at once, from the export worker's completed event.
+            Assert.False(WaitFor(() => { System.Windows.Forms.Application.DoEvents(); lock (_completed) return _completed.Contains(Command.ExportVideo); }, 2000));
+            Directory.Delete(Path.GetDirectoryName(path), true);
+            _hal.DisconnectSync(_device);
+        }
     }
 }
