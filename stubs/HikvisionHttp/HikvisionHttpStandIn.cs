@@ -235,7 +235,8 @@ namespace HikvisionHttp
         }
 
         /// <summary>
-        /// The recordings of the requested tracks that overlap the requested time span.
+        /// The recordings of the requested tracks that overlap the requested time span, one page at a time as ISAPI
+        /// pages them: at most maxResults from the 0-based searchResultPostion, status MORE while more remain.
         /// </summary>
         private string Search(XElement description)
         {
@@ -244,7 +245,10 @@ namespace HikvisionHttp
             DateTime from = span == null ? DateTime.MinValue : DateTime.Parse(span.Element("startTime").Value);
             DateTime to = span == null ? DateTime.MaxValue : DateTime.Parse(span.Element("endTime").Value);
 
-            var matches = Recordings.Where(r => (tracks.Count == 0 || tracks.Contains(r.TrackId)) && r.End > from && r.Start < to).ToList();
+            var all = Recordings.Where(r => (tracks.Count == 0 || tracks.Contains(r.TrackId)) && r.End > from && r.Start < to).OrderBy(r => r.Start).ToList();
+            int position = (int?)description.Element("searchResultPostion") ?? 0;
+            int max = (int?)description.Element("maxResults") ?? all.Count;
+            var matches = all.Skip(position).Take(max).ToList();
             var list = new XElement("matchList", matches.Select(r => new XElement("searchMatchItem",
                 new XElement("trackID", r.TrackId),
                 new XElement("timeSpan", new XElement("startTime", r.Start.ToString("yyyy-MM-ddTHH:mm:ssZ")), new XElement("endTime", r.End.ToString("yyyy-MM-ddTHH:mm:ssZ"))),
@@ -253,7 +257,7 @@ namespace HikvisionHttp
                 new XElement("metadataMatches", new XElement("metadataDescriptor", "recordType.meta.std-cgi.com/" + (r.Type ?? "timing"))))));
             return new XElement("CMSearchResult",
                 new XElement("searchID", (string)description.Element("searchID") ?? string.Empty),
-                new XElement("responseStatusStrg", "OK"),
+                new XElement("responseStatusStrg", position + matches.Count < all.Count ? "MORE" : "OK"),
                 new XElement("numOfMatches", matches.Count),
                 list).ToString();
         }

@@ -108,5 +108,41 @@ namespace Hikvision.Tests
             Assert.Equal(_recordingStart, result.StartTime);
             Assert.Equal(_recordingStart.AddHours(1), result.EndTime);
         }
+
+        [Fact]
+        public void ADeviceNamedByHostNameIsReached()
+        {
+            _device.Address = "localhost";
+
+            _hal.ConnectSync(_device);
+
+            Assert.True(_device.IsConnected);
+            Assert.Equal("TVN1104ISAPI", _device.SerialNumber);
+        }
+
+        [Fact]
+        public void ASearchOfMoreThanOnePageFindsEachRecordingOnce()
+        {
+            // 31 recordings: the driver asks 30 a page, so the device answers a second page from position 30.
+            for (int i = 0; i < 30; i++)
+                _recorder.Recordings.Add(new Recording { TrackId = "101", Start = _recordingStart.AddHours(2).AddMinutes(i), End = _recordingStart.AddHours(2).AddMinutes(i).AddSeconds(30) });
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            _hal.SearchResultsRetrieved += (device, found) => { lock (this) results = new List<SearchResult>(found); };
+            SearchRequest request = new SearchRequest { FromDate = _recordingStart.AddHours(-2), ToDate = _recordingStart.AddHours(3) };
+            request.CameraNumbers.Add(1);
+
+            _hal.Search(_device, request);
+
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < until && (results == null || results.Count < 31))
+                Thread.Sleep(50);
+            Thread.Sleep(1000);
+            lock (this)
+            {
+                Assert.Equal(31, results.Count);
+                Assert.Equal(31, new HashSet<DateTime>(results.ConvertAll(r => r.StartTime)).Count);
+            }
+        }
     }
 }
