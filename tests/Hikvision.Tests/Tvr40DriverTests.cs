@@ -218,6 +218,28 @@ namespace Hikvision.Tests
             Assert.Equal(new Size(352, 288), device.Size);
         }
 
+        [Fact]
+        public void EachSnapshotIsReportedCompletedOnce()
+        {
+            _hal.ConnectSync(_device);
+            Video video = new Video(_device.Cameras[0]) { DrawingSurface = _panel };
+            Video notOpen = new Video(_device.Cameras[1]);
+            List<Video> completed = new List<Video>();
+            _hal.CommandVideoCompleted += (v, command) => { if (command == Command.ExportSnapshot) lock (completed) completed.Add(v); };
+            _hal.LiveVideoShow(video);
+
+            _hal.ExportSnapshot(video);
+            _hal.VideoClose(video);
+            _hal.ExportSnapshot(notOpen);
+            DateTime end = DateTime.Now.AddSeconds(1);
+            Pump(() => DateTime.Now > end);
+
+            lock (completed) {
+                Assert.Equal(1, completed.FindAll(v => v == video).Count);
+                Assert.Equal(1, completed.FindAll(v => v == notOpen).Count);
+            }
+        }
+
         /// <summary>The times of the stand-in's stream packets (40-byte "IMKH" header, then "HDST" packets of the recorder's clock) in data.</summary>
         private static List<DateTime> StreamTimes(byte[] data)
         {
