@@ -89,6 +89,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         ExtPack.StartFlagText = "$#VEH-B";
                         ExtPack.EndFlagText = "$#VEH-E";
                         ExtPack.byVersion = 0x01;
+                        ExtPack.struPlayerIdxList = new AN_PLAYER_INDEX_INFO[16];
                     }
 
                     ExtPack.struMetaDataExtra.dwVideoMap = 0;
@@ -325,15 +326,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 metaDataPacket.struMetaDataExtra.struStartTime.dwSecond = (uint)packetInfo.Second;
                 _isStartPacket = false;
             }
-            else
-            {
-                metaDataPacket.struMetaDataExtra.struEndTime.dwYear = (uint)packetInfo.Year;
-                metaDataPacket.struMetaDataExtra.struEndTime.dwMonth = (uint)packetInfo.Month;
-                metaDataPacket.struMetaDataExtra.struEndTime.dwDay = (uint)packetInfo.Day;
-                metaDataPacket.struMetaDataExtra.struEndTime.dwHour = (uint)packetInfo.Hour;
-                metaDataPacket.struMetaDataExtra.struEndTime.dwMinute = (uint)packetInfo.Minute;
-                metaDataPacket.struMetaDataExtra.struEndTime.dwSecond = (uint)packetInfo.Second;
-            }
+            metaDataPacket.struMetaDataExtra.struEndTime.dwYear = (uint)packetInfo.Year;
+            metaDataPacket.struMetaDataExtra.struEndTime.dwMonth = (uint)packetInfo.Month;
+            metaDataPacket.struMetaDataExtra.struEndTime.dwDay = (uint)packetInfo.Day;
+            metaDataPacket.struMetaDataExtra.struEndTime.dwHour = (uint)packetInfo.Hour;
+            metaDataPacket.struMetaDataExtra.struEndTime.dwMinute = (uint)packetInfo.Minute;
+            metaDataPacket.struMetaDataExtra.struEndTime.dwSecond = (uint)packetInfo.Second;
         }
 
 
@@ -497,6 +495,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // Tells the export loop to stop, so the partial file is not written to after it is
                 // deleted.
                 _abortExport = true;
+                if (_videoExportThread != null)
+                {
+                    _videoExportThread.Join();
+                }
 
                 // The partial output is removed so no broken clip is left behind.
                 if (File.Exists(_videoExportData.VideoFile.Filepath))
