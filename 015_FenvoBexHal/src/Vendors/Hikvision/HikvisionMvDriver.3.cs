@@ -348,6 +348,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     {
                         SetVideoState(video, VideoState.PlaybackFastForwarding);
                     }
+                    FireCommandVideoCompleted(video, Command.PlaybackRewind);
                     break;
 
             }
@@ -531,7 +532,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                         SetVideoState(video, VideoState.PlaybackRewinding);
                         // Reset buffer and decode type
-                        if (backwardMultiplier == 0)
+                        if (backwardMultiplier == 1)
                         {
                             ResetVideoLocalFile(port, currentPos);
                         }
