@@ -557,7 +557,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             switch (video.State)
             {
                 default:
-                    if (video.State == VideoState.PlaybackPaused || video.State == VideoState.PlaybackFrameNext)
+                    if (video.State == VideoState.PlaybackPaused || video.State == VideoState.PlaybackFrameNext || video.State == VideoState.PlaybackFramePrevious)
                     {
                         if (!HikvisionInterop.PlayM4_SetDecodeFrameType(cd.StreamPlayPort, 0))
                         {
