@@ -598,7 +598,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             #region AUX OUTPUT 
             if ( configurationInfo.MobileViewConfig.SystemVideoModeConfig.Size > 0 )
-                SystemMv.LcdScreenMode = configurationInfo.MobileViewConfig.SystemVideoModeConfig.VideoMode;
+                SystemMv.VideoMode = Convert.ToInt32 ( configurationInfo.MobileViewConfig.SystemVideoModeConfig.VideoMode );
             #endregion
 
             #region LIVE VIEW CONFIGURATION
@@ -857,8 +857,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 var currentMvEvent = configurationInfo.MobileViewConfig.EventHandleConfigs[i];
                 // Slots with zero size are unused and are skipped, so Events holds only used
-                // slots. Its indices therefore match EventHandleConfigs only while no unused slot
-                // comes before a used one, because SaveMvEventState writes Events[i] to slot i.
+                // slots. SaveMvEventState skips the same unused slots when writing them back.
                 if ( currentMvEvent.Size == 0 )
                     continue;
                 var eventState = new HikvisionMvStateDeviceEvent ( );
@@ -1293,7 +1292,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // Entries are paired by index with the lists built on load. A null on either side
             // skips that alarm, and null or empty state fields leave the device value as it is.
-            for ( var i = 0; i < configurationInfo.InputAlarms.Count; i++ )
+            for ( var i = 0; configurationInfo.InputAlarms != null && i < configurationInfo.InputAlarms.Count; i++ )
             {
                 if ( AlarmsMv.InputsDigital.Count <= i )
                     break;
@@ -1342,13 +1341,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         void SaveMvEventState ( ConfigurationDeviceInterop configurationInfo )
         {
-            // Writes Events[i] into EventHandleConfigs[i]. The config is edited on a copy and
+            // Writes Events in order into the used slots of EventHandleConfigs, skipping unused
+            // slots as load does. The config is edited on a copy and
             // stored back at the end of the loop, so the entries are value types and skipping that
             // store would lose the changes.
-            for ( var i = 0; i < Events.Count; i++ )
+            var eventIndex = 0;
+            for ( var i = 0; i < configurationInfo.MobileViewConfig.EventHandleConfigs.Count && eventIndex < Events.Count; i++ )
             {
                 var currentMvEvent = configurationInfo.MobileViewConfig.EventHandleConfigs[i];
-                var eventState = Events[i];
+                if ( currentMvEvent.Size == 0 )
+                    continue;
+                var eventState = Events[eventIndex++];
                 currentMvEvent.EventName = eventState.EventName;
                 if ( eventState.EventActivated.Value )
                     currentMvEvent.EventID = Convert.ToByte ( eventState.EventId );
