@@ -186,12 +186,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         public void Copy(HikvisionMvStateDeviceAlarmJ1939 source)
         {
+            this.Enabled = source.Enabled;
             this.ExtentionStatus = source.ExtentionStatus;
             this.MemoryStatus = source.MemoryStatus;
             this.TypeName1 = source.TypeName1;
             this.TypeName2 = source.TypeName2;
             this.TypeName3 = source.TypeName3;
             this.TypeName4 = source.TypeName4;
+            this.LibraryVersion = source.LibraryVersion;
+            this.MvbVersion = source.MvbVersion;
+            this.WorkMode = source.WorkMode;
             for (int i = 0; i < TypeAssignments.Count; i++)
             {
                 TypeAssignments[i].Copy(source.TypeAssignments[i]);
