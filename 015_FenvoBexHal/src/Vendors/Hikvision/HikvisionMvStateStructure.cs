@@ -472,6 +472,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             DeviceModel = source.DeviceModel;
             Language = source.Language;
             VideoMode = source.VideoMode;
+            DisplayCameraNameOverlay = source.DisplayCameraNameOverlay;
+            DisplayVideoStatusOverlay = source.DisplayVideoStatusOverlay;
+            DisplayGeolocationOverlay = source.DisplayGeolocationOverlay;
             // Copies only as many disks as this list already holds, since the list is never
             // resized here. The source needs at least that many entries.
             for (int i = 0; i < DiskStateInfo.Count; i++)
@@ -763,6 +766,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             EnableWifi = source.EnableWifi;
             BasicNetworkMode = source.BasicNetworkMode;
             BasicNetworkName = source.BasicNetworkName;
+            AllowHiddenSsid = source.AllowHiddenSsid;
             SecurityMode = source.SecurityMode;
             SecuritySharedKey = source.SecuritySharedKey;
             WirelessNetworkType = source.WirelessNetworkType;
