@@ -273,7 +273,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             comboBoxCodecs.Text = VideoCodecConverter.GetDisplayText(_camera.Codec);
             comboBoxStreamingType.Enabled = false;
 
-            if (comboBoxStreamingType.Items.Count > 0 && (int)_camera.VideoProtocol < comboBoxStreamingType.Items.Count)
+            if (comboBoxStreamingType.Items.Count > 0 && (int)_camera.Device.StreamingProtocol < comboBoxStreamingType.Items.Count)
             {
                 comboBoxStreamingType.SelectedIndex = (int)_camera.Device.StreamingProtocol;
                 comboBoxVideoStandard.Text = _camera.VideoStandard.ToString();
