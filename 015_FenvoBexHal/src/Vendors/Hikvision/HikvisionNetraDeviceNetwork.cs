@@ -553,11 +553,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             bool dhcpOn = this._isDhcpLoaded ? this.chkDHCP.Checked : Convert.ToBoolean(this._deviceState.NetworkState.EnableDHCP);
             if (!dhcpOn)
             {
-                this._deviceState.Network.IpAddress = ConfigUtilities.GetValue(this.textBoxIpAddress);
+                if (this._mode == ConfigMode.Single)
+                {
+                    this._deviceState.Network.IpAddress = ConfigUtilities.GetValue(this.textBoxIpAddress);
+                }
                 this._deviceState.Network.SubnetMask = ConfigUtilities.GetValue(this.textBoxSubnetMask);
                 this._deviceState.Network.Gateway = ConfigUtilities.GetValue(this.textBoxGateway);
             }
-            this._deviceState.Network.ControlPort = ConfigUtilities.GetValue(this.numericUpDownControlPort);
+            if (this._mode == ConfigMode.Single)
+            {
+                this._deviceState.Network.ControlPort = ConfigUtilities.GetValue(this.numericUpDownControlPort);
+            }
             this._deviceState.Network.HttpPort = ConfigUtilities.GetValue(this.numericUpDownHttpPort);
             this._deviceState.Network.MulticastAddress = ConfigUtilities.GetValue(this.textBoxMulticast);
             this._deviceState.NetworkState.MTU = ConfigUtilities.GetValue(this.numericUpDownMTU);
@@ -636,11 +642,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.EnableNtp(Convert.ToBoolean(this._deviceState.Network.EnableNtp));
             ConfigUtilities.SetValue(this.checkboxNtpEnable, new bool?(Convert.ToBoolean(this._deviceState.Network.EnableNtp)));
             int? ntpTimeSyncInterval = this._deviceState.Network.NtpTimeSyncInterval;
-            // Stored intervals above 255 are shown as 255, although the control accepts up to the
-            // Maximum set in InitControls.
-            if (ntpTimeSyncInterval.HasValue && ntpTimeSyncInterval.Value > 0xff)
+            // Stored intervals above the Maximum set in InitControls are shown as that Maximum.
+            if (ntpTimeSyncInterval.HasValue && ntpTimeSyncInterval.Value > 0x2760)
             {
-                ConfigUtilities.SetValue(this.numericUpDownTimeSyncInterval, new int?(0xff));
+                ConfigUtilities.SetValue(this.numericUpDownTimeSyncInterval, new int?(0x2760));
             }
             else
             {
@@ -692,6 +697,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this._deviceState.Network.DynamicDnsTypeState[ddnsServiceProvider].DdnsServerAddress = ConfigUtilities.GetValue(this.textBoxDdnsServerAddress);
             this._deviceState.Network.DynamicDnsTypeState[ddnsServiceProvider].DdnsUsername = ConfigUtilities.GetValue(this.textBoxDdnsUsername);
             this._deviceState.Network.DynamicDnsTypeState[ddnsServiceProvider].DdnsPassword = ConfigUtilities.GetValue(this.textBoxDdnsPassword);
+            this._deviceState.Network.DynamicDnsTypeState[ddnsServiceProvider].DdnsVerifyPassword = ConfigUtilities.GetValue(this.textBoxDdnsVerifyPassword);
         }
 
         /// <summary>
@@ -790,12 +796,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Clears every error icon on the page, not only the DDNS ones, and checks only that the
-        /// host name is not empty.
+        /// Clears only the host name error icon, and checks only that the host name is not empty.
         /// </summary>
         protected bool ValidateEzDDNS()
         {
-            this.errorProvider.Clear();
+            this.errorProvider.SetError(this.textBoxDdnsHostname, string.Empty);
             if (string.IsNullOrEmpty(this.textBoxDdnsHostname.Text))
             {
                 this.errorProvider.SetError(this.textBoxDdnsHostname, CoordinatorText.GetText(TextId.HikvisionDeviceNetworkEzDDNSHostNameEmpty));
