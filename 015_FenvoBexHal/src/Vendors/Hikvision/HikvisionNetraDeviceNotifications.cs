@@ -57,9 +57,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         public void Reset()
         {
-            // This reloads the selected host from the in-memory host list and notification type 0
-            // from device state.
-            LoadState(0);
+            // This reloads the selected host from the in-memory host list and the selected
+            // notification type from device state.
+            LoadState(currentSelectedNotificationTypeIndex);
         }
 
         public bool Save()
