@@ -912,15 +912,20 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.GetGMT_H_Min(GMT_Value, out h, out m);
             this.GetGMT_H_Min(this._currentGMT, out h2, out m2);
 
+            if (GMT_Value < 0)
+                m = -m;
+            if (this._currentGMT < 0)
+                m2 = -m2;
+
             h = h - h2;
             m = m - m2;
 
-            // With a negative hour difference, the sizes of hours and minutes are added and the
-            // total subtracted. Going from 8 to -5 gives hours -13 and minutes 0, so 780 minutes
+            // With a negative hour difference, the signed total of hours and minutes is negated
+            // and subtracted. Going from 8 to -5 gives hours -13 and minutes 0, so 780 minutes
             // are subtracted.
             if (h < 0)
             {
-                TimeSpan ts = TimeSpan.FromMinutes((Math.Abs(h) * 60) + Math.Abs(m));
+                TimeSpan ts = TimeSpan.FromMinutes(-((h * 60) + m));
                 // Setting Value raises ValueChanged, which stops the clock.
                 // SaveStateDeviceDateTime will then write the shifted time.
                 dateTimePickerDeviceTime.Value = dateTimePickerDeviceTime.Value.Subtract(ts);
@@ -1143,6 +1148,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // as yields null if the result is not a list of entries. Reading e.Result rethrows if
             // DoWork threw, after the button and cursor are already restored.
+            if (e.Error != null)
+            {
+                return;
+            }
+
             List<HikvisionDriverSystemLogEntry> logEntries = e.Result as List<HikvisionDriverSystemLogEntry>;
 
             HikvisionNetraDeviceSystemLog SystemLogForm = new HikvisionNetraDeviceSystemLog()
@@ -1210,9 +1220,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 return;
 
             // The unboxing casts need a selected item whose key is a UInt32. With no selection
-            // SelectedValue is null and the cast throws.
-            this._deviceState.StateNetraAdvSystem.CurrentHdmiScreenResol = (UInt32)this.comboBoxSysHdmiScreenResol.SelectedValue;
-            this._deviceState.StateNetraAdvSystem.CurrentVgaScreenResol = (UInt32)this.comboBoxSysVgaScreenResol.SelectedValue;
+            // the loaded value is kept.
+            if (this.comboBoxSysHdmiScreenResol.SelectedValue != null)
+                this._deviceState.StateNetraAdvSystem.CurrentHdmiScreenResol = (UInt32)this.comboBoxSysHdmiScreenResol.SelectedValue;
+            if (this.comboBoxSysVgaScreenResol.SelectedValue != null)
+                this._deviceState.StateNetraAdvSystem.CurrentVgaScreenResol = (UInt32)this.comboBoxSysVgaScreenResol.SelectedValue;
         }
 
         protected override void Dispose(bool disposing)
