@@ -121,7 +121,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (comboBoxDeviceType.SelectedIndex == 0 && comboBoxDeviceSelect.Items.Count > 0)
             {
-                KeyValuePair<int, string> item = (KeyValuePair<int, string>)comboBoxDeviceSelect.Items[0];
+                KeyValuePair<int, string> item = (KeyValuePair<int, string>)comboBoxDeviceSelect.Items[Math.Max(comboBoxDeviceSelect.SelectedIndex, 0)];
                 _archiveState.DiskDescription = item.Value;
             }
             else
@@ -313,7 +313,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 isValidData = false;
             }
 
-            if ((comboBoxDeviceSelect.Items.Count == 0) && (checkBoxEnableArchive.Checked))
+            if ((comboBoxDeviceType.SelectedIndex == 0) && (comboBoxDeviceSelect.Items.Count == 0) && (checkBoxEnableArchive.Checked))
             {
                 msg = CoordinatorText.GetText(TextId.HikvisionDeviceAutoArchiveMsgNoArchiveDeviceFound);
                 errorProvider.SetError(this.comboBoxDeviceSelect, msg);
@@ -465,7 +465,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 if (checkedListBoxRecordCameras.GetItemChecked(i))
                 {
-                    HikvisionStateBackupType backupType = _archiveState.ArchiveType[i];
+                    int idx = i;
+                    if (_cameras[i].IsIPCamera)
+                    {
+                        idx = _cameras[i].CameraIndex;
+                    }
+                    HikvisionStateBackupType backupType = _archiveState.ArchiveType[idx];
                     backupType.IsBackupPicture = ConfigUtilities.GetValue(checkBoxArchivePic);
                     backupType.IsBackupManualRecord = ConfigUtilities.GetValue(checkBoxManual);
                     backupType.IsBackupScheduleRecord = ConfigUtilities.GetValue(checkBoxConstant);
