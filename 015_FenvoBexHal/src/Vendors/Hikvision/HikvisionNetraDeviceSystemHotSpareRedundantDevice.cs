@@ -500,10 +500,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 int retval = 0;
                 string getdevlsterr = "";
                 lpinfo = Marshal.AllocHGlobal(infolen);
-                // Both lists are cleared before filling, so each enumeration replaces the previous
-                // results instead of appending to them.
-                workdevices.Clear();
-                redundantdevices.Clear();
+                // Each enumeration fills new lists, which replace the previous results on the UI
+                // thread instead of being appended to them.
+                List<NET_DVR_WORKING_DEVICE_INFO> newworkdevices = new List<NET_DVR_WORKING_DEVICE_INFO>();
+                List<NET_DVR_REDUNDANT_DEVICE_INFO> newredundantdevices = new List<NET_DVR_REDUNDANT_DEVICE_INFO>();
                 // Polls the SDK. Success parses one entry, failed or finish ends the loop, and any
                 // other status waits 500 ms and asks again.
                 while (loop)
@@ -518,13 +518,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             if (devinfo.Type == 0) // WORK DEVICE INFO
                             {
                                 NET_DVR_WORKING_DEVICE_INFO wkdevice = devinfo.unionDevInfo.InitWorkingDeviceInfo();
-                                workdevices.Add(wkdevice);
+                                newworkdevices.Add(wkdevice);
 
                             }
                             else // REDUNDANT DEVICE INFO
                             {
                                 NET_DVR_REDUNDANT_DEVICE_INFO rddevice = devinfo.unionDevInfo.InitRedundantDeviceInfo();
-                                redundantdevices.Add(rddevice);
+                                newredundantdevices.Add(rddevice);
                             }
                             break;
                         case (int)RemoteConfigStatus.NET_SDK_GET_NEXT_STATUS_FAILED:
@@ -550,7 +550,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     MessageBox.Show(getdevlsterr, CoordinatorText.GetText(TextId.CommonMessageBoxWarningHeader));
                 }
-                ProcessCompleteRemoteControl(getdevlsterr);
+                this.BeginInvoke(new Action(() =>
+                {
+                    workdevices = newworkdevices;
+                    redundantdevices = newredundantdevices;
+                    ProcessCompleteRemoteControl(getdevlsterr);
+                }));
             }
             catch (Exception ex)
             {
@@ -567,8 +572,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected void ProcessCompleteRemoteControl(string msg)
         {
-            // This is reached from the worker thread. BeginInvoke queues the call on the UI thread
-            // so the grids are only touched there, and the worker does not wait for it.
+            // A call from a worker thread is queued on the UI thread with BeginInvoke, so the grids
+            // are only touched there, and the worker does not wait for it.
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new Action<string>(ProcessCompleteRemoteControl), msg);
