@@ -235,8 +235,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             addparam.AddType = 0;
             addparam.DevIP.IpAddress = textBoxIpAddr.Text;
             addparam.DevPassword = textBoxPassword.Text;
-            // A ticked Enable gives 1 and an unticked one gives 0.
-            addparam.DisableBackup = Convert.ToByte(checkBoxEnable.Checked);
+            // A ticked Enable gives 0 and an unticked one gives 1.
+            addparam.DisableBackup = Convert.ToByte(!checkBoxEnable.Checked);
             remotecfg.unionParam.DvrAddParam = addparam;
             int rcfgsize = Marshal.SizeOf(typeof(NET_DVR_N_PLUS_ONE_DEVICE_PARAM));
             IntPtr ptrremotecfg = IntPtr.Zero;
