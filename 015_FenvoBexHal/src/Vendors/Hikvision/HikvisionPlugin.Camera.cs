@@ -617,7 +617,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         }
                     }
                     else
-                        FrameratesAbilities.Add(0, frameRates);
+                    {
+                        frameRates = new Dictionary<int, string>();
+                        if (!FrameratesAbilities.ContainsKey(0))
+                            FrameratesAbilities.Add(0, frameRates);
+                    }
                 }
 
                 for (int j = 0; j < compressionAbilities.Abilities[i].NodeNumber; ++j)
