@@ -1037,8 +1037,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             if (configurationInfo.HDDManagementCfg != null)
             {
-                // A fresh HDD state with sixteen quota entries is built on every load. Channel
-                // counts above sixteen would overrun this array below.
+                // A fresh HDD state with sixteen quota entries is built on every load. Each
+                // reported channel also gets a fresh entry in the loop below.
                 SystemState.HDDState = new HikvisionDeviceStateHDDManagement();
                 for (int i=0; i<16; i++)
                 {
@@ -1059,6 +1059,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 for (int i = 0; i < numberOfChannels; i++)
                 {
+                    SystemState.HDDState.DiskQuotaPerCamera[i] = new HikvisionDeviceStateHDDDiskQuota();
                     SystemState.HDDState.DiskQuotaPerCamera[i].HDDUsedPicCapacity
                         = configurationInfo.HDDManagementCfg.UsedPictureCapacity(i);
                     SystemState.HDDState.DiskQuotaPerCamera[i].HDDUsedRecCapacity
