@@ -747,7 +747,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     }
                 }
             }
-            for (int i = 1; i < tableLayoutPanelAnalogInput.RowCount; ++i)
+            for (int i = 1; _deviceState.AlarmsMv.InputsAnalog.Count > 0 && i < tableLayoutPanelAnalogInput.RowCount; ++i)
             {
                 int index = i - 1;
                 if (_deviceState.AlarmsMv.InputsAnalog[index] != null)
