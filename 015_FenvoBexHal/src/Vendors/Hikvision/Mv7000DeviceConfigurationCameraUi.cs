@@ -749,7 +749,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             
             // Title and IP address stay with each camera and are not copied.
-            cameraState.Enabled = checkBoxCameraEnable.Checked;
+            cameraState.EnabledNewValue = checkBoxCameraEnable.Checked;
             cameraState.IsDisplayTitle = checkBoxDisplayCameraNameIp.Checked;
             cameraState.IsShowDateTime = checkBoxDisplayDateTimeIp.Checked;
             cameraState.IsDisplayWeek = checkBoxDisplayDayOfWeekIp.Checked;
@@ -841,7 +841,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     cameraState.Compressions[1].FrameRate = (uint?)ConfigUtilities.GetValue(comboBoxSecondarystreamFramerate);
                 }
             }
-            if (_selectedCameraState.ResolutionAbilities.Length > 2 && _selectedCameraState.ResolutionAbilities[2].Count > 0)
+            if (cameraState.ResolutionAbilities.Length > 2 && cameraState.ResolutionAbilities[2].Count > 0
+                && cameraState.FrameratesAbilities.ContainsKey(ConfigUtilities.GetValue(comboBoxAlarmstreamResolution).Value))
             {
                 int resolutionKey = ConfigUtilities.GetValue(comboBoxAlarmstreamResolution).Value;
                 Dictionary<int, string> framerates = cameraState.FrameratesAbilities[resolutionKey];
