@@ -166,8 +166,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 textBoxSubnetMask.Text = _deviceState.NetworkState.NICCardState[1].SubnetMask;
                 textBoxGateway.Text = _deviceState.NetworkState.NICCardState[1].Gateway;
                 ConfigUtilities.SetValue(checkBoxRearDhcp, _deviceState.NetworkState.NICCardState[1].EnableDHCP);
-                textBoxDnsServer1.Text = _deviceState.Network.DnsServer1;
-                textBoxDnsServer2.Text = _deviceState.Network.DnsServer2;
+                textBoxDnsServer1.Text = _deviceState.NetworkState.NICCardState[1].DnsServer1;
+                textBoxDnsServer2.Text = _deviceState.NetworkState.NICCardState[1].DnsServer2;
 
                 comboBoxRearNicType.SelectedValue =
                     (NetworkNICTypesEnum) _deviceState.NetworkState.NICCardState[1].NicInterface.Value;
@@ -361,7 +361,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     countErrors++;
                 }
 
-            if (!DataValidation.IsValidIpAddress(textBoxDiscoveryServerIp.Text.Trim(), out errorMessage, false))
+            if (((MV7000AlarmServerType)comboBoxDiscoveryServerType.SelectedValue) == MV7000AlarmServerType.IpAddress &&
+                !DataValidation.IsValidIpAddress(textBoxDiscoveryServerIp.Text.Trim(), out errorMessage, false))
             {
                 errorProvider.SetError(textBoxDiscoveryServerIp, errorMessage);
                 countErrors++;
