@@ -181,6 +181,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // GetRelayMode, SaveNotificationsData and ColumnMode_SelectedIndexChanged all assume
             // this order.
             this.ColumnRelayMode.MaxDropDownItems = 3;
+            this.ColumnRelayMode.Items.Clear();
             this.ColumnRelayMode.Items.Add(MV7000AlarmOutputMode.Timeout.ToString());
             this.ColumnRelayMode.Items.Add(MV7000AlarmOutputMode.Latched.ToString());
             this.ColumnRelayMode.Items.Add(MV7000AlarmOutputMode.Follow.ToString());
