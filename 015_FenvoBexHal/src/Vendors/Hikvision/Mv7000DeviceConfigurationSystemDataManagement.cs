@@ -55,8 +55,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 		{
 			// database state
 			_deviceState = deviceState as HikvisionMvStateDevice;
-			// InitializeData runs below and reads _deviceState.SystemMv.DiskStateInfo, so the
-			// device state must be a HikvisionMvStateDevice with a non-null SystemMv.
+			// InitializeData runs below and reads _deviceState.SystemMv.DiskStateInfo when it is
+			// present; otherwise the disk list stays empty.
 			_mv7000DeviceConfigurationNotificationUi = configurationNotificationUi;
 
 			// initialize the dialog components
@@ -105,7 +105,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			// Removes the designer's placeholder items "1" to "8", so the list holds only the
 			// bound disks.
 			comboBoxDisk.Items.Clear();
-			var systemMv = _deviceState.SystemMv;
+			var systemMv = _deviceState != null ? _deviceState.SystemMv : null;
+			if (systemMv == null)
+			{
+				return;
+			}
 			var bindingList = new Dictionary<string, HikvisionMvStateDiskInfo>();
 			for (var i = 0; i < _deviceState.SystemMv.DiskStateInfo.Count; i++)
 			{
