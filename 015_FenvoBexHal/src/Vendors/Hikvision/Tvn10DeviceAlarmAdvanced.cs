@@ -123,7 +123,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             for (int i = 0; i < checkedListBoxRecordCameras.Items.Count; i++)
             {
-                checkedListBoxRecordCameras.SetItemChecked(i, (bool)InputAlarmState.RecordCameras[i]);
+                HikvisionNetraDeviceAlarmsAdvanced.CameraEnableId item = (HikvisionNetraDeviceAlarmsAdvanced.CameraEnableId)checkedListBoxRecordCameras.Items[i];
+                checkedListBoxRecordCameras.SetItemChecked(i, (bool)InputAlarmState.RecordCameras[item.Index]);
             }
         }
     }
