@@ -683,6 +683,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // Port N is entry N-1 in PowerPortList.
                     int PoePortNumber = cd.PoEPortNumber;
 
+                    _configurationNetraDeviceUiControl.Save();
+                    _currentDeviceState = _configurationNetraDeviceUiControl.DeviceState;
+
                     // Also set the IP camera type if needed
                     if (!_currentDeviceState.StateNetraPoePower.Equals(_initialDeviceState.StateNetraPoePower))
                     {
