@@ -109,6 +109,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     break;
             }
             this.checkBoxFullScreenOnAlarm.Enabled = isEnable;
+            this.comboBoxAlarmAudioFile.Enabled = isEnable;
             this.checkBoxBuzzerOnAlarm.Enabled = isEnable;
             this.checkBoxUploadToClientOnAlarm.Enabled = isEnable;
             this.checkBoxSendEmailOnAlarm.Enabled = isEnable;
