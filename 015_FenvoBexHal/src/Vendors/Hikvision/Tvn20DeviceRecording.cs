@@ -37,11 +37,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var localCameraList = new List<KeyValuePair<int, int>>();
             var tempCameraIndex = 0;
 
-            // Only non-IP cameras are listed, except in single mode, where every camera is listed.
+            // Only IP cameras are listed, except in single mode, where every camera is listed.
             for (var i = 0; i < _cameraCount; i++)
             {
                 var camera = _deviceState.Cameras[i];
-                if (!camera.IsIPCamera || _mode == ConfigMode.Single)
+                if (camera.IsIPCamera || _mode == ConfigMode.Single)
                 {
                     // Worked example: CameraIndex 33 gives 1, which is shown as "IP Camera 2".
                     tempCameraIndex = camera.CameraIndex - 32;
