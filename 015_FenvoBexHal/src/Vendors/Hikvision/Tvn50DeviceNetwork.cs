@@ -125,7 +125,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _deviceState.NetworkState.NICCardState[curNIC].NicInterface = ConfigUtilities.GetValue(comboNICType);
             _deviceState.NetworkState.NICCardState[curNIC].MTU = ConfigUtilities.GetValue(numericUpDownMTU);
             _deviceState.NetworkState.NICCardState[curNIC].EnableDHCP = ConfigUtilities.GetValue(chkDHCP);
-            _deviceState.NetworkState.DefaultRoute = comboDefRoute.SelectedIndex;
+            if (comboDefRoute.SelectedIndex >= 0)
+            {
+                _deviceState.NetworkState.DefaultRoute = comboDefRoute.SelectedIndex;
+            }
         }
 
         /// <summary>
@@ -156,7 +159,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     comboDefRoute.SelectedIndex = _deviceState.NetworkState.MainNIC.Value;
                 }
             }
-            // EnableNIC repopulates the adapter list and resets it to index 0. ChangeIPControls
+            // EnableNIC repopulates the adapter list and reselects the current adapter. ChangeIPControls
             // runs last so the PPPoE and DHCP rules override the enable flags.
             EnableNIC();
             EnableRoute();
@@ -165,7 +168,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         /// <summary>
         /// LAN1/LAN2 are offered only in mode 2; otherwise the single bond0 entry keeps the index
-        /// at 0. Clearing the items drops the selection, hence the reset to 0.
+        /// at 0. Clearing the items drops the selection, hence the reset to curNIC in mode 2.
         /// </summary>
         protected void PopulateNICMode(bool enablemulti)
         {
@@ -179,7 +182,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 comboNICSelect.Items.Add("bond0");
             }
-            comboNICSelect.SelectedIndex = 0;
+            comboNICSelect.SelectedIndex = enablemulti ? curNIC : 0;
         }
 
         protected void EnableNIC()
@@ -218,7 +221,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 _deviceState.NetworkState.AdapterType = ConfigUtilities.GetValue(comboNICType);
                 _deviceState.NetworkState.MTU = ConfigUtilities.GetValue(numericUpDownMTU);
                 _deviceState.NetworkState.EnableDHCP = ConfigUtilities.GetValue(chkDHCP);
-                _deviceState.NetworkState.MainNIC = comboDefRoute.SelectedIndex;
+                if (comboDefRoute.SelectedIndex >= 0)
+                {
+                    _deviceState.NetworkState.MainNIC = comboDefRoute.SelectedIndex;
+                }
             }
         }
 
