@@ -90,6 +90,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // flag then blocks checking them in the ItemCheck handler.
                         case 2: //network error
                         case 3: //IP conflict
+                            _enableDigitalAlmOut = true;
                             this.checkedListBoxTriggerDigitalOutput.SetItemCheckState(alarmOutIndex, CheckState.Unchecked);
                             _enableDigitalAlmOut = false;
                             break;
