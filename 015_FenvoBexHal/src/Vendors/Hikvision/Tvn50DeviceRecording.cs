@@ -403,7 +403,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			}
 			comboBoxChannel.Enabled = (comboBoxChannel.Items.Count > 0);
 
-            _currentChannel = channelDictionary.First().Key;
+            if (channelDictionary.Count > 0)
+            {
+                _currentChannel = channelDictionary.First().Key;
+            }
 
 			foreach (Control control in this.groupBoxCopyTo.Controls)
 			{
