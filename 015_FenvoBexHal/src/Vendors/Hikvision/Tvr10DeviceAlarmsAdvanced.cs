@@ -77,9 +77,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             else
                 checkBoxTriggerAlarmOutOnAlarm.CheckState = CheckState.Indeterminate;
 
-            // Indexes both RecordCameras and the camera list, so both need at least
-            // _numberOfAlarmInputs entries. The cast fails on a null entry.
-            for ( int i = 0; i < _numberOfAlarmInputs; i++ )
+            // Indexes both RecordCameras and the camera list, so RecordCameras needs at least
+            // as many entries as the list has items. The cast fails on a null entry.
+            for ( int i = 0; i < checkedListBoxRecordCameras.Items.Count; i++ )
             {
                 if ( (bool) InputAlarmState.RecordCameras[ i ] == true )
                     checkedListBoxRecordCameras.SetItemChecked( i, true );
