@@ -94,15 +94,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Reads every field back, including the disabled ones, so values loaded into them are
-        /// kept.
+        /// Reads the loaded fields back, including the disabled ones, so values loaded into them
+        /// are kept.
         /// </summary>
         protected override void SaveState()
         {
-            _deviceState.Network.IpAddress = ConfigUtilities.GetValue(textBoxIpAddress);
+            if (_mode == ConfigMode.Single)
+            {
+                _deviceState.Network.IpAddress = ConfigUtilities.GetValue(textBoxIpAddress);
+                _deviceState.Network.ControlPort = ConfigUtilities.GetValue(numericUpDownControlPort);
+            }
             _deviceState.Network.SubnetMask = ConfigUtilities.GetValue(textBoxSubnetMask);
             _deviceState.Network.Gateway = ConfigUtilities.GetValue(textBoxGateway);
-            _deviceState.Network.ControlPort = ConfigUtilities.GetValue(numericUpDownControlPort);
             _deviceState.Network.HttpPort = ConfigUtilities.GetValue(numericUpDownHttpPort);
             _deviceState.Network.MulticastAddress = ConfigUtilities.GetValue(textBoxMulticast);
             _deviceState.Network.EnableDdns = ConfigUtilities.GetValue(comboBoxEnableDdns);
