@@ -124,11 +124,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             else
                 chkListBoxTriggerAlmOut.Enabled = false;
 
-            // Row i is read from RecordCameras[i], so the rows are expected in RecordCameras order
-            // and each value must be non-null.
+            // Each row is read from RecordCameras at its CameraEnableId's Index, and each value
+            // must be non-null.
             for (int i = 0; i < checkedListBoxRecordCameras.Items.Count; i++)
             {
-                checkedListBoxRecordCameras.SetItemChecked(i, (bool)InputAlarmState.RecordCameras[i]);
+                HikvisionNetraDeviceAlarmsAdvanced.CameraEnableId rowItem = (HikvisionNetraDeviceAlarmsAdvanced.CameraEnableId)checkedListBoxRecordCameras.Items[i];
+                checkedListBoxRecordCameras.SetItemChecked(i, (bool)InputAlarmState.RecordCameras[rowItem.Index]);
             }
         }
     }
