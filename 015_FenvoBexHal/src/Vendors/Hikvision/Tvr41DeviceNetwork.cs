@@ -289,10 +289,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (this._advConfigForm.ShowDialog(this) == DialogResult.OK)
             {
                 // This is captured before _deviceState is replaced by the dialog's copy, so the
-                // PPPoE state can be compared before and after. EnablePppoe must hold a value at
-                // this point.
+                // PPPoE state can be compared before and after. A missing EnablePppoe value counts
+                // as zero.
                 int? ptr1 = this._deviceState.NetworkState.EnablePppoe;
-                int num = ptr1.Value;
+                int num = ptr1.GetValueOrDefault();
                 this._deviceState = this._advConfigForm.DeviceState;
                 if (this._advConfigForm.Mode == ConfigMode.Device)
                 {
