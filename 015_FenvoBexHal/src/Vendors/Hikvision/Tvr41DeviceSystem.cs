@@ -348,12 +348,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // Hour and minute parts are subtracted separately. For example, 8 to 5 gives -3 hours,
             // so 3:00 is subtracted; -12 to 1 gives 13 hours, so 780 minutes are added.
             valHour = valHour - currHour;
-            valMin = valMin - currMin;
+            valMin = (GMT < 0 ? -valMin : valMin) - (_currentGMT < 0 ? -currMin : currMin);
 
             if (valHour < 0)
             {
-                // valMin may be negative here; TimeSpan folds it into the total.
-                TimeSpan time = new TimeSpan(Math.Abs(valHour), valMin, 0);
+                // -valMin may be negative here; TimeSpan folds it into the total.
+                TimeSpan time = new TimeSpan(Math.Abs(valHour), -valMin, 0);
                 dateTimePickerDeviceTime.Value = dateTimePickerDeviceTime.Value.Subtract(time);
             }
             else
