@@ -252,12 +252,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 labelSaturation.Enabled = truvisionDevice;
                 labelHue.Enabled = truvisionDevice;
 
-                buttonMotionGrid.Enabled = (truvisionDevice && (bool)_currentCameraState.IsMotionDetectionEnabled);
-                buttonPrivacyGrid.Enabled = (truvisionDevice && _currentCameraState.PrivacyMask.Value > 0);
-                checkBoxPrivacyMasking.Enabled = (truvisionDevice && _currentCameraState.PrivacyMask.Value > 0);
-                buttonCameraTamperingGrid.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.Value > 0);
-                buttonCameraTamperingSchedule.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.Value > 0);
-                checkBoxCameraTampering.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.Value > 0);
+                buttonMotionGrid.Enabled = (truvisionDevice && _currentCameraState.IsMotionDetectionEnabled == true);
+                buttonPrivacyGrid.Enabled = (truvisionDevice && _currentCameraState.PrivacyMask.GetValueOrDefault() > 0);
+                checkBoxPrivacyMasking.Enabled = (truvisionDevice && _currentCameraState.PrivacyMask.GetValueOrDefault() > 0);
+                buttonCameraTamperingGrid.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.GetValueOrDefault() > 0);
+                buttonCameraTamperingSchedule.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.GetValueOrDefault() > 0);
+                checkBoxCameraTampering.Enabled = (truvisionDevice && _currentCameraState.CameraTampering.GetValueOrDefault() > 0);
 
                 // Unchecking it here means the EnableCameraTampering call at the end of LoadState
                 // also disables the tampering buttons.
@@ -375,10 +375,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Only acts when the box is being checked for a channel not yet marked in
-        /// _cameraVisibleList. Enabled IP cameras whose Compressions[0].Resolution is above 4 count
-        /// as two channels. Example: two enabled IP cameras, one at resolution 5, count as 3; with
-        /// MaxNumberOfIpCameras at 3, enabling one more is refused.
+        /// When the box is checked, acts only for a channel not yet marked in _cameraVisibleList;
+        /// when unchecked, the channel's mark is cleared. Enabled IP cameras whose
+        /// Compressions[0].Resolution is above 4 count as two channels. Example: two enabled IP
+        /// cameras, one at resolution 5, count as 3; with MaxNumberOfIpCameras at 3, enabling one
+        /// more is refused.
         /// </summary>
         protected virtual void CheckMaxCameraLimit()
         {
@@ -412,8 +413,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // total.
                         string msg = String.Format(CoordinatorText.GetText(TextId.HikvisionDeviceWarningEnableAnalogCameraReachLimit), enabledIpCameraCount);
                         errorProvider.SetError(checkBoxEnableCamera, msg);
-                        // Unchecking raises CheckedChanged again, but the check then does nothing
-                        // because the box is no longer checked.
+                        // Unchecking raises CheckedChanged again, but the check then only clears
+                        // this channel's mark, which is already clear.
                         checkBoxEnableCamera.Checked = false;
                         return;
                     }
@@ -422,6 +423,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         this._cameraVisibleList[this._currentChannel] = true;
                     }
                 }
+            }
+            else
+            {
+                this._cameraVisibleList[this._currentChannel] = false;
             }
         }
 
