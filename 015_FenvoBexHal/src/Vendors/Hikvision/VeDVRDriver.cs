@@ -132,9 +132,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // device. Cameras already present are kept as they are.
                 GetCamerasFromDevice();
 
-                // Both Cameras and Device.Cameras must hold at least DefaultCameras entries. The
-                // picture config is requested by slot plus one, so slot 0 asks for channel 1.
-                for (int camCount = 0; camCount < DefaultCameras; camCount++)
+                // Titles are read for up to DefaultCameras cameras present in both Cameras and
+                // Device.Cameras. The picture config is requested by slot plus one, so slot 0 asks
+                // for channel 1.
+                for (int camCount = 0; camCount < DefaultCameras && camCount < Cameras.Count && camCount < this.Device.Cameras.Count; camCount++)
                 {
                     INET_DVR_PICCFG picCfg = GetConfigurationForPicture_V30(Cameras[camCount].Slot + 1);
                     this.Device.Cameras[camCount].Title = picCfg.ChannelName;
