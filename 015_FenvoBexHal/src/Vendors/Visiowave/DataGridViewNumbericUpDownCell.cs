@@ -28,9 +28,14 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             // The grid creates its editing control from EditType, so this cast matches that type.
             _editControl = DataGridView.EditingControl as DataGridViewNumbericUpDownEditingControl;
             
-            // The formatted value must parse as a decimal, for example "42" to 42. Any other text
-            // throws FormatException.
-            _editControl.Value = decimal.Parse(initialFormattedValue.ToString());
+            // The formatted value is parsed as a decimal, for example "42" to 42, and kept within the
+            // control's range. Text that does not parse starts at the control's minimum.
+            decimal initialValue;
+            if (!decimal.TryParse(Convert.ToString(initialFormattedValue), out initialValue))
+            {
+                initialValue = _editControl.Minimum;
+            }
+            _editControl.Value = Math.Max(_editControl.Minimum, Math.Min(_editControl.Maximum, initialValue));
         }
 
         public override object Clone()
@@ -85,7 +90,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 // control's value is returned instead.
                 if (_editControl == null)
                 {
-                    return decimal.Parse(Value.ToString());
+                    decimal value;
+                    decimal.TryParse(Convert.ToString(Value), out value);
+                    return value;
                 }
                 else
                 {
