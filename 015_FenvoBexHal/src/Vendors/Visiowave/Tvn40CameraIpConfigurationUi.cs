@@ -10,7 +10,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         /// <summary>
         /// Created only in InitializeControls, and only when ConfigurationData.VosConfig is not
-        /// null. Members that use it assume it exists.
+        /// null. Some members that use it assume it exists.
         /// </summary>
         private Tvn40CameraIpConfigurationVideoUi _videoTabControl;
         private Tvn40Driver.CameraData _cameraData;
@@ -41,7 +41,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 {
                     return true;
                 }
-                var valid = _videoTabControl.IsValid;
+                var valid = _videoTabControl == null || _videoTabControl.IsValid;
                 if (!valid)
                 {
                     tabControl_Main.SelectedIndex = 2;
@@ -132,7 +132,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             else
             {
                 _fullScanNeeded = false;
-                if (config.VideoInputList != null && config.VideoInputList.Length > 0)
+                if (config != null && config.VideoInputList != null && config.VideoInputList.Length > 0)
                 {
                     foreach (var videoInput in config.VideoInputList)
                     {
@@ -218,7 +218,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             _cameraData.Netmask = textBoxNetmask.Text.Trim();
             _cameraData.Gateway = textBoxGateway.Text.Trim();
             // Activity detection is saved as on only for Checked; Indeterminate counts as off.
-            _videoTabControl.Save(_cameraData, checkBox_ActivityDetection.CheckState == System.Windows.Forms.CheckState.Checked);
+            _videoTabControl?.Save(_cameraData, checkBox_ActivityDetection.CheckState == System.Windows.Forms.CheckState.Checked);
         }
 
         /// <summary>
@@ -302,8 +302,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 cameraModel = CameraIpUtilities.GetCameraModelInfo(manufacturer, camModel.Name,
                                                                    FenvoBex.Hal.Properties.Resources.Tvn40CamerasPsia);
             }
-            _videoTabControl.CameraModelInfo = cameraModel;
-            _videoTabControl.CameraData = _cameraData;
+            if (_videoTabControl != null)
+            {
+                _videoTabControl.CameraModelInfo = cameraModel;
+                _videoTabControl.CameraData = _cameraData;
+            }
 
             groupBox_PTZ.Enabled = cameraModel.Capabilities.SupportPtz ? true : false;
             // Any combo change resets activity detection to the model's capability, replacing the
