@@ -2296,6 +2296,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 if (value < trackBarQualityPrimary.Minimum)
                     value = trackBarQualityPrimary.Minimum;
 
+                if (value > trackBarQualityPrimary.Maximum)
+                    value = trackBarQualityPrimary.Maximum;
+
                 trackBarQualityPrimary.Value = value;
             }
             //check if the decimated stream list is not null, if it is null then low bandwidth is not enabled.
