@@ -152,6 +152,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         private void Tvn40CameraIpMotionArea_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (_disposeImageWorker != null)
+            {
+                _disposeImageWorker.CancelAsync();
+            }
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
