@@ -116,8 +116,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         public void UpdateAlarmData(VisioWaveConfiguration vosConfig)
         {
             // vosConfig must not be null, because PopulateAlarmData and LoadState dereference it.
-            // _userAlarmMapping is not reset here.
             _vosConfig = vosConfig;
+
+            // Start from empty mappings so entries from the previous configuration do not remain.
+            _alarmMapping.Clear();
+            for (int i = 0; i < _userAlarmMapping.Count; ++i)
+                _userAlarmMapping[i] = "";
 
             // Populate the list of trigger cameras.
             PopulateAlarmData();
@@ -164,11 +168,13 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                             }
 
                             string cameraTitle = cameraData.Camera.Title;
-                            // Only Primary gives the plain title. PrimaryDecimated_1 and Alternate
-                            // give the "(Alt)" title, and other stream values add nothing here.
+                            // Primary and PrimaryDecimated_0 give the plain title; PrimaryDecimated_1/2,
+                            // Alternate and AlternateDecimated_0 give the "(Alt)" title, as SaveState
+                            // matches them. Other stream values add nothing here.
                             switch (eventRecording.Stream)
                             {
                                 case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.Primary:
+                                case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_0:
                                     // Add the camera name in the combo box with associated the alarm code
                                     comboBoxAlarmIn1.Items.Add(cameraTitle);
                                     comboBoxAlarmIn2.Items.Add(cameraTitle);
@@ -186,7 +192,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                                     break;
 
                                 case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_1:
+                                case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_2:
                                 case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.Alternate:
+                                case VisioWaveConfigurationVideoInputRecordingEventRecordingStream.AlternateDecimated_0:
                                     // Add the camera name in the combo box with associated the alarm code
                                     cameraTitle += "(Alt)";
                                     comboBoxAlarmIn1.Items.Add(cameraTitle);
