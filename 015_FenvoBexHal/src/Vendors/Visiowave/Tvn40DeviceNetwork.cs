@@ -93,8 +93,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 labelConnectionPort.Enabled = false;
                 numericTunnelPortValue.Enabled = false;
             }
-            // LoadState reads _isBlank, so it must be set first.
+            // LoadState reads _isBlank and _isBulk, so they must be set first.
             _isBlank = isBlank;
+            _isBulk = isBulk;
             LoadState(vosConfig);
             // Handlers are attached after loading, and _init stays false until the end, so filling
             // the fields does not mark the page dirty.
@@ -154,10 +155,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 this.textBoxIpAddress.Text = vosConfig.Device.Network.IpAddressOrHostname.ToString();
                 this.textBoxSubnetMask.Text = vosConfig.Device.Network.Netmask;
                 this.textBoxDefaultGateway.Text = vosConfig.Device.Network.DefaultGateway;
+                this.textBoxDnsServer1.Text = string.Empty;
+                this.textBoxDnsServer2.Text = string.Empty;
                 if (vosConfig.Device.Network.DNSServersList != null)
                 {
                     // Only the first two servers are shown; extra entries are ignored. An empty
-                    // list leaves both boxes unchanged.
+                    // list leaves both boxes empty.
                     int ctr = 0;
                     foreach (string dnsServer in vosConfig.Device.Network.DNSServersList)
                     {
@@ -292,8 +295,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 isValid = false;
             }
 
-            // The mask is required everywhere except blank mode, including bulk mode.
-            if (!_isBlank)
+            // The mask is required whenever its box is enabled, except in blank mode, including bulk mode.
+            if (!_isBlank && textBoxSubnetMask.Enabled)
             {
                 if (string.IsNullOrEmpty(textBoxSubnetMask.Text.Trim()))
                 {
