@@ -467,6 +467,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     }
                 }
             }
+
+            UpdatePercentage();
         }
 
         /// <summary>
@@ -805,6 +807,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 return;
             }
 
+            _totalRecordedStreams = 0;
+
             foreach (var videoInput in _vosConfig.VideoInputList)
             {
                 if (videoInput.Recording != null)
@@ -916,7 +920,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             resolutionCell.Items.Clear();
 
-            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info.Name.Contains(model));
+            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info != null && info.Name.Contains(model));
 
             if (cameraInfo == null)
             {
@@ -953,7 +957,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             fpsCell.Items.Clear();
 
-            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info.Name.Contains(model));
+            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info != null && info.Name.Contains(model));
 
             if (cameraInfo == null)
             {
@@ -993,7 +997,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             string frameRateString = frameRate.ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat).Replace(".0", string.Empty);
             bitrateCell.Items.Clear();
 
-            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info.Name.Contains(model));
+            CameraModelInfo cameraInfo = _cameraInfoList.Find(info => info != null && info.Name.Contains(model));
 
             if (cameraInfo == null)
             {
