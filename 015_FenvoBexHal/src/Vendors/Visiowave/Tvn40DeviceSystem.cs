@@ -16,8 +16,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private System.Windows.Forms.Timer _updateTimer;
         private DateTime _systemTime;
         /// <summary>
-        /// Set only by clock edits or the PC-time button and never reset in this class, so every
-        /// later Save pushes the picker time again.
+        /// Set only by clock edits or the PC-time button, and cleared once Save has pushed the
+        /// picker time.
         /// </summary>
         private bool _pushTime;
 
@@ -246,6 +246,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             {
                 //Pushing via http which works for all windows systems
                 Tvn40DriverUtilities.SyncTimeHttp(device, dateTimePickerDeviceTime.Value);
+                _pushTime = false;
             }
 
             //Tell the updating timer to stop.
@@ -475,6 +476,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     //We dont' need to validate the field when we set the system time.
                     return;
                 }
+
+                _isDirty = true;
 
                 //do not change the check boxes
                 if (selectedControl is System.Windows.Forms.CheckBox == false)
