@@ -228,7 +228,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     Tvn40DriverUtilities.RemoveUnusedConfigValues(config);
 
                     string resultXml = string.Empty;
-                    Tvn40DriverUtilities.PushVosConfig(Device.Address, Device.Port, config, out resultXml);
+                    if (Tvn40DriverUtilities.PushVosConfig(Device.Address, Device.Port, config, out resultXml) == false)
+                    {
+                        FireException(new Exception("Cannot push configuration to TVN40 " + Device.Address));
+                        return;
+                    }
                     Device.Settings = resultXml;
                     // _vwConfig must be updated before ResyncCameraData, which works on this
                     // object.
@@ -748,7 +752,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         // make sure at least 1
                         if (r.Percentage <= 1)
                         {
-                            break;
+                            continue;
                         }
 
                         r.Percentage--;
@@ -782,7 +786,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         // make sure at least 1
                         if (r.Percentage <= 1)
                         {
-                            break;
+                            continue;
                         }
 
                         r.Percentage--;
