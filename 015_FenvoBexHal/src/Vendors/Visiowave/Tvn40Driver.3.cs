@@ -175,13 +175,20 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         cr.Stream == VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_2)
                     {
                         int bitRate = int.Parse(videoInput.PrimaryStream.Bandwidth);
-                        // In this branch only PrimaryDecimated_2 is scaled, using the third
-                        // element of the decimated list. PrimaryDecimated_1 keeps the full primary
-                        // bitrate.
+                        // PrimaryDecimated_2 is scaled using the third element of the decimated
+                        // list. PrimaryDecimated_1 is scaled by the decimated stream with index "1".
                         if (cr.Stream == VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_2)
                         {
                             bitRate = Tvn40DriverUtilities.CalculateLowBandwithBitrate(videoInput.PrimaryStream.FrameRate,
                                 bitRate, videoInput.PrimaryStream.DecimatedStreamList[2].FrameRate);
+                        }
+                        else if (videoInput.PrimaryStream.DecimatedStreamList != null)
+                        {
+                            VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream p1_decimStream =
+                                videoInput.PrimaryStream.DecimatedStreamList.FirstOrDefault(s => s.Index == "1");
+                            if (p1_decimStream != null)
+                                bitRate = Tvn40DriverUtilities.CalculateLowBandwithBitrate(videoInput.PrimaryStream.FrameRate,
+                                    bitRate, p1_decimStream.FrameRate);
                         }
 
                         int storageMegabytesPerStream = GetMaxBitrateFromStreams(bitRate, vosConfig);
