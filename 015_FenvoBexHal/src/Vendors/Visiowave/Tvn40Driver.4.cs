@@ -333,14 +333,18 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     }
                 }
 
-                // The recorder config is pushed after any camera-side push, and its boolean result
-                // is ignored; only exceptions are reported.
+                // The recorder config is pushed after any camera-side push; a false result and
+                // exceptions are both reported.
                 string response3 = string.Empty;
                 try
                 {
-                    Tvn40DriverUtilities.PushVosConfig(cd.Camera.Device.Address,
+                    if (!Tvn40DriverUtilities.PushVosConfig(cd.Camera.Device.Address,
                                                        cd.Camera.Device.Port, cd.ConfigurationData.VosConfig,
-                                                       out response3);
+                                                       out response3))
+                    {
+                        FireException(
+                            new Exception("Cannot set configuration to recorder (" + cd.Camera.Device.Address + ")"));
+                    }
                 }
                 catch (Exception ex)
                 {
