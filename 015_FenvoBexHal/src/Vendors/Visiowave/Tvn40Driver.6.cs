@@ -208,6 +208,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                             // the start date.
                             dbQueryResult = _storage.GetNext(databaseQueryId);
                         }
+                        if (databaseQueryId > 0)
+                            _storage.ReleaseQuery(databaseQueryId);
 
                         if (!string.IsNullOrEmpty(dbQueryResult))
                         {
@@ -262,6 +264,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
             }
             while (!string.IsNullOrEmpty(sourceResult));
+            if (sourcesQueryId > 0)
+                _storage.ReleaseQuery(sourcesQueryId);
 
             // nextPlayTime is only moved, earlier for rewind and later for forward, so a better
             // value the caller already holds is kept. If no clip is found, currentSeekTime stays
@@ -498,6 +502,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
                 int databaseQueryId = _storage.DatabaseQuery(query);
                 string result = _storage.GetNext(databaseQueryId);
+                if (databaseQueryId > 0)
+                    _storage.ReleaseQuery(databaseQueryId);
                 if (!string.IsNullOrEmpty(result))
                 {
                     if (_storage.ExtractString("StartDate", result) == date)
@@ -546,7 +552,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                                 // Otherwise the plain source name is used.
                                 if (cd.Camera.Capabilities.PlaybackBandwidthsKbps.Length > 1)
                                 {
-                                    if (name == cd.SourceName.GetRecordingSourceName(false, false, isDc105))
+                                    if (name == cd.SourceName.GetRecordingSourceName(true, false, isDc105))
                                     {
                                         port = cd.Timeline.GetPort(sourceId);
                                         break;
@@ -610,6 +616,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                             dbResult = _storage.GetNext(databaseQueryId);
                         }
                         while (!string.IsNullOrEmpty(dbResult));
+                        if (databaseQueryId > 0)
+                            _storage.ReleaseQuery(databaseQueryId);
 
                         if (!string.IsNullOrEmpty(dbResult))
                         {
@@ -619,6 +627,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
 
             } while (string.IsNullOrEmpty(result) == false);
+            if (sourceQueryId > 0)
+                _storage.ReleaseQuery(sourceQueryId);
         }
 
         private void FindPreviousClip(CameraData cd)
