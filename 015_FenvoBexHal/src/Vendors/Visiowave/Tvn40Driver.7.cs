@@ -53,7 +53,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
            
             // A paused live view keeps its connection, so resuming only unhides the display and
             // skips the URL and capability rebuild below.
-            if (video.State == VideoState.LivePaused)
+            if (video.State == VideoState.LivePaused && cameraData.VisiowaveDisplay.IsConnected)
             {
                 cameraData.VisiowaveDisplay.Resume();
                 cameraData.VisiowaveDisplay.Visible = true;
@@ -74,6 +74,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
             }
 
+            // This must run before the capability checks so the configuration and PTZ state are
+            // loaded from the settings.
+            LoadCameraInformationFromSettings(cameraData);
+
             List<VisioWaveConfigurationVideoInput> configs = new List<VisioWaveConfigurationVideoInput>();
             configs.AddRange(cameraData.ConfigurationData.VosConfig.VideoInputList);
             // Find returns null when no video input has this camera's address, and the next line
@@ -81,10 +85,6 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             VisioWaveConfigurationVideoInput selectedConfig = configs.Find(
                 input => input.General.IpCamera.Address.Equals(video.Camera.Address));
             bool isDiscovery105Recording = selectedConfig.General.IpCamera.Type == VisioWaveConfigurationVideoInputGeneralIpCameraType.DC105E;
-
-            // This must run before the capability checks so the configuration and PTZ state are
-            // loaded from the settings.
-            LoadCameraInformationFromSettings(cameraData);
             
             // Any alternate stream in the configuration means two live streams are offered. When
             // the alternate stream is selected, its decimated list decides whether a low bandwidth
@@ -156,6 +156,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             }
             
             cameraData.VisiowaveDisplay.Connect();
+            if (video.State == VideoState.LivePaused)
+            {
+                cameraData.VisiowaveDisplay.Resume();
+                cameraData.VisiowaveDisplay.Visible = true;
+            }
             // The state becomes Live only after Connect. IsLive, and with it the stop and switch
             // logic, relies on this state.
             cameraData.VisiowaveDisplay.RefreshDisplay(true);
@@ -466,7 +471,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     // seconds.
                     if (visiowaveVideoTime == DateTime.MinValue)
                     {
-                        dateTime = DateTime.Now.AddSeconds(_timeOffset);
+                        dateTime = DateTime.Now.AddSeconds(-_timeOffset);
                     }
                     else
                     {
@@ -872,7 +877,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                     GetSystemInfo(equipmentManager, diagnosis);
                     // A positive offset means the PC clock is ahead of the device. VideoGetTime
-                    // adds this offset when the live stream has no time.
+                    // subtracts this offset when the live stream has no time.
                     TimeSpan timeDiff = DateTime.Now - diagnosis.DeviceDateTime;
                     _timeOffset = timeDiff.TotalSeconds;
                 }
@@ -963,11 +968,16 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         }
         
         /// <summary>
-        /// Runs on the UI thread: the fixed 30 s sleep and the credential polling block the UI
-        /// until the device answers again. The loop never ends if the device never comes back.
+        /// The fixed 30 s sleep and the credential polling run on a pool thread until the device
+        /// answers again. The loop never ends if the device never comes back.
         /// </summary>
         private void firmwareUpgradeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                FireException(e.Error);
+                return;
+            }
             string firmwareFilename = e.Result as string;
             // A null result means the upload failed or ended early, and the later steps are
             // skipped.
@@ -975,30 +985,33 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             {
                 return;
             }
-            Thread.Sleep(30000);
-            FireFirmwareUploading(this.Device, 75);
-
-            while (!TestCredentialsSync())
+            ThreadPool.QueueUserWorkItem(state =>
             {
-                Thread.Sleep(10000);
-            }   
+                Thread.Sleep(30000);
+                FireFirmwareUploading(this.Device, 75);
 
-            FireFirmwareUploading(this.Device, 95);
+                while (!TestCredentialsSync())
+                {
+                    Thread.Sleep(10000);
+                }   
+
+                FireFirmwareUploading(this.Device, 95);
                         
-            try 
-            {
-                RegistryRemote remote = new RegistryRemote("Administrator", "PASSWORD_PLACEHOLDER", string.Empty, this.Device.Address);
-                string subKey = @"SOFTWARE\VisioWave\Surveillance Services";
-                // Deletes the ConfigServer registry value on the device after the update. A
-                // failure here is only logged.
-                remote.DeleteValue(BaseKey.HKEY_LOCAL_MACHINE, subKey, "ConfigServer");
-            }
-            catch(Exception ex) {  FireLogWarning(ex.Message); }
+                try 
+                {
+                    RegistryRemote remote = new RegistryRemote("Administrator", "PASSWORD_PLACEHOLDER", string.Empty, this.Device.Address);
+                    string subKey = @"SOFTWARE\VisioWave\Surveillance Services";
+                    // Deletes the ConfigServer registry value on the device after the update. A
+                    // failure here is only logged.
+                    remote.DeleteValue(BaseKey.HKEY_LOCAL_MACHINE, subKey, "ConfigServer");
+                }
+                catch(Exception ex) {  FireLogWarning(ex.Message); }
 
-            if (!string.IsNullOrEmpty(firmwareFilename))
-            {
-                FireFirmwareUploaded(this.Device, firmwareFilename);
-            }            
+                if (!string.IsNullOrEmpty(firmwareFilename))
+                {
+                    FireFirmwareUploaded(this.Device, firmwareFilename);
+                }            
+            });
         }
         
         private void firmwareUpgradeWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -1043,12 +1056,13 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     string mess = remoteController.GetErrorText(status);
                     FireLogWarning(mess);
                     FireException(new Exception(mess));
+                    return;
                 }
                 else
                 {
                     FireFirmwareUploading(this.Device, 50);
                 }
-                // The path is set even when Update fails, so the completion steps still run.
+                // The path is set only when Update succeeds, so the completion steps run.
                 e.Result = firmwareFilepath;
             }
             finally
