@@ -107,7 +107,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                 //2."FPS" is the rate the clip is recorded at. this method will find the sources with the same
                 // source name and fps
-                string[] fps = storageAccess.ExtractString("Fps", sourceInfo).Split(',');
+                string[] fps = storageAccess.ExtractString("Fps", sourceInfo).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
                 //skip the source if it has no fps
                 if (fps.Length == 0) continue;
@@ -539,13 +539,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 					if (storageAccess.RemoteCopy(nativeSourceName, fps, targetFileName, startTimePridevio, endTimePridevio) != 0)
 					{
 						FireLogWarning("Warning, unable to export clip fragment " + targetFileName);
-						// A failed copy is reported as a command failure only when it is the only
-						// clip. With several clips, a failed fragment is only logged, and the
-						// success count below then stays short of the total.
+						// A failed copy is reported as an exception here only when it is the only
+						// clip. In any case the success count below then stays short of the total,
+						// which marks the export as failed.
 						if ( exportClips.Count == 1 )
 						{
 							string errorMessage = storageAccess.GetLastError ();
-							FireCommandVideoFailed(exportClips[0].Video, Command.ExportVideo, "Unable to export video. " + errorMessage);
 							FireException ( new Exception ( "Unable to export video. " + errorMessage ) );
 						}
 					}
@@ -586,11 +585,15 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 				else
 				{
 					FireLogInfo("Exported clip does not equal total clip count");
+					if (!_exportWorker.CancellationPending)
+						this._exportHasErrors = true;
 				}
             }
             catch (Exception ex)
             {
                 FireLogWarning(ex.Message + ex.StackTrace);
+                if (!_exportWorker.CancellationPending)
+                    this._exportHasErrors = true;
                 if (!string.IsNullOrEmpty(lastFile))
                 {
                     // After an exception, the ".aborted" name that the status thread may have
