@@ -81,7 +81,6 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// <param name="newCameras">New cameras to add.</param>
         public override void CameraIpAdd(List<Camera> newCameras)
         {
-            FireConfigurationDeviceChanging(Device);
             List<Task> tasks = new List<Task>();
             int nCamsCnt = _cameraData.Count;
             VWConfigure vwConfig = new VWConfigure();
@@ -124,6 +123,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 sourceNames[iCameraNumber] = input.General.Name;
             }
 
+            if (sourceNames.Count(s => string.IsNullOrEmpty(s)) < newCameras.Count)
+            {
+                throw new Exception("No free channel is available on the TVN40 " + Device.Address);
+            }
+            FireConfigurationDeviceChanging(Device);
+
             foreach (Camera camera in newCameras)
             {
                 EquipmentManufacturer eManufacturer = EquipmentManufacturerConverter.GetEquipmentManufacturer(camera.Manufacturer);
@@ -132,8 +137,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                 bool bDiscovery105 = (Convert.ToInt32(ConfigUtilities.GetEnumValueFromEnumAttribute(typeof(VisioWaveConfigurationVideoInputGeneralIpCameraType), cameraModelInfo.DefaultProperties.VosType))) == 7/*discovery105 type*/;
                 
-                // Takes the first free channel. If all 24 slots are taken, FindIndex returns -1
-                // and the later indexing into sourceNames throws.
+                // Takes the first free channel; the check above makes sure there is one.
                 int channelIndex = sourceNames.FindIndex(delegate (string sName) { return string.IsNullOrEmpty(sName); });
                 int serialPortIndex = 0;
                 // New PTZ serial ports continue numbering after the last existing port, so the
@@ -770,10 +774,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     }
                 }
             }
-            // The baseline is built from the fetched XML, even when tempVwConfig came from the
-            // stored settings. If the Device section was missing, this baseline has no Device
-            // section either, and ConfigurationDeviceSet would throw when comparing against it.
-            _initialVWConfig = (VisioWaveConfiguration)ConfigUtilities.GetDeserializedObjectFromXml(typeof(VisioWaveConfiguration), sSettings);
+            // The baseline is built from the same XML that tempVwConfig came from, either the
+            // fetched settings or the stored ones.
+            _initialVWConfig = (VisioWaveConfiguration)ConfigUtilities.GetDeserializedObjectFromXml(typeof(VisioWaveConfiguration), Device.Settings);
             _vwConfig = tempVwConfig;
 
             bool res = false;
