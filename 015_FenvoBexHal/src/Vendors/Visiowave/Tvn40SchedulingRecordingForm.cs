@@ -232,6 +232,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private void SaveState()
         {
             var driverData = _recordingRowInfo.CameraData;
+            if (driverData == null || driverData.ConfigurationData.VosConfig == null) return;
             var config = driverData.ConfigurationData.VosConfig;
 
             if (config.VideoInputList == null) return;
