@@ -225,7 +225,8 @@ namespace FenvoBex.Hal
         {
             get
             {
-                return CameraTitles[0];
+                string[] cameraTitles = CameraTitles;
+                return cameraTitles.Length > 0 ? cameraTitles[0] : string.Empty;
             }
             set
             {
@@ -283,7 +284,8 @@ namespace FenvoBex.Hal
         {
             get
             {
-                return CameraNumbers[0];
+                int[] cameraNumbers = CameraNumbers;
+                return cameraNumbers.Length > 0 ? cameraNumbers[0] : 0;
             }
             set
             {
@@ -375,6 +377,7 @@ namespace FenvoBex.Hal
             set
             {
                 string floatString = Convert.ToString(value);
+                Array.Clear(timeZoneOffset, 0, timeZoneOffset.Length);
                 new ASCIIEncoding().GetBytes(floatString, 0, floatString.Length, timeZoneOffset, 0);
             }
         }
@@ -422,6 +425,7 @@ namespace FenvoBex.Hal
                 {
                     return;
                 }
+                Array.Clear(mountType, 0, mountType.Length);
                 new ASCIIEncoding().GetBytes(value, 0, value.Length, mountType, 0);
             }
         }
@@ -441,6 +445,7 @@ namespace FenvoBex.Hal
                 {
                     return;
                 }
+                Array.Clear(dewarpDisplayType, 0, dewarpDisplayType.Length);
                 new ASCIIEncoding().GetBytes(value, 0, value.Length, dewarpDisplayType, 0);
             }
         }
@@ -1304,7 +1309,6 @@ namespace FenvoBex.Hal
                 
                 CameraNumber = camera - 1;
                 DeviceType = DeviceType.Tvr30;
-                MigrateCameraNumberToCameraNumbers(cameraNumber);
                 return true;
             }
 
