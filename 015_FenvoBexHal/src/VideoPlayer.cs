@@ -405,12 +405,12 @@ namespace FenvoBex.Hal
 
         private void TimerErrorMessageClear_Tick(object sender, EventArgs e)
         {
-            // One-shot: the finally stops the timer even if the status bar setter throws, so the
+            // One-shot: the finally stops the timer even if the ErrorMessage setter throws, so the
             // clear never repeats.
             try
             {
                 // time to clear out the string
-                this.StatusBar.ErrorMessage = string.Empty;
+                this.ErrorMessage = string.Empty;
             }
             finally
             {
