@@ -386,8 +386,15 @@ namespace FenvoBex.Hal
 
                 // The cast to int shows the speed as a whole number, so a listed 2.5 reads as
                 // "2x".
-                speed = (int)speeds[_video.PlaybackSpeedIndex % speeds.Length];
-                labelVideoState.Text = string.Format("{0} {1}x", state, speed);
+                if (speeds.Length == 0)
+                {
+                    labelVideoState.Text = state;
+                }
+                else
+                {
+                    speed = (int)speeds[_video.PlaybackSpeedIndex % speeds.Length];
+                    labelVideoState.Text = string.Format("{0} {1}x", state, speed);
+                }
             }
             else if (_video.State == VideoState.PlaybackRewinding)
             {
@@ -405,8 +412,15 @@ namespace FenvoBex.Hal
                 {
                     speeds = _video.Camera.Device.Capabilities.PlaybackRewindSpeeds;
                 }
-                speed = (int)speeds[_video.PlaybackSpeedIndex % speeds.Length];
-                labelVideoState.Text = string.Format("{0} {1}x", state, speed);
+                if (speeds.Length == 0)
+                {
+                    labelVideoState.Text = state;
+                }
+                else
+                {
+                    speed = (int)speeds[_video.PlaybackSpeedIndex % speeds.Length];
+                    labelVideoState.Text = string.Format("{0} {1}x", state, speed);
+                }
             }
             else
             {
