@@ -400,6 +400,27 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void ExportOfADriveFileWithoutMetadataBlockCompletes()
+        {
+            // The drive file has no metadata block after its stream header (no start flag there).
+            using (FileStream recording = File.OpenWrite(Path.Combine(_drive, "hiv00001.mp4"))) {
+                recording.Position = 40;
+                recording.WriteByte(0);
+            }
+            _hal.ConnectSync(_caddy);
+            bool completed = false;
+            _hal.CommandVideoCompleted += (video, command) => completed |= command == Command.ExportVideo;
+            string file = Path.Combine(_drive, "export.video");
+            DateTime from = _recordingStart.AddMinutes(5);
+
+            _hal.ExportVideo(new List<Video> { new Video(_caddy.Cameras[0]) }, file, from, from.AddMinutes(1));
+            Pump(() => completed);
+
+            Assert.True(completed);
+            Assert.Equal(61, SdkStandIn.ReadClip(file, 40 + Marshal.SizeOf(typeof(EXTRA_METADATA_PACKET))).Count);
+        }
+
+        [Fact]
         public void ExportCutsTheAskedCamerasAndRangeFromTheDriveAndPlaybackSnapshotIsAPicture()
         {
             // The recorder wrote cameras 2 (until 10:30) and 3 into the same file as camera 1.
