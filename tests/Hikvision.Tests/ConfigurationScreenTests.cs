@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using FenvoBex.Hal;
@@ -458,6 +459,55 @@ namespace Hikvision.Tests
             Assert.Equal(new[] { "", "J1939 type 1", "IPCamera 01", "Event 1", "127.0.0.1" }, shown[0]);
             Assert.Equal(shown[0], shown[1]);
             Assert.Equal(typed.Concat(new[] { "Event 1", "127.0.0.1" }), shown[2]);
+        }
+
+        /// <summary>
+        /// An MV7000 in video mode 1 with its LCD in mode 0 and its first event slot unused (size 0): OK on its window,
+        /// untouched, keeps the LCD's mode and event 2 in its own slot.
+        /// </summary>
+        [Fact]
+        public void Mv7000WindowOkKeepsTheLcdModeAndEachEventInItsSlot()
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "MVN7008STANDIN", 0, 12, 4);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+            recorder.Initialize();
+            recorder.ConnectSync();
+            IntPtr block = Marshal.AllocHGlobal(4096);
+            uint returned;
+            // Event 1's block of size 0; then NET_MV_VIDEOMODE: its size, then mode 1.
+            Marshal.Copy(new byte[] { 0, 0, 0, 0, 1 }, 0, block, 5);
+            HikvisionInterop.NET_DVR_SetDVRConfig(recorder.UserId, (uint)DeviceConfigCommand.NET_MV_SET_EVENTHANDLE_CFG, 1, block, 4);
+            Marshal.WriteInt32(block, 16);
+            HikvisionInterop.NET_DVR_SetDVRConfig(recorder.UserId, (uint)DeviceConfigCommand.NET_MV_SET_VIDEOMODE, 0, block, 5);
+            recorder.DisconnectSync();
+
+            HalFacade hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                hal.ConfigurationDeviceRetrieve(device);
+                using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                    form.Show();
+                    Pump(300);
+                    ((Button)Field(form, "buttonSave")).PerformClick();
+                    Pump(300);
+                }
+            } finally {
+                hal.Dispose();
+            }
+
+            recorder.ConnectSync();
+            HikvisionInterop.NET_DVR_GetDVRConfig(recorder.UserId, (uint)DeviceConfigCommand.NET_MV_GET_FRONTPANEL_CFG, 0, block, 4096, out returned);
+            byte lcd = ((NET_MV_FRONTPANEL_CFG)Marshal.PtrToStructure(block, typeof(NET_MV_FRONTPANEL_CFG))).LcdWorkState;
+            HikvisionInterop.NET_DVR_GetDVRConfig(recorder.UserId, (uint)DeviceConfigCommand.NET_MV_GET_EVENTHANDLE_CFG, 2, block, 4096, out returned);
+            string second = ((NET_MV_EVENTHANDLE_CFG)Marshal.PtrToStructure(block, typeof(NET_MV_EVENTHANDLE_CFG))).EventName;
+            recorder.DisconnectSync();
+            Marshal.FreeHGlobal(block);
+
+            Assert.Equal(0, lcd);
+            Assert.Equal("Event 2", second);
         }
 
         /// <summary>
