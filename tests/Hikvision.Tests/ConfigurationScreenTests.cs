@@ -511,6 +511,46 @@ namespace Hikvision.Tests
         }
 
         /// <summary>
+        /// The MV7000's Network page: OK saves a discovery server by name (its IP box empty) and a rear LAN DNS server
+        /// typed, which the page shows when the window opens again.
+        /// </summary>
+        [Fact]
+        public void Mv7000NetworkPageSavesADiscoveryServerByNameAndShowsTheDnsServerSaved()
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "MVN7008STANDIN", 0, 12, 4);
+            DialogResult result = DialogResult.None;
+            string shown = null;
+            for (int open = 0; open < 2; open++) {
+                HalFacade hal = new HalFacade();
+                try {
+                    Device device = new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+                    hal.ConnectSync(device);
+                    hal.ConfigurationDeviceRetrieve(device);
+                    using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                        form.Show();
+                        ((TabControl)Field(form, "tabControlMain")).SelectedTab = (TabPage)Field(form, "tabPageNetwork");
+                        Pump(300);
+                        shown = Field(form, "textBoxDnsServer1").Text;
+                        if (open == 0) {
+                            Field(form, "textBoxDnsServer1").Text = "127.0.0.9";
+                            Field(form, "textBoxDiscoveryServerIp").Text = "";
+                            ((ComboBox)Field(form, "comboBoxDiscoveryServerType")).SelectedValue = MV7000AlarmServerType.String;
+                            ((Button)Field(form, "buttonSave")).PerformClick();
+                            result = form.DialogResult;
+                            Pump(300);
+                        }
+                    }
+                } finally {
+                    hal.Dispose();
+                }
+            }
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("127.0.0.9", shown);
+        }
+
+        /// <summary>
         /// The device window and camera 1's window open through HalFacade, show each page and close without saving:
         /// goVision and VeDVR (their DDNS is not read), a web-page recorder and a camera (a camera's window is the
         /// web page), the Hikvision encoder, the TVN20 (its IP camera's Recording page lists the stream abilities).
