@@ -603,11 +603,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // previous values and only the DHCP flag changes.
             if (!dhcpOn)
             {
-                _deviceState.Network.IpAddress = ConfigUtilities.GetValue(textBoxIpAddress);
+                if (_mode == ConfigMode.Single)
+                {
+                    _deviceState.Network.IpAddress = ConfigUtilities.GetValue(textBoxIpAddress);
+                }
                 _deviceState.Network.SubnetMask = ConfigUtilities.GetValue(textBoxSubnetMask);
                 _deviceState.Network.Gateway = ConfigUtilities.GetValue(textBoxGateway);
             }
-            _deviceState.Network.ControlPort = ConfigUtilities.GetValue(numericUpDownControlPort);
+            if (_mode == ConfigMode.Single)
+            {
+                _deviceState.Network.ControlPort = ConfigUtilities.GetValue(numericUpDownControlPort);
+            }
             _deviceState.Network.HttpPort = ConfigUtilities.GetValue(numericUpDownHttpPort);
             _deviceState.Network.MulticastAddress = ConfigUtilities.GetValue(textBoxMulticast);
 
