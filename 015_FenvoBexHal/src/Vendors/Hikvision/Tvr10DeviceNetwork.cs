@@ -113,6 +113,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _deviceState.Network.DdnsDomainName = ConfigUtilities.GetValue(textBoxDdnsHostname);
             _deviceState.Network.DdnsUsername = ConfigUtilities.GetValue(textBoxDdnsUsername);
             _deviceState.Network.DdnsPassword = ConfigUtilities.GetValue(textBoxDdnsPassword);
+            _deviceState.Network.DdnsVerifyPassword = ConfigUtilities.GetValue(textBoxDdnsVerifyPassword);
             _deviceState.Network.DdnsServerAddress = ConfigUtilities.GetValue(textBoxDdnsServerAddress);
             _deviceState.Network.DdnsPort = ConfigUtilities.GetValue(numericUpDownDdnsPort);
             _deviceState.Network.DnsServer1 = ConfigUtilities.GetValue(textBoxDnsServer);
