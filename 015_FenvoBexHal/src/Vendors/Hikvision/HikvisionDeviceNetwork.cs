@@ -702,11 +702,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // This combo uses SelectedIndexChanged, so setting it here runs EnableNtp a second
             // time through the handler.
             ConfigUtilities.SetValue(comboBoxEnableNtp, _deviceState.Network.EnableNtp);
-            // The interval control's Maximum is 255. A larger stored value is shown as 255 and
-            // saved back as 255; for example, a stored 300 becomes 255 after Save.
-            if (_deviceState.Network.NtpTimeSyncInterval > 255)
+            // A stored value above the interval control's Maximum (255 here, 10080 where a model's
+            // designer raises it) is shown as that Maximum and saved back as it.
+            if (_deviceState.Network.NtpTimeSyncInterval > numericUpDownTimeSyncInterval.Maximum)
             {
-                ConfigUtilities.SetValue(numericUpDownTimeSyncInterval, 255);
+                ConfigUtilities.SetValue(numericUpDownTimeSyncInterval, (int)numericUpDownTimeSyncInterval.Maximum);
             }
             else
             {
