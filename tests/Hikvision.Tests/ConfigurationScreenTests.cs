@@ -553,7 +553,8 @@ namespace Hikvision.Tests
         /// <summary>
         /// The device window and camera 1's window open through HalFacade, show each page and close without saving:
         /// goVision and VeDVR (their DDNS is not read), a web-page recorder and a camera (a camera's window is the
-        /// web page), the Hikvision encoder, the TVN20 (its IP camera's Recording page lists the stream abilities).
+        /// web page), the Hikvision encoder, the TVN20 (its IP camera's Recording page lists the stream abilities), a
+        /// 32-channel TVR12 (disk quotas past the sixteenth channel).
         /// </summary>
         [Theory]
         [InlineData(DeviceType.goVision, "NVEF04STANDIN", 4)]
@@ -562,6 +563,7 @@ namespace Hikvision.Tests
         [InlineData(DeviceType.TvCamera, "TVC5101STANDIN", 1)]
         [InlineData(DeviceType.EncoderHikvision, "TVE-410STANDIN", 4)]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 0)]
+        [InlineData(DeviceType.Tvr12, "TVR1232STANDIN", 32)]
         public void WindowsOpenAndCloseWithoutSaving(DeviceType type, string serial, int channels)
         {
             SdkStandIn.Reset();
