@@ -90,7 +90,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (this._advConfigForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
-                var oldValue = (int)this._deviceState.NetworkState.EnablePppoe;
+                var oldValue = this._deviceState.NetworkState.EnablePppoe.GetValueOrDefault();
 
                 // Replace the device info with the one edited on the _advConfigForm.
                 this._deviceState = this._advConfigForm.DeviceState;
