@@ -319,8 +319,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (_advConfigForm.ShowDialog(this) == DialogResult.OK)
             {
                 // Read before _deviceState is replaced by the dialog's state, so the two values
-                // can be compared afterwards. .Value throws if EnablePppoe is null at this point.
-                int enablepppoe = _deviceState.NetworkState.EnablePppoe.Value;
+                // can be compared afterwards. A missing EnablePppoe value counts as zero.
+                int enablepppoe = _deviceState.NetworkState.EnablePppoe.GetValueOrDefault();
                 _deviceState = _advConfigForm.DeviceState;
                 if (_advConfigForm.Mode == ConfigMode.SingleConfig)
                 {
