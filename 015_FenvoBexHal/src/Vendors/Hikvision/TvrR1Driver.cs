@@ -105,10 +105,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // StartChannel.
                 DigitalChannelToSlotIndexBase = 33;
                 // This adds the default cameras when the list is empty. It must run before the
-                // loop below, which indexes Cameras[i] up to DefaultCameras.
+                // loop below, which reads titles for the cameras present, up to DefaultCameras.
                 GetCamerasFromDevice();
 
-                for (int i = 0; i < this.DefaultCameras; i++)
+                for (int i = 0; i < this.DefaultCameras && i < this.Cameras.Count && i < this.Device.Cameras.Count; i++)
                 {
                     // The channel is the slot plus the analog base; for example, slot 0 with
                     // StartChannel 1 reads channel 1.
