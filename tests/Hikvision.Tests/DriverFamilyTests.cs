@@ -70,6 +70,26 @@ namespace Hikvision.Tests
         }
 
         [Theory]
+        [InlineData(DeviceType.VeDvr, "NVEF04STANDIN")]
+        [InlineData(DeviceType.goVision, "NVEF04STANDIN")]
+        [InlineData(DeviceType.goVision2, "2NVEF04STANDIN")]
+        public void RecorderReportingMoreChannelsThanItsCamerasConnects(DeviceType type, string serial)
+        {
+            // The device was added with the recorder's 4 channels; the recorder now reports 8.
+            SdkStandIn.AddDevice("127.0.0.2", 8000, "admin", "1234", serial, 4, 4, 1);
+            Device device = NewDevice(type, "127.0.0.2");
+            _hal.ConnectSync(device);
+            _hal.DisconnectSync(device);
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.2", 8000, "admin", "1234", serial, 8, 4, 1);
+
+            _hal.ConnectSync(device);
+
+            Assert.True(device.IsConnected);
+            Assert.Equal(4, device.Cameras.Count);
+        }
+
+        [Theory]
         [InlineData(DeviceType.TvrGeneric, "TVR1616STANDIN", 16)]
         [InlineData(DeviceType.TvnGeneric, "TVN2116STANDIN", 0)]
         public void GenericRecorderShowsItsFirstCameraLive(DeviceType type, string serial, int channels)
