@@ -2329,9 +2329,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 				GetCamerasFromDevice();
 
 				var enabledArray = GetAnalogChannelEnabledArray();
-                // The loop assumes the enabled array and Cameras both have at least DefaultCameras
-                // entries, with analog cameras first in Cameras.
-                for (int i = 0; i < DefaultCameras; i++)
+                // The loop assumes the enabled array has at least DefaultCameras entries and analog
+                // cameras first in Cameras; titles are read only for the cameras present.
+                for (int i = 0; i < DefaultCameras && i < Cameras.Count && i < Device.Cameras.Count; i++)
                 {
                     // Only enabled analog channels have their title read. Disabled ones keep the
                     // title they already had.
