@@ -384,6 +384,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     HikvisionDriver.CameraData cd = GetCameraData(camera);
                     int poePortNumber = cd.PoEPortNumber;
 
+                    _configurationNetraDeviceUiControl.Save();
+                    _currentDeviceState = _configurationNetraDeviceUiControl.DeviceState;
+
                     if (!_currentDeviceState.StateNetraPoePower.Equals(_initialDeviceState.StateNetraPoePower))
                     {
                         _configurationNetraDeviceUiControl.DeviceState.SaveStatePoEPower(_configurationDevice);
