@@ -195,6 +195,30 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalDeviceWithAHostNameSavesANameChangeWithOk()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            // Saved in host name mode, the recorder's network has no mask; it answers on its host name too.
+            VisioWaveConfiguration config = RecorderConfiguration();
+            config.Device.Network.IpAddressOrHostname = "localhost";
+            config.Device.Network.Netmask = null;
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), config);
+            using (new VisiowaveControls.Tvn40Recorder("localhost"))
+            {
+                _hal.ConnectSync(_device);
+                _hal.ConfigurationDeviceRetrieve(_device);
+                using (Form form = _hal.ConfigurationDeviceGetUi(_device))
+                {
+                    form.Show();
+                    Find(form, "textBoxDeviceId").Text = "NVR2";
+                    ((Button)Find(form, "buttonSave")).PerformClick();
+                }
+            }
+
+            Assert.Equal("NVR2", Configuration().Device.General.Name);
+        }
+
+        [Fact]
         public void HalFrameNextAndPreviousStepAPausedPlayback()
         {
             Video video = HalShowLive(0);
