@@ -119,5 +119,19 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(-1, "CAMERA_1".GetCameraNumberFromSourceName());
             Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromPridevioTime());
         }
+
+        [Fact]
+        public void DeviceNameEditMarksTheDeviceConfigurationChanged()
+        {
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
+            using (Form form = _driver.ConfigurationDeviceGetUi())
+            {
+                Find(form, "textBoxDeviceId").Text = "NVR2";
+
+                Assert.True(_driver.ConfigurationDeviceHasChanged());
+            }
+        }
+
     }
 }
