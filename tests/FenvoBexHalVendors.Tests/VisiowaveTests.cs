@@ -133,5 +133,24 @@ namespace FenvoBexHalVendors.Tests
             }
         }
 
+        [Fact]
+        public void DeviceTimeIsNotPushedAgainWhenOkIsPressedAgain()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            _driver.ConnectSync();
+            _driver.ConfigurationDeviceRetrieve();
+            using (Form form = _driver.ConfigurationDeviceGetUi())
+            {
+                form.Show();
+                ((DateTimePicker)Find(form, "dateTimePickerDeviceTime")).Value = DateTime.Now.AddDays(-2);
+                // OK saves the page (pushing the time) before it asks whether the recorder may restart.
+                _driver.ConfigurationDeviceShouldReboot();
+                // The restart is declined; the recorder's clock is set right before OK is pressed again.
+                _recorder.ClockOffset = TimeSpan.Zero;
+                _driver.ConfigurationDeviceShouldReboot();
+            }
+
+            Assert.InRange(_driver.GetDeviceDateTime(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+        }
     }
 }
