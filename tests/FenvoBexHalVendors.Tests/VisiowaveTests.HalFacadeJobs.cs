@@ -127,6 +127,23 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalDeviceWindowListsTheRecordingsBesideACameraOutsideTheCatalogs()
+        {
+            VisioWaveConfiguration config = RecorderConfiguration();
+            // The first camera is of a make that none of the TVN40 camera catalogs lists; the second records on events.
+            config.VideoInputList[0].General.IpCamera.Manufacturer = VisioWaveConfigurationVideoInputGeneralIpCameraManufacturer.ACTI;
+            var recording = new VisioWaveConfigurationVideoInputRecordingEventRecording { RecordOnEvent = "TVN40-IPCAM_002", Stream = VisioWaveConfigurationVideoInputRecordingEventRecordingStream.Primary,
+                Percentage = 100, TimeLength = "10080", PreAlarmDuration = "1", PostAlarmDuration = "2" };
+            config.VideoInputList[1].Recording = new VisioWaveConfigurationVideoInputRecording { EventRecording = new[] { recording } };
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), config);
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceRetrieve(_device);
+
+            using (Form form = _hal.ConfigurationDeviceGetUi(_device))
+                Assert.Equal(1, ((DataGridView)Find(form, "dataGridViewStreamDetail")).Rows.Count);
+        }
+
+        [Fact]
         public void HalMotionEventFromTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);
