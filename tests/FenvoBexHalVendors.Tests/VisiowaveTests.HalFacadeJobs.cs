@@ -144,6 +144,26 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalDeviceSaveKeepsTheAlarmInputOfALowStreamEventRecording()
+        {
+            // The second camera's low stream records on alarm input 1.
+            VisioWaveConfiguration config = RecorderConfiguration();
+            config.Device.DigitalInputList = new[] { new VisioWaveConfigurationDeviceDigitalInput { Index = "0", EventName = "TRUVISION NVR40-OPTO-1" } };
+            config.VideoInputList[1].PrimaryStream.DecimatedStreamList = new[] { new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream { Index = "0", FrameRate = 15,
+                Resolution = new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStreamResolution { Width = "640", Height = "480" } } };
+            var recording = new VisioWaveConfigurationVideoInputRecordingEventRecording { RecordOnEvent = "TRUVISION NVR40-OPTO-1", Stream = VisioWaveConfigurationVideoInputRecordingEventRecordingStream.PrimaryDecimated_0,
+                Percentage = 100, TimeLength = "10080", PreAlarmDuration = "1", PostAlarmDuration = "2" };
+            config.VideoInputList[1].Recording = new VisioWaveConfigurationVideoInputRecording { EventRecording = new[] { recording } };
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), config);
+            _hal.ConnectSync(_device);
+            _hal.ConfigurationDeviceRetrieve(_device);
+            using (_hal.ConfigurationDeviceGetUi(_device))
+                _hal.ConfigurationDeviceSet(_device);
+
+            Assert.Equal("TRUVISION NVR40-OPTO-1", Configuration().VideoInputList[1].Recording.EventRecording[0].RecordOnEvent);
+        }
+
+        [Fact]
         public void HalMotionEventFromTheRecorderReachesTheNotificationEvent()
         {
             _hal.ConnectSync(_device);
