@@ -822,7 +822,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     // Only process the ones that we know of
                     if (cameraList.Find(input => input.General.Name.Equals(source.SourceName)) != null)
                     {
-                        string[] fpsArr = storage.ExtractString("Fps", getNextMetadataLog).Split(',');
+                        string[] fpsArr = storage.ExtractString("Fps", getNextMetadataLog).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         DateTime latestSetTime = DateTime.MinValue;
                         string latestROI = string.Empty;
                         string latestTimeZone = string.Empty;
