@@ -671,7 +671,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             string settings = string.Empty;
             try
             {
-                Tvn40DriverUtilities.PushVosConfig(data.Camera.Device.Address, data.Camera.Device.Port, data.ConfigurationData.VosConfig, out settings);
+                if (!Tvn40DriverUtilities.PushVosConfig(data.Camera.Device.Address, data.Camera.Device.Port, data.ConfigurationData.VosConfig, out settings))
+                {
+                    FireException(new Exception("Cannot push configuration to TVN40 " + Device.Address));
+                }
             }
             catch (Exception e)
             {
@@ -923,6 +926,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     {
                         Device.Settings = deviceSettings;
                     }
+                }
+                else
+                {
+                    FireException(new Exception("Cannot push configuration to TVN40 " + Device.Address));
                 }
             }
             catch (Exception ex)
