@@ -52,6 +52,27 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalCameraDeleteGivesTheStorageOfSevenCamerasRecordingAOneFpsStreamToThem()
+        {
+            // Each 1 fps stream's share rounds to 0 % and is raised to 1 %, so the total must then be brought down.
+            VisioWaveConfiguration config = RecorderConfiguration();
+            config.VideoInputList = Enumerable.Range(1, 8).Select(i => Input(i, "127.0.0.1" + i)).ToArray();
+            foreach (VisioWaveConfigurationVideoInput input in config.VideoInputList)
+            {
+                input.PrimaryStream.DecimatedStreamList = new[] { new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream { Index = "0", FrameRate = 1 } };
+                input.Recording = new VisioWaveConfigurationVideoInputRecording { ContinuousRecording = new[] {
+                    new VisioWaveConfigurationVideoInputRecordingContinuousRecording { Stream = VisioWaveConfigurationVideoInputRecordingContinuousRecordingStream.PrimaryDecimated_0 },
+                    new VisioWaveConfigurationVideoInputRecordingContinuousRecording { Stream = VisioWaveConfigurationVideoInputRecordingContinuousRecordingStream.Primary } } };
+            }
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), config);
+            _hal.ConnectSync(_device);
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => _hal.CameraIpDelete(_device.Cameras[7])).Wait(20000));
+
+            Assert.Equal(100, Configuration().VideoInputList.Sum(i => i.Recording.ContinuousRecording.Sum(r => r.Percentage)));
+        }
+
+        [Fact]
         public void HalConnectWithAWrongPasswordFails()
         {
             _device.Password = "wrong";
