@@ -92,6 +92,21 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalHighBandwidthOnAPausedLiveVideoConnectsTheDisplayAgain()
+        {
+            VisioWaveConfiguration config = RecorderConfiguration();
+            config.VideoInputList[1].PrimaryStream.DecimatedStreamList = new[] { new VisioWaveConfigurationVideoInputPrimaryStreamDecimatedStream { Index = "0", FrameRate = 15 } };
+            _recorder.Configuration = ConfigUtilities.GetXmlFromSerializedObject(typeof(VisioWaveConfiguration), config);
+            Video video = HalShowLive(1);
+            _hal.LiveVideoPause(video);
+
+            _hal.BandwidthSetHigh(video);
+
+            Assert.Equal(VideoState.Live, video.State);
+            Assert.Equal(2, Display(video).GetConnectionStatus(1));
+        }
+
+        [Fact]
         public void HalSearchAndPlaybackSeekPlayTheRecording()
         {
             // The search runs first: a control created on this thread (the live display) would take the
