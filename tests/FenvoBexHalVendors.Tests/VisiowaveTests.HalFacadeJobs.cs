@@ -107,6 +107,15 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalLiveTimeWithoutAStreamTimeIsTheRecorderTime()
+        {
+            _recorder.ClockOffset = TimeSpan.FromHours(-3);
+            Video video = HalShowLive(1);
+
+            Assert.InRange(_hal.VideoGetTime(video), DateTime.Now.AddHours(-3).AddSeconds(-10), DateTime.Now.AddHours(-3));
+        }
+
+        [Fact]
         public void HalSearchAndPlaybackSeekPlayTheRecording()
         {
             // The search runs first: a control created on this thread (the live display) would take the
