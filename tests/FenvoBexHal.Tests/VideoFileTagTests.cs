@@ -42,6 +42,18 @@ namespace FenvoBex.Hal.Tests
         }
 
         [Fact]
+        public void LegacyTvr30Tag_CameraCountedFromOne_IsReadZeroBased()
+        {
+            File.AppendAllText(_path, "TAG01");
+
+            var read = new VideoFileTag();
+            read.LoadFromFile(_path);
+
+            Assert.Equal(DeviceType.Tvr30, read.DeviceType);
+            Assert.Equal(new[] { 0 }, read.CameraNumbers);
+        }
+
+        [Fact]
         public void Bookmarks_SavedInTheTag_AreReadBack()
         {
             var tag = new VideoFileTag();
