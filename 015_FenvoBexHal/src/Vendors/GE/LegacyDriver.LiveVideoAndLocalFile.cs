@@ -152,7 +152,7 @@ namespace FenvoBex.Hal.Vendors.GE
             
 		}	
         
-        //BUG 91008: 7.1: If device is not connected, Live video stream should turn to red.
+        //If device is not connected, Live video stream should turn to red.
         public void ValidStreamChecker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             Video video=(Video)e.Argument;

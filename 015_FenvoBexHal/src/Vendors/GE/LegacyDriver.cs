@@ -644,7 +644,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 {
                     return;
                 }
-                //Bug729066-Invalid video coming from STS.
+                //Invalid video coming from STS.
                 if (cameraNumber < 0)
                 {
                     return;
@@ -781,7 +781,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 return;
             }
             
-            //Bug729066-Invalid video coming from STS.
+            //Invalid video coming from STS.
             if (cameraNumber < 0)
             {
                 return;
@@ -838,7 +838,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 return;
             }
 
-            //Bug729066-Invalid video coming from STS.
+            //Invalid video coming from STS.
             if (cameraNumber < 0)
             {
                 return;

@@ -814,7 +814,6 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             FireConfigurationDeviceChanging(Device);
             List<Task> tasks = new List<Task>();
 
-            //BUGFIX 89594
             _configurationDeviceUIControl.SaveState();
 
             _vwConfig = _configurationDeviceUIControl.VosConfig;
