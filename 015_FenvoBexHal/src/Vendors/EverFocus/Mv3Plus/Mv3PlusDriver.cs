@@ -642,7 +642,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             IntPtr pDeviceInfo = IntPtr.Zero;
 
             // Cap the WebPort at the absolute maximum
-            _deviceParam.mDvrParam.device.deviceParam.usWebPort = (UInt16)Math.Min(_PrimaryStreamPlaybackVideoMap, _device.Port);
+            _deviceParam.mDvrParam.device.deviceParam.usWebPort = (UInt16)Math.Min(UInt16.MaxValue, _device.Port);
 
             if (Mv3PlusInterop.SdkShellInitialSource(ref pDeviceInfo, _deviceParam.dwDeviceType, _deviceParam.dwModal, 0) != 0)
             {
@@ -683,7 +683,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             IntPtr pDeviceInfo = IntPtr.Zero;
 
             // Cap the WebPort at the absolute maximum
-            _deviceParam.mDvrParam.device.deviceParam.usWebPort = (UInt16)Math.Min(_PrimaryStreamPlaybackVideoMap, _device.Port);
+            _deviceParam.mDvrParam.device.deviceParam.usWebPort = (UInt16)Math.Min(UInt16.MaxValue, _device.Port);
 
             uint startTimeInSeconds = 0;
             if (startTime != DateTime.MinValue)
