@@ -114,7 +114,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                     // time on the same form throws here.
                     _expertModeData.Add(iter, new ExpertModeChannelData(_config.MaxChannels));
                 }
-                //27/Jun/2017 7.0.0: Populate possible FPS values based on PAL or NTSC for remote and firmware configuration (US2646)
+                //27/Jun/2017 7.0.0: Populate possible FPS values based on PAL or NTSC for remote and firmware configuration
                 InitializeControls();
             }
         }
@@ -154,7 +154,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 }
             }
             
-            //02/Aug/2017 7.0.0: Removed FPSSplitFactor, divide by 4 (US2646)
+            //02/Aug/2017 7.0.0: Removed FPSSplitFactor, divide by 4
             _maxRecPPS /= 4;
 
             labelMaxFpsValue.Text = string.Format("{0}", _maxRecPPS);
@@ -271,7 +271,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             UpdateTotalFps(recordingIndex, group);
         }
 
-        //17/Aug/2017 7.0.0: Alter to make calculations easier for all or specific time frames (US2646)
+        //17/Aug/2017 7.0.0: Alter to make calculations easier for all or specific time frames
         private void UpdateTotalFps(int shiftIndex, int groupIndex)
         {
             float currentFps = 0;
@@ -291,7 +291,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             Validate(currentFps, totalFps);
         }
 
-        //17/Aug/2017 7.0.0: Add Day/Night/Weekend validation (US2646)
+        //17/Aug/2017 7.0.0: Add Day/Night/Weekend validation
         private void Validate(float currentFps, float totalFps)
         {            
             //16/Aug/2017 7.0.0: Fix misuse of comparator symbol
@@ -323,7 +323,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             }
         }
 
-        //17/Aug/2017 7.0.0: Add Day/Night/Weekend validations (US2646)
+        //17/Aug/2017 7.0.0: Add Day/Night/Weekend validations
         private void SelectErrorControl(int shiftIndex)
         {
             switch (shiftIndex)
@@ -521,7 +521,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
         private float GetFpsFromIndex(int index)
         {
-            //27/Jun/2017 7.0.0: Populate possible FPS values based on PAL or NTSC for remote and firmware configuration (US2646)
+            //27/Jun/2017 7.0.0: Populate possible FPS values based on PAL or NTSC for remote and firmware configuration
             if (_config.IsPAL)
             {
                 switch (index)
