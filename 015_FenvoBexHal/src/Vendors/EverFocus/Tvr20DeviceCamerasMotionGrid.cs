@@ -429,8 +429,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
                 // Prevents the parser from resolving external DTDs or entities.
                 xDocument.XmlResolver = null;
                 xDocument.LoadXml(xmlString);
-                string resultValue = xDocument.GetElementsByTagName("result").Item(0).InnerXml;
-                return resultValue;
+                return xDocument.GetElementsByTagName("result").Item(0).InnerXml;
             }
             catch (Exception)
             {

@@ -328,8 +328,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         public int GetCurrentTime()
         {
             this.LoadFromDevice(_currentTimeXmlDocument, String.Format("http://{0}:{1}/DvrTime.xml", this.Device.Address, this.Device.Port));
-            int currentTime = Convert.ToInt32(_currentTimeXmlDocument.SelectSingleNode("DVR_time/cur_time").InnerText);
-            return currentTime;
+            return Convert.ToInt32(_currentTimeXmlDocument.SelectSingleNode("DVR_time/cur_time").InnerText);
         }
         
         /// <summary>
@@ -385,15 +384,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         private string Utf8ByteArrayToString(Byte[] characters)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            String constructedString = encoding.GetString(characters);
-            return (constructedString);
+            return encoding.GetString(characters);
         }
 
         private Byte[] StringToUtf8ByteArray(string xmlString)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            Byte[] byteArray = encoding.GetBytes(xmlString);
-            return byteArray;
+            return encoding.GetBytes(xmlString);
         }
 
 

@@ -394,8 +394,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             var rand = new Random();
             
             // The revision number is 2 bytes, not 4 bytes
-            int revision = rand.Next(1, 65534);
-            return revision;
+            return rand.Next(1, 65534);
         }
 
         /// <summary>
