@@ -1188,18 +1188,18 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             }
                 // Only the low 12 bits are examined, so at most cameras 0 to 11 are reported and
                 // higher channel bits are dropped.
-                videoMask.Add((cameraMask & 1 << 0) == 1 << 0 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 1) == 1 << 1 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 2) == 1 << 2 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 3) == 1 << 3 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 4) == 1 << 4 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 5) == 1 << 5 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 6) == 1 << 6 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 7) == 1 << 7 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 8) == 1 << 8 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 9) == 1 << 9 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 10) == 1 << 10 ? (int)1 : 0);
-                videoMask.Add((cameraMask & 1 << 11) == 1 << 11 ? (int)1 : 0);
+                videoMask.Add((cameraMask & 1 << 0) == 1 << 0 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 1) == 1 << 1 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 2) == 1 << 2 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 3) == 1 << 3 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 4) == 1 << 4 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 5) == 1 << 5 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 6) == 1 << 6 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 7) == 1 << 7 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 8) == 1 << 8 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 9) == 1 << 9 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 10) == 1 << 10 ? 1 : 0);
+                videoMask.Add((cameraMask & 1 << 11) == 1 << 11 ? 1 : 0);
 
             for (int i = 0; i < videoMask.Count; i++)
             {
