@@ -437,7 +437,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 if (value != null)
                 {
                     // Code 0 maps to 7 bits and every other code, such as 5, maps to 8.
-                    Databit = (bool) (value == 0) ? 7 : 8;
+                    Databit = (value == 0) ? 7 : 8;
                 }
                 else
                 {
@@ -462,7 +462,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 // to 2.
                 if (value != null)
                 {
-                    Stopbit = (bool) (value == 0) ? 1 : 2;
+                    Stopbit = (value == 0) ? 1 : 2;
                 }
             }
         }
@@ -520,7 +520,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (value != null)
                 {
-                    Databit = (bool)(value == 0) ? 7 : 8;
+                    Databit = (value == 0) ? 7 : 8;
                 }
                 else
                 {
@@ -543,7 +543,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 // A nil STOPBIT leaves Stopbit unchanged; non-zero codes map to 2.
                 if(value != null)
                 {
-                    Stopbit = (bool) (value == 0) ? 1 : 2;
+                    Stopbit = (value == 0) ? 1 : 2;
                 }
             }
         }
@@ -591,7 +591,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (value != null)
                 {
-                    Databit = (bool) (value == 0) ? 7 : 8;
+                    Databit = (value == 0) ? 7 : 8;
                 }
                 else
                 {
@@ -614,7 +614,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 // A nil STOPBIT leaves Stopbit unchanged; non-zero codes map to 2.
                 if (value != null)
                 {
-                    Stopbit = (bool) (value == 0) ? 1 : 2;
+                    Stopbit = (value == 0) ? 1 : 2;
                 }
             }
         }

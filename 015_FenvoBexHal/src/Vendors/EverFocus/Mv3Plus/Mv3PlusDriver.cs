@@ -2201,7 +2201,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     }
                 }
 
-                return (Speed)((int)Capabilities.PlaybackFastForwardSpeedsDefaultIndex);
+                return (Speed)Capabilities.PlaybackFastForwardSpeedsDefaultIndex;
             }
             else if (state == VideoState.PlaybackRewinding)
             {
@@ -2213,7 +2213,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     }
                 }
 
-                return (Speed)((int)Capabilities.PlaybackRewindSpeedsDefaultIndex);
+                return (Speed)Capabilities.PlaybackRewindSpeedsDefaultIndex;
             }
             else
             {

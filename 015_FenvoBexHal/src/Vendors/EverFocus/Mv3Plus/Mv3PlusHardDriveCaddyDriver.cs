@@ -570,7 +570,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                 for (int i = 0; i < cout; i++)
                 {
-                    var singleEvent = (EventTitle)Marshal.PtrToStructure(new IntPtr(eventPointer.ToInt64() + (int)(infoSize * i)), typeof(EventTitle));
+                    var singleEvent = (EventTitle)Marshal.PtrToStructure(new IntPtr(eventPointer.ToInt64() + infoSize * i), typeof(EventTitle));
                     string title = new string(singleEvent.Title).Trim(new char[] { '\0' });
 
                     if (title == string.Empty)
@@ -674,7 +674,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                 // Offset at the end of recording in quarter hours, without DST, so 8 gives 120
                 // minutes.
-                _currentTimeDifferenceFromPridevioTimeInMinutes = (int)hardDriveAdvanceInfo.TimezoneEndOffset * 15;
+                _currentTimeDifferenceFromPridevioTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15;
 
                 _channelCount = _maxSupportedPrimaryChannelCount;
                 // Contains looks for "91" anywhere in the text, as in "4.91.0" or "2.1.91". For
@@ -1305,7 +1305,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 for (int i = 0; i < totalResultsReceived; i++)
                 {
                     var result = (SearchResultInfo)Marshal.PtrToStructure(
-                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + (int)(eventSize * i)),
+                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + eventSize * i),
                         typeof(SearchResultInfo));
 
                     this._searchResulType = GetSearchResultType((int)result.uiEventType);
@@ -1425,7 +1425,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 hardDriveAdvanceInfo = (HardDriveAdvanceInfo)Marshal.PtrToStructure(systemInfo, typeof(HardDriveAdvanceInfo));
 
                 DateTime startTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.StartTime);
-                _timeDifferenceFromPridevioToLocalTimeInMinutes = (int)(hardDriveAdvanceInfo.TimezoneEndOffset * 15) + (int)(hardDriveAdvanceInfo.StartDaylightSavings);
+                _timeDifferenceFromPridevioToLocalTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15 + (int)(hardDriveAdvanceInfo.StartDaylightSavings);
             }
             catch (Exception ex)
             {
@@ -1597,7 +1597,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     }
 
                     var result = (SearchResultInfo)Marshal.PtrToStructure(
-                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + (int)(eventSize * i)),
+                        new IntPtr(pCurrentSearchEventInfo.ToInt64() + eventSize * i),
                         typeof(SearchResultInfo));
 
                     DateTime startDateTime = Mv3PlusDriver._baseTime.AddSeconds((int)result.StartTime);
