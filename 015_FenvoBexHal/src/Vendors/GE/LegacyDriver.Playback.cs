@@ -522,7 +522,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 {
                     if (_geSocketPlaybackDictionary.ContainsKey(_device))
                     {
-                        return (GeSocketCommandAndControl)_geSocketPlaybackDictionary[_device];
+                        return _geSocketPlaybackDictionary[_device];
                     }
                     return null;
                 }

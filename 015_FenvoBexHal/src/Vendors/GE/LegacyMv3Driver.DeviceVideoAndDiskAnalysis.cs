@@ -864,10 +864,10 @@ namespace FenvoBex.Hal.Vendors.GE
                 DateTime endTime = Utilities.DateAddCustom(Utilities.ConvertBytesToLong(Arr, Offset + 4, 4));
                 DateTime fileStartTime = Utilities.DateAddCustom(Utilities.ConvertBytesToLong(Arr, Offset + 8, 4));
                 uint index = (uint)Utilities.ConvertBytesToInt(Arr, Offset + 12, 4);
-                byte eventMap = (Byte)Arr[Offset + 27];
-                byte alarmMap = (Byte)Arr[Offset + 28];
-                byte videolossMap = (Byte)Arr[Offset + 29];
-                byte recordType = (Byte)Arr[Offset + 30];
+                byte eventMap = Arr[Offset + 27];
+                byte alarmMap = Arr[Offset + 28];
+                byte videolossMap = Arr[Offset + 29];
+                byte recordType = Arr[Offset + 30];
 
                 // Byte 31 is a bit field. Bit 0 is daylight saving, which shifts the end and
                 // file-start times by an hour but leaves the start time unchanged. Bits 1 to 6

@@ -10,11 +10,11 @@ namespace FenvoBex.Hal.Vendors.GE
     internal enum MixerControlUnits
     {
         Custom = 0,
-        Boolean = unchecked((int) 0x10000),
-        Signed = unchecked((int) 0x20000),
-        Unsigned = unchecked((int) 0x30000),
-        Decibels = unchecked((int) 0x40000),
-        Percent = unchecked((int) 0x50000),
-        Mask = unchecked((int) 0xFF0000)
+        Boolean = 0x10000,
+        Signed = 0x20000,
+        Unsigned = 0x30000,
+        Decibels = 0x40000,
+        Percent = 0x50000,
+        Mask = 0xFF0000
     }
 }

@@ -1258,7 +1258,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                     dataGridViewStreamDetail.Rows[rowIndex].Cells["camFps"].Value = Convert.ToString(rowInfo.Fps);
                     dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"] = new DataGridViewNumbericUpDownCell();
-                    dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"].Value = (double)(rowInfo.Percentage = eventRecording.Percentage);
+                    dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"].Value = rowInfo.Percentage = eventRecording.Percentage;
                     // The total takes each percentage truncated to int while the cell keeps the
                     // full value, e.g. 33.5 adds 33. UpdatePercentage later sums the cell values
                     // instead.
@@ -1574,7 +1574,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                     dataGridViewStreamDetail.Rows[rowIndex].Cells["camFps"].Value = Convert.ToString(rowInfo.Fps);
                     dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"] = new DataGridViewNumbericUpDownCell();
-                    dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"].Value = (double)(rowInfo.Percentage = continousRecording.Percentage);
+                    dataGridViewStreamDetail.Rows[rowIndex].Cells["camAllocation"].Value = rowInfo.Percentage = continousRecording.Percentage;
                     // Same truncation as for event recordings.
                     _totalPercentage += (int)continousRecording.Percentage;
 
