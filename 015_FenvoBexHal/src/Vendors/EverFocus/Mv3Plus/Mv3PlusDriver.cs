@@ -2010,7 +2010,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public virtual bool SetPlaybackVideoStream(bool isAlternateStream)
         {
             int activeCameraMask = GetActivePlaybackVideoMask();
-            int alarmAndAll = 0xFFF; 
+            int audioMask = 0xFFF; 
 
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
@@ -2063,7 +2063,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (!isAlternateStream)
                 {
-                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeCameraMask, (uint)alarmAndAll, MetaMap, 0x00000000, (uint)_currentViewType, _currentSpeed);//SingleStream
+                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeCameraMask, (uint)audioMask, MetaMap, 0x00000000, (uint)_currentViewType, _currentSpeed);//SingleStream
                 }
                 else
                 {
@@ -2083,7 +2083,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public virtual bool SetPlaybackControlVideoStream(bool isAlternateStream)
         {
             int activeCameraMask = GetActivePlaybackVideoMask();
-            int alarmAndAll = 0xFFF;
+            int audioMask = 0xFFF;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
@@ -2124,11 +2124,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (!isAlternateStream)
                 {
-                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeCameraMask, (uint)alarmAndAll, 0x00000001, 0x00000000, (uint)_currentViewType, _currentSpeed);
+                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeCameraMask, (uint)audioMask, 0x00000001, 0x00000000, (uint)_currentViewType, _currentSpeed);
                 }
                 else
                 {
-                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0x00000000, (uint)alarmAndAll, 0x00000000, (uint)activeCameraMask, (uint)_currentViewType, _currentSpeed);
+                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0x00000000, (uint)audioMask, 0x00000000, (uint)activeCameraMask, (uint)_currentViewType, _currentSpeed);
                 }
             }
 

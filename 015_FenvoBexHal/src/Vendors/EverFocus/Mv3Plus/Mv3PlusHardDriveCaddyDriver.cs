@@ -2014,7 +2014,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override bool SetPlaybackVideoStream(bool isAlternateStream)
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int normalVideoMask = 0xFFF;
+            int audioMask = 0xFFF;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2063,7 +2063,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     if (MaskHddPlaybackApplied == false)
                     {
                         MaskHddPlaybackApplied = true;
-                        Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)normalVideoMask, 255, 0, (uint)_currentViewType, _currentSpeed);
+                        Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)audioMask, 255, 0, (uint)_currentViewType, _currentSpeed);
                     }
                 }
                 else
@@ -2071,7 +2071,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     if (MaskHddPlaybackApplied == false)
                     {
                         MaskHddPlaybackApplied = true;
-                        Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0, (uint)normalVideoMask, 0, (uint)activeVideoMask, (uint)_currentViewType, _currentSpeed);
+                        Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0, (uint)audioMask, 0, (uint)activeVideoMask, (uint)_currentViewType, _currentSpeed);
                     }
                 }
             }
@@ -2085,7 +2085,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override bool SetPlaybackControlVideoStream(bool isAlternateStream)
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int normalVideoMask = 0xFFF;
+            int audioMask = 0xFFF;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2109,9 +2109,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             else
             {
                 if (!isAlternateStream)
-                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)normalVideoMask, 1, 0, (uint)_currentViewType, _currentSpeed);
+                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)audioMask, 1, 0, (uint)_currentViewType, _currentSpeed);
                 else
-                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0, (uint)normalVideoMask, 0, (uint)activeVideoMask, (uint)_currentViewType, _currentSpeed);
+                    Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, 0, (uint)audioMask, 0, (uint)activeVideoMask, (uint)_currentViewType, _currentSpeed);
             }
             return true;
         }
@@ -2119,7 +2119,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public bool SetPlaybackVideoStreamOnConnect()
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int normalVideoMask = 0xFFF;
+            int audioMask = 0xFFF;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2135,7 +2135,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 activeVideoMask = 0xF;
 
             // The widened mask is applied on every call, even when it is zero.
-            Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)normalVideoMask, 255, 0, (uint)_currentViewType, _currentSpeed);
+            Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)audioMask, 255, 0, (uint)_currentViewType, _currentSpeed);
             return true;
         }
 
