@@ -2010,7 +2010,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public virtual bool SetPlaybackVideoStream(bool isAlternateStream)
         {
             int activeCameraMask = GetActivePlaybackVideoMask();
-            int audioMask = 0xFFF; 
+            int audioMask = VideoAudioMaskForAllChannels; 
 
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
@@ -2027,15 +2027,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (_channelCount == 12)
                 {
-                    activeCameraMask = 0xFFF;
+                    activeCameraMask = VideoMask12Channel;
                 }
                 if (_channelCount == 8)
                 {
-                    activeCameraMask = 0xFF;
+                    activeCameraMask = VideoMask8Channel;
                 }
                 if (_channelCount == 4)
                 {
-                    activeCameraMask = 0xF;
+                    activeCameraMask = VideoMask4Channel;
                 }
             }
             // This is checked after the channel-count widening, which only applies when the mask
@@ -2083,7 +2083,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public virtual bool SetPlaybackControlVideoStream(bool isAlternateStream)
         {
             int activeCameraMask = GetActivePlaybackVideoMask();
-            int audioMask = 0xFFF;
+            int audioMask = VideoAudioMaskForAllChannels;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
@@ -2098,15 +2098,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 if (_channelCount == 12)
                 {
-                    activeCameraMask = 0xFFF;
+                    activeCameraMask = VideoMask12Channel;
                 }
                 if (_channelCount == 8)
                 {
-                    activeCameraMask = 0xFF;
+                    activeCameraMask = VideoMask8Channel;
                 }
                 if (_channelCount == 4)
                 {
-                    activeCameraMask = 0xF;
+                    activeCameraMask = VideoMask4Channel;
                 }
             }
             if (activeCameraMask == 0)

@@ -1537,13 +1537,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                 // A mask covering every channel of the device is replaced by all 32 bits. A
                 // partial mask is passed through unchanged.
-                if ((_channelCount == 12) && (searchMask == 0xFFF))
+                if ((_channelCount == 12) && (searchMask == VideoMask12Channel))
                     searchMask = 0xFFFFFFFF;
 
-                if ((_channelCount == 8) && (searchMask == 0xFF))
+                if ((_channelCount == 8) && (searchMask == VideoMask8Channel))
                     searchMask = 0xFFFFFFFF;
 
-                if ((_channelCount == 4) && (searchMask == 0xF))
+                if ((_channelCount == 4) && (searchMask == VideoMask4Channel))
                     searchMask = 0xFFFFFFFF;
 
                 if (searchMask == 0)
@@ -2014,7 +2014,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override bool SetPlaybackVideoStream(bool isAlternateStream)
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int audioMask = 0xFFF;
+            int audioMask = VideoAudioMaskForAllChannels;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2025,11 +2025,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             // Any non-zero active mask is widened to every channel of the device, so 8 channels
             // give 0xFF.
             if (activeVideoMask > 0 && _channelCount == 12)
-                activeVideoMask = 0xFFF;
+                activeVideoMask = VideoMask12Channel;
             if (activeVideoMask > 0 && _channelCount == 8)
-                activeVideoMask = 0xFF;
+                activeVideoMask = VideoMask8Channel;
             if (activeVideoMask > 0 && _channelCount == 4)
-                activeVideoMask = 0xF;
+                activeVideoMask = VideoMask4Channel;
 
             // A zero mask stops the stream and mutes audio inputs. It also closes the playback
             // connection and re-arms MaskHddPlaybackApplied for the next connection.
@@ -2085,7 +2085,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override bool SetPlaybackControlVideoStream(bool isAlternateStream)
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int audioMask = 0xFFF;
+            int audioMask = VideoAudioMaskForAllChannels;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2094,11 +2094,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 SetDefaultStateAndSpeed();
 
             if (activeVideoMask > 0 && _channelCount == 12)
-                activeVideoMask = 0xFFF;
+                activeVideoMask = VideoMask12Channel;
             if (activeVideoMask > 0 && _channelCount == 8)
-                activeVideoMask = 0xFF;
+                activeVideoMask = VideoMask8Channel;
             if (activeVideoMask > 0 && _channelCount == 4)
-                activeVideoMask = 0xF;
+                activeVideoMask = VideoMask4Channel;
 
             if (activeVideoMask == 0)
             {
@@ -2119,7 +2119,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public bool SetPlaybackVideoStreamOnConnect()
         {
             int activeVideoMask = GetActivePlaybackVideoMask();
-            int audioMask = 0xFFF;
+            int audioMask = VideoAudioMaskForAllChannels;
 
             if (_playbackConnectionPointer == IntPtr.Zero)
                 return false;
@@ -2128,11 +2128,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 SetDefaultStateAndSpeed();
 
             if (activeVideoMask > 0 && _channelCount == 12)
-                activeVideoMask = 0xFFF;
+                activeVideoMask = VideoMask12Channel;
             if (activeVideoMask > 0 && _channelCount == 8)
-                activeVideoMask = 0xFF;
+                activeVideoMask = VideoMask8Channel;
             if (activeVideoMask > 0 && _channelCount == 4)
-                activeVideoMask = 0xF;
+                activeVideoMask = VideoMask4Channel;
 
             // The widened mask is applied on every call, even when it is zero.
             Mv3PlusInterop.SdkShellSetStreamInfo(_playbackConnectionPointer, (uint)activeVideoMask, (uint)audioMask, 255, 0, (uint)_currentViewType, _currentSpeed);
