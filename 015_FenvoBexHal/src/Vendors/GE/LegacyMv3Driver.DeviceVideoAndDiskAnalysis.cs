@@ -465,7 +465,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 FileInfo fileInfo = new FileInfo(filename);
                 // Exported files are treated as whole 2 MiB blocks. Integer division drops any
                 // partial last block, so a 5 MiB file counts as 2 blocks.
-                long blockSize = 2097152;
+                long blockSize = LOCAL_PLAYBACK_BUFFER_SIZE;
                 long noOfBlocks = fileInfo.Length / blockSize;
                 // This is the start offset of the last whole block. For 3 blocks it is 2 * 2097152
                 // = 4194304. With exactly one block, the end of that block is used instead. With
