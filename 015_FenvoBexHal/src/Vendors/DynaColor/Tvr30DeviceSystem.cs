@@ -859,8 +859,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             // nullable throws. The log is formatted with the configuration's modes, not the
             // current combo selections. This runs on a worker thread, so it must not touch
             // controls.
-            List<Tvr30DriverLogItem> logItems = this._tvr30Driver.GetDeviceLog(_tvr30Driver.Device, _config.DateDisplayMode.Value, _config.TimeDisplayMode.Value);
-            e.Result = logItems;
+            e.Result = this._tvr30Driver.GetDeviceLog(_tvr30Driver.Device, _config.DateDisplayMode.Value, _config.TimeDisplayMode.Value);
         }
 
         /// <summary>

@@ -1779,8 +1779,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             SearchRequest searchRequest = e.Argument as SearchRequest;
             BackgroundWorker worker = sender as BackgroundWorker;
 
-            List<SearchResult> results = GetSearchDataHttp(worker, searchRequest, false);
-            e.Result = results;
+            e.Result = GetSearchDataHttp(worker, searchRequest, false);
         }
 
         private List<SearchResult> GetSearchTextHttp(BackgroundWorker worker, SearchRequest searchRequest, bool fireEvent)

@@ -327,8 +327,7 @@ namespace FenvoBex.Hal.Vendors.GE
             // fires DiskAnalysisRetrieved.
             if (rawVolumeData == null)
             {
-                List<SearchResult> test = new List<SearchResult>(); 
-                e.Result = test;
+                e.Result = new List<SearchResult>();
                 FireException(new System.Exception("Volume information not received from device."));
                 return;
             }

@@ -31,8 +31,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             BackgroundWorker w = sender as BackgroundWorker;
             SearchRequest searchRequest = e.Argument as SearchRequest;
-            List<SearchResult> results = SearchAllEvents(w, this.Device, searchRequest, true);
-            e.Result = results;
+            e.Result = SearchAllEvents(w, this.Device, searchRequest, true);
         }
 
         private void DiskAnalysisWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -45,8 +44,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private void DiskAnalysisWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker w = sender as BackgroundWorker;
-            List<SearchResult> results = SearchAllEvents(w, this.Device, null, false);
-            e.Result = results;
+            e.Result = SearchAllEvents(w, this.Device, null, false);
         }
 
         /// <summary>

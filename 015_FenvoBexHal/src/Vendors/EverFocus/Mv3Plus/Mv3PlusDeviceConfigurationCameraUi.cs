@@ -715,8 +715,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             List<StateDeviceCamera> cameras = new List<StateDeviceCamera>();
             foreach (StateDeviceCamera camera in _initialDeviceState.Cameras)
             {
-                StateDeviceCamera tmp = new StateDeviceCamera(camera);
-                cameras.Add(tmp);
+                cameras.Add(new StateDeviceCamera(camera));
             }
             DeviceState.Cameras = cameras;
             // Rebinding selects the first camera, which LoadData then shows.
