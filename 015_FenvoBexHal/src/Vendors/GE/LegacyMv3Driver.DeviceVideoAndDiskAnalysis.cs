@@ -470,7 +470,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 // This is the start offset of the last whole block. For 3 blocks it is 2 * 2097152
                 // = 4194304. With exactly one block, the end of that block is used instead. With
                 // fewer than 1 block it goes negative, and the Seek below throws.
-                long noOfBytesAfterLastBlock = ((noOfBlocks == 1 ? 1 : noOfBlocks - 1) * blockSize);
+                long lastBlockStart = ((noOfBlocks == 1 ? 1 : noOfBlocks - 1) * blockSize);
 
                 // Only every second block boundary is probed (i = 2, 4, ...). Each probe reads the
                 // time 8 bytes into the trailing 1024-byte area of the block ending at blockSize *
@@ -503,7 +503,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 // The daylight-saving flag is bit 0 of byte 31 in the trailing 1024-byte area just
                 // before the last whole block. When it is set, both times shift by one hour and
                 // the offset is recorded as 1.
-                fileStream.Seek(noOfBytesAfterLastBlock - 1024 + 31, SeekOrigin.Begin);
+                fileStream.Seek(lastBlockStart - 1024 + 31, SeekOrigin.Begin);
                 fileStream.Read(dayLightSavings, 0, 1);
                 BitArray daylightBitArray = new BitArray(dayLightSavings);
                 if (daylightBitArray[0] == true)
