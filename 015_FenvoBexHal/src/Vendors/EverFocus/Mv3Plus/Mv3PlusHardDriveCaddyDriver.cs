@@ -1337,10 +1337,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     // The value is applied as minutes, not seconds: offset counts quarter hours
                     // and dst is added as plain minutes. Offset 8 with dst 60 shifts by 8 * 15 +
                     // 60 = 180 minutes.
-                    int offsetInSeconds = result.offset*15 + result.dst;
+                    int offsetInMinutes = result.offset*15 + result.dst;
 
-                    startDateTime = startDateTime.AddMinutes(offsetInSeconds);
-                    endDateTime = endDateTime.AddMinutes(offsetInSeconds);
+                    startDateTime = startDateTime.AddMinutes(offsetInMinutes);
+                    endDateTime = endDateTime.AddMinutes(offsetInMinutes);
 
                     // A vehicle's time zone and DST come from its first result only. Later results
                     // with another offset do not change them.
@@ -1619,10 +1619,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                     // Same quarter-hour plus DST-minutes shift as the disk analysis. Offset -20
                     // with dst 0 gives -300 minutes.
-                    int offsetInSeconds = result.offset * 15 + result.dst;
+                    int offsetInMinutes = result.offset * 15 + result.dst;
 
-                    startDateTime = startDateTime.AddMinutes(offsetInSeconds);
-                    endDateTime = endDateTime.AddMinutes(offsetInSeconds);                    
+                    startDateTime = startDateTime.AddMinutes(offsetInMinutes);
+                    endDateTime = endDateTime.AddMinutes(offsetInMinutes);                    
 
                     this._searchResulType = GetSearchResultType((int)result.uiEventType);
 
