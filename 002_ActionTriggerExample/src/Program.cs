@@ -30,7 +30,7 @@ namespace ActionTriggerExample
                 return;
             }
 
-            ServicePointManager.ServerCertificateValidationCallback = (param0, param1, param2, param3) =>
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) =>
             { return true; };
 
             Action runAction = null;

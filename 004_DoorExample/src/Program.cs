@@ -31,7 +31,7 @@ namespace DoorExample {
                 return;
             }
 
-            ServicePointManager.ServerCertificateValidationCallback = delegate (object param0, X509Certificate param1, X509Chain param2, SslPolicyErrors param3) {
+            ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) {
                 return true;
             };
 

@@ -38,7 +38,7 @@ namespace UserDefinedFieldExample
 
          // Set SSL/TLS options (no certificate validation).
          ServicePointManager.ServerCertificateValidationCallback =
-            (param0, param1, param2, param3) => { return true; };
+            (sender, certificate, chain, sslPolicyErrors) => { return true; };
 
          // Set method that will be used (depending on input parameters).
          Action method;
