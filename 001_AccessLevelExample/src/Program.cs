@@ -195,7 +195,7 @@ namespace AccessLevelExample
                 var accessLevels = _accessLevelApi.getAccessLevels(limit, start);
 
                 foreach (var accessLevel in accessLevels) {
-                    PrintAccessLevel(accessLevel, (object)accessLevel == (object)accessLevels[0]);
+                    PrintAccessLevel(accessLevel, accessLevel == accessLevels[0]);
                 }
             }
             catch (ApiException e) {

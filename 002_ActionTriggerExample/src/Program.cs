@@ -169,7 +169,7 @@ namespace ActionTriggerExample
         {
             try
             {
-                ActionTrigger actionTrigger = _actionTriggerApi.getActionTrigger(id as int?);
+                ActionTrigger actionTrigger = _actionTriggerApi.getActionTrigger(id);
                 PrintActionTrigger(actionTrigger, true);
             }
             catch (ApiException e)
@@ -184,7 +184,7 @@ namespace ActionTriggerExample
             {
                 string action = activate ? "activation" : "deactivation";
                 Console.WriteLine("{1} action trigger {0}.", id, activate ? "Activating" : "Deactivating");
-                _actionTriggerApi.executeActionTrigger(id as int?, action);
+                _actionTriggerApi.executeActionTrigger(id, action);
                 Console.WriteLine("Done.");
             }
             catch (ApiException e)

@@ -185,7 +185,7 @@ namespace InputExample
                 List<Input> response = _deviceApi.getInputs(limit, start);
                 foreach (var input in response)
                 {
-                    PrintInput(input, (object) input == (object) response[0]);
+                    PrintInput(input, input == response[0]);
                 }
             }
             catch (ApiException ex)
