@@ -126,13 +126,13 @@ namespace DoorExample {
 
         static void PrintError(ApiException e) {
             switch (e.ErrorCode) {
-                case 204:
+                case (int)HttpStatusCode.NoContent:
                     Console.WriteLine("Door not found [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
-                case 401:
+                case (int)HttpStatusCode.Unauthorized:
                     Console.WriteLine("Invalid credentials [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
-                case 403:
+                case (int)HttpStatusCode.Forbidden:
                     Console.WriteLine("Invalid permissions [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
                 default:

@@ -181,17 +181,17 @@ namespace ReaderExample
             //
             switch (exception.ErrorCode)
             {
-                case 204:
+                case (int)System.Net.HttpStatusCode.NoContent:
                     {
                         Console.WriteLine("Reader not found [{0}, error code {1}].", exception.Message, exception.ErrorCode);
                         break;
                     }
-                case 401:
+                case (int)System.Net.HttpStatusCode.Unauthorized:
                     {
                         Console.WriteLine("Invalid credentials [{0}, error code {1}].", exception.Message, exception.ErrorCode);
                         break;
                     }
-                case 403:
+                case (int)System.Net.HttpStatusCode.Forbidden:
                     {
                         Console.WriteLine("Invalid permissions [{0}, error code {1}].", exception.Message, exception.ErrorCode);
                         break;

@@ -158,13 +158,13 @@ namespace DeviceExample
         {
             switch (error.ErrorCode)
             {
-                case 204:
+                case (int)HttpStatusCode.NoContent:
                     Console.WriteLine(String.Format("Device not found [{0}, error code {1}].", error.Message, error.ErrorCode));
                     break;
-                case 401:
+                case (int)HttpStatusCode.Unauthorized:
                     Console.WriteLine(String.Format("Invalid credentials [{0}, error code {1}].", error.Message, error.ErrorCode));
                     break;
-                case 403:
+                case (int)HttpStatusCode.Forbidden:
                     Console.WriteLine(String.Format("Invalid permissions [{0}, error code {1}].", error.Message, error.ErrorCode));
                     break;
                 default:

@@ -137,21 +137,21 @@ namespace InputExample
         {
             switch (ex.ErrorCode)
             {
-                case 204:
+                case (int)System.Net.HttpStatusCode.NoContent:
                     {
                         Console.WriteLine("Input not found [{0}, error code {1}].",
                                     ex.Message, ex.ErrorCode);
                     }
                     break;
 
-                case 401:
+                case (int)System.Net.HttpStatusCode.Unauthorized:
                     {
                         Console.WriteLine("Invalid credentials [{0}, error code {1}].",
                                     ex.Message, ex.ErrorCode);
                     }
                     break;
 
-                case 403:
+                case (int)System.Net.HttpStatusCode.Forbidden:
                     {
                         Console.WriteLine("Invalid permissions [{0}, error code {1}].",
                                     ex.Message, ex.ErrorCode);

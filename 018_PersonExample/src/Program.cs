@@ -203,13 +203,13 @@ namespace PersonExample
         {
             switch (e.ErrorCode)
             { 
-                case 204:
+                case (int)HttpStatusCode.NoContent:
                     Console.WriteLine("Item not found [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
-                case 401:
+                case (int)HttpStatusCode.Unauthorized:
                     Console.WriteLine("Invalid credentials [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
-                case 403:
+                case (int)HttpStatusCode.Forbidden:
                     Console.WriteLine("Invalid permissions [{0}, error code {1}].", e.Message, e.ErrorCode);
                     break;
                 default:
