@@ -48,8 +48,8 @@ namespace TruPortalRestCallMethod
                     });
                     Response rLogIn = call(baseUrl + "/auth/login", "POST", false, authData, null, new Dictionary<string, object>());
                     // A session passed with -session is replaced by the one returned from login.
-                    SessionKey o = (SessionKey)JsonConvert.DeserializeObject((string)rLogIn.obj, typeof(SessionKey));
-                    _session = o.sessionKey;
+                    SessionKey sessionKey = (SessionKey)JsonConvert.DeserializeObject((string)rLogIn.obj, typeof(SessionKey));
+                    _session = sessionKey.sessionKey;
                 }
 
                 string requestBody = null;
