@@ -20,16 +20,16 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.Localized_Strings
 
             executingAssembly.GetManifestResourceNames();
 
-            string cultureInfo = Thread.CurrentThread.CurrentCulture.Name;
+            string cultureName = Thread.CurrentThread.CurrentCulture.Name;
 
             // The culture name is edited before lookup: "en-IN" becomes "en-US", because there is
             // no en-IN set.
-            if (cultureInfo.IndexOf("en-IN") > -1)//en-IN is not supported in Embedded
+            if (cultureName.IndexOf("en-IN") > -1)//en-IN is not supported in Embedded
             {
-                cultureInfo= cultureInfo.Replace("IN", "US");
+                cultureName= cultureName.Replace("IN", "US");
             }
             
-            SetResourceManager(cultureInfo);
+            SetResourceManager(cultureName);
         
         }
 
