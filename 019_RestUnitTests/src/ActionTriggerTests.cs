@@ -130,7 +130,7 @@ namespace RestUnitTests
         {
             // Id 2 falls in the gap between TestSet ids 1 and 3; a missing item is expected to
             // come back as 204 rather than an error status.
-            CatchErrorCode(() => { ActionTriggerApi.getActionTrigger(2); }, 204);
+            CatchErrorCode(() => { ActionTriggerApi.getActionTrigger(2); }, NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
@@ -199,7 +199,7 @@ namespace RestUnitTests
         [TestMethod]
         public void TestExecuteActionTrigger_ItemNotFound()
         {
-            CatchErrorCode(() => { ActionTriggerApi.executeActionTrigger(2, "activation"); }, 204);
+            CatchErrorCode(() => { ActionTriggerApi.executeActionTrigger(2, "activation"); }, NOT_FOUND_ERROR_CODE);
         }
     }
 }

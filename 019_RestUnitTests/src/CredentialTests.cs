@@ -400,7 +400,7 @@ namespace RestUnitTests
         public void TestGetCredential_ItemNotFound()
         {
             // A missing record is reported with status 204, not 404.
-            CatchErrorCode(() => CredentialApi.getCredential(6), 204);
+            CatchErrorCode(() => CredentialApi.getCredential(6), NOT_FOUND_ERROR_CODE);
         }
         #endregion
 
@@ -512,7 +512,7 @@ namespace RestUnitTests
 
             // After a delete, the get must report the record as missing. The field is cleared
             // after that so cleanup does not delete the record a second time.
-            CatchErrorCode(() => CredentialApi.getCredential(testCredential.id), 204);
+            CatchErrorCode(() => CredentialApi.getCredential(testCredential.id), NOT_FOUND_ERROR_CODE);
             testCredential = null;
         }
 
@@ -521,7 +521,7 @@ namespace RestUnitTests
         {
             // Id 6 is not seeded. If it was ever used by the test record, that record has been
             // deleted by cleanup.
-            CatchErrorCode(() => CredentialApi.deleteCredential(6), 204);
+            CatchErrorCode(() => CredentialApi.deleteCredential(6), NOT_FOUND_ERROR_CODE);
         }
         #endregion
     }

@@ -221,7 +221,7 @@ namespace RestUnitTests
         {
             // Id 1000 lies beyond every device in TestSet; an unknown id is expected to answer
             // with status 204 rather than 404.
-            CatchErrorCode(() => DeviceApi.getDevice(1000), 204);
+            CatchErrorCode(() => DeviceApi.getDevice(1000), NOT_FOUND_ERROR_CODE);
         }
     }
 }

@@ -651,7 +651,7 @@ namespace RestUnitTests
                 // else has been logged since then. The lookup is expected to report status 204
                 // rather than return a record.
                 EventsApi.getEvent(eventOffset + TestSet.Count);
-            }, 204);
+            }, NOT_FOUND_ERROR_CODE);
         }
         #endregion
     }

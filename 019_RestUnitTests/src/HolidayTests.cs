@@ -208,7 +208,7 @@ namespace RestUnitTests
         {
             // Id 9 is one past the last holiday in TestSet, so it is expected to answer 204;
             // adding a ninth holiday on the server breaks this test.
-            CatchErrorCode(() => API.getHoliday(9), 204);
+            CatchErrorCode(() => API.getHoliday(9), NOT_FOUND_ERROR_CODE);
         }
     }
 }

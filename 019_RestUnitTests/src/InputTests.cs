@@ -161,7 +161,7 @@ namespace RestUnitTests
         public void TestGetInput_ItemNotFound()
         {
             // An unknown input id is reported as 204.
-            CatchErrorCode(() => DeviceApi.getInput(1), 204);
+            CatchErrorCode(() => DeviceApi.getInput(1), NOT_FOUND_ERROR_CODE);
         }
     }
 }

@@ -156,7 +156,7 @@ namespace RestUnitTests
         {
             // The server answers an unknown id with 204 No Content, not 404, and the test expects
             // that code.
-            CatchErrorCode(() => DeviceApi.getOutput(1), 204);
+            CatchErrorCode(() => DeviceApi.getOutput(1), NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
@@ -200,7 +200,7 @@ namespace RestUnitTests
         public void TestSetOutputState_ItemNotFound()
         {
             // Switching an unknown output also answers with 204.
-            CatchErrorCode(() => DeviceApi.setOutputState(1, "active"), 204);
+            CatchErrorCode(() => DeviceApi.setOutputState(1, "active"), NOT_FOUND_ERROR_CODE);
         }
 
     }

@@ -328,7 +328,7 @@ namespace RestUnitTests
         {
             // Id 4 is one past the seed ids. The server reports a missing item with status 204
             // rather than as an error status.
-            CatchErrorCode(() => PersonApi.getPerson(4), 204);
+            CatchErrorCode(() => PersonApi.getPerson(4), NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
@@ -385,7 +385,7 @@ namespace RestUnitTests
             }
 
             // After deletion, reading the record must report the missing-item status 204.
-            CatchErrorCode(() => PersonApi.getPerson(testPerson.id), 204);
+            CatchErrorCode(() => PersonApi.getPerson(testPerson.id), NOT_FOUND_ERROR_CODE);
 
             // Cleared so that the cleanup does not try to delete the record a second time.
             testPerson = null;
@@ -511,13 +511,13 @@ namespace RestUnitTests
         [TestMethod]
         public void TestDeletePerson_ItemNotFound()
         {
-            CatchErrorCode(() => PersonApi.deletePerson(4), 204);
+            CatchErrorCode(() => PersonApi.deletePerson(4), NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
         public void TestGetPersonPicture_ItemNotFound()
         {
-            CatchErrorCode(() => PersonApi.getPersonPicture(4), 204);
+            CatchErrorCode(() => PersonApi.getPersonPicture(4), NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
@@ -572,7 +572,7 @@ namespace RestUnitTests
         public void TestUploadPersonPicture_ItemNotFound()
         {
             // Uploading to the missing id 4 must report status 204.
-            CatchErrorCode(() => PersonApi.uploadPersonPicture(4, new byte[]{1,2,3}), 204);
+            CatchErrorCode(() => PersonApi.uploadPersonPicture(4, new byte[]{1,2,3}), NOT_FOUND_ERROR_CODE);
         }        
     }
 }

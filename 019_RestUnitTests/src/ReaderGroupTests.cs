@@ -202,7 +202,7 @@ namespace RestUnitTests
         {
             // Id 2 falls in the gap between existing groups, so this also checks that a missing id
             // inside the range answers 204.
-            CatchErrorCode(() => DeviceApi.getReaderGroup(2), 204);
+            CatchErrorCode(() => DeviceApi.getReaderGroup(2), NOT_FOUND_ERROR_CODE);
         }
     }
 }

@@ -160,7 +160,7 @@ namespace RestUnitTests
         {
             // Id 1 falls below the first seeded reader id of 6, so the server returns 204 No
             // Content.
-            CatchErrorCode(() => { DeviceApi.getReader(1); }, 204);
+            CatchErrorCode(() => { DeviceApi.getReader(1); }, NOT_FOUND_ERROR_CODE);
         }        
 
         protected override object Invoke(string method, string path, Dictionary<string, string> parameters, object body)

@@ -406,7 +406,7 @@ namespace RestUnitTests
         {
             // A missing item gives 204 No Content rather than a 404. Id 8 is one past the last
             // seeded schedule.
-            CatchErrorCode(() => { API.getSchedule(8); }, 204);
+            CatchErrorCode(() => { API.getSchedule(8); }, NOT_FOUND_ERROR_CODE);
         }
 
         [TestMethod]
@@ -585,7 +585,7 @@ namespace RestUnitTests
             }
 
             // After a delete, a read gives the same 204 as an id that was never created.
-            CatchErrorCode(() => { API.getSchedule(testSchedule.id); }, 204);
+            CatchErrorCode(() => { API.getSchedule(testSchedule.id); }, NOT_FOUND_ERROR_CODE);
             testSchedule = null;
         }
 
@@ -593,7 +593,7 @@ namespace RestUnitTests
         public void TestDeleteSchedule_ItemNotFound()
         {
             // Deleting an unknown id also gives 204, not an error.
-            CatchErrorCode(() => { API.deleteSchedule(1000); }, 204);
+            CatchErrorCode(() => { API.deleteSchedule(1000); }, NOT_FOUND_ERROR_CODE);
         }
 
         protected override object Invoke(string method, string path, Dictionary<string, string> parameters, object body)

@@ -194,7 +194,7 @@ namespace RestUnitTests
         public void TestGetUserDefinedField_ItemNotFound()
         {
             // Id 11 is past the eight fixture fields, and the server answers it with 204.
-            CatchErrorCode(() => UserDefinedFieldApi.getUserDefinedField(11, null), 204);
+            CatchErrorCode(() => UserDefinedFieldApi.getUserDefinedField(11, null), NOT_FOUND_ERROR_CODE);
         }
     }
 }
