@@ -134,7 +134,7 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls
         public System.Windows.Forms.Button btnCancel;
         string[] trackValues = new string[] { };
         private System.Windows.Forms.ToolTip tip;
-        string endTimePicker;
+        string timeTrackerText;
 
         #region Constructor
         /// <summary>
@@ -223,8 +223,8 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls
         public String setTimeTracker
         {
             set {
-                this.endTimePicker = value;
-                this.trackValues = this.endTimePicker.Split(';');
+                this.timeTrackerText = value;
+                this.trackValues = this.timeTrackerText.Split(';');
                 this.CurrentValue = this.trackValues[0];
             }
         }

@@ -101,16 +101,16 @@ namespace Fenvobex.Elrevex.TruAccess.VideoActivexControl.UserControls
             }
         }
 
-        private string endTimePicker;
+        private string timeTrackerText;
 
         public string setTimeTracker
         {
             set
             {
-                endTimePicker = value;
+                timeTrackerText = value;
                 // The slider runs from 0 to 9, so the list needs ten entries. For example, "a;b;c"
                 // leaves positions 3 to 9 without one. Null input throws here.
-                trackValues = endTimePicker.Split(';');
+                trackValues = timeTrackerText.Split(';');
                 // Setting CurrentValue does not move the slider.
                 CurrentValue = trackValues[0];
             }
