@@ -6,7 +6,7 @@ using Xunit;
 namespace FenvoBex.Hal.Vendors.Elrevex.Tests
 {
     /// <summary>
-    /// Issue 64: the SVR motion grid's cells turned into the polygons the driver saves as the camera's regions.
+    /// The SVR motion grid's cells turned into the polygons the driver saves as the camera's regions.
     /// </summary>
     public class SvrMotionGridPolygonTests
     {
