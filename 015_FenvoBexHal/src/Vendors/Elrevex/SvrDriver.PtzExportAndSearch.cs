@@ -79,7 +79,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                             // Far focus is sent as the negated focus speed, and FocusNear sends it
                             // unnegated. Failure here is reported through FireException instead of
                             // being thrown, unlike the other live commands.
-                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, 0, 0, 0, (int)(-1 * ptzParameter.FocusSpeed), 0, -1, 0, 5, ref isDigitalPtz);
+                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, 0, 0, 0, -1 * ptzParameter.FocusSpeed, 0, -1, 0, 5, ref isDigitalPtz);
                             if (rslt < 0)
                             {
                                 FireException(new Exception("Failed to execute Ptz Command"));
@@ -109,7 +109,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         {
                             // Enlarging the iris sends the negated iris speed in the iris slot,
                             // and IrisShrink sends it unnegated.
-                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, 0, 0, 0, 0, (int)(-1 * ptzParameter.IrisSpeed), -1, 0, 5, ref isDigitalPtz);
+                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, 0, 0, 0, 0, -1 * ptzParameter.IrisSpeed, -1, 0, 5, ref isDigitalPtz);
                             if (rslt < 0)
                             {
                                 throw new Exception("Failed to execute Ptz Command");
@@ -140,7 +140,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         {
                             // Pan left is expressed by negating the pan speed. Tilt and zoom
                             // speeds from the parameter are passed through in the same call.
-                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, (int)(-1 * ptzParameter.PanSpeed), ptzParameter.TiltSpeed, ptzParameter.ZoomSpeed,
+                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, -1 * ptzParameter.PanSpeed, ptzParameter.TiltSpeed, ptzParameter.ZoomSpeed,
                                                    0, 0, -1, 0, 5, ref isDigitalPtz);
                             if (rslt < 0)
                             {
@@ -172,7 +172,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                         {
                             // Tilt down negates the tilt speed. TiltUp and PanRight send their
                             // speeds unchanged.
-                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, ptzParameter.PanSpeed, (int)(-1 * ptzParameter.TiltSpeed), ptzParameter.ZoomSpeed,
+                            int rslt = SvrInterop.Move(_connectionPointer, cameraData.ChannelId, ptzParameter.PanSpeed, -1 * ptzParameter.TiltSpeed, ptzParameter.ZoomSpeed,
                                                    0, 0, -1, 0, 5, ref isDigitalPtz);
                             if (rslt < 0)
                             {
