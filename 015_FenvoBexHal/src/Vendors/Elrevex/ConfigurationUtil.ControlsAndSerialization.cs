@@ -99,8 +99,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         private static byte[] StringToUtf8ByteArray(string xmlString)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            Byte[] byteArray = encoding.GetBytes(xmlString);
-            return byteArray;
+            return encoding.GetBytes(xmlString);
         }
 
         public static XmlDocument SerializeObjectIntoXml(object serializeObject, Type typeOfSerializeObject)
@@ -139,8 +138,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public static T DeserializeFromJson<T>(string json)
         {
-            T obj = JsonConvert.DeserializeObject<T>(json);
-            return obj;
+            return JsonConvert.DeserializeObject<T>(json);
         }
 
         public static dynamic GetJsonObjectFromString(string jsonString)

@@ -36,8 +36,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Content-Type") == false)
                     return string.Empty;
-                string result = _headers["Content-Type"] as string;
-                return result;
+                return _headers["Content-Type"] as string;
             }
         }
 
@@ -47,8 +46,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Content-Base") == false)
                     return string.Empty;
-                string result = _headers["Content-Base"] as string;
-                return result;
+                return _headers["Content-Base"] as string;
             }
         }
 
@@ -72,8 +70,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Session") == false)
                     return string.Empty;
-                string result = _headers["Session"] as string;
-                return result;
+                return _headers["Session"] as string;
             }
         }
         public string Public
@@ -82,8 +79,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Public") == false)
                     return string.Empty;
-                string result = _headers["Public"] as string;
-                return result;
+                return _headers["Public"] as string;
             }
         }
         public DateTime Date
@@ -112,8 +108,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Server") == false)
                     return string.Empty;
-                string result = _headers["Server"] as string;
-                return result;
+                return _headers["Server"] as string;
             }
         }
         public string Transport
@@ -122,8 +117,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 if (_headers.Contains("Transport") == false)
                     return string.Empty;
-                string result = _headers["Transport"] as string;
-                return result;
+                return _headers["Transport"] as string;
             }
         }
         public RtspResponseHeader(NetworkStream networkStream)
@@ -177,8 +171,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             memoryStream.Position = 0;          // reset the location back to the beginning
 
-            StreamReader streamReader = new StreamReader(memoryStream, System.Text.Encoding.UTF8);
-            return streamReader;
+            return new StreamReader(memoryStream, System.Text.Encoding.UTF8);
         }
 
         private static byte ReadHeaderByte(NetworkStream networkStream)

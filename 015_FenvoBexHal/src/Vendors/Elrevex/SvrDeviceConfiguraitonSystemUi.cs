@@ -132,8 +132,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             decimal result;
             bool isParsed = decimal.TryParse(decimalValueAsString, out result);
-            string resultValue = isParsed ? String.Format("{0:0.00}", result) : "0.00";
-            return resultValue;
+            return isParsed ? String.Format("{0:0.00}", result) : "0.00";
         }
 
         /// <summary>

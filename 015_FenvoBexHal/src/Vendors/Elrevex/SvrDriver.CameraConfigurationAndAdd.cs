@@ -119,8 +119,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             try
             {
                 XmlDocument xmlDocument = SerializeObjectIntoXml(channel, typeof(LnrApi.Channel));
-                string xml = xmlDocument.OuterXml;
-                return xml;
+                return xmlDocument.OuterXml;
             }
             catch (Exception ex)
             {

@@ -138,8 +138,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // which is not caught here.
             var channelId = Convert.ToInt32(channelIdNodes[0].InnerText);
 
-            var channel = new LnrApi.Channel() { ID = channelId };
-            return channel;
+            return new LnrApi.Channel() { ID = channelId };
         }
 
         /// <summary>

@@ -722,8 +722,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 speed = w * h * 16 * 0.66 * (frameTime) / 1024;
                 double sec = endTime.Subtract(startTime).TotalSeconds;
 
-                long size = (long)Math.Floor((sec * speed)/8);
-                return size;
+                return (long)Math.Floor((sec * speed)/8);
             }
             catch (Exception)
             {

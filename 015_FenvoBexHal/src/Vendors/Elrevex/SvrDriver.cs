@@ -822,8 +822,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             bool parsed = decimal.TryParse(decimalValueAsString, NumberStyles.Number, NumberFormatInfo.InvariantInfo, out decimalValue);
             // The value is rounded to two decimals, not truncated, and formatted with the current
             // culture. The result is then read back through Converters.FloatParse.
-            string decimalValueTruncated = parsed ? string.Format("{0:0.00}", decimalValue) : "0.00";
-            return decimalValueTruncated;
+            return parsed ? string.Format("{0:0.00}", decimalValue) : "0.00";
         }
 
         /// <summary>
