@@ -445,16 +445,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
 
             List<string> polygons = new System.Collections.Generic.List<string>();
-            int p = stateData.CameraEvent.MotionRoi.Polygons.Length;
+            int polygonCount = stateData.CameraEvent.MotionRoi.Polygons.Length;
 
             if (stateData.CameraEvent.MotionRoi.ProcessorId.GetType().Name == "Array")
             {
-                int l = stateData.CameraEvent.MotionRoi.ProcessorId.Length;
-                for (int i = 0; i < l; i++)
+                int processorIdLength = stateData.CameraEvent.MotionRoi.ProcessorId.Length;
+                for (int i = 0; i < processorIdLength; i++)
                 {
                     if (stateData.CameraEvent.MotionRoi.ProcessorId == "2000")
                     {
-                        for (int j = 0; j < p; j++)
+                        for (int j = 0; j < polygonCount; j++)
                         {
                             polygons.Add(stateData.CameraEvent.MotionRoi.Polygons[j]);
                         }
@@ -463,7 +463,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             else
             {
-                for (int j = 0; j < p; j++)
+                for (int j = 0; j < polygonCount; j++)
                 {
                     polygons.Add(stateData.CameraEvent.MotionRoi.Polygons[j]);
                 }
@@ -496,7 +496,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             //Selected Rectangle Points
             System.Collections.Generic.List<string> polygonPoints = _polygonPoints;
-            System.Int32 p = polygonPoints.Count;
+            System.Int32 polygonCount = polygonPoints.Count;
 
             SvrStateCamera stateData = _cameraData.SvrStateCamera;
             
@@ -508,8 +508,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             if (stateData.CameraEvent.MotionRoi != null)
             {
-                stateData.CameraEvent.MotionRoi.Polygons = new string[p];
-                for (int j = 0; j < p; j++)
+                stateData.CameraEvent.MotionRoi.Polygons = new string[polygonCount];
+                for (int j = 0; j < polygonCount; j++)
                 {
                     stateData.CameraEvent.MotionRoi.Polygons[j] = polygonPoints[j];
                 }
@@ -519,14 +519,14 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 // When the camera has no stored region, a new one is built with fixed identifiers
                 // and defaults before the polygons are copied in.
                 stateData.CameraEvent.MotionRoi = new RoiSettings();
-                stateData.CameraEvent.MotionRoi.Polygons = new string[p];
+                stateData.CameraEvent.MotionRoi.Polygons = new string[polygonCount];
                 stateData.CameraEvent.MotionRoi.ProcessorId = "2000";
                 stateData.CameraEvent.MotionRoi.InstanceId = "0";
                 stateData.CameraEvent.MotionRoi.Value = "50";
                 stateData.CameraEvent.MotionRoi.ServerId = "0";
                 stateData.CameraEvent.MotionRoi.ConditionId = "10065";
 
-                for (int j = 0; j < p; j++)
+                for (int j = 0; j < polygonCount; j++)
                 {
                     stateData.CameraEvent.MotionRoi.Polygons[j] = polygonPoints[j];
                 }

@@ -35,11 +35,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             else if (data.JsonCameraCaps.VideoSource.FrameRates.FrameRateRange != null)
             {
-                int f = int.Parse(data.JsonCameraCaps.VideoSource.FrameRates.FrameRateRange.min.Value);
-                int g = int.Parse(data.JsonCameraCaps.VideoSource.FrameRates.FrameRateRange.max.Value);
+                int frameRatesMin = int.Parse(data.JsonCameraCaps.VideoSource.FrameRates.FrameRateRange.min.Value);
+                int frameRatesMax = int.Parse(data.JsonCameraCaps.VideoSource.FrameRates.FrameRateRange.max.Value);
                 // The range is inclusive of max, so min 1 and max 5 list the five rates 1 to 5. If
                 // min exceeds max the list stays empty.
-                for (int i = f; i < g + 1; i++)
+                for (int i = frameRatesMin; i < frameRatesMax + 1; i++)
                 {
                     supportedRates.Add(Convert.ToString(i));
                 }

@@ -63,10 +63,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     return;
                 }
 
-                int n = condition.ProcessorConfig.ParamGroup.Param.Count;
+                int paramCount = condition.ProcessorConfig.ParamGroup.Param.Count;
                 // More than three entries means entries 1, 2 and 3 hold direction, threshold and
                 // duration in that order.
-                if (n > 3)
+                if (paramCount > 3)
                 {
                     CameraEvent.BrightnessRoi.Direction = condition.ProcessorConfig.ParamGroup.Param[1].value.Value;
 
