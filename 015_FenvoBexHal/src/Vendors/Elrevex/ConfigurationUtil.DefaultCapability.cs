@@ -11,7 +11,6 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         public static string GetDefaultCapability(dynamic setting)
         {
             dynamic raw = null;
-            string t = null;
             int min = 0;
             int max = 100;
 
@@ -19,8 +18,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             if (setting.Auto != null)
             {
-                t = setting.Auto.tag != null ? "Auto" : null;
-                return t;
+                return setting.Auto.tag != null ? "Auto" : null;
             }
             
             if (setting.@default != null || setting["default"] != null)
