@@ -198,7 +198,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 int processorIdLength = svrStateCamera.CameraEvent.BlindRoi.ProcessorId.Length;
                 for (int id = 0; id < processorIdLength; id++)
                 {
-                    if (svrStateCamera.CameraEvent.BlindRoi.ProcessorId == "2004")
+                    if (svrStateCamera.CameraEvent.BlindRoi.ProcessorId == StringConstants.ProcessorIdForBlind)
                     {
                         for (int i = 0; i < noOfPolygons; i++)
                         {
@@ -271,11 +271,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 // alongside the user's cells.
                 svrStateCamera.CameraEvent.BlindRoi = new RoiSettings();
                 svrStateCamera.CameraEvent.BlindRoi.Polygons = new string[tempPolygonPoints];
-                svrStateCamera.CameraEvent.BlindRoi.ProcessorId = "2004";
+                svrStateCamera.CameraEvent.BlindRoi.ProcessorId = StringConstants.ProcessorIdForBlind;
                 svrStateCamera.CameraEvent.BlindRoi.InstanceId = "0";
-                svrStateCamera.CameraEvent.BlindRoi.Value = "50";
+                svrStateCamera.CameraEvent.BlindRoi.Value = StringConstants.RoiValue;
                 svrStateCamera.CameraEvent.BlindRoi.ServerId = "0";
-                svrStateCamera.CameraEvent.BlindRoi.ConditionId = "10067";
+                svrStateCamera.CameraEvent.BlindRoi.ConditionId = StringConstants.ConditionIdBlindCameraRoi;
                 for (int i = 0; i < tempPolygonPoints; i++)
                 {
                     svrStateCamera.CameraEvent.BlindRoi.Polygons[i] = tempPolygonPointsList[i];

@@ -264,11 +264,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 cameraState.CameraEvent.BrightnessRoi = new RoiSettings();
                 cameraState.CameraEvent.BrightnessRoi.Polygons = new string[polyPoints];
-                cameraState.CameraEvent.BrightnessRoi.ProcessorId = "2008";
+                cameraState.CameraEvent.BrightnessRoi.ProcessorId = StringConstants.ProcessorIdForBrightness;
                 cameraState.CameraEvent.BrightnessRoi.InstanceId = "0";
-                cameraState.CameraEvent.BrightnessRoi.Value = "50";
+                cameraState.CameraEvent.BrightnessRoi.Value = StringConstants.RoiValue;
                 cameraState.CameraEvent.BrightnessRoi.ServerId = "0";
-                cameraState.CameraEvent.BrightnessRoi.ConditionId = "10066";
+                cameraState.CameraEvent.BrightnessRoi.ConditionId = StringConstants.ConditionIdBrightnessChangeRoi;
                 for (var i = 0; i < polyPoints; i++)
                 {
                     cameraState.CameraEvent.BrightnessRoi.Polygons[i] = polygonPoints[i];

@@ -452,7 +452,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 int processorIdLength = stateData.CameraEvent.MotionRoi.ProcessorId.Length;
                 for (int i = 0; i < processorIdLength; i++)
                 {
-                    if (stateData.CameraEvent.MotionRoi.ProcessorId == "2000")
+                    if (stateData.CameraEvent.MotionRoi.ProcessorId == StringConstants.ProcessorIdForMotion)
                     {
                         for (int j = 0; j < polygonCount; j++)
                         {
@@ -520,11 +520,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 // and defaults before the polygons are copied in.
                 stateData.CameraEvent.MotionRoi = new RoiSettings();
                 stateData.CameraEvent.MotionRoi.Polygons = new string[polygonCount];
-                stateData.CameraEvent.MotionRoi.ProcessorId = "2000";
+                stateData.CameraEvent.MotionRoi.ProcessorId = StringConstants.ProcessorIdForMotion;
                 stateData.CameraEvent.MotionRoi.InstanceId = "0";
-                stateData.CameraEvent.MotionRoi.Value = "50";
+                stateData.CameraEvent.MotionRoi.Value = StringConstants.RoiValue;
                 stateData.CameraEvent.MotionRoi.ServerId = "0";
-                stateData.CameraEvent.MotionRoi.ConditionId = "10065";
+                stateData.CameraEvent.MotionRoi.ConditionId = StringConstants.ConditionIdMotionDetectionRoi;
 
                 for (int j = 0; j < polygonCount; j++)
                 {

@@ -335,7 +335,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			// computed, so it counts as taken and the input gets a different id.
 			cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ConditionID = Convert.ToString(GetNextAvailableConditionId());
 			if (cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId == null)
-				cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId = "30"; // Fixed this to 30, shouldn't be changed.
+				cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId = StringConstants.ProcessorIdForAlarmInputs; // Fixed this to 30, shouldn't be changed.
 			if (cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].TzId == null)
 			{
 				// With no schedule stored, schedule 1 is shown. The blank defaults use schedule 2.
@@ -599,7 +599,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				if (!string.IsNullOrEmpty(cameraDriverSettings.CameraAlarmInputs.CameraAlarmInput[index].Title) && (cameraState.CameraAlarmInputSettings.IVServerId[index] != null) && (cameraState.CameraAlarmInputSettings.IVServerId[index].InputNumber == comboBoxInputNumber.Text))
 				{
 					if (cameraState.CameraAlarmInputSettings.IVServerId[index].ProcessorId == null)
-						cameraState.CameraAlarmInputSettings.IVServerId[index].ProcessorId = "30"; // Fixed this to 30, shouldn't be changed.
+						cameraState.CameraAlarmInputSettings.IVServerId[index].ProcessorId = StringConstants.ProcessorIdForAlarmInputs; // Fixed this to 30, shouldn't be changed.
 					cameraState.CameraAlarmInputSettings.IVServerId[index].ConditionID = Convert.ToString(GetNextAvailableConditionId());
 					// Stores the list position, the same form LoadInputData reads back.
 					cameraState.CameraAlarmInputSettings.IVServerId[index].Supervision = comboBoxSensorType.SelectedIndex.ToString();
@@ -620,7 +620,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				cameraState.CameraAlarmInputSettings.IVServerId[value] = new IVServerId();
 			}
 			// ProcessorId is always set to "30" here, even when a value was already stored.
-			cameraState.CameraAlarmInputSettings.IVServerId[value].ProcessorId = "30"; // Fixed this to 30, shouldn't be changed.
+			cameraState.CameraAlarmInputSettings.IVServerId[value].ProcessorId = StringConstants.ProcessorIdForAlarmInputs; // Fixed this to 30, shouldn't be changed.
 			cameraState.CameraAlarmInputSettings.IVServerId[value].ConditionID = Convert.ToString(GetNextAvailableConditionId());
 			cameraState.CameraAlarmInputSettings.IVServerId[value].Supervision = comboBoxSensorType.SelectedIndex.ToString();
 			cameraState.CameraAlarmInputSettings.IVServerId[value].TzId = Convert.ToString(comboBoxSchedule.SelectedValue);
@@ -781,7 +781,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			SvrStateCamera cameraState = _cameraData.SvrStateCamera;
 				cameraState.CameraAlarmInputSettings.IVServerId[selectedInput] = new IVServerId();
 				if (cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId == null)
-					cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId = "30"; // Fixed this to 30, shouldn't be changed.
+					cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ProcessorId = StringConstants.ProcessorIdForAlarmInputs; // Fixed this to 30, shouldn't be changed.
 				// The entry was just replaced by a new IVServerId, so its earlier ConditionID no
 				// longer counts as taken here.
 				cameraState.CameraAlarmInputSettings.IVServerId[selectedInput].ConditionID = Convert.ToString(GetNextAvailableConditionId());

@@ -28,7 +28,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
             // its own.
             if (JsonCameraConfig.Event.Conditions.Condition.GetType().Name != "JArray") {
                 dynamic condition = JsonCameraConfig.Event.Conditions.Condition;
-                if (condition.ProcessorId.text.Value == "30") {
+                if (condition.ProcessorId.text.Value == StringConstants.ProcessorIdForAlarmInputs) {
                     // The reported id is one-based; an id of 1 maps to slot 0.
                     int index = Convert.ToInt32(condition.IVServerId.text.Value) - 1;
                     if (IsAlarmInputIndexInRange(index))
@@ -37,7 +37,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 }
             } else {
                 foreach (dynamic condition in JsonCameraConfig.Event.Conditions.Condition) {
-                    if (condition.ProcessorId.text.Value == "30") {
+                    if (condition.ProcessorId.text.Value == StringConstants.ProcessorIdForAlarmInputs) {
                         int index = Convert.ToInt32(condition.IVServerId.text.Value) - 1;
                         if (IsAlarmInputIndexInRange(index))
                             ParseAlarmInputSettings(condition, index);

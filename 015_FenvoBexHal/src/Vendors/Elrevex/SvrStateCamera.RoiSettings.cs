@@ -10,13 +10,13 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             // Comparison is exact string equality on the dynamic value, so the ID text must match
             // exactly.
-            if (condition.ProcessorId.text.Value == "2000")
+            if (condition.ProcessorId.text.Value == StringConstants.ProcessorIdForMotion)
                 ParseMotionRoiSettings(condition);
 
-            if (condition.ProcessorId.text.Value == "2008")
+            if (condition.ProcessorId.text.Value == StringConstants.ProcessorIdForBrightness)
                 ParseBrightnessChangeRoiSettings(condition);
 
-            if (condition.ProcessorId.text.Value == "2004")
+            if (condition.ProcessorId.text.Value == StringConstants.ProcessorIdForBlind)
                 ParseBlindCameraRoiSettings(condition);
         }
     }
