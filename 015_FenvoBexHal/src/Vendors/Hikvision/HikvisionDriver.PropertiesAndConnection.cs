@@ -193,7 +193,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 camera.Capabilities.VideoFormatH264 = true;
                 camera.Capabilities.SupportsMotionDetectionEvent = true;
                 camera.Capabilities.SupportsPtz = true;
-                // The user may steer it: PTZ commands go to the recorder (HikvisionDriver.10.cs).
+                // The user may steer it: PTZ commands go to the recorder (HikvisionDriver.PlaybackAndPtz.cs).
                 camera.PtzEnabled = true;
                 camera.Device = this.Device;
                 camera.Title = title;
