@@ -1,6 +1,6 @@
 /*
  * Stand-in for the rest of HDFileSDK.dll, the hard drive file SDK that the MV7000 caddy driver of
- * 015_FenvoBexHal (Mv7000HardDriveCaddyDriver.2.cs) calls through HikvisionMvHardDriveInterop:
+ * 015_FenvoBexHal (Mv7000HardDriveCaddyDriver.DrivePlaybackAndSearch.cs) calls through HikvisionMvHardDriveInterop:
  * playback streams of a drive's recordings, the event search, the recorders that used the drive
  * and the drive's log. It includes hdfilesdk.c (the recordings a test puts on a drive folder) and
  * is built into HDFileSDK.dll in its place. A stream sends a system header, then in real time one

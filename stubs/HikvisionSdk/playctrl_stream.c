@@ -1,6 +1,6 @@
 /*
  * Stand-in for the stream calls of PlayCtrl.dll that the MV7000 caddy driver of 015_FenvoBexHal
- * (Mv7000HardDriveCaddyDriver.2.cs, through HikvisionInterop) makes when it plays a drive's
+ * (Mv7000HardDriveCaddyDriver.DrivePlaybackAndSearch.cs, through HikvisionInterop) makes when it plays a drive's
  * recordings: PlayM4_SetStreamOpenMode, PlayM4_OpenStream and PlayM4_InputData. It includes
  * playctrl.c and is built into PlayCtrl.dll in its place. A port remembers the time of the last
  * stream packet it was given (the packets of hdfilesdk_caddy.c), and PlayM4_GetSystemTime answers
