@@ -639,13 +639,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (video.IsLocalFilePlayback)
             {
-                uint passedMilliseconds = HikvisionInterop.PlayM4_GetPlayedTime(cd.FileData.LocalFilePort);
-                if (passedMilliseconds == UInt32.MaxValue)
+                uint passedSeconds = HikvisionInterop.PlayM4_GetPlayedTime(cd.FileData.LocalFilePort);
+                if (passedSeconds == UInt32.MaxValue)
                 {
-                    passedMilliseconds = 0;
+                    passedSeconds = 0;
                 }
                 // UInt32.MaxValue is treated as an error result and counts as zero elapsed.
-                return cd.FileData.StartTime.AddSeconds(passedMilliseconds);
+                return cd.FileData.StartTime.AddSeconds(passedSeconds);
             }
 
             if (IsPlayingBack(video))
