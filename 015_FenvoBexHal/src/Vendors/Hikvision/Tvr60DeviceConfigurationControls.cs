@@ -200,13 +200,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             InputAlarmState.ExceptionTypeTriggerAlarmOutOnAlarm = ConfigUtilities.GetValue(checkBoxTriggerAlarmOutOnAlarm);
             InputAlarmState.ExceptionTypeSendEmailOnAlarm = ConfigUtilities.GetValue(checkBoxSendEmailOnAlarm);
 
-            bool flag2 = this.checkExceptionTypes();
-            bool flag3 = this.checkRecordCameras();
+            bool anyExceptionTypesChecked = this.checkExceptionTypes();
+            bool anyRecordCamerasChecked = this.checkRecordCameras();
 
 
             // Acting on the alarm is turned off only when both checks return false and PTZ None is
             // selected.
-            if (!flag2 && !flag3 && this.radioButtonPtzNone.Checked)
+            if (!anyExceptionTypesChecked && !anyRecordCamerasChecked && this.radioButtonPtzNone.Checked)
             {
                 InputAlarmState.IfActOnAlarm = false;
             }
