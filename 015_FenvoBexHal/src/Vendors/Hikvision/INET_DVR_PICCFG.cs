@@ -125,12 +125,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     /// <summary>
     /// Like EnableMotionTriggerAlarmOutput, applied to video loss.
     /// </summary>
-    void EnableVLossTriggerAlarmOutput(int p, bool p_2);
+    void EnableVLossTriggerAlarmOutput(int alarmOutput, bool value);
 
     /// <summary>
     /// Like EnableMotionTriggerAlarmOutput, applied to tampering.
     /// </summary>
-    void EnableHideTriggerAlarmOutput(int p, bool p_2);
+    void EnableHideTriggerAlarmOutput(int alarmOutput, bool value);
 
     /// <summary>
     /// The motion detection area as a byte grid.

@@ -288,8 +288,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public void EnableMotionTriggerAlarmOutput(int alarmOuput, bool value) { Motion.MotionHandleType.RelAlarmOut[alarmOuput] = (byte)(value ? 1 : 0); }
         public void SetMotionRecordChannel(int channel, bool value) { Motion.RelRecordChan[channel] = (byte)(value ? 1 : 0); }
         public bool IsMotionTriggerRecordChannel(int channel) { return Motion.RelRecordChan[channel] != 0; }
-        public void EnableVLossTriggerAlarmOutput(int p, bool p_2) { VILost.HandleType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
-        public void EnableHideTriggerAlarmOutput(int p, bool p_2) { HideAlarm.HideExceptionType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
+        public void EnableVLossTriggerAlarmOutput(int alarmOutput, bool value) { VILost.HandleType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
+        public void EnableHideTriggerAlarmOutput(int alarmOutput, bool value) { HideAlarm.HideExceptionType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
         public byte[] GetMotionScope() { return (byte[])Motion.MotionScope.Clone(); }
         public void SetMotionScope(byte[] motionScope) { Array.Copy(motionScope, Motion.MotionScope, Math.Min(motionScope.Length, Motion.MotionScope.Length)); }
 
@@ -435,8 +435,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public void EnableMotionTriggerAlarmOutput(int alarmOuput, bool value) { Motion.MotionHandleType.RelAlarmOut[alarmOuput] = (byte)(value ? 1 : 0); }
         public void SetMotionRecordChannel(int channel, bool value) { Motion.RelRecordChan[channel] = (byte)(value ? 1 : 0); }
         public bool IsMotionTriggerRecordChannel(int channel) { return Motion.RelRecordChan[channel] != 0; }
-        public void EnableVLossTriggerAlarmOutput(int p, bool p_2) { VILost.HandleType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
-        public void EnableHideTriggerAlarmOutput(int p, bool p_2) { HideAlarm.HideExceptionType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
+        public void EnableVLossTriggerAlarmOutput(int alarmOutput, bool value) { VILost.HandleType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
+        public void EnableHideTriggerAlarmOutput(int alarmOutput, bool value) { HideAlarm.HideExceptionType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
         public byte[] GetMotionScope() { return (byte[])Motion.MotionScope.Clone(); }
         public void SetMotionScope(byte[] motionScope) { Array.Copy(motionScope, Motion.MotionScope, Math.Min(motionScope.Length, Motion.MotionScope.Length)); }
 
@@ -589,8 +589,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public void EnableMotionTriggerAlarmOutput(int alarmOuput, bool value) { Motion.MotionHandleType.RelAlarmOut[alarmOuput] = (byte)(value ? 1 : 0); }
         public void SetMotionRecordChannel(int channel, bool value) { Motion.RelRecordChan[channel] = (byte)(value ? 1 : 0); }
         public bool IsMotionTriggerRecordChannel(int channel) { return Motion.RelRecordChan[channel] != 0; }
-        public void EnableVLossTriggerAlarmOutput(int p, bool p_2) { VILost.HandleType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
-        public void EnableHideTriggerAlarmOutput(int p, bool p_2) { HideAlarm.HideExceptionType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
+        public void EnableVLossTriggerAlarmOutput(int alarmOutput, bool value) { VILost.HandleType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
+        public void EnableHideTriggerAlarmOutput(int alarmOutput, bool value) { HideAlarm.HideExceptionType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
         public byte[] GetMotionScope() { return (byte[])Motion.MotionScope.Clone(); }
         public void SetMotionScope(byte[] motionScope) { Array.Copy(motionScope, Motion.MotionScope, Math.Min(motionScope.Length, Motion.MotionScope.Length)); }
 
@@ -736,8 +736,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         public void EnableMotionTriggerAlarmOutput(int alarmOuput, bool value) { Motion.MotionHandleType.RelAlarmOut[alarmOuput] = (byte)(value ? 1 : 0); }
         public void SetMotionRecordChannel(int channel, bool value) { Motion.RelRecordChan[channel] = (byte)(value ? 1 : 0); }
         public bool IsMotionTriggerRecordChannel(int channel) { return Motion.RelRecordChan[channel] != 0; }
-        public void EnableVLossTriggerAlarmOutput(int p, bool p_2) { VILost.HandleType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
-        public void EnableHideTriggerAlarmOutput(int p, bool p_2) { HideAlarm.HideExceptionType.RelAlarmOut[p] = (byte)(p_2 ? 1 : 0); }
+        public void EnableVLossTriggerAlarmOutput(int alarmOutput, bool value) { VILost.HandleType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
+        public void EnableHideTriggerAlarmOutput(int alarmOutput, bool value) { HideAlarm.HideExceptionType.RelAlarmOut[alarmOutput] = (byte)(value ? 1 : 0); }
         public byte[] GetMotionScope() { return (byte[])Motion.MotionScope.Clone(); }
         public void SetMotionScope(byte[] motionScope) { Array.Copy(motionScope, Motion.MotionScope, Math.Min(motionScope.Length, Motion.MotionScope.Length)); }
 
