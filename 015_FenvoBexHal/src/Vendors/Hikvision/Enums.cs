@@ -884,7 +884,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// The cast to byte only types the constant. The enum is int-based, so Undefined is 255,
         /// not -1, which matches a device type field read as an unsigned byte.
         /// </summary>
-        Undefined = (byte)255
+        Undefined = 255
     }
 
     /// <summary>

@@ -56,7 +56,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         public void SetMaxRecordCapacity(UInt32 value, int camnum)
         {
-            DiskQuotaCfg[camnum].struRecordQuota.LCapacity = (uint)(value * 1024);
+            DiskQuotaCfg[camnum].struRecordQuota.LCapacity = value * 1024;
         }
 
         public UInt32 GetMaxPictureCapacity(int camnum)
@@ -66,7 +66,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         public void SetMaxPictureCapacity(UInt32 value, int camnum)
         {
-            DiskQuotaCfg[camnum].struPicQuota.LCapacity = (uint)(value * 1024);
+            DiskQuotaCfg[camnum].struPicQuota.LCapacity = value * 1024;
         }
 
         public byte DualStreamRecCapacityRatio

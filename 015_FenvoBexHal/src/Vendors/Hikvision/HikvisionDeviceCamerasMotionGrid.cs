@@ -131,7 +131,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             set
             {
                 _videoformat = value;
-                if ((int) _videoformat == 0)
+                if (_videoformat == 0)
                 {
                     _row = 15;
                 }

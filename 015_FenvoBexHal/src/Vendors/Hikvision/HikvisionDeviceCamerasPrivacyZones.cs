@@ -131,10 +131,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Integer division drops partial cells: X 40 with 32-wide cells gives column 1,
                 // and width 50 gives 1 cell.
-                x = (int)shelterArea.PictureHideTopLeftX / _cellWidth;
-                y = (int)shelterArea.PictureHideTopLeftY / _cellHeight;
-                h = (int)shelterArea.PictureHideHeight / _cellHeight;
-                w = (int)shelterArea.PictureHideWidth / _cellWidth;
+                x = shelterArea.PictureHideTopLeftX / _cellWidth;
+                y = shelterArea.PictureHideTopLeftY / _cellHeight;
+                h = shelterArea.PictureHideHeight / _cellHeight;
+                w = shelterArea.PictureHideWidth / _cellWidth;
 
                 for (int j = 0; j < h; j++)
                 {
@@ -179,10 +179,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // a rectangle counts as empty only when all four values are zero.
             for (int i = 0; i < MaxZones; i++)
             {
-                screenZones[i].X = (int)(this._privacyZones[i].PictureHideTopLeftX);
-                screenZones[i].Y = (int)(this._privacyZones[i].PictureHideTopLeftY);
-                screenZones[i].Height = (int)(this._privacyZones[i].PictureHideHeight);
-                screenZones[i].Width = (int)(this._privacyZones[i].PictureHideWidth);
+                screenZones[i].X = this._privacyZones[i].PictureHideTopLeftX;
+                screenZones[i].Y = this._privacyZones[i].PictureHideTopLeftY;
+                screenZones[i].Height = this._privacyZones[i].PictureHideHeight;
+                screenZones[i].Width = this._privacyZones[i].PictureHideWidth;
 
                 if (!screenZones[i].IsEmpty)
                 {

@@ -353,7 +353,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (_scheduleList.Count > 0)
             {
-                _currentRecordingSchedule = (HikvisionStateCamera.HikvisionStateCameraSchedule)_scheduleList[0];
+                _currentRecordingSchedule = _scheduleList[0];
 
                 LoadState();
             }

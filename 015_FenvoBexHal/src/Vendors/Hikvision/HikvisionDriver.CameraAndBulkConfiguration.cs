@@ -164,7 +164,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // The work state is read before the camera config so both describe the same moment,
             // and it is stored for the UI state.
-            _configurationDevice.WorkState = (INET_DVR_WORKSTATE)GetWorkStateConfig();
+            _configurationDevice.WorkState = GetWorkStateConfig();
             ConfigurationCameraGet(camera);
             FireConfigurationCameraRetrieved(camera);
         }
@@ -984,7 +984,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _configurationDevice.NotificationConfig = GetNotificationConfig();
             _configurationDevice.SerialConfiguration = GetSerialConfig();
             _configurationDevice.DeviceDateTime = GetDeviceDateTime();
-            _configurationDevice.WorkState = (INET_DVR_WORKSTATE)GetWorkStateConfig();
+            _configurationDevice.WorkState = GetWorkStateConfig();
 
             var state = new HikvisionStateDevice(this, this._configurationDevice.CameraConfiguration.Count);
             state.LoadState(_configurationDevice);

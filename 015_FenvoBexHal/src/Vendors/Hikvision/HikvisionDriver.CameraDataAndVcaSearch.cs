@@ -404,8 +404,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 			/// taken as if it were PRIDEVIO. For example, 1970-01-02 00:00:00.500 gives 86,400,500.
 			/// </summary>
 			private long SystemTimeToMsSince1970(STD_FRAME_INFO frameInfo) {
-				DateTime dt = new DateTime((int)frameInfo.SystemTime.Year, (int)frameInfo.SystemTime.Month,
-					(int)frameInfo.SystemTime.Day, (int)frameInfo.SystemTime.Hour, (int)frameInfo.SystemTime.Minute, (int)frameInfo.SystemTime.Second);
+				DateTime dt = new DateTime(frameInfo.SystemTime.Year, frameInfo.SystemTime.Month,
+					frameInfo.SystemTime.Day, frameInfo.SystemTime.Hour, frameInfo.SystemTime.Minute, frameInfo.SystemTime.Second);
 				DateTime start = new DateTime(1970, 1, 1);
 				TimeSpan elapsed = dt - start;
 				elapsed = elapsed.Add(TimeSpan.FromMilliseconds(frameInfo.SystemTime.Milliseconds));

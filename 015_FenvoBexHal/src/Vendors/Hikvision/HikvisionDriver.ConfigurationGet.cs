@@ -171,7 +171,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // The return value is evaluated before finally runs, so the buffer is freed only
                 // after the copy is made.
-                return (INET_DVR_IPALARMINCFG)configurationSettings;
+                return configurationSettings;
             }
             finally
             {
@@ -212,7 +212,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         (NET_DVR_IPALARMOUTCFG)Marshal.PtrToStructure(ptrConfig, typeof(NET_DVR_IPALARMOUTCFG));
                 }
 
-                return (INET_DVR_IPALARMOUTCFG)configurationSettings;
+                return configurationSettings;
             }
             finally
             {
@@ -258,7 +258,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected virtual DiagnosticsWorkState_V30 GetWorkStateConfig()
         {
-            return (DiagnosticsWorkState_V30)HikvisionInterop.ReadStruct<DiagnosticsWorkState_V30>(_userId);
+            return HikvisionInterop.ReadStruct<DiagnosticsWorkState_V30>(_userId);
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     throw new Exception("SDK call failed - Can't get Notification configuration - " + GetErrorMessage());
                 }
-                return (INET_DVR_NOTIFICATIONS)(NotificationConfig)Marshal.PtrToStructure(ptrConfig, typeof(NotificationConfig));
+                return (NotificationConfig)Marshal.PtrToStructure(ptrConfig, typeof(NotificationConfig));
             }
             finally
             {
@@ -512,7 +512,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                     throw new Exception("SDK call failed - Can't get Notification configuration - " + GetErrorMessage());
                 }
-                return (INET_DVR_NOTIFICATIONS)(NotificationConfig_V30)Marshal.PtrToStructure(ptrConfig, typeof(NotificationConfig_V30));
+                return (NotificationConfig_V30)Marshal.PtrToStructure(ptrConfig, typeof(NotificationConfig_V30));
             }
             finally
             {

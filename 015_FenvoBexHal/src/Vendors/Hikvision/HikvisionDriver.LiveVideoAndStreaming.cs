@@ -795,7 +795,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 _biDirectionalAudioEnabled = true;
                 for (int i = 0; i < video.Camera.Device.Capabilities.AudioOutputs; i++)
                 {
-                    int curChannel = (int)(1 << i);
+                    int curChannel = 1 << i;
                     if ((audioNum & curChannel) == curChannel)
                     {
                         if (!HikvisionInterop.NET_DVR_AddDVR_V30(_userId, (uint)(i + 1)))

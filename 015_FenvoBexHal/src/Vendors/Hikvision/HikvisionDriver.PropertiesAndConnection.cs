@@ -621,7 +621,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 bool virtualStreamChannelEnabled = false;
                 // The extra slot is the last one, and the loop below identifies the V-Stream
                 // camera by its slot being _defaultCameras - 1.
-                if (((DeviceCapabilities)this.Device.Capabilities).VStream)
+                if (this.Device.Capabilities.VStream)
                 {
                     _defaultCameras++; // increment to show View camera
                 }
@@ -763,7 +763,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _configurationDevice.InputAlarms.Clear();
             _configurationDevice.InputAlarms = this.GetInputAlarms();
 
-            _configurationDevice.WorkState = (INET_DVR_WORKSTATE)GetWorkStateConfig();
+            _configurationDevice.WorkState = GetWorkStateConfig();
 
             this.Device.DigitalInputs.Clear();
             for (int alarmIdx = 0; alarmIdx < _configurationDevice.InputAlarms.Count; alarmIdx++)

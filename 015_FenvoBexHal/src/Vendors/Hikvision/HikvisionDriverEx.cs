@@ -571,8 +571,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 objNetDvrWebLoginEncryptStr = (NET_DVR_WEB_LOGIN_ENCRYPT_STR)Marshal.PtrToStructure(lpOutBuffer, typeof(NET_DVR_WEB_LOGIN_ENCRYPT_STR));
                 // Only the first EncryptStrLen bytes are used; the rest of the fixed buffer is
                 // ignored.
-                byte[] byEncryptString = new byte[(int)objNetDvrWebLoginEncryptStr.EncryptStrLen];
-                Array.Copy(objNetDvrWebLoginEncryptStr.WebLoginEncryptStr, byEncryptString, (int)objNetDvrWebLoginEncryptStr.EncryptStrLen);
+                byte[] byEncryptString = new byte[objNetDvrWebLoginEncryptStr.EncryptStrLen];
+                Array.Copy(objNetDvrWebLoginEncryptStr.WebLoginEncryptStr, byEncryptString, objNetDvrWebLoginEncryptStr.EncryptStrLen);
                 // The bytes become lowercase hex with no separators, e.g. bytes 0x0A and 0xFF give
                 // "0aff".
                 return BitConverter.ToString(byEncryptString).Replace("-", "").ToLowerInvariant();

@@ -413,7 +413,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         // The older structure carries an explicit length, so StringSize is used
                         // instead of looking for a zero terminator. It must not exceed the Text
                         // buffer length, or GetString throws.
-                        var text = Encoding.ASCII.GetString(stringInfo.Text, 0, (int)stringInfo.StringSize);
+                        var text = Encoding.ASCII.GetString(stringInfo.Text, 0, stringInfo.StringSize);
                         var cameraTextOverlay
                             = new CameraTextOverlay(string.Format("String {0}", index + 1), displayText, left, top, text);
                         cameraTextOverlays.Add(cameraTextOverlay);

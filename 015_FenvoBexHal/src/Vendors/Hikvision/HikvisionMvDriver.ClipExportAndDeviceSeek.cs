@@ -97,7 +97,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     {
                         // Each channel sets its own bit, for example channels 0 and 3 give a map
                         // of 9; a repeated channel would add its bit twice.
-                        ExtPack.struMetaDataExtra.dwVideoMap += (uint)(1 << (int)CutInfo.CutChannel[i]);
+                        ExtPack.struMetaDataExtra.dwVideoMap += (uint)(1 << CutInfo.CutChannel[i]);
                     }
 
                     if (1 == CutInfo.NeedAudio)
@@ -741,7 +741,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
 
             var hikvisionConstants = PlaybackCommand.PlayFrame;
-            if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)hikvisionConstants, (UInt32)0, IntPtr.Zero))
+            if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)hikvisionConstants, 0, IntPtr.Zero))
             {
                 FireLogWarning(string.Format("SDK call failed, NET_DVR_PlayBackControl - PlayFrame. SDK Error message: {0}", HikvisionDriver.GetErrorMessage()));
             }

@@ -61,7 +61,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // number is its 0-based channel index (channel = number + 1), so with start
                     // channel 33 cameras 32, 40 and 45 set bits 0, 8 and 13, on top of the high
                     // bit set above.
-                    playcond.ChannelNumber |= (uint)(1 << ((int)video.Camera.Number + 1 - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for bits 0,8,13)
+                    playcond.ChannelNumber |= (uint)(1 << (video.Camera.Number + 1 - video.Camera.Device.Capabilities.IpCamerasStartingIndex)); // bitwise (or) with start as 1000000000000000000000000000000 with shifted zero for camera bits like 1000000100001000000000000000000 (for bits 0,8,13)
                 }
                 _videoExportData.VideoFile.StartTime = startTime;
                 _videoExportData.VideoFile.EndTime = endTime;
@@ -614,7 +614,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 cd.Video.CurrentFrameRate = metaData.byFps;
                 cd.Video.Camera.DaylightSavingsEnabled = Convert.ToBoolean(metaData.bDST);
-                cd.Video.Camera.OffsetFromPridevio = new TimeSpan((int)metaData.cZoneHour, (int)metaData.cZoneMin, 0);
+                cd.Video.Camera.OffsetFromPridevio = new TimeSpan(metaData.cZoneHour, metaData.cZoneMin, 0);
 
                 // Only update Gps data on rewind/fast forward if meta data time difference is at least 5 seconds
                 if ((cd.Video.State == VideoState.PlaybackFastForwarding ||
@@ -694,7 +694,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // Integer division by 100 happens before the float cast, so fractions are lost.
                 // The result is multiplied by 0.000621371 (metres to miles) and rounded below. For
                 // example, 1,000,000 becomes 10000 × 0.000621371 ≈ 6.
-                var speed = (float)(metaData.struGpsStatus.dwVehicleSpeed / 100) * 0.000621371f;
+                var speed = (metaData.struGpsStatus.dwVehicleSpeed / 100) * 0.000621371f;
                 speed = (float)Math.Round(speed);
 
                 var accelerationX = metaData.struGSensorStatus.byCurAccX / 100f;
@@ -704,7 +704,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // The heading is in hundredths of a degree and is mapped to one of 16 compass
                 // sectors 22.5° wide: 9000 gives 90° and index 4. 355° rounds to 16, not 0.
-                var directionindex = (int)Math.Round((((double)(metaData.struGpsStatus.dwVehicleDirection / 100) % 360.0) / 22.5));
+                var directionindex = (int)Math.Round((((metaData.struGpsStatus.dwVehicleDirection / 100) % 360.0) / 22.5));
                 if (speed == 0) //keep the last direction while the vehicle is not moving
                 {
                     directionindex = previousdirectionindex;

@@ -85,8 +85,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // A temperature byte of 0xff is reported as 0 degrees rather than 255. The indices
                 // match the disk list built by GetDiskStates, where 0 is the SD card and 1 is the
                 // HDD, so that list must hold both entries.
-                diagnostics.Disks[0].TemperatureC = (healthStatusConfig.byDiskTemperature[0] != 0xff) ? (int)healthStatusConfig.byDiskTemperature[0] : 0;
-                diagnostics.Disks[1].TemperatureC = (healthStatusConfig.byDiskTemperature[1] != 0xff) ? (int)healthStatusConfig.byDiskTemperature[1] : 0;
+                diagnostics.Disks[0].TemperatureC = (healthStatusConfig.byDiskTemperature[0] != 0xff) ? healthStatusConfig.byDiskTemperature[0] : 0;
+                diagnostics.Disks[1].TemperatureC = (healthStatusConfig.byDiskTemperature[1] != 0xff) ? healthStatusConfig.byDiskTemperature[1] : 0;
             }
             // On a failed health read bySdStatus is 0, which maps to the OK text.
             diagnostics.SDStatus = GetSDCardHealth(healthStatusConfig.bySdStatus);
@@ -781,11 +781,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 DvrTime startTime = new DvrTime();
                 DvrTime endTime = new DvrTime();
 
-                byte sourceType = (byte)0;
+                byte sourceType = 0;
                 // A ".syslog" file extension selects source type 1; any other extension selects 0.
                 if (Path.GetExtension(filepath).TrimStart(new char[] { '.' }) == "syslog")
                 {
-                    sourceType = (byte)1;
+                    sourceType = 1;
                 }
                 startTime.Set(new DateTime(MAX_FILE_SIZE, 1, 1, 0, 0, 1));
                 endTime.Set(DateTime.Now);

@@ -162,17 +162,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             NetworkStateMv.DiscoveryNetworkType =
                 ( MV7000NetworkAlarmServerReturnAddress ) configurationInfo.MobileViewConfig.Discovery.NetworkType;
-            NetworkStateMv.DiscoveryPollingTime = ( int ) configurationInfo.MobileViewConfig.Discovery.PollingTime;
-            NetworkStateMv.DiscoveryPort = ( int ) configurationInfo.MobileViewConfig.Discovery.DiscoveryPort;
+            NetworkStateMv.DiscoveryPollingTime = configurationInfo.MobileViewConfig.Discovery.PollingTime;
+            NetworkStateMv.DiscoveryPort = configurationInfo.MobileViewConfig.Discovery.DiscoveryPort;
             NetworkStateMv.DiscoveryServerIpAddress = configurationInfo.MobileViewConfig.Discovery.IPAddress.IpAddress;
             NetworkStateMv.DiscoveryServerName = configurationInfo.MobileViewConfig.Discovery.HostName;
-            NetworkStateMv.DiscoveryServiceMode = ( int ) configurationInfo.MobileViewConfig.Discovery.ServiceMode;
+            NetworkStateMv.DiscoveryServiceMode = configurationInfo.MobileViewConfig.Discovery.ServiceMode;
 
             NetworkStateMv.CellularDiscoveryEnabled = Convert.ToBoolean ( configurationInfo.MobileViewConfig.CellularDiscovery.Enabled );
             NetworkStateMv.CellularDiscoveryServerIpAddress =
                 configurationInfo.MobileViewConfig.CellularDiscovery.IPAddress.IpAddress;
-            NetworkStateMv.CellularDiscoveryPort = ( int ) configurationInfo.MobileViewConfig.CellularDiscovery.DiscoveryPort;
-            NetworkStateMv.CellularDiscoveryPollingTime = ( int ) configurationInfo.MobileViewConfig.CellularDiscovery.PollingTime;
+            NetworkStateMv.CellularDiscoveryPort = configurationInfo.MobileViewConfig.CellularDiscovery.DiscoveryPort;
+            NetworkStateMv.CellularDiscoveryPollingTime = configurationInfo.MobileViewConfig.CellularDiscovery.PollingTime;
             NetworkStateMv.CellularDiscoveryReturnAddress =
                 configurationInfo.MobileViewConfig.CellularDiscovery.ReturnIpAddress.IpAddress;
         }
@@ -195,7 +195,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 alarmHandle.FaultLed = Convert.ToBoolean ( source.EnableFaultLED );
                 alarmHandle.Relay1 = source.Relay1;
                 alarmHandle.Relay2 = source.Relay2;
-                alarmHandle.RelayMode = ( int ) source.AlarmOutMode.ReactionType;
+                alarmHandle.RelayMode = source.AlarmOutMode.ReactionType;
                 alarmHandle.Duration = source.AlarmOutMode.DurationSec;
                 NotificationsMv.AlarmHandle.Add ( alarmHandle );
             }
@@ -226,17 +226,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     case 0:
                         gSensorHandler.Enable = configurationInfo.MobileViewConfig.GSensorNotifications.BuzzerEnabled;
-                        gSensorHandler.ReactionMode = ( int ) configurationInfo.MobileViewConfig.GSensorNotifications.BuzzerMode.ReactionType;
+                        gSensorHandler.ReactionMode = configurationInfo.MobileViewConfig.GSensorNotifications.BuzzerMode.ReactionType;
                         gSensorHandler.Duration = configurationInfo.MobileViewConfig.GSensorNotifications.BuzzerMode.DurationSec;
                         break;
                     case 1:
                         gSensorHandler.Enable = configurationInfo.MobileViewConfig.GSensorNotifications.FaultLedModeEnabled;
-                        gSensorHandler.ReactionMode = ( int ) configurationInfo.MobileViewConfig.GSensorNotifications.FaultLedMode.ReactionType;
+                        gSensorHandler.ReactionMode = configurationInfo.MobileViewConfig.GSensorNotifications.FaultLedMode.ReactionType;
                         gSensorHandler.Duration = configurationInfo.MobileViewConfig.GSensorNotifications.FaultLedMode.DurationSec;
                         break;
                     case 2:
                         gSensorHandler.Enable = configurationInfo.MobileViewConfig.GSensorNotifications.DisableHddModeEnabled;
-                        gSensorHandler.ReactionMode = ( int ) configurationInfo.MobileViewConfig.GSensorNotifications.DisableHddMode.ReactionType;
+                        gSensorHandler.ReactionMode = configurationInfo.MobileViewConfig.GSensorNotifications.DisableHddMode.ReactionType;
                         gSensorHandler.Duration = configurationInfo.MobileViewConfig.GSensorNotifications.DisableHddMode.DurationSec;
                         break;
                 }
@@ -379,8 +379,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             NetworkState.Gateway = configurationInfo.NetworkConfig.NetworkSettings.GatewayIp;
             NetworkState.MacAddress = configurationInfo.NetworkConfig.NetworkSettings.Ethernet1.MacAddress;
             NetworkState.MulticastAddress = configurationInfo.NetworkConfig.NetworkSettings.MultiCastIp;
-            NetworkState.ControlPort = ( int ) configurationInfo.NetworkConfig.NetworkSettings.Port;
-            NetworkState.HttpPort = ( int ) configurationInfo.NetworkConfig.NetworkSettings.HttpPort;
+            NetworkState.ControlPort = configurationInfo.NetworkConfig.NetworkSettings.Port;
+            NetworkState.HttpPort = configurationInfo.NetworkConfig.NetworkSettings.HttpPort;
             NetworkState.EnableDHCP = configurationInfo.NetworkConfig.NetworkSettings.EnableDHCP;
             // The network settings object is cast to the complex form to reach the per-NIC list. A
             // different runtime type throws here.
@@ -394,7 +394,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     var netCard = new HikvisionStateNICMulti ( );
                     var cfg = netconfigComplex.NicCards.NICCardCfg[i];
-                    netCard.NicInterface = ( int ) cfg.NetInterface;
+                    netCard.NicInterface = cfg.NetInterface;
                     netCard.IpAddress = cfg.IpAddress;
                     netCard.SubnetMask = cfg.IpAddressMask;
                     netCard.Gateway = cfg.GatewayIpAddr.IpAddress;
@@ -402,23 +402,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     netCard.DnsServer2 = cfg.DnsServer2IpAddr.IpAddress;
                     netCard.MacAddress = cfg.MacAddress;
                     netCard.EnableDHCP = cfg.EnableDHCP;
-                    netCard.MTU = ( int ) cfg.MTU;
+                    netCard.MTU = cfg.MTU;
                     NetworkState.NICCardState.Add ( netCard );
                 }
             }
-            NetworkState.EnableNtp = ( int ) configurationInfo.NetworkConfig.NtpSettings.enableNtp;
-            NetworkState.NtpTimeSyncInterval = ( int ) configurationInfo.NetworkConfig.NtpSettings.syncInterval;
+            NetworkState.EnableNtp = configurationInfo.NetworkConfig.NtpSettings.enableNtp;
+            NetworkState.NtpTimeSyncInterval = configurationInfo.NetworkConfig.NtpSettings.syncInterval;
             NetworkState.NtpServer = configurationInfo.NetworkConfig.NtpSettings.NtpServer;
-            NetworkState.NtpPort = ( int ) configurationInfo.NetworkConfig.NtpSettings.ntpPort;
-            NetworkState.NtpOffsetHours = ( int ) configurationInfo.NetworkConfig.NtpSettings.timeDifferenceHour;
-            NetworkState.NtpOffsetMinutes = ( int ) configurationInfo.NetworkConfig.NtpSettings.timeDifferenceMinute;
+            NetworkState.NtpPort = configurationInfo.NetworkConfig.NtpSettings.ntpPort;
+            NetworkState.NtpOffsetHours = configurationInfo.NetworkConfig.NtpSettings.timeDifferenceHour;
+            NetworkState.NtpOffsetMinutes = configurationInfo.NetworkConfig.NtpSettings.timeDifferenceMinute;
             NetworkState.AllowTimeUpdateFromExternal = Convert.ToBoolean ( configurationInfo.NetworkConfig.NtpSettings.AllowTimeUpdateFromExternal );
             NetworkState.AllowMultiUpdatePerDay = Convert.ToBoolean ( configurationInfo.NetworkConfig.NtpSettings.AllowMultiUpdatePerDay );
 
             if ( configurationInfo.NetworkConfig.DdnsSettings != null )
             {
-                NetworkState.EnableDdns = ( int ) configurationInfo.NetworkConfig.DdnsSettings.EnableDdns;
-                NetworkState.DdnsServiceProvider = ( int ) configurationInfo.NetworkConfig.DdnsSettings.HostIndex;
+                NetworkState.EnableDdns = configurationInfo.NetworkConfig.DdnsSettings.EnableDdns;
+                NetworkState.DdnsServiceProvider = configurationInfo.NetworkConfig.DdnsSettings.HostIndex;
                 // With no per-provider DDNS entries, the single set of DDNS fields is filled from
                 // the selected provider index. Otherwise each entry i is filled from provider i,
                 // and the selected index only records the choice.
@@ -437,7 +437,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     NetworkState.DdnsServerAddress =
                         configurationInfo.NetworkConfig.DdnsSettings.GetServerName ( NetworkState.DdnsServiceProvider.Value );
                     NetworkState.DdnsPort =
-                        ( int ) configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort ( NetworkState.DdnsServiceProvider.Value );
+                        configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort ( NetworkState.DdnsServiceProvider.Value );
                 }
                 else
                 {
@@ -449,7 +449,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         NetworkState.DynamicDnsTypeState[i].DdnsVerifyPassword =
                             configurationInfo.NetworkConfig.DdnsSettings.GetPassword ( i );
                         NetworkState.DynamicDnsTypeState[i].DdnsServerAddress = configurationInfo.NetworkConfig.DdnsSettings.GetServerName ( i );
-                        NetworkState.DynamicDnsTypeState[i].DdnsPort = ( int ) configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort ( i );
+                        NetworkState.DynamicDnsTypeState[i].DdnsPort = configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort ( i );
                     }
                 }
             }
@@ -497,8 +497,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     // Volume and FreeSpace are divided by 1024 and rounded to whole numbers, for
                     // example 953869 gives 932 and 102400 gives 100, so used is 832. The fields
                     // are named TB, but the value is the raw figure divided by 1024.
-                    var diskSizeGb = Convert.ToInt32 ( ( float ) diskState[i].Volume / 1024f );
-                    var usedSpaceGb = diskSizeGb - Convert.ToInt32 ( ( float ) diskState[i].FreeSpace / 1024f );
+                    var diskSizeGb = Convert.ToInt32 ( diskState[i].Volume / 1024f );
+                    var usedSpaceGb = diskSizeGb - Convert.ToInt32 ( diskState[i].FreeSpace / 1024f );
 
                     diskinfo.TotalDiskSizeInTB = diskSizeGb.ToString ( );
                     diskinfo.UsedDiskSizeInTB = usedSpaceGb.ToString ( );
@@ -513,8 +513,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             #region SYSTEM TIME
             if ( configurationInfo.MobileViewConfig.SysOsdConfig.dwSize > 0 )
             {
-                SystemMv.OsdDateFormat = ( int ) configurationInfo.MobileViewConfig.SysOsdConfig.OsdDateType;
-                SystemMv.OsdTimeFormat = ( int ) configurationInfo.MobileViewConfig.SysOsdConfig.TimeFomat;
+                SystemMv.OsdDateFormat = configurationInfo.MobileViewConfig.SysOsdConfig.OsdDateType;
+                SystemMv.OsdTimeFormat = configurationInfo.MobileViewConfig.SysOsdConfig.TimeFomat;
             }
             #endregion
 
@@ -541,10 +541,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if ( configurationInfo.MobileViewConfig.SystemDataManagementCfg.Size > 0 )
             {
                 var dataMnt = configurationInfo.MobileViewConfig.SystemDataManagementCfg;
-                SystemMv.SurveillanceRetentionDays = ( int ) dataMnt.SurveillanceDuration;
-                SystemMv.ProtectedRetentionDays = ( int ) dataMnt.ProtectDuration;
+                SystemMv.SurveillanceRetentionDays = dataMnt.SurveillanceDuration;
+                SystemMv.ProtectedRetentionDays = dataMnt.ProtectDuration;
                 SystemMv.OverwriteBeforeExpiration = Convert.ToBoolean ( dataMnt.EnableOverwriteFault );
-                SystemMv.ExpiredDays = ( int ) dataMnt.RecorderDuration;
+                SystemMv.ExpiredDays = dataMnt.RecorderDuration;
                 SystemMv.BandwidthLimit = dataMnt.BandWidth;
             }
             #endregion
@@ -574,11 +574,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var gpsInfo = configurationInfo.MobileViewConfig.SystemGpsConfig;
                 SystemMv.GpsEnable = Convert.ToBoolean ( gpsInfo.EnableGPS );
                 SystemMv.GpsEnableAdjustTime = Convert.ToBoolean ( gpsInfo.EnableAdjustTime );
-                SystemMv.GpsAccessMode = ( int ) gpsInfo.GpsInterface;
-                SystemMv.GpsSpeedUnit = ( int ) gpsInfo.SpeedUnit;
+                SystemMv.GpsAccessMode = gpsInfo.GpsInterface;
+                SystemMv.GpsSpeedUnit = gpsInfo.SpeedUnit;
                 SystemMv.GpsSpeedLimit = gpsInfo.SpeedLimit;
                 SystemMv.GpsTimezone = gpsInfo.iAdjustTime;
-                SystemMv.GpsUploadInterval = ( int ) gpsInfo.GpsUploadInterval;
+                SystemMv.GpsUploadInterval = gpsInfo.GpsUploadInterval;
                 SystemMv.GpsEnableRetrieve = Convert.ToBoolean ( gpsInfo.EnableRetrieve );
                 for ( var i = 0; i < gpsInfo.GpsOsdChannel.Length; i++ )
                 {
@@ -888,11 +888,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     case 0:
                         eventState.TriggerInputEnabled = true;
-                        eventState.AlarmInputChannel = ( int ) currentMvEvent.UnionCondition.AlarmInputChannel;
+                        eventState.AlarmInputChannel = currentMvEvent.UnionCondition.AlarmInputChannel;
                         break;
                     case 1:
                         eventState.TriggerSpeedEnabled = true;
-                        eventState.TriggerSpeedValue = ( int ) currentMvEvent.UnionCondition.EventMaxSpeed;
+                        eventState.TriggerSpeedValue = currentMvEvent.UnionCondition.EventMaxSpeed;
                         break;
                     case 3:
                         eventState.TriggerImpactEnabled = true;
@@ -902,12 +902,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         break;
                     case 4:
                         eventState.TriggerJ1939InputEnabled = true;
-                        eventState.J1939InputType = ( int ) currentMvEvent.UnionCondition.J1939InputType;
+                        eventState.J1939InputType = currentMvEvent.UnionCondition.J1939InputType;
                         break;
                     case 5:
                         eventState.TriggerGRadiusEnabled = true;
                         var geoParameters = currentMvEvent.UnionCondition.EventGeoParam;
-                        eventState.GRadiusOption = ( int ) geoParameters.RadiusOpt;
+                        eventState.GRadiusOption = geoParameters.RadiusOpt;
                         eventState.GLocationLatitude = geoParameters.Latitude;
                         eventState.GLocationLongtitude = geoParameters.Longitude;
                         eventState.GRadiusValue = geoParameters.Radius;
@@ -924,7 +924,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     eventState.ActivatedEventRecordingCameras.Add ( currentMvEvent.ProtectVideoChans[j] > 0 );
                 }
                 eventState.CameraCallupEnabled = currentMvEvent.CallUpImageHandle;
-                eventState.CameraCallupMode = ( int ) currentMvEvent.CallUpImagMode.ReactionType;
+                eventState.CameraCallupMode = currentMvEvent.CallUpImagMode.ReactionType;
                 eventState.CameraCallupTimeout = currentMvEvent.CallUpImagMode.DurationSec;
                 eventState.CycleDisplayEnabled = Convert.ToBoolean ( currentMvEvent.ImageCycle );
                 eventState.MultiplexDisplay = currentMvEvent.MultiplexDisplay;
@@ -934,14 +934,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     eventState.CycleDisplayCameras.Add ( currentMvEvent.CallUpImageChans[j] > 0 );
                 }
                 eventState.ActivateOutputEnabled = currentMvEvent.AlarmOutHandle;
-                eventState.ActivateOutputMode = ( int ) currentMvEvent.AlarmOutMode.ReactionType;
+                eventState.ActivateOutputMode = currentMvEvent.AlarmOutMode.ReactionType;
                 eventState.ActivateOutputTimeout = currentMvEvent.AlarmOutMode.DurationSec;
                 // AlarmOutChans is a bit mask: bit 0 is output 1 and bit 1 is output 2. A value of
                 // 3 enables both. Save rebuilds it the same way.
-                eventState.ActivateAlarmOut1 = ( currentMvEvent.AlarmOutChans & 1 ) == ( UInt32 ) 1;
-                eventState.ActivateAlarmOut2 = ( currentMvEvent.AlarmOutChans & 1 << 1 ) == ( UInt32 ) ( 1 << 1 );
+                eventState.ActivateAlarmOut1 = ( currentMvEvent.AlarmOutChans & 1 ) == 1;
+                eventState.ActivateAlarmOut2 = ( currentMvEvent.AlarmOutChans & 1 << 1 ) == ( 1 << 1 );
                 eventState.ActivateBuzzerEnabled = currentMvEvent.BuzzerHandle;
-                eventState.ActivateBuzzerMode = ( int ) currentMvEvent.BuzzerMode.ReactionType;
+                eventState.ActivateBuzzerMode = currentMvEvent.BuzzerMode.ReactionType;
                 eventState.ActivateBuzzerTimeout = currentMvEvent.BuzzerMode.DurationSec;
                 eventState.ShutdownDvrEnabled = currentMvEvent.ShutdownDeviceHandle;
                 eventState.ActivateAlarmFramerate = currentMvEvent.ActiveAlarmFrameHandle;
@@ -951,7 +951,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 eventState.SendMsgEnabled = currentMvEvent.SendMessageHandle;
                 eventState.MessageIndex = currentMvEvent.MessgeIdx;
                 eventState.WifiModeChanged = currentMvEvent.ChangeWifiModeHandle;
-                eventState.WifiMode = ( int ) currentMvEvent.WifiMode;
+                eventState.WifiMode = currentMvEvent.WifiMode;
                 eventState.ActivatePlayAudio = currentMvEvent.PlayAudioHandle;
                 eventState.AudioFileIdx = currentMvEvent.AudioFileIdx;
                 eventState.ActivatePlayVideo = currentMvEvent.PlayVideoHandle;
@@ -1609,8 +1609,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             NetworkState.IpAddress = configurationInfo.NetworkConfig.NetworkSettings.Ethernet1.IpAddress;
             NetworkState.SubnetMask = configurationInfo.NetworkConfig.NetworkSettings.Ethernet1.IpAddressMask;
             NetworkState.Gateway = configurationInfo.NetworkConfig.NetworkSettings.GatewayIp;
-            NetworkState.ControlPort = ( int ) configurationInfo.NetworkConfig.NetworkSettings.Ethernet1.Port;
-            NetworkState.HttpPort = ( int ) configurationInfo.NetworkConfig.NetworkSettings.HttpPort;
+            NetworkState.ControlPort = configurationInfo.NetworkConfig.NetworkSettings.Ethernet1.Port;
+            NetworkState.HttpPort = configurationInfo.NetworkConfig.NetworkSettings.HttpPort;
 
             SystemState.DeviceDateTime = configurationInfo.DeviceDateTime;
 
@@ -1620,7 +1620,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 for ( var i = 0; i < netconfigComplex.NicCards.NetworkCardNum; i++ )
                 {
                     var cfg = netconfigComplex.NicCards.NICCardCfg[i];
-                    NetworkState.NICCardState[i].NicInterface = ( int ) cfg.NetInterface;
+                    NetworkState.NICCardState[i].NicInterface = cfg.NetInterface;
                     NetworkState.NICCardState[i].IpAddress = cfg.IpAddress;
                     NetworkState.NICCardState[i].SubnetMask = cfg.IpAddressMask;
                     NetworkState.NICCardState[i].Gateway = cfg.GatewayIpAddr.IpAddress;

@@ -391,7 +391,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if ((_deviceState.Network.NtpOffsetHours != null) && (_deviceState.Network.NtpOffsetHours < 0))
                     gmt = (double)((_deviceState.Network.NtpOffsetHours.Value) - gmt);
                 else
-                    gmt = (double)((double)_deviceState.Network.NtpOffsetHours.Value + gmt);
+                    gmt = (double)(_deviceState.Network.NtpOffsetHours.Value + gmt);
 
                 // A zone is selected only when gmt equals a key in PopulateGMToptions. 30/60 and
                 // 45/60 come out exactly as 0.5 and 0.75 in binary, so listed offsets match.
@@ -546,7 +546,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             timerDeviceDateTime = new System.Timers.Timer();
             // Elapsed is raised on the UI thread, so UpdateClock can touch the picker directly.
-            this.timerDeviceDateTime.SynchronizingObject = (ISynchronizeInvoke)this;
+            this.timerDeviceDateTime.SynchronizingObject = this;
             this.timerDeviceDateTime.Elapsed += new System.Timers.ElapsedEventHandler(this.UpdateClock);
             this.timerDeviceDateTime.Interval = 1000;   // 1 second
             this.timerDeviceDateTime.Start();

@@ -333,7 +333,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     case SearchResponse.Success: //one found
                         string fileName = new string(fileFound.FileName);
-                        long fileSize = (long)fileFound.FileSize;
+                        long fileSize = fileFound.FileSize;
                         DateTime startTime = new DateTime(fileFound.StartTime.Year, fileFound.StartTime.Month, fileFound.StartTime.Day, fileFound.StartTime.Hour, fileFound.StartTime.Minute, fileFound.StartTime.Second);
                         DateTime stopTime = new DateTime(fileFound.StopTime.Year, fileFound.StopTime.Month, fileFound.StopTime.Day, fileFound.StopTime.Hour, fileFound.StopTime.Minute, fileFound.StopTime.Second);
                         SearchResultType resultType = MapResultType(fileFound.FileType);
@@ -818,39 +818,39 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             ushort ret = 0;
             if ((ohminor | OhAlarmSearchType.Intrusion_BA) == OhAlarmSearchType.Intrusion_BA)
-                ret = (ushort)0; // OH_EVENT_TYPE.OH_EVENT_BA;
+                ret = 0; // OH_EVENT_TYPE.OH_EVENT_BA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_EA) == OhAlarmSearchType.Intrusion_EA)
-                ret = (ushort)1; // OH_EVENT_TYPE.OH_EVENT_EA;
+                ret = 1; // OH_EVENT_TYPE.OH_EVENT_EA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_FA) == OhAlarmSearchType.Intrusion_FA)
-                ret = (ushort)2; // OH_EVENT_TYPE.OH_EVENT_FA;
+                ret = 2; // OH_EVENT_TYPE.OH_EVENT_FA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_GA) == OhAlarmSearchType.Intrusion_GA)
-                ret = (ushort)3; // OH_EVENT_TYPE.OH_EVENT_GA;
+                ret = 3; // OH_EVENT_TYPE.OH_EVENT_GA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_HA) == OhAlarmSearchType.Intrusion_HA)
-                ret = (ushort)4; // OH_EVENT_TYPE.OH_EVENT_HA;
+                ret = 4; // OH_EVENT_TYPE.OH_EVENT_HA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_JA) == OhAlarmSearchType.Intrusion_JA)
-                ret = (ushort)5; // OH_EVENT_TYPE.OH_EVENT_JA;
+                ret = 5; // OH_EVENT_TYPE.OH_EVENT_JA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_KA) == OhAlarmSearchType.Intrusion_KA)
-                ret = (ushort)6; // OH_EVENT_TYPE.OH_EVENT_KA;
+                ret = 6; // OH_EVENT_TYPE.OH_EVENT_KA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_MA) == OhAlarmSearchType.Intrusion_MA)
-                ret = (ushort)7; // OH_EVENT_TYPE.OH_EVENT_MA;
+                ret = 7; // OH_EVENT_TYPE.OH_EVENT_MA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_PA) == OhAlarmSearchType.Intrusion_PA)
-                ret = (ushort)8; // OH_EVENT_TYPE.OH_EVENT_PA;
+                ret = 8; // OH_EVENT_TYPE.OH_EVENT_PA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_QA) == OhAlarmSearchType.Intrusion_QA)
-                ret = (ushort)9; // OH_EVENT_TYPE.OH_EVENT_QA;
+                ret = 9; // OH_EVENT_TYPE.OH_EVENT_QA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_TA) == OhAlarmSearchType.Intrusion_TA)
-                ret = (ushort)10; // OH_EVENT_TYPE.OH_EVENT_TA;
+                ret = 10; // OH_EVENT_TYPE.OH_EVENT_TA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_UA) == OhAlarmSearchType.Intrusion_UA)
-                ret = (ushort)11; // OH_EVENT_TYPE.OH_EVENT_UA;
+                ret = 11; // OH_EVENT_TYPE.OH_EVENT_UA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_WA) == OhAlarmSearchType.Intrusion_WA)
-                ret = (ushort)12; // OH_EVENT_TYPE.OH_EVENT_WA;
+                ret = 12; // OH_EVENT_TYPE.OH_EVENT_WA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_ZA) == OhAlarmSearchType.Intrusion_ZA)
-                ret = (ushort)13; // OH_EVENT_TYPE.OH_EVENT_ZA;
+                ret = 13; // OH_EVENT_TYPE.OH_EVENT_ZA;
             else if ((ohminor | OhAlarmSearchType.Arming) == OhAlarmSearchType.Arming)
-                ret = (ushort)14; // OH_EVENT_TYPE.OH_EVENT_C;
+                ret = 14; // OH_EVENT_TYPE.OH_EVENT_C;
             else if ((ohminor | OhAlarmSearchType.Disarming) == OhAlarmSearchType.Disarming)
-                ret = (ushort)15; // OH_EVENT_TYPE.OH_EVENT_O;
+                ret = 15; // OH_EVENT_TYPE.OH_EVENT_O;
             else if ((ohminor | OhAlarmSearchType.Heartbeat) == OhAlarmSearchType.Heartbeat)
-                ret = (ushort)16; //OH_EVENT_TYPE.OH_EVENT_HEARTBEAT;
+                ret = 16; //OH_EVENT_TYPE.OH_EVENT_HEARTBEAT;
             else ret = 0XFFFF;
 
             return ret;
@@ -3264,8 +3264,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     {
                         NET_DVR_SHOWSTRINGINFO showStringIndex = showString.stringInfos[textIndex];
                         bool isEnabled = (showStringIndex.ShowString == 1);
-                        int positionX = (int)showStringIndex.ShowStringTopLeftX;
-                        int positionY = (int)showStringIndex.ShowStringTopLeftY;
+                        int positionX = showStringIndex.ShowStringTopLeftX;
+                        int positionY = showStringIndex.ShowStringTopLeftY;
 
                         string textMsg;
                         // The text ends at the first zero byte, or uses the whole buffer when
@@ -3905,7 +3905,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Reads one channel (count 1) with group 0. The channel struct carries its own
                 // size.
-                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, 5041, (uint)1, input_ptr,(uint)input_size, IntPtr.Zero, output_ptr, (uint)size))
+                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, 5041, 1, input_ptr,(uint)input_size, IntPtr.Zero, output_ptr, (uint)size))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3940,7 +3940,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(config, input_ptr, false);
                 Marshal.StructureToPtr(Channel_num, Channel_ptr, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDeviceConfig(_userId, 5040, (uint)1, Channel_ptr, (uint)Channel_size, IntPtr.Zero, input_ptr, (uint)input_size))
+                if (!HikvisionInterop.NET_DVR_SetDeviceConfig(_userId, 5040, 1, Channel_ptr, (uint)Channel_size, IntPtr.Zero, input_ptr, (uint)input_size))
                 {
                     this.HandlingErrorMessage();
                 }

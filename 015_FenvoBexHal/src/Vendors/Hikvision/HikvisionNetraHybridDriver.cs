@@ -349,7 +349,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             {
                                 for (var index = 0; index < inputAlarm.RecordChannel.Length; index++)
                                 {
-                                    if ((int) inputAlarm.RecordChannel[index] == 1)
+                                    if (inputAlarm.RecordChannel[index] == 1)
                                     {
                                         // IP-only units shift by the digital slot base: with base
                                         // 33, index 32 reports 0. Analog indexes are reported

@@ -415,7 +415,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         }
 
                         alarmInputSettings.AlarmTitle = dvrInputAlarmSettings.AlarmInName;
-                        alarmInputSettings.SensorType = (int)dvrInputAlarmSettings.AlarmType;
+                        alarmInputSettings.SensorType = dvrInputAlarmSettings.AlarmType;
 
                         List<HikvisionStateCamera.HikvisionStateCameraSchedule> scheduleList = alarmInputSettings.Schedules;
                         LoadStateDeviceAlarmInputSchedules(scheduleList, dvrInputAlarmSettings);
@@ -683,17 +683,17 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
             }
 
-            NetworkState.EnableNtp = (Int32)configurationInfo.NetworkConfig.NtpSettings.enableNtp;
-            NetworkState.NtpTimeSyncInterval = (Int32)configurationInfo.NetworkConfig.NtpSettings.syncInterval;
+            NetworkState.EnableNtp = configurationInfo.NetworkConfig.NtpSettings.enableNtp;
+            NetworkState.NtpTimeSyncInterval = configurationInfo.NetworkConfig.NtpSettings.syncInterval;
             NetworkState.NtpServer = configurationInfo.NetworkConfig.NtpSettings.NtpServer;
-            NetworkState.NtpPort = (Int32)configurationInfo.NetworkConfig.NtpSettings.ntpPort;
-            NetworkState.NtpOffsetHours = (Int32)configurationInfo.NetworkConfig.NtpSettings.timeDifferenceHour;
-            NetworkState.NtpOffsetMinutes = (Int32)configurationInfo.NetworkConfig.NtpSettings.timeDifferenceMinute;
+            NetworkState.NtpPort = configurationInfo.NetworkConfig.NtpSettings.ntpPort;
+            NetworkState.NtpOffsetHours = configurationInfo.NetworkConfig.NtpSettings.timeDifferenceHour;
+            NetworkState.NtpOffsetMinutes = configurationInfo.NetworkConfig.NtpSettings.timeDifferenceMinute;
 
             if (configurationInfo.NetworkConfig.DdnsSettings != null)
             {
-                NetworkState.EnableDdns = (Int32)configurationInfo.NetworkConfig.DdnsSettings.EnableDdns;
-                NetworkState.DdnsServiceProvider = (Int32)configurationInfo.NetworkConfig.DdnsSettings.HostIndex;
+                NetworkState.EnableDdns = configurationInfo.NetworkConfig.DdnsSettings.EnableDdns;
+                NetworkState.DdnsServiceProvider = configurationInfo.NetworkConfig.DdnsSettings.HostIndex;
 
                 // With no per-type DDNS list, only the selected provider's entry is read into the
                 // flat fields. Otherwise entry i is read for each position in the list. The loaded
@@ -710,7 +710,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         configurationInfo.NetworkConfig.DdnsSettings.GetPassword(NetworkState.DdnsServiceProvider.Value);
                     NetworkState.DdnsServerAddress = 
                         configurationInfo.NetworkConfig.DdnsSettings.GetServerName(NetworkState.DdnsServiceProvider.Value);
-                    NetworkState.DdnsPort = (Int32)configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort(NetworkState.DdnsServiceProvider.Value);
+                    NetworkState.DdnsPort = configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort(NetworkState.DdnsServiceProvider.Value);
                 }
                 else
                 {
@@ -726,7 +726,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             configurationInfo.NetworkConfig.DdnsSettings.GetPassword(i);
                         NetworkState.DynamicDnsTypeState[i].DdnsServerAddress =
                             configurationInfo.NetworkConfig.DdnsSettings.GetServerName(i);
-                        NetworkState.DynamicDnsTypeState[i].DdnsPort = (Int32)configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort(i);
+                        NetworkState.DynamicDnsTypeState[i].DdnsPort = configurationInfo.NetworkConfig.DdnsSettings.GetDdnsPort(i);
                     }
                 }
             }
@@ -735,7 +735,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 NetworkState.EmailSenderName = configurationInfo.NetworkConfig.EmailSettings.SenderName;
                 NetworkState.EmailSenderAddress = configurationInfo.NetworkConfig.EmailSettings.SenderAddress;
-                NetworkState.EmailEnableAuthentication = (Int32)configurationInfo.NetworkConfig.EmailSettings.EnableAuthentication;
+                NetworkState.EmailEnableAuthentication = configurationInfo.NetworkConfig.EmailSettings.EnableAuthentication;
                 NetworkState.EmailSenderUsername = configurationInfo.NetworkConfig.EmailSettings.Username;
                 NetworkState.EmailSenderPassword = configurationInfo.NetworkConfig.EmailSettings.Password;
                 NetworkState.EmailSenderAccountVerifyPassword = configurationInfo.NetworkConfig.EmailSettings.Password;
@@ -747,7 +747,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 NetworkState.EmailReceiverAddress3 = configurationInfo.NetworkConfig.EmailSettings.ReceiverAddress3;
                 NetworkState.StmpServer = configurationInfo.NetworkConfig.EmailSettings.SmtpServer;
                 NetworkState.EmailEnableAttachSnapshots = Convert.ToBoolean(configurationInfo.NetworkConfig.EmailSettings.EnableAttachment);
-                NetworkState.EmailAttachSnapshotsNumber = (Int32)configurationInfo.NetworkConfig.EmailSettings.MailInterval;
+                NetworkState.EmailAttachSnapshotsNumber = configurationInfo.NetworkConfig.EmailSettings.MailInterval;
                 if (isNetraHW)
                 {
                     NET_DVR_EMAILCFG_V30 emailCfg = (NET_DVR_EMAILCFG_V30)configurationInfo.NetworkConfig.EmailSettings;
@@ -775,12 +775,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (configurationInfo.NetworkConfig.SNMPConfig.Size > 0)
             {
                 NetworkState.SnmpEnabled = Convert.ToBoolean(configurationInfo.NetworkConfig.SNMPConfig.Enable);
-                NetworkState.Version = (Int32)configurationInfo.NetworkConfig.SNMPConfig.Version;
-                NetworkState.SnmpPort = (Int32)configurationInfo.NetworkConfig.SNMPConfig.ServerPort;
+                NetworkState.Version = configurationInfo.NetworkConfig.SNMPConfig.Version;
+                NetworkState.SnmpPort = configurationInfo.NetworkConfig.SNMPConfig.ServerPort;
                 NetworkState.SnmpReadCommunity = configurationInfo.NetworkConfig.SNMPConfig.ReadCommunity;
                 NetworkState.SnmpWriteCommunity = configurationInfo.NetworkConfig.SNMPConfig.WriteCommunity;
                 NetworkState.TrapAddress = configurationInfo.NetworkConfig.SNMPConfig.TrapHostIP;
-                NetworkState.TrapPort = (Int32)configurationInfo.NetworkConfig.SNMPConfig.TrapHostPort;
+                NetworkState.TrapPort = configurationInfo.NetworkConfig.SNMPConfig.TrapHostPort;
             }
 
             if (configurationInfo.NetworkConfig.FTPConfig.dwSize > 0)
@@ -791,14 +791,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 NetworkState.FtpUsername = configurationInfo.NetworkConfig.FTPConfig.FTPUserName;
                 NetworkState.FtpPassword = configurationInfo.NetworkConfig.FTPConfig.FTPPassword;
                 NetworkState.FtpDirectory = Convert.ToInt32(configurationInfo.NetworkConfig.FTPConfig.DirLevel);
-                NetworkState.FtpParentDirectory = (Int32)configurationInfo.NetworkConfig.FTPConfig.TopDirMode;
-                NetworkState.FtpChildDirectory = (Int32)configurationInfo.NetworkConfig.FTPConfig.SubDirMode;
+                NetworkState.FtpParentDirectory = configurationInfo.NetworkConfig.FTPConfig.TopDirMode;
+                NetworkState.FtpChildDirectory = configurationInfo.NetworkConfig.FTPConfig.SubDirMode;
             }
 
             if (configurationInfo.NetworkConfig.UPnPConfig.Size > 0)
             {
                 NetworkState.EnableUPnP = Convert.ToBoolean(configurationInfo.NetworkConfig.UPnPConfig.EnableUpnp);
-                NetworkState.UPnPMappedType = (Int32)configurationInfo.NetworkConfig.UPnPConfig.NatType;
+                NetworkState.UPnPMappedType = configurationInfo.NetworkConfig.UPnPConfig.NatType;
 
                 NET_DVR_UPNP_NAT_STATE upnpNATState = configurationInfo.NetworkConfig.UPnPNATState;
                 // Three UPnP port mappings are read. NetworkState.UPnPNATState must hold at least
@@ -940,7 +940,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 SystemState.DstEndOnDay = (Int32)configurationInfo.DstConfiguration.DstEndDateTime.Day;
                 SystemState.DstEndOnHour = (Int32)configurationInfo.DstConfiguration.DstEndDateTime.Hour;
                 SystemState.DstEndOnMinute = (Int32)configurationInfo.DstConfiguration.DstEndDateTime.Minute;
-                SystemState.DstBiasMinute = (Int32)configurationInfo.DstConfiguration.DstBias;
+                SystemState.DstBiasMinute = configurationInfo.DstConfiguration.DstBias;
                 SystemState.DstAutoAdjust = Convert.ToBoolean(configurationInfo.DstConfiguration.AutoDstAdjust);
             }
 
@@ -963,10 +963,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (configurationInfo.SerialConfiguration != null)
             {
                 SystemState.BaudRate = (Int32)configurationInfo.SerialConfiguration.baudRate;
-                SystemState.Parity = (Int32)configurationInfo.SerialConfiguration.parity;
-                SystemState.FlowControl = (Int32)configurationInfo.SerialConfiguration.flowControl;
-                SystemState.DataBits = (Int32)configurationInfo.SerialConfiguration.dataBit;
-                SystemState.StopBits = (Int32)configurationInfo.SerialConfiguration.stopBit;
+                SystemState.Parity = configurationInfo.SerialConfiguration.parity;
+                SystemState.FlowControl = configurationInfo.SerialConfiguration.flowControl;
+                SystemState.DataBits = configurationInfo.SerialConfiguration.dataBit;
+                SystemState.StopBits = configurationInfo.SerialConfiguration.stopBit;
                 SystemState.WorkMode = (Int32)configurationInfo.SerialConfiguration.workMode;
             }
 
@@ -974,7 +974,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // block. Otherwise it comes from the older POS configuration.
             if (configurationInfo.TextInsertionCfg.TISize > 0)
             {
-                SystemState.EnablePos = (int)configurationInfo.TextInsertionCfg.TIEnable;
+                SystemState.EnablePos = configurationInfo.TextInsertionCfg.TIEnable;
                 SystemState.TiType = configurationInfo.TextInsertionCfg.TIType;
 
                 NET_DVR_TI_ATM_T ptextInsertionAtmInfo = 
@@ -995,7 +995,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     NET_DVR_HOLIDAY_PARAM holidayParam = configurationInfo.HolidaysConfig.HolidayParam[i];
 
                     SystemState.Holidaystate[i].EnableHoliday = Convert.ToBoolean(holidayParam.Enable);
-                    SystemState.Holidaystate[i].HolidayMode = (Int32)holidayParam.DateMode;
+                    SystemState.Holidaystate[i].HolidayMode = holidayParam.DateMode;
                     SystemState.Holidaystate[i].HolidayName = holidayParam.HolidayName;
                     
                     // The date mode selects the union layout: 1 means month, week and weekday; 2
@@ -1006,31 +1006,31 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                             NET_DVR_HOLIDATE_MODEB holidayModeBDate = holidayParam.UHolidays.InitModeB();
 
-                            SystemState.Holidaystate[i].HolidayStartMonth = (Int32)holidayModeBDate.startmonth;
-                            SystemState.Holidaystate[i].HolidayStartWeek = (Int32)holidayModeBDate.startweeknum;
-                            SystemState.Holidaystate[i].HolidayStartWeekDay = (Int32)holidayModeBDate.startweekday;
-                            SystemState.Holidaystate[i].HolidayEndMonth = (Int32)holidayModeBDate.endmonth;
-                            SystemState.Holidaystate[i].HolidayEndWeek = (Int32)holidayModeBDate.endweeknum;
-                            SystemState.Holidaystate[i].HolidayEndWeekDay = (Int32)holidayModeBDate.endweekday;
+                            SystemState.Holidaystate[i].HolidayStartMonth = holidayModeBDate.startmonth;
+                            SystemState.Holidaystate[i].HolidayStartWeek = holidayModeBDate.startweeknum;
+                            SystemState.Holidaystate[i].HolidayStartWeekDay = holidayModeBDate.startweekday;
+                            SystemState.Holidaystate[i].HolidayEndMonth = holidayModeBDate.endmonth;
+                            SystemState.Holidaystate[i].HolidayEndWeek = holidayModeBDate.endweeknum;
+                            SystemState.Holidaystate[i].HolidayEndWeekDay = holidayModeBDate.endweekday;
                             break;
                         case 2:
 
                             NET_DVR_HOLIDATE_MODEC holidayModeCDate = holidayParam.UHolidays.InitModeC();
 
-                            SystemState.Holidaystate[i].HolidayStartYear = (Int32)holidayModeCDate.startyear;
-                            SystemState.Holidaystate[i].HolidayStartMonth = (Int32)holidayModeCDate.startmonth;
-                            SystemState.Holidaystate[i].HolidayStartDay = (Int32)holidayModeCDate.startday;
-                            SystemState.Holidaystate[i].HolidayEndYear = (Int32)holidayModeCDate.endyear;
-                            SystemState.Holidaystate[i].HolidayEndMonth = (Int32)holidayModeCDate.endmonth;
-                            SystemState.Holidaystate[i].HolidayEndDay = (Int32)holidayModeCDate.endday;
+                            SystemState.Holidaystate[i].HolidayStartYear = holidayModeCDate.startyear;
+                            SystemState.Holidaystate[i].HolidayStartMonth = holidayModeCDate.startmonth;
+                            SystemState.Holidaystate[i].HolidayStartDay = holidayModeCDate.startday;
+                            SystemState.Holidaystate[i].HolidayEndYear = holidayModeCDate.endyear;
+                            SystemState.Holidaystate[i].HolidayEndMonth = holidayModeCDate.endmonth;
+                            SystemState.Holidaystate[i].HolidayEndDay = holidayModeCDate.endday;
                             break;
                         default:
 
                             NET_DVR_HOLIDATE_MODEA holidayModeADate = holidayParam.UHolidays.InitModeA();
-                            SystemState.Holidaystate[i].HolidayStartMonth = (Int32)holidayModeADate.startmonth;
-                            SystemState.Holidaystate[i].HolidayStartDay = (Int32)holidayModeADate.startday;
-                            SystemState.Holidaystate[i].HolidayEndMonth = (Int32)holidayModeADate.endmonth;
-                            SystemState.Holidaystate[i].HolidayEndDay = (Int32)holidayModeADate.endday;
+                            SystemState.Holidaystate[i].HolidayStartMonth = holidayModeADate.startmonth;
+                            SystemState.Holidaystate[i].HolidayStartDay = holidayModeADate.startday;
+                            SystemState.Holidaystate[i].HolidayEndMonth = holidayModeADate.endmonth;
+                            SystemState.Holidaystate[i].HolidayEndDay = holidayModeADate.endday;
                             break;
                     }
                 }
@@ -1049,7 +1049,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // For example, 3584 / 1024 = 3.5, which becomes 4 (banker's rounding).
                 SystemState.HDDState.HDDCapacityGB = Convert.ToUInt32(totalCapacity / 1024f);
 
-                int numberOfChannels = (int)configurationInfo.NumberOfChannels;
+                int numberOfChannels = configurationInfo.NumberOfChannels;
                 // A device that reports zero channels falls back to the number of camera
                 // configurations.
                 if (numberOfChannels == 0)
@@ -2480,7 +2480,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (configurationInfo.HDDManagementCfg != null && SystemState.HDDState!=null)
             {
                 configurationInfo.DeviceConfig.StorageMode = Convert.ToByte(SystemState.HDDState.HDDStorageMode);
-                int numberOfChannels = (int)configurationInfo.NumberOfChannels;
+                int numberOfChannels = configurationInfo.NumberOfChannels;
                 // On this model the quota loop uses the camera configuration count instead of the
                 // reported channel count.
                 if (DeviceType == DeviceType.Tvn50)
@@ -3297,7 +3297,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     var cameraPicSettings = (NET_DVR_PICCFG_V31)cameraConfiguration.PictureConfig;
                     cameraState.IsDisplayWeek = Convert.ToBoolean(cameraPicSettings.OsdShowWeek);
-                    cameraState.TimeFormat = (int)cameraPicSettings.OSDTimeFormat;
+                    cameraState.TimeFormat = cameraPicSettings.OSDTimeFormat;
                     cameraState.NamePositionX = cameraPicSettings.NamePosX;
                     cameraState.NamePositionY = cameraPicSettings.NamePosY;
                     if (cameraConfiguration.IPCameraAbility != null)
@@ -3311,7 +3311,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     var cameraPicSettings = (NET_DVR_PICCFG_V30)cameraConfiguration.PictureConfig;
                     cameraState.IsDisplayWeek = Convert.ToBoolean(cameraPicSettings.OsdShowWeek);
-                    cameraState.TimeFormat = (int)cameraPicSettings.HourOSDType;
+                    cameraState.TimeFormat = cameraPicSettings.HourOSDType;
                     cameraState.IsCovert = Convert.ToBoolean(cameraPicSettings.CovertCamera);
                 }
             }
@@ -3320,7 +3320,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // mode. Otherwise they come from the picture configuration.
             if (cameraConfiguration.VideoInputEffect.dwSize > 0)
             {
-                cameraState.VideoInputMode = (int)cameraConfiguration.VideoInputEffect.wEffectMode;
+                cameraState.VideoInputMode = cameraConfiguration.VideoInputEffect.wEffectMode;
                 cameraState.Brightness = Convert.ToUInt16(cameraConfiguration.VideoInputEffect.struCustomizeMode.Brightness);
                 cameraState.Contrast = Convert.ToUInt16(cameraConfiguration.VideoInputEffect.struCustomizeMode.Contrast);
                 cameraState.Saturation = Convert.ToUInt16(cameraConfiguration.VideoInputEffect.struCustomizeMode.Saturation);
@@ -3362,7 +3362,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             cameraState.IsDisplayTitle = cameraConfiguration.PictureConfig.ShowCameraTitle;
             cameraState.IsShowDateTime = cameraConfiguration.PictureConfig.ShowDateTime;
             cameraState.DateTimeFormat = Convert.ToInt16(cameraConfiguration.PictureConfig.DateTimeFormat);
-            cameraState.DateTimeDisplaySetting = (int)cameraConfiguration.PictureConfig.DateTimeDisplaySetting;
+            cameraState.DateTimeDisplaySetting = cameraConfiguration.PictureConfig.DateTimeDisplaySetting;
             cameraState.IsMotionDetectionEnabled = cameraConfiguration.PictureConfig.IsMotionDetectionEnabled();
             cameraState.IsVideoLossEnabled = cameraConfiguration.PictureConfig.IsVideoLossEnabled();
             cameraState.CameraTampering = cameraConfiguration.PictureConfig.GetHideAlarm();
@@ -3393,8 +3393,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             if (cameraConfiguration.PtzConfiguration != null)
             {
-                cameraState.PtzDecoderAddress = (int)cameraConfiguration.PtzConfiguration.GetDecoderAddress();
-                cameraState.PtzDecoderType = (int)cameraConfiguration.PtzConfiguration.GetDecoderType();
+                cameraState.PtzDecoderAddress = cameraConfiguration.PtzConfiguration.GetDecoderAddress();
+                cameraState.PtzDecoderType = cameraConfiguration.PtzConfiguration.GetDecoderType();
             }
 
             cameraState.MotionEventRule.IsBuzzerOn = cameraConfiguration.PictureConfig.IsMotionBuzzerNotification();
@@ -3479,8 +3479,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (cameraConfiguration.PicCaptureAbility.Size > 0)
             {
                 cameraState.LoadPicCaptureAbilities(cameraConfiguration.PicCaptureAbility);
-                cameraState.CaptureSize = (int)cameraConfiguration.OSDCaptureConfig.CaptureResolution;
-                cameraState.CaptureQuality = (int)cameraConfiguration.OSDCaptureConfig.CaptureQuality;
+                cameraState.CaptureSize = cameraConfiguration.OSDCaptureConfig.CaptureResolution;
+                cameraState.CaptureQuality = cameraConfiguration.OSDCaptureConfig.CaptureQuality;
             }
         }
 
@@ -4110,7 +4110,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         configurationInfo.AdvNetConfig.NetStorageCfg.NetDiskParam[i];
                     StateNetStorage.NetHDDState[i].NetHDDServerIP = sNetStorageCfgInfo.NetDiskAddr.IpAddress;
                     StateNetStorage.NetHDDState[i].NetHDDPath = sNetStorageCfgInfo.PathDirectory;
-                    StateNetStorage.NetHDDState[i].NetHDDType = (Int32)sNetStorageCfgInfo.NetDiskType;
+                    StateNetStorage.NetHDDState[i].NetHDDType = sNetStorageCfgInfo.NetDiskType;
                 }
             }
         }
@@ -4160,14 +4160,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             StateNetraAdvSystem.IsAutoBackupSupported = configurationInfo.AdvSysConfig.IsDeviceSupportAutoArchive;
 
             NET_DVR_DEVICECFG_V40 systemConfigNetra = (NET_DVR_DEVICECFG_V40)configurationInfo.DeviceConfig;
-            StateNetraAdvSystem.System_eSataUsage = (Int32)systemConfigNetra.EsataUseage;
+            StateNetraAdvSystem.System_eSataUsage = systemConfigNetra.EsataUseage;
             StateNetraAdvSystem.IsRaidSupported = systemConfigNetra.IsDeviceSupportedRaid;
 
             if (StateNetraAdvSystem.IsSystemTimeDateSupported)
             {
                 NET_DVR_SYSTEM_DATETIME_CFG systemDateTime = configurationInfo.AdvSysConfig.SystemDateTime;
-                StateNetraAdvSystem.SystemDateFormat = (Int32)systemDateTime.DateFormat;
-                StateNetraAdvSystem.SystemTimeFormat = (Int32)systemDateTime.TimeFormat;
+                StateNetraAdvSystem.SystemDateFormat = systemDateTime.DateFormat;
+                StateNetraAdvSystem.SystemTimeFormat = systemDateTime.TimeFormat;
                 StateNetraAdvSystem.SystemDisplayWeek = Convert.ToBoolean(systemDateTime.DispWeek);
                 StateNetraAdvSystem.DateFormatAbility = systemDateTime.DateFormatAbility;
                 StateNetraAdvSystem.TimeFormatAbility = systemDateTime.TimeFormatAbility;
@@ -4181,8 +4181,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 StateNetraAdvSystem.StateArchive = new HikvisionStateArchive();
                 StateNetraAdvSystem.StateArchive.IsEnableAutoBackup = Convert.ToBoolean(autoBackup.Enable);
                 StateNetraAdvSystem.StateArchive.AutoBackupIntervalTime = (int)autoBackup.IntervalTime;
-                StateNetraAdvSystem.StateArchive.OverWriteBackup = (int)autoBackup.OverWrite;
-                StateNetraAdvSystem.StateArchive.AutoBackupDiskType = (int)autoBackup.DiskType;
+                StateNetraAdvSystem.StateArchive.OverWriteBackup = autoBackup.OverWrite;
+                StateNetraAdvSystem.StateArchive.AutoBackupDiskType = autoBackup.DiskType;
                 StateNetraAdvSystem.StateArchive.StartDateTime = autoBackup.StartTime.AsDateTime;
                 StateNetraAdvSystem.StateArchive.EndDateTime = autoBackup.EndTime.AsDateTime;
 
@@ -4202,12 +4202,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             StateNetraAdvSystem.IsHotSpareSupported = configurationInfo.AdvSysConfig.IsDeviceSupportHotSpare;
             if (StateNetraAdvSystem.IsHotSpareSupported)
             {
-                StateNetraAdvSystem.HotSpareWorkMode = (int)configurationInfo.AdvSysConfig.SystemHotSpare.WorkMode;
+                StateNetraAdvSystem.HotSpareWorkMode = configurationInfo.AdvSysConfig.SystemHotSpare.WorkMode;
             }
 
             // The cast requires the screen resolution flag to be non-null on devices with an
             // advanced system block.
-            StateNetraAdvSystem.IsScreenOutputSupported = (Boolean)configurationInfo.AdvSysConfig.IsDeviceSupportScreenResolutionCfg;
+            StateNetraAdvSystem.IsScreenOutputSupported = configurationInfo.AdvSysConfig.IsDeviceSupportScreenResolutionCfg;
             if (StateNetraAdvSystem.IsScreenOutputSupported)
             {
                 StateNetraAdvSystem.CurrentHdmiScreenResol = configurationInfo.AdvSysConfig.SystemOutputScreenResolution.CurHdmiResolution;
@@ -4284,7 +4284,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             if (configurationInfo.AdvNetConfig.IsPoEPowerDevice)
             {
-                StateNetraPoePower.IsPoEPowerSwitch = (Boolean)configurationInfo.AdvNetConfig.IsPoEPowerDevice;
+                StateNetraPoePower.IsPoEPowerSwitch = configurationInfo.AdvNetConfig.IsPoEPowerDevice;
                 StateNetraPoePower.TotalPowerPorts =
                     configurationInfo.AdvNetConfig.NetPoEPortPowerModeCfg.TotalPsePorts;
                 StateNetraPoePower.AutoPoeModeEnable =
@@ -4305,7 +4305,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (configurationInfo.CameraConfiguration[j].PoEPortNumber == (i + 1)
                             && configurationInfo.CameraConfiguration[j].PoEAddMode.Size > 0)
                         {
-                            curPortState.IpcAddMode = (Int32)configurationInfo.CameraConfiguration[j].PoEAddMode.AddMode;
+                            curPortState.IpcAddMode = configurationInfo.CameraConfiguration[j].PoEAddMode.AddMode;
                             curPortState.IpcId = configurationInfo.CameraConfiguration[j].ChannelNumber;
                             break;
                         }

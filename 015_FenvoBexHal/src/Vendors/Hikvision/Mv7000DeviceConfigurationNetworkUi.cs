@@ -193,12 +193,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (_deviceState.NetworkStateMv.DiscoveryPort != null)
             {
                 numericUpDownDiscoveryServerPort.Value =
-                    (decimal) _deviceState.NetworkStateMv.DiscoveryPort.Value;
+                    _deviceState.NetworkStateMv.DiscoveryPort.Value;
             }
             if (_deviceState.NetworkStateMv.DiscoveryPollingTime != null)
             {
                 numericUpDownDiscoveryServerTime.Value =
-                    (decimal) _deviceState.NetworkStateMv.DiscoveryPollingTime.Value;
+                    _deviceState.NetworkStateMv.DiscoveryPollingTime.Value;
             }
             // If the stored type matches neither option, both radio buttons stay unchecked.
             // SaveData then leaves DiscoveryNetworkType as it was.
@@ -212,18 +212,18 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (_deviceState.NetworkStateMv.CellularDiscoveryEnabled != null)
             {
                 checkBoxxCellularDiscoveryServerEnabled.Checked =
-                    (bool) _deviceState.NetworkStateMv.CellularDiscoveryEnabled.Value;
+                    _deviceState.NetworkStateMv.CellularDiscoveryEnabled.Value;
             }
             textBoxCellularDiscoveryServerIp.Text = _deviceState.NetworkStateMv.CellularDiscoveryServerIpAddress;
             if (_deviceState.NetworkStateMv.CellularDiscoveryPort != null)
             {
                 numericUpDownCellularDiscoveryServerPort.Value =
-                    (decimal)_deviceState.NetworkStateMv.CellularDiscoveryPort.Value;
+                    _deviceState.NetworkStateMv.CellularDiscoveryPort.Value;
             }
             if (_deviceState.NetworkStateMv.CellularDiscoveryPollingTime != null)
             {
                 numericUpDownCellularDiscoveryServerPollingTime.Value =
-                    (decimal) _deviceState.NetworkStateMv.CellularDiscoveryPollingTime.Value;
+                    _deviceState.NetworkStateMv.CellularDiscoveryPollingTime.Value;
             }
             textBoxCellularDiscoveryServerReturnAddress.Text =
                 _deviceState.NetworkStateMv.CellularDiscoveryReturnAddress;

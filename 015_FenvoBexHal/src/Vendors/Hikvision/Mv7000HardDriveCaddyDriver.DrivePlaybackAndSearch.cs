@@ -364,7 +364,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                     NET_DVR_SEARCH_EVENT_RET findEvent = (NET_DVR_SEARCH_EVENT_RET)Marshal.PtrToStructure(findDataPtr, typeof(NET_DVR_SEARCH_EVENT_RET));
                     NET_DVR_SEARCH_ALARM_RESULT alarmResult = findEvent.UnionSearchEventRet.AlarmResults;
-                    int alarmInput = (int)alarmResult.AlarmInputNumber;
+                    int alarmInput = alarmResult.AlarmInputNumber;
 
                     SearchResultType resultType;
                     if (alarmInput == ALARM_ACCELEROMETER_INDEX)

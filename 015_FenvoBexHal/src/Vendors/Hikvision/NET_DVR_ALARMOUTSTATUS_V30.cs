@@ -11,7 +11,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// The byte array is marshalled inline with a fixed length of 96, one byte per output
         /// channel. A managed array of any other length will not marshal.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)96)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 96)]
         public byte[] Output;
 
     }

@@ -645,7 +645,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     // Capacity is in MB and is divided by 1024 twice. For example, 1907729 MB
                     // gives about 1.82 TB.
-                    disk.CapacityTb = (float)Convert.ToUInt32(netHardDiskInfo.Capacity) / 1024F / 1024F; // Convert from MB to TB
+                    disk.CapacityTb = Convert.ToUInt32(netHardDiskInfo.Capacity) / 1024F / 1024F; // Convert from MB to TB
                 }
                 else
                 {

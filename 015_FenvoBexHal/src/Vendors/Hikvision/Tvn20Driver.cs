@@ -543,7 +543,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
           Camera camera = Device.Cameras[i];
           CameraData data = GetCameraData(camera);
 
-          inet.IPDevInfo[i].Enable = (Byte)(1);
+          inet.IPDevInfo[i].Enable = 1;
           inet.IPDevInfo[i].UserName = camera.UserName;
           inet.IPDevInfo[i].Password = camera.Password;
           inet.IPDevInfo[i].IpAddress.IpAddress = camera.Address;
@@ -556,7 +556,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
           Encoder encoder = Device.Encoders[i];
           Int32 index = i + Device.Cameras.Count;
-          inet.IPDevInfo[index].Enable = (Byte)(1);
+          inet.IPDevInfo[index].Enable = 1;
           inet.IPDevInfo[index].UserName = encoder.UserName;
           inet.IPDevInfo[index].Password = encoder.Password;
           inet.IPDevInfo[index].IpAddress.IpAddress = encoder.Address;
@@ -595,7 +595,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // Slots are turned into 0-based channel indexes; with DigitalChannelIndexBase 33, slot
             // 33 becomes channel 0. The index must be under 32.
             Int32 slot = camera.Slot - DigitalChannelIndexBase;
-            inet.IPChanInfo[slot].Enable = (Byte)(1);
+            inet.IPChanInfo[slot].Enable = 1;
             // The device expects the encoder input as 1-based. A plain camera has
             // EncoderCameraNumber 0, so it gets Channel 1.
             inet.IPChanInfo[slot].Channel = (Byte)(data.EncoderCameraNumber + 1);
@@ -612,7 +612,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             inet.IPChanInfo[slot].IpId = (Byte)(index + 1);
             if (_device.Type == DeviceType.Tvn20)
             {
-              inet.IPChanInfo[slot].UpdateCompressCFG = (Byte)(1);
+              inet.IPChanInfo[slot].UpdateCompressCFG = 1;
             }
           }
         }
@@ -842,7 +842,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     protected override void ConfigurationCameraGet(Camera camera)
     {
       _configurationDevice.DeviceConfig = GetConfigurationForDevice();
-      _configurationDevice.WorkState = (INET_DVR_WORKSTATE)GetWorkStateConfig();
+      _configurationDevice.WorkState = GetWorkStateConfig();
       _configurationDevice.CameraConfiguration = GetCameraConfiguration();
       _configurationDevice.NetworkConfig = GetNetworkConfig();
       _configurationDevice.DigitalInputConfiguration = GetDigitalInputConfiguration();
@@ -1039,7 +1039,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
     {
       // The initial state is a deep copy made by serializing and deserializing the state. Later
       // edits to StateDevice therefore don't change the baseline used to detect changes.
-      HikvisionStateDevice StateDevice = new HikvisionStateDevice(this, (Int32)_configurationDevice.CameraConfiguration.Count);
+      HikvisionStateDevice StateDevice = new HikvisionStateDevice(this, _configurationDevice.CameraConfiguration.Count);
       StateDevice.LoadState(_configurationDevice);
 
       String publicStateDevice = ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), StateDevice);
@@ -1379,7 +1379,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       // The device's current IP address, port and clock are kept, so a bulk template cannot move
       // the device to another address.
       StateDevice.NetworkState.IpAddress = _configurationDevice.NetworkConfig.NetworkSettings.Ethernet1.IpAddress;
-      StateDevice.NetworkState.ControlPort = (Int32)_configurationDevice.NetworkConfig.NetworkSettings.Ethernet1.Port;
+      StateDevice.NetworkState.ControlPort = _configurationDevice.NetworkConfig.NetworkSettings.Ethernet1.Port;
       StateDevice.SystemState.DeviceDateTime = _configurationDevice.DeviceDateTime;
 
       StateDevice.BulkSaveStateNvr(_configurationDevice);
@@ -1984,7 +1984,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
 
             // Hikvision has no unique key for result so we will just register the camera # as the key
-            SearchResult tr = new SearchResult(start, end, Device, (Int32)camera, _searchResulType, _searchResultDescription, string.Empty, string.Empty, 0);
+            SearchResult tr = new SearchResult(start, end, Device, camera, _searchResulType, _searchResultDescription, string.Empty, string.Empty, 0);
             _searchResults.Add(tr);
             return true;
 

@@ -412,7 +412,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 			{
 				// Copy-to checkboxes whose Tag is below the camera count are shown. A null Tag
 				// converts to 0.
-				if (control is CheckBox && Convert.ToInt32(((Control)control).Tag) < _cameraCount)
+				if (control is CheckBox && Convert.ToInt32(control.Tag) < _cameraCount)
 				{
 					control.Visible = true;
 				}

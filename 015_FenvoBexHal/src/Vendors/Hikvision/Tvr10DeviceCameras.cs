@@ -86,10 +86,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if ( CameraTamperingAreaForm.ShowDialog( this ) == DialogResult.OK )
             {
                 // The int casts drop any fractional part of the form's values.
-                PreviousArea.X = (int)CameraTamperingAreaForm.TopLeftX;
-                PreviousArea.Y = (int)CameraTamperingAreaForm.TopLeftY;
-                PreviousArea.Width = (int)CameraTamperingAreaForm.HideAlarmWidth;
-                PreviousArea.Height = (int)CameraTamperingAreaForm.HideAlarmHeight;
+                PreviousArea.X = CameraTamperingAreaForm.TopLeftX;
+                PreviousArea.Y = CameraTamperingAreaForm.TopLeftY;
+                PreviousArea.Width = CameraTamperingAreaForm.HideAlarmWidth;
+                PreviousArea.Height = CameraTamperingAreaForm.HideAlarmHeight;
                 _currentCameraState.CamerTamperingArea = PreviousArea;
                 _currentCameraState.CameraTampering = CameraTamperingAreaForm.MotionSensitivity;
             }

@@ -161,7 +161,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             this.comboBoxPtzChannel.SelectedIndex = _currentSelectedPtzCameraIndex;
             // Shadow tour is capped at 1 on this recorder.
-            numericUpDownPtzShadowTour.Maximum = (decimal)1;//4 for PTZ hence 1 for DVR
+            numericUpDownPtzShadowTour.Maximum = 1;//4 for PTZ hence 1 for DVR
             radioButtonPtzPreset.Enabled = true;
             // Preset tour is never offered here, and its number box stays disabled in every branch
             // below.

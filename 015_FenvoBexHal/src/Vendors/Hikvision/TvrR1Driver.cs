@@ -244,7 +244,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             NET_DVR_LOCALDISPLAYCFG displayConfig = GetDeviceDisplayConfig();
             // If the display read failed, GetDeviceDisplayConfig returns a default structure, so
             // the DST settings come back at default values.
-            _configurationDevice.DstConfiguration = (INET_DVR_ZONEANDDST)displayConfig.TimeZoneAndDst;
+            _configurationDevice.DstConfiguration = displayConfig.TimeZoneAndDst;
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _configurationDevice.DeviceDateTime = GetDeviceDateTime();
 
 
-            HikvisionStateDevice deviceState = new HikvisionStateDevice((HikvisionDriver)this, _configurationDevice.CameraConfiguration.Count);
+            HikvisionStateDevice deviceState = new HikvisionStateDevice(this, _configurationDevice.CameraConfiguration.Count);
             deviceState.LoadState(_configurationDevice);
             this.Device.Settings = Device.Settings = ConfigUtilities.GetXmlFromSerializedObject(typeof(HikvisionStateDevice), deviceState);
             this.Device.SettingsObject = deviceState;

@@ -1667,7 +1667,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // A new control is created for each call and kept in
                 // _configurationCameraIpControl. ConfigurationCameraSet saves from whichever
                 // control was created last.
-                _configurationCameraIpControl = new HikvisionCameraIpConfigurationUi(camera, (VisioWaveConfiguration)null);
+                _configurationCameraIpControl = new HikvisionCameraIpConfigurationUi(camera, null);
                 configurationUi = new FormCameraConfiguration(this, camera);
                 configurationUi.ConfigurationControl = _configurationCameraIpControl;
             }
