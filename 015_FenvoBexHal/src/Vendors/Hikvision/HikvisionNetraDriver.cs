@@ -818,39 +818,39 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             ushort ret = 0;
             if ((ohminor | OhAlarmSearchType.Intrusion_BA) == OhAlarmSearchType.Intrusion_BA)
-                ret = 0; // OH_EVENT_TYPE.OH_EVENT_BA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_BA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_EA) == OhAlarmSearchType.Intrusion_EA)
-                ret = 1; // OH_EVENT_TYPE.OH_EVENT_EA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_EA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_FA) == OhAlarmSearchType.Intrusion_FA)
-                ret = 2; // OH_EVENT_TYPE.OH_EVENT_FA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_FA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_GA) == OhAlarmSearchType.Intrusion_GA)
-                ret = 3; // OH_EVENT_TYPE.OH_EVENT_GA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_GA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_HA) == OhAlarmSearchType.Intrusion_HA)
-                ret = 4; // OH_EVENT_TYPE.OH_EVENT_HA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_HA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_JA) == OhAlarmSearchType.Intrusion_JA)
-                ret = 5; // OH_EVENT_TYPE.OH_EVENT_JA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_JA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_KA) == OhAlarmSearchType.Intrusion_KA)
-                ret = 6; // OH_EVENT_TYPE.OH_EVENT_KA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_KA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_MA) == OhAlarmSearchType.Intrusion_MA)
-                ret = 7; // OH_EVENT_TYPE.OH_EVENT_MA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_MA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_PA) == OhAlarmSearchType.Intrusion_PA)
-                ret = 8; // OH_EVENT_TYPE.OH_EVENT_PA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_PA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_QA) == OhAlarmSearchType.Intrusion_QA)
-                ret = 9; // OH_EVENT_TYPE.OH_EVENT_QA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_QA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_TA) == OhAlarmSearchType.Intrusion_TA)
-                ret = 10; // OH_EVENT_TYPE.OH_EVENT_TA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_TA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_UA) == OhAlarmSearchType.Intrusion_UA)
-                ret = 11; // OH_EVENT_TYPE.OH_EVENT_UA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_UA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_WA) == OhAlarmSearchType.Intrusion_WA)
-                ret = 12; // OH_EVENT_TYPE.OH_EVENT_WA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_WA;
             else if ((ohminor | OhAlarmSearchType.Intrusion_ZA) == OhAlarmSearchType.Intrusion_ZA)
-                ret = 13; // OH_EVENT_TYPE.OH_EVENT_ZA;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_ZA;
             else if ((ohminor | OhAlarmSearchType.Arming) == OhAlarmSearchType.Arming)
-                ret = 14; // OH_EVENT_TYPE.OH_EVENT_C;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_C;
             else if ((ohminor | OhAlarmSearchType.Disarming) == OhAlarmSearchType.Disarming)
-                ret = 15; // OH_EVENT_TYPE.OH_EVENT_O;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_O;
             else if ((ohminor | OhAlarmSearchType.Heartbeat) == OhAlarmSearchType.Heartbeat)
-                ret = 16; //OH_EVENT_TYPE.OH_EVENT_HEARTBEAT;
+                ret = (ushort)OH_EVENT_TYPE.OH_EVENT_HEARTBEAT;
             else ret = 0XFFFF;
 
             return ret;
