@@ -881,7 +881,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         TVE400 = 92,
         TVF = 100,
         /// <summary>
-        /// The cast to byte only types the constant. The enum is int-based, so Undefined is 255,
+        /// The enum is int-based, so Undefined is 255,
         /// not -1, which matches a device type field read as an unsigned byte.
         /// </summary>
         Undefined = 255
