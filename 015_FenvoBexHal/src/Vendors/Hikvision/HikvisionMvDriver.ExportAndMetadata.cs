@@ -691,7 +691,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 var gpsData = new PointD(latitude, longitude);
 
-                // Integer division by 100 happens before the float cast, so fractions are lost.
+                // Integer division by 100 happens first, so fractions are lost.
                 // The result is multiplied by 0.000621371 (metres to miles) and rounded below. For
                 // example, 1,000,000 becomes 10000 × 0.000621371 ≈ 6.
                 var speed = (metaData.struGpsStatus.dwVehicleSpeed / 100) * 0.000621371f;

@@ -4205,8 +4205,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 StateNetraAdvSystem.HotSpareWorkMode = configurationInfo.AdvSysConfig.SystemHotSpare.WorkMode;
             }
 
-            // The cast requires the screen resolution flag to be non-null on devices with an
-            // advanced system block.
             StateNetraAdvSystem.IsScreenOutputSupported = configurationInfo.AdvSysConfig.IsDeviceSupportScreenResolutionCfg;
             if (StateNetraAdvSystem.IsScreenOutputSupported)
             {

@@ -85,7 +85,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 CameraTamperingAreaForm.MotionSensitivity = (int)_currentCameraState.CameraTampering - 1;
             if ( CameraTamperingAreaForm.ShowDialog( this ) == DialogResult.OK )
             {
-                // The int casts drop any fractional part of the form's values.
                 PreviousArea.X = CameraTamperingAreaForm.TopLeftX;
                 PreviousArea.Y = CameraTamperingAreaForm.TopLeftY;
                 PreviousArea.Width = CameraTamperingAreaForm.HideAlarmWidth;
