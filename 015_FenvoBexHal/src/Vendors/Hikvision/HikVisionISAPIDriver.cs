@@ -533,8 +533,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var image = ExportSnapshotLive(video.Camera, ref snapshotTime);
             if (image != null)
             {
-                var bitmap = new Bitmap(image);
-                return bitmap;
+                return new Bitmap(image);
             }
             return null;
         }

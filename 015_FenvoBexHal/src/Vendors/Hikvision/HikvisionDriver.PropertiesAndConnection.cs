@@ -832,8 +832,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private int GetCameraSlotByIpId(int ipId)
         {
             // IP ids count from 1. With a start index of 32, ip id 1 maps to slot 32.
-            int slot = (DigitalChannelIndexBase + ipId) - 1;
-            return slot;
+            return (DigitalChannelIndexBase + ipId) - 1;
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // order.
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarm), sourceAlarm);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarm), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
 
         /// <summary>
@@ -91,8 +90,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             HikvisionMvStateDeviceAlarmInputDigital sourceAlarmInputDigital = (HikvisionMvStateDeviceAlarmInputDigital)obj;
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmInputDigital), sourceAlarmInputDigital);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmInputDigital), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
         public void Copy(HikvisionMvStateDeviceAlarmInputDigital source)
         {
@@ -117,8 +115,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             HikvisionMvStateDeviceAlarmOutput sourceAlarmOutput = (HikvisionMvStateDeviceAlarmOutput)obj;
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmOutput), sourceAlarmOutput);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmOutput), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
         public void Copy(HikvisionMvStateDeviceAlarmOutput source)
         {
@@ -142,8 +139,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             HikvisionMvStateDeviceAlarmInputAnalog sourceAlarmInputAnalog = (HikvisionMvStateDeviceAlarmInputAnalog)obj;
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmInputAnalog), sourceAlarmInputAnalog);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmInputAnalog), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
         public void Copy(HikvisionMvStateDeviceAlarmInputAnalog source)
         {
@@ -177,8 +173,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             HikvisionMvStateDeviceAlarmJ1939 sourceAlarmJ1939 = (HikvisionMvStateDeviceAlarmJ1939)obj;
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmJ1939), sourceAlarmJ1939);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmJ1939), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
         /// <summary>
         /// Copies field by field. TypeAssignments entries are copied in place by index, so the
@@ -216,8 +211,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             HikvisionMvStateDeviceAlarmJ1939Assign sourceAlarmJ1939Assign = (HikvisionMvStateDeviceAlarmJ1939Assign)obj;
             string source = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmJ1939Assign), sourceAlarmJ1939Assign);
             string destination = ConfigUtilities.GetXML(typeof(HikvisionMvStateDeviceAlarmJ1939Assign), this);
-            bool retVal = source.Equals(destination);
-            return retVal;
+            return source.Equals(destination);
         }
         public void Copy(HikvisionMvStateDeviceAlarmJ1939Assign source)
         {

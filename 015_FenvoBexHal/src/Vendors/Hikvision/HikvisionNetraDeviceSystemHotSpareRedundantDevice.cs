@@ -590,8 +590,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             uint errorcode = HikvisionInterop.NET_DVR_GetLastError();
             // Returns null for a code not named in ErrorCodeHikSdk. The caller's concatenation
             // then ends with "- " and nothing after it.
-            string errormessage = Enum.GetName(typeof(ErrorCodeHikSdk), (int)errorcode);
-            return errormessage;
+            return Enum.GetName(typeof(ErrorCodeHikSdk), (int)errorcode);
         }
 
         /// <summary>

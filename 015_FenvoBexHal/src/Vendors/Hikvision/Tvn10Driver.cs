@@ -308,8 +308,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // Otherwise the model name itself is used as the protocol name. An unknown name gives
             // 0.
-            int nvrprotocol = FindProtocolTypeByName(camera.Model);
-            return nvrprotocol;
+            return FindProtocolTypeByName(camera.Model);
         }
 
         /// <summary>

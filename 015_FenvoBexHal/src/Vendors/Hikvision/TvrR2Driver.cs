@@ -906,8 +906,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // The cached delta lets the device clock be estimated without an SDK call: device
                 // time = PC time - delta. For example, if the PC read 12:00:10 when the device
                 // reported 12:00:00, the delta is 10 s, and the PC time 12:05:10 gives 12:05:00.
-                var newDateTime = DateTime.Now.Subtract((TimeSpan)_deviceTimePcTimeDelta);
-                return newDateTime;
+                return DateTime.Now.Subtract((TimeSpan)_deviceTimePcTimeDelta);
             }
 
             var time = new DvrTime();
