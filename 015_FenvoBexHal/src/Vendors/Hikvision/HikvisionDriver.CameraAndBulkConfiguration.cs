@@ -79,7 +79,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(holConfig, hglobal, false);
                 // Command 1241 sets the holiday parameters. As with DST, a failure here is silent.
-                HikvisionInterop.NET_DVR_SetDVRConfig(userId, 1241u, 0, hglobal,
+                HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_HOLIDAY_PARAM_CFG, 0, hglobal,
                                                        (uint)size);
             }
             finally
@@ -146,7 +146,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 hglobal = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(vstreamcfg, hglobal, false);
                 // Zero-channel config is written to channel 1, not 0 as the other setters use.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1103u, 1, hglobal,
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ZEROCHANCFG, 1, hglobal,
                                                             ((uint)size)))
                 {
                     throw new Exception(string.Format("SetConfigurationForVStream - SDK call failed: {0}", GetErrorMessage()));

@@ -1129,7 +1129,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwReturned;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 208u, channelIndex,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG_TIMELAPSE, channelIndex,
                     ptrConfig,
                     (uint)dwSize, out dwReturned))
                 {

@@ -175,7 +175,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(compressionConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 209u, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_COMPRESSCFG_TIMELAPSE, channelIndex, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set tvr40 timelapse config. Error code is: " + GetErrorMessage());
                 }
@@ -243,7 +243,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(compressionConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 205u, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_COMPRESSCFG_EX, channelIndex, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set compression configuration. Error code is: " + GetErrorMessage());
                 }
@@ -511,7 +511,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(config, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1287u, channelIndex, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_VIDEO_INPUT_EFFECT, channelIndex, pConfig, (uint)configSize))
                 {
                     FireLogWarning("Cannot set NET_DVR_VIDEO_INPUT_EFFECT configuration: " + GetErrorMessage());
                 }
@@ -672,7 +672,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(networkDdnsExConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 275u, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DDNSCFG_EX, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("Cannot set Extended DDNS configuration: " + GetErrorMessage());
                 }
@@ -810,7 +810,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(alarmInConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 115u, alarmInNumber, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMINCFG, alarmInNumber, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set alarm input configuration: " + GetErrorMessage());
                 }
@@ -877,7 +877,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(notificationConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 127u, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_EXCEPTIONCFG, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set notification configuration: " + GetErrorMessage());
                 }
@@ -901,7 +901,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(notificationConfig, pConfig, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1035u, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_EXCEPTIONCFG_V30, 0, pConfig, (uint)configSize))
                 {
                     throw new Exception("SDK call failed - Can't set notification configuration: " + GetErrorMessage());
                 }
@@ -922,7 +922,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 int configSize = Marshal.SizeOf(typeof(NET_DVR_RS232CFG));
                 pConfig = Marshal.AllocHGlobal(configSize);
                 Marshal.StructureToPtr(serialConfig, pConfig, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 113u, 0, pConfig, (uint)configSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_RS232CFG, 0, pConfig, (uint)configSize))
                 {
                     // A serial failure is logged and does not throw.
                     FireLogWarning(string.Format("SDK call failed - Can't set serial configuration: {0}", GetErrorMessage()));

@@ -52,7 +52,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwStatus;
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1254u, -1/*ChannelNumber*/, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETWORK_BONDING, -1/*ChannelNumber*/, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     //Then report error and exit
                     throw new Exception("GetConfigForNetworkBonding - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
@@ -81,7 +81,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(bondingConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1255u, -1/*ChannelNumber*/, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETWORK_BONDING, -1/*ChannelNumber*/, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetConfigurationForNetworkBonding - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -105,7 +105,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwStatus;
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1161u, 0, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETCFG_MULTI, 0, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     //Then report error and exit
                     throw new Exception("GetConfigForNetworkMultiAddresses - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
@@ -134,7 +134,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(mConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1162u, 0, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETCFG_MULTI, 0, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetConfigurationForNetworkMultiAddr - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -162,7 +162,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwStatus;
 
                 // 0xff is passed as the channel for both the UPnP read and write.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6111u, 0xff, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_UPNP_CFG, 0xff, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     // Then report error and exit
                     FireLogWarning("GetUPnPConfig - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
@@ -194,7 +194,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(UpnpConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 6112u, 0xff, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_UPNP_CFG, 0xff, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetUPNPConfiguration - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -251,7 +251,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(deviceConfig, inBuf, false);
 
                 // 设置参数
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1101u, 0, inBuf, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DEVICECFG_V40, 0, inBuf, (uint)structSize))
                 {
                     //Then report error and exit
                     throw new Exception("SDK call failed" + GetErrorMessage());
@@ -335,7 +335,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwStatus;
 
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1278u, camnum, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DISK_QUOTA_CFG, camnum, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     //report error and exit
                     FireLogWarning("GetDiskQuotaConfig - SDK call failed: " + GetErrorMessage());
@@ -363,7 +363,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(diskConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1279u, camnum, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DISK_QUOTA_CFG, camnum, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetDiskQuotaConfiguration - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -389,7 +389,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwStatus;
 
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6109u, -1, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DRAWFRAME_DISK_QUOTA_CFG, -1, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     //report error and exit
                     FireLogWarning("GetDualStreamDiskQuotaConfig - SDK call failed: " + GetErrorMessage());
@@ -417,7 +417,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(diskConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 6110u, -1, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DRAWFRAME_DISK_QUOTA_CFG, -1, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetDualStreamDiskQuotaConfig - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -443,7 +443,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwStatus;
 
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1056u, 0, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_HDGROUP_CFG, 0, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     throw new Exception("GetHDGroupConfig - SDK call failed: " + GetErrorMessage());
                 }
@@ -469,7 +469,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(diskConfig, lpInBuffer, false);
 
                 // 设置参数值
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1057u, 0, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_HDGROUP_CFG, 0, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning(string.Format("SetHDGroupConfiguration - SDK call failed: {0}", GetErrorMessage()));
                 }
@@ -500,7 +500,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint dwStatus;
 
                 // 获取参数值
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1280u, channelIndex, lpOutBuffer, (uint)iStructSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_JPEG_CAPTURE_CFG, channelIndex, lpOutBuffer, (uint)iStructSize, out dwStatus))
                 {
                     //Then report error and exit
                     FireLogWarning("Get_JPEG_CaptureConfig - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
@@ -533,7 +533,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 lpInBuffer = Marshal.AllocHGlobal(structSize);
                 Marshal.StructureToPtr(config, lpInBuffer, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1281u, channelIndex, lpInBuffer, (uint)structSize))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_JPEG_CAPTURE_CFG, channelIndex, lpInBuffer, (uint)structSize))
                 {
                     FireLogWarning("Cannot set NET_DVR_JPEG_CAPTURE_CFG: " + GetErrorMessage());
                 }
@@ -561,7 +561,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // 获取参数配置   
                 uint dwStatus;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 51106u, 0, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_WEB_LOGIN_ENCRYPT_STR, 0, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     HandlingErrorMessage();
                     // On failure the result is an empty string after the error is handled.
@@ -596,7 +596,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 lpInBuffer = Marshal.AllocHGlobal(structSize);
 
                 uint dwStatus;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2007u, 0, lpInBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_BANDWIDTH_STATUS, 0, lpInBuffer, (uint)structSize, out dwStatus))
                 {
                     ErrorCodeHikSdk errorCode = GetErrorCode();
                     // Not supported gets its own message naming the device; every other error code
@@ -633,7 +633,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint dwStatus;
                 // On failure the error is handled and an empty structure is returned.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2016u, 0, lpOutBuffer, (uint)structSize, out dwStatus))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_BANDWIDTH_CFG, 0, lpOutBuffer, (uint)structSize, out dwStatus))
                 {
                     HandlingErrorMessage();
                     return objNetDvrBandwidthCfg;

@@ -122,7 +122,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrConfigPicture = Marshal.AllocHGlobal(structSize);
                 uint Size = 0;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2022u, channelIndex, ptrConfigPicture, (uint)structSize, out Size))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_V31, channelIndex, ptrConfigPicture, (uint)structSize, out Size))
                 {
                     throw new Exception(
                         "SDK call failed - Couldn't retrieve Device Configuration - " + GetErrorMessage());
@@ -228,7 +228,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // On failure there is no throw: the effect mode and the brightness, contrast,
                 // saturation and hue values are all returned as 0, which callers see as a valid
                 // setting.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1286u, channelIndex, ptrVideoInputEffect,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_VIDEO_INPUT_EFFECT, channelIndex, ptrVideoInputEffect,
                                                           (uint)structSize, out structRetreived))
                 {
 
@@ -270,7 +270,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrConfigPtz = Marshal.AllocHGlobal(structSize);
                 uint structRetreived;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1042u, channelIndex, ptrConfigPtz,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DECODERCFG_V30, channelIndex, ptrConfigPtz,
                                                           (uint)structSize, out structRetreived))
                 {
                     throw new Exception("SDK call failed - Can't get ptz configuration - " + GetErrorMessage());
@@ -304,7 +304,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint structRetreived;
 
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 110u, channelIndex, ptrConfigPtz,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DECODERCFG, channelIndex, ptrConfigPtz,
                                                           (uint)structSize, out structRetreived))
                 {
                     throw new Exception("SDK call failed - Can't get ptz configuration - " + GetErrorMessage());
@@ -395,7 +395,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrTextOverlay = Marshal.AllocHGlobal(structSize);
                 uint structRetreived;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 130u, channelIndex, ptrTextOverlay,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SHOWSTRING, channelIndex, ptrTextOverlay,
                                                           (uint)structSize, out structRetreived))
                 {
                     throw new Exception("SDK call failed - Can't get Text Overlay Configuration - " + GetErrorMessage());
@@ -499,7 +499,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrSseV6Bank = Marshal.AllocHGlobal(ufStructSize);
                uint unReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 128u, 0, ptrSseV6Bank,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ZONEANDDST, 0, ptrSseV6Bank,
                                                           (uint)ufStructSize, out unReturned))
                 {
                     // A NotSupported error is tolerated here by comparing the error text with the
@@ -564,7 +564,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrSseV6Bank = Marshal.AllocHGlobal(ufStructSize);
                 uint unReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1240u, -1, ptrSseV6Bank,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_HOLIDAY_PARAM_CFG, -1, ptrSseV6Bank,
                                                           (uint)ufStructSize, out unReturned))
                 {
                     if (GetErrorMessage() != ErrorCodeHikSdk.NotSupported.ToString())
@@ -600,7 +600,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrSseV6Bank = Marshal.AllocHGlobal(ufStructSize);
                 uint unReturned;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1112u, -1, ptrSseV6Bank,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SNMPCFG, -1, ptrSseV6Bank,
                                                           (uint)ufStructSize, out unReturned))
                 {
                     if (GetErrorMessage() != ErrorCodeHikSdk.NotSupported.ToString())
@@ -743,7 +743,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 vPtrConfig = Marshal.AllocHGlobal(vIBufferSize);
 
                 uint vUintRetBytes;
-                bool comnd = HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2031u, channelNumber, vPtrConfig,
+                bool comnd = HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORD_TIME, channelNumber, vPtrConfig,
                                                               (uint)vIBufferSize, out vUintRetBytes);
 
                 if (!comnd)

@@ -212,7 +212,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrCfg = Marshal.AllocHGlobal(size);
                 uint ptrReturn;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 51059u, 0, ptrCfg, (uint)size, out ptrReturn))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_MV_GET_ANALOG_INPUT_CFG, 0, ptrCfg, (uint)size, out ptrReturn))
                 {
                     FireLogWarning("GetMvAlarmInputConfig - SDK call failed Couldn't retrieve Device Configuration: " + GetErrorMessage());
                     return cfg;
@@ -259,7 +259,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint ptrReturn;
                 // The unmanaged buffer is freed in finally on both the success and the
                 // early-return path.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 51046u, 0, ptrCfg, (uint)size, out ptrReturn))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_MV_GET_HEALTH_STATUS, 0, ptrCfg, (uint)size, out ptrReturn))
                 {
                     FireLogWarning("GetDeviceRecordTime - SDK call failed. Couldn't retrieve Device Configuration: " + GetErrorMessage());
                     return cfg;
@@ -286,7 +286,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrCfg = Marshal.AllocHGlobal(size);
                 uint ptrReturn;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 51007u, 0, ptrCfg, (uint)size, out ptrReturn))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_MV_GET_VEHICLE_CFG, 0, ptrCfg, (uint)size, out ptrReturn))
                 {
                     throw new Exception("SDK call failed - Can't get MV Info - " + GetErrorMessage());                   
                 }
@@ -317,7 +317,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // fDeleteOld is false because the buffer is freshly allocated and holds no earlier
                 // structure whose contents should be released.
                 Marshal.StructureToPtr(deviceConfig, ptrCfg, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 51008u, 0, ptrCfg, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_MV_SET_VEHICLE_CFG, 0, ptrCfg, (uint)size))
                 {
                     throw new Exception("SDK call failed" + GetErrorMessage());
                 }

@@ -219,7 +219,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
                 uint dwReturn;
                 // Passing iLen limits the write to one struct.
                 bool result = HikvisionInterop.NET_DVR_GetDVRConfig(_deviceState.DeviceDriver.UserId,
-                    51003u, 0, lpOutBuffer,
+                    (uint)DeviceConfigCommand.NET_DVR_GET_PORTPOWERVALUE, 0, lpOutBuffer,
                     (uint) iLen, out dwReturn);
                 if (result) {
                     portPowerValue =

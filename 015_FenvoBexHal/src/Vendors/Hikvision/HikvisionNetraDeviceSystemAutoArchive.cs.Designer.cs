@@ -578,7 +578,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint returned = 0;
                 bool success = HikvisionInterop.NET_DVR_GetDVRConfig(
                     _deviceState.DeviceDriver.UserId,
-                    2028u,
+                    (uint)DeviceConfigCommand.NET_DVR_GET_AUTOBACKUP_STATUS_V30,
                     0,
                     ptrArchStatusConfig,
                     (uint)size,

@@ -3324,7 +3324,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint returnSize;
                 // Raw SDK command numbers are used here and below. Each Get/Set pair uses adjacent
                 // numbers.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2014, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARM_AUDIO_CFG, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3350,7 +3350,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 2015, 0, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARM_AUDIO_CFG, 0, ptrSettings, (uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_ALARM_AUDIO_CFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3442,7 +3442,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2029, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_TELNET_CFG, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3468,7 +3468,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrStruct, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 2030, 0, ptrStruct,(uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_TELNET_CFG, 0, ptrStruct,(uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_TELNET_CFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3490,7 +3490,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2024, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SYSTEM_DATETIME_CFG, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3516,7 +3516,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 2025, 0, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SYSTEM_DATETIME_CFG, 0, ptrSettings, (uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_SYSTEM_DATETIME_CFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3539,7 +3539,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2026, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_AUTOBACKUP_CFG_V30, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3565,7 +3565,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 2027, 0, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_AUTOBACKUP_CFG_V30, 0, ptrSettings, (uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_AUTOBACKUP_CFG_V30: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3588,7 +3588,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6168, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_N_PLUS_ONE_WORK_MODE, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3614,7 +3614,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 6169, 0, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_N_PLUS_ONE_WORK_MODE, 0, ptrSettings, (uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_N_PLUS_ONE_WORK_MODE_CFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3637,7 +3637,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 2031, 0, ptrStruct,(uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORD_TIME, 0, ptrStruct,(uint)size, out returnSize))
                 {
                     this.FireLogWarning("GetDeviceRecordTime - SDK call failed. Couldn't retrieve Device Configuration: " + HikvisionDriver.GetErrorMessage());
                 }
@@ -3669,7 +3669,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
                 // On failure this returns the default struct without logging.
-                if (HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6124, channelIndex, ptrStruct, (uint)size, out returnSize))
+                if (HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_POE_CHANNEL_ADD_MODE, channelIndex, ptrStruct, (uint)size, out returnSize))
                 {
                     ptz = (NET_DVR_POE_CHANNEL_ADD_MODE)Marshal.PtrToStructure(ptrStruct, typeof(NET_DVR_POE_CHANNEL_ADD_MODE));
                 }
@@ -3696,7 +3696,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 6125, channelIndex, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_POE_CHANNEL_ADD_MODE, channelIndex, ptrSettings, (uint)size))
                     this.FireLogWarning("Cannot set NET_DVR_POE_CHANNEL_ADD_MODE: " + HikvisionDriver.GetErrorMessage());
             }
             finally
@@ -3714,7 +3714,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, 51001, 0, ptrStruct, (uint)size, out returnSize))
+                if (HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)DeviceConfigCommand.NET_DVR_GET_PORTPOWERMODE, 0, ptrStruct, (uint)size, out returnSize))
                     channel = (NET_DVR_PORTPOWERMODE)Marshal.PtrToStructure(ptrStruct, typeof(NET_DVR_PORTPOWERMODE));
                 else
                     this.HandlingErrorMessage();
@@ -3736,7 +3736,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrSettings, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 51002, 0, ptrSettings, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_PORTPOWERMODE, 0, ptrSettings, (uint)size))
                     this.FireLogWarning("Cannot set NET_DVR_PORTPOWERMODE: " + HikvisionDriver.GetErrorMessage());
             }
             finally
@@ -3756,7 +3756,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
                 // Channel -1 addresses the device as a whole.
-                if (HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, 6114, -1, ptrStruct, (uint)size, out returnSize))
+                if (HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)DeviceConfigCommand.NET_DVR_GET_POE_CFG, -1, ptrStruct, (uint)size, out returnSize))
                     channel = (NET_DVR_POE_CFG)Marshal.PtrToStructure(ptrStruct, typeof(NET_DVR_POE_CFG));
                 else
                     this.HandlingErrorMessage();
@@ -3778,7 +3778,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, config_ptr, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 6115, -1, config_ptr, (uint)config_size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_POE_CFG, -1, config_ptr, (uint)config_size))
                     this.FireLogWarning("Cannot set NET_DVR_POE_CFG: " + HikvisionDriver.GetErrorMessage());
             }
             finally
@@ -3845,7 +3845,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrStruct = Marshal.AllocHGlobal(size);
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 51004, 0, ptrStruct, (uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SCREEN_OUTPUTMENUCFG, 0, ptrStruct, (uint)size, out returnSize))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3871,7 +3871,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(config, ptrStruct, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 51005, 0, ptrStruct, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SCREEN_OUTPUTMENUCFG, 0, ptrStruct, (uint)size))
                 {
                     string errorMessage = "Cannot set NET_DVR_SET_SCREEN_OUTPUTMENUCFG: " + HikvisionDriver.GetErrorMessage();
                     this.FireLogWarning(errorMessage);
@@ -3905,7 +3905,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Reads one channel (count 1) with group 0. The channel struct carries its own
                 // size.
-                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, 5041, 1, input_ptr,(uint)input_size, IntPtr.Zero, output_ptr, (uint)size))
+                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_VCA_DETION_CFG, 1, input_ptr,(uint)input_size, IntPtr.Zero, output_ptr, (uint)size))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3940,7 +3940,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(config, input_ptr, false);
                 Marshal.StructureToPtr(Channel_num, Channel_ptr, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDeviceConfig(_userId, 5040, 1, Channel_ptr, (uint)Channel_size, IntPtr.Zero, input_ptr, (uint)input_size))
+                if (!HikvisionInterop.NET_DVR_SetDeviceConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_VCA_DETION_CFG, 1, Channel_ptr, (uint)Channel_size, IntPtr.Zero, input_ptr, (uint)input_size))
                 {
                     this.HandlingErrorMessage();
                 }
@@ -3963,7 +3963,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrStruct = Marshal.AllocHGlobal(size);
 
                 uint returnSize;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, 6116, customId, ptrStruct, (uint)size, out returnSize))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)DeviceConfigCommand.NET_DVR_GET_CUSTOM_PRO_CFG, customId, ptrStruct, (uint)size, out returnSize))
                     this.HandlingErrorMessage();
                 else
                     channel = (NET_DVR_CUSTOM_PROTOCAL)Marshal.PtrToStructure(ptrStruct, typeof(NET_DVR_CUSTOM_PROTOCAL));

@@ -462,7 +462,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 Marshal.StructureToPtr(stateConfiguration, ptrCondData, false);
 
                 // send the command
-                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, 6189,
+                if (!HikvisionInterop.NET_DVR_GetDeviceConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_WORK_STATUS,
                                                                1, ptrCondData,
                                                                (uint)iCondSize, IntPtr.Zero, ptrStateData, (uint)iStateSize))
                 {
@@ -493,7 +493,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 pData = Marshal.AllocHGlobal(size);
                 uint errCode;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6179, channelIndex, pData,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_V40, channelIndex, pData,
                                                             (uint) size, out errCode))
                 {
                     HandlingErrorMessage();
@@ -523,7 +523,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 pData = Marshal.AllocHGlobal(size);
                 uint errCode;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6181, alarmInNumber, pData,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMINCFG_V40, alarmInNumber, pData,
                                                            (uint)size, out errCode))
                 {
                     HandlingErrorMessage();
@@ -553,7 +553,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Channel argument 0 requests the single device-wide table. On failure the empty
                 // structure is returned.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6183, 0, lpData,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPALARMINCFG_V40, 0, lpData,
                                                             (uint)dwSize, out uiRet))
                 {
                     HandlingErrorMessage();
@@ -585,7 +585,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint errCode;
                 // sending the command: get the hard disk configurations from the server
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 6122, 0, pData,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_HDCFG_V40, 0, pData,
                                                             (uint)size, out errCode))
                 {
                     FireLogWarning("NET_DVR_GET_HDCFG_V40 failed - " + HikvisionDriver.GetErrorMessage());

@@ -325,7 +325,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint bytesReturned = 0;
 
                 // The buffer size is passed so the SDK writes no more than the allocation.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, 254u, 0, ptrNET_DVR_LOCALDISPLAYCFG, (uint)intSizeof, out bytesReturned))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(this._userId, (uint)DeviceConfigCommand.NET_DVR_GET_LOCALDISPLAYCFG, 0, ptrNET_DVR_LOCALDISPLAYCFG, (uint)intSizeof, out bytesReturned))
                 {
                     // A NotSupported error is not treated as a failure. Any other error is logged
                     // as a warning instead of being rethrown.
@@ -399,7 +399,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 int sizeNET_DVR_LOCALDISPLAYCFG = Marshal.SizeOf(typeof(NET_DVR_LOCALDISPLAYCFG));
                 ptrNET_DVR_LOCALDISPLAYCFG = Marshal.AllocHGlobal(sizeNET_DVR_LOCALDISPLAYCFG);
                 Marshal.StructureToPtr(displayConfig, ptrNET_DVR_LOCALDISPLAYCFG, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, 255u, 0, ptrNET_DVR_LOCALDISPLAYCFG, (uint)sizeNET_DVR_LOCALDISPLAYCFG))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_LOCALDISPLAYCFG, 0, ptrNET_DVR_LOCALDISPLAYCFG, (uint)sizeNET_DVR_LOCALDISPLAYCFG))
                 {
                     throw new Exception(string.Format("Cannot set Display configuration. DVR Error message: {0}", GetErrorMessage()));
                 }

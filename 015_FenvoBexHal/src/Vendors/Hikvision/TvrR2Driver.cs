@@ -80,7 +80,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 254, 0, ptrInputCfg, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_LOCALDISPLAYCFG, 0, ptrInputCfg, (uint)size,
                                                            out retBytes))
                 {
                     // A NotSupported error is tolerated. The buffer is still converted and
@@ -248,7 +248,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint retBytes;
                 // The getters that rethrow replace the SDK error with a fixed message, so callers
                 // see only which read failed.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 100, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DEVICECFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -293,7 +293,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1024, alarmInNumber, ptrInputCfg, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMINCFG_V30, alarmInNumber, ptrInputCfg, (uint)size,
                                                            out retBytes))
                 {
                     throw new Exception("Cannot get alarm input configuration - " + GetErrorMessage());
@@ -321,7 +321,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1026, outputAlarmNumber, ptrInputCfg, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ALARMOUTCFG_V30, outputAlarmNumber, ptrInputCfg, (uint)size,
                                                            out retBytes))
                 {
                     throw new Exception("SDK call failed with Error Message: " + GetErrorMessage());
@@ -351,7 +351,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 uint retBytes;
                 // Some commands take a one-based channel, so channelIndex + 1 is sent here. The
                 // V30 getters below pass channelIndex unchanged.
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 108, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORDCFG, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -377,7 +377,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 106, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -403,7 +403,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 200, channelIndex, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_EX, channelIndex, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -429,7 +429,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 112, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RS232CFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -455,7 +455,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 110, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DECODERCFG, channelIndex + 1, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -481,7 +481,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1000, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETCFG_V30, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get network configuration: " + GetErrorMessage());
                 }
@@ -507,7 +507,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 102, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETCFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get network configuration: " + GetErrorMessage());
                 }
@@ -533,7 +533,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 230, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NFSCFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get NFS configuration: " + GetErrorMessage());
                 }
@@ -559,7 +559,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 224, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NTPCFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get network NTP configuration: " + GetErrorMessage());
                 }
@@ -585,7 +585,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 222, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_NETAPPCFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get advanced network configuration: " + GetErrorMessage());
                 }
@@ -611,7 +611,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1010, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DDNSCFG_V30, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get DDNS configuration. Error Message: " + GetErrorMessage());
                 }
@@ -639,7 +639,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 274, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DDNSCFG_EX, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     if (GetErrorMessage() != ErrorCodeHikSdk.NotSupported.ToString())
                         throw new Exception("Cannot get Extended DDNS configuration. Error Message: " + GetErrorMessage());
@@ -669,7 +669,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1012, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EMAILCFG_V30, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     email = (NET_DVR_EMAILCFG_V30)Marshal.PtrToStructure(ptrInputCfg, typeof(NET_DVR_EMAILCFG_V30));
                 }
@@ -698,7 +698,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 250, 0, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_EMAILPARACFG, 0, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get network email configuration" + GetErrorMessage());
                 }
@@ -724,7 +724,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 208, channelIndex, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG_TIMELAPSE, channelIndex, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("GetTvr40TimelapseConfig: Cannot get compression configuration");
                 }
@@ -750,7 +750,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1040, channelIndex, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_COMPRESSCFG_V30, channelIndex, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("GetConfigurationForCompression_V30: Cannot get compression configuration");
                 }
@@ -777,7 +777,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1004, channelIndex,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_RECORDCFG_V30, channelIndex,
                                                            ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get record configuration " + GetErrorMessage());
@@ -805,7 +805,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1002, channelIndex, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_PICCFG_V30, channelIndex, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get NET_DVR_PICCFG_V30 configuration: " + GetErrorMessage());
                 }
@@ -831,7 +831,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1042, channelIndex, ptrInputCfg, (uint)size, out retBytes))
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_DECODERCFG_V30, channelIndex, ptrInputCfg, (uint)size, out retBytes))
                 {
                     throw new Exception("Cannot get ptz configuration");
                 }
@@ -858,7 +858,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
              {
                  ptrInputCfg = Marshal.AllocHGlobal(size); 
                  uint retBytes;
-                 if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1030, channelIndex, ptrInputCfg, (uint)size,
+                 if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_SHOWSTRING_V30, channelIndex, ptrInputCfg, (uint)size,
                                                             out retBytes))
                  {
                      throw new Exception("Cannot get Text Overlay Configuration: " + GetErrorMessage());
@@ -916,7 +916,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 ptrInputCfg = Marshal.AllocHGlobal(size);
                 uint retBytes;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 118, 0, ptrInputCfg, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_TIMECFG, 0, ptrInputCfg, (uint)size,
                                                            out retBytes))
                 {
                     throw new Exception(String.Format("SDK call failed at GetDvrDateTime failed: {0}", GetErrorMessage()));
@@ -954,7 +954,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 uint retBytes;
 
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 128, 0, ptrInOstCfg, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_ZONEANDDST, 0, ptrInOstCfg, (uint)size,
                                                            out retBytes))
                 {
                     // Unsupported devices still get the buffer contents back. Other errors are
@@ -1065,7 +1065,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(NET_DVR_LOCALDISPLAYCFG));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(displayConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, 255, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_LOCALDISPLAYCFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception(String.Format("Cannot set Display configuration. DVR Error message: {0}", GetErrorMessage()));
                 }
@@ -1144,7 +1144,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(dvrCfg, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 101, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DEVICECFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("SDK call failed");
                 }
@@ -1184,7 +1184,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(alarmInConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1025, alarmInNumber, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMINCFG_V30, alarmInNumber, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set alarm input configuration" + GetErrorMessage());
                 }
@@ -1209,7 +1209,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 Marshal.StructureToPtr(alarmOutConfig, unmanagedPointer, false);
 
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1027, alarmOutNumber, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_ALARMOUTCFG_V30, alarmOutNumber, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Couldn't retrieve NET_DVR_ALARMOUTCFG_V30");
                 }
@@ -1232,7 +1232,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1001, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETCFG_V30, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -1255,7 +1255,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(nfsConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 231, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NFSCFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set NFS configuration: " + GetErrorMessage());
                 }
@@ -1278,7 +1278,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkAdvConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 223, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NETAPPCFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -1301,7 +1301,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkDdnsConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1011, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DDNSCFG_V30, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set DDNS configuration: " + GetErrorMessage());
                 }
@@ -1324,7 +1324,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkDdnsConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 275, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DDNSCFG_EX, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set DDNS configuration: " + GetErrorMessage());
                 }
@@ -1347,7 +1347,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkEmailConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1013, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_EMAILCFG_V30, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set network configuration: " + GetErrorMessage());
                 }
@@ -1370,7 +1370,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(networkNtpConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 225, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_NTPCFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set network NTP configuration: " + GetErrorMessage());
                 }
@@ -1393,7 +1393,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(NET_DVR_COMPRESSIONCFG_TIMELAPSE));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(compressionConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 209, channelIndex, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_COMPRESSCFG_TIMELAPSE, channelIndex, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set tvr40 timelapse config. Error code is: " + GetErrorMessage());
                 }
@@ -1416,7 +1416,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(NET_DVR_COMPRESSIONCFG_V30));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(compressionConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1041, channelIndex, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_COMPRESSCFG_V30, channelIndex, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set compression configuration. Error code is: " + GetErrorMessage());
                 }
@@ -1443,7 +1443,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(TVRR2_NET_DVR_RECORD_V30));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(recordConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1005, channelIndex, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_RECORDCFG_V30, channelIndex, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set dvr record configuration. Error code is: " + GetErrorMessage());
                 }
@@ -1492,7 +1492,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(showString, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1031, channelIndex, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_SHOWSTRING_V30, channelIndex, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set Text Overlay Configuration: " + GetErrorMessage());
                 }
@@ -1520,7 +1520,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(config);
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr((TVRR2_NET_DVR_PICCFG_V30)config, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1003, channelIndex, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_PICCFG_V30, channelIndex, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("Cannot set picture configuration: " + GetErrorMessage());
                 }
@@ -1544,7 +1544,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(ptzConfig, unmanagedPointer, false);
                 // A failure reported with last error NoError is not treated as a failure.
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1043, channelIndex, unmanagedPointer, (uint)size)
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_DECODERCFG_V30, channelIndex, unmanagedPointer, (uint)size)
                     && HikvisionDriver.GetErrorMessage() != "NoError")
                 {
                     throw new Exception(String.Format("Cannot set ptz configuration. DVR Error message: {0}", HikvisionDriver.GetErrorMessage()));
@@ -1568,7 +1568,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(NET_DVR_RS232CFG));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(serialConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 113, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_RS232CFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception(String.Format("Cannot set serial configuration. DVR Error message: {0}", HikvisionDriver.GetErrorMessage()));
                 }
@@ -1620,7 +1620,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             try
             {
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, 119, 0, ptrInToDvrTimeCfg, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_TIMECFG, 0, ptrInToDvrTimeCfg, (uint)size))
                 {
                     throw new Exception(String.Format("SDK failed at SetDvrDateTime: {0}", GetErrorMessage()));
                 }
@@ -1643,7 +1643,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 var size = Marshal.SizeOf(typeof(NET_DVR_ZONEANDDST));
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 Marshal.StructureToPtr(dstConfig, unmanagedPointer, false);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, 129, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(userId, (uint)DeviceConfigCommand.NET_DVR_SET_ZONEANDDST, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception(String.Format("Cannot set Dst configuration. DVR Error message: {0}", GetErrorMessage()));
                 }
@@ -1757,7 +1757,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 uint bytesRequired;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1048, 0, unmanagedPointer, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, unmanagedPointer, (uint)size,
                                                            out bytesRequired))
                 {
                     throw new Exception("SDK call failed");
@@ -1778,7 +1778,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Any exception here reaches the caller, because this method has no catch block.
                 Marshal.StructureToPtr(ipCameraConfig, unmanagedPointer, true);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1049, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_IPPARACFG, 0, unmanagedPointer, (uint)size))
                 {
                     var message = GetErrorMessage();
                     throw new Exception("SDK call failed - " + message);
@@ -1803,7 +1803,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 uint bytesRequired;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1048, 0, unmanagedPointer, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, unmanagedPointer, (uint)size,
                                                            out bytesRequired))
                 {
                     throw new Exception("CamerasIpGet - SDK call NET_DVR_GetDVRConfig failed: " + GetErrorMessage());
@@ -1957,7 +1957,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 uint bytesRequired;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1048, 0, unmanagedPointer, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, unmanagedPointer, (uint)size,
                                                            out bytesRequired))
                 {
                     throw new Exception("CamerasIpGet - SDK call NET_DVR_GetDVRConfig failed: " + GetErrorMessage());
@@ -2030,7 +2030,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 unmanagedPointer = Marshal.AllocHGlobal(size);
                 uint bytesRequired;
-                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, 1048, 0, unmanagedPointer, (uint)size,
+                if (!HikvisionInterop.NET_DVR_GetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_IPPARACFG, 0, unmanagedPointer, (uint)size,
                                                            out bytesRequired))
                 {
                     throw new Exception("CamerasIpSet - SDK call NET_DVR_GetDVRConfig failed: " + GetErrorMessage());
@@ -2095,7 +2095,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // The same buffer that held the read result is overwritten. The fields not
                 // replaced above, such as AnalogChanEnable, go back to the device unchanged.
                 Marshal.StructureToPtr(ipCameraConfig, unmanagedPointer, true);
-                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, 1049, 0, unmanagedPointer, (uint)size))
+                if (!HikvisionInterop.NET_DVR_SetDVRConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_SET_IPPARACFG, 0, unmanagedPointer, (uint)size))
                 {
                     throw new Exception("CamerasIpSet - SDK call NET_DVR_SetDVRConfig failed: " + GetErrorMessage());
                 }
