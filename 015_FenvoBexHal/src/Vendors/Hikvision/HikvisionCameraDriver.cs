@@ -645,7 +645,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
 				// Playback opened by time must be started with a control call before it shows
 				// frames; a failure here also counts as a failed seek.
-				if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, 1, 0, IntPtr.Zero))
+				if (!HikvisionInterop.NET_DVR_PlayBackControl(cameraData.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
 				{
 					HandleError();
 					return false;

@@ -356,8 +356,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 					HikvisionInterop.NET_DVR_SetRealDataCallBack(LiveStreamHandle, null, _driver._userId);
 				}
 				else {
-					// Playback control 2 is sent before the playback is stopped.
-					HikvisionInterop.NET_DVR_PlayBackControl(PlaybackStreamHandle, 2, 0, IntPtr.Zero);
+					// Stop (playback control 2) is sent before the playback is stopped.
+					HikvisionInterop.NET_DVR_PlayBackControl(PlaybackStreamHandle, (int)PlaybackCommand.Stop, 0, IntPtr.Zero);
 					if(!HikvisionInterop.NET_DVR_StopPlayBack(PlaybackStreamHandle))
 						_driver.FireLogWarning("SDK call failed: NET_DVR_StopPlayBack - Error " + GetErrorMessage());
 					HikvisionInterop.NET_DVR_SetPlayDataCallBack(PlaybackStreamHandle, null, _driver._userId);

@@ -430,7 +430,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
 
                 // Control code 1 starts the playback that feeds the data callback.
-                HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackStreamHandle, 1, 0, IntPtr.Zero);
+                HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackStreamHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero);
                 if (!HikvisionInterop.NET_DVR_SetPlayDataCallBack(cd.PlaybackStreamHandle, cd.RealDataCallback, 0))
                 {
                     throw new Exception("SDK call failed: NET_DVR_SetRealDataCallBack");
@@ -726,7 +726,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (IsPlayingBack(video))
             {
                 // Code 9 turns on playback sound and code 10 in AudioStop turns it off.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 9, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.AudioStart, 0, IntPtr.Zero))
                 {
                     return false;
                 }
@@ -761,7 +761,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             CameraData cd = GetCameraData(video);
             if (IsPlayingBack(video))
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 10, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.AudioStop, 0, IntPtr.Zero))
                 {
                     return;
                 }
@@ -922,7 +922,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 // Control code 1 starts the download. Progress is then polled by
                 // ExportProgressCheckTimer.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.ExportFileHandle, 1, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.ExportFileHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     string msg = "SDK call failed - NET_DVR_PlayBackControl Error: " + GetErrorMessage();
                     FireCommandVideoFailed(video, Command.ExportStart, msg);
@@ -978,7 +978,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     }
                 }
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.ExportFileHandle, 1, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.ExportFileHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     string msg = "SDK call failed - NET_DVR_PlayBackControl Error: " + GetErrorMessage();
                     FireCommandVideoFailed(video, Command.ExportStart, msg);

@@ -804,7 +804,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 lpOutBuff = Marshal.AllocHGlobal(Marshal.SizeOf(pos));
                 // Control code 13 writes the position into the buffer; the buffer holds one int.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 13, 0, lpOutBuff))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PositionGet, 0, lpOutBuff))
                 {
                     FireLogWarning("GetPlaybackPosition failed: " + GetErrorMessage());
                     // A failed reading returns 100, which PlaybackGetTime treats as the end of the

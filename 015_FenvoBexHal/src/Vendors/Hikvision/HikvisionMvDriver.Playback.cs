@@ -251,7 +251,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var cd = GetCameraData(video);
             if (cd.ForwardMultiplier > 1)
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 7, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, 0, IntPtr.Zero))
                 {
                     HandleError();
                 }
@@ -287,7 +287,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 8, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
                 {
                     FireLogWarning(string.Format("SDK call failed. SDK Error message: {0}", HikvisionDriver.GetErrorMessage()));
                 }
@@ -390,7 +390,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     HandleError("PlaybackRewind:PlayM4_Fast");
                 }
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 5, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.PlayFast, 0, IntPtr.Zero))
                 {
                     HandleError();
                 }
@@ -417,7 +417,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 PlaybackStopSilent(video);
                 PlaybackRewindDeviceDo(video, currentTime);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 1, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     HandleError();
                     return;
@@ -499,7 +499,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 cd.PlayBackResetEvent.WaitOne(5000);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, 3, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(cd.PlaybackHandle, (int)PlaybackCommand.Pause, 0, IntPtr.Zero))
                 {
                     HandleError("Cannot pause NET_DVR_PlayBackControl failed");
                 }
@@ -579,14 +579,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             HandleErrorPlayM4(cd.StreamPlayPort, "Cannot PlaybackResumeDevice, PlayM4_ResetSourceBuffer BUF_VIDEO_RENDER failed");
                         }
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, 7, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                         {
                             HandleError("Cannot PlaybackResumeDevice, NET_DVR_PlayBackControl failed");
                         }
 
                         PlaybackSeek(video, time);
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, 4, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, (int)PlaybackCommand.Restart, IntPtr.Zero, 0, IntPtr.Zero, 0))
                         {
                             HandleError("Cannot PlaybackResumeDevice, NET_DVR_PlayBackControl_V40 failed");
                         }
@@ -668,7 +668,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 playPosition = Marshal.AllocHGlobal(playPositionPtrSize);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, 13, IntPtr.Zero, 0, playPosition, playPositionPtrSize))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(cd.PlaybackHandle, (int)PlaybackCommand.PositionGet, IntPtr.Zero, 0, playPosition, playPositionPtrSize))
                 {
                     FireLogWarning("GetPlaybackPosition failed: " + HikvisionDriver.GetErrorMessage());
                 }

@@ -2313,7 +2313,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     }
                 }
                 // Control code 1 starts the download. Progress is then polled by the export timer.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.ExportFileHandle, 1, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.ExportFileHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
 
                     string errMessage = "SDK call failed - NET_DVR_PlayBackControl Error: " + HikvisionDriver.GetErrorMessage();
@@ -2388,7 +2388,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         throw new Exception(string.Format(CoordinatorText.GetText(TextId.HikvisionDriverErrorMessageNoVideoAtRequestedTime), camera.ExportedVideoFile.StartTime, camera.ExportedVideoFile.EndTime));
                     }
                 }
-                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.ExportFileHandle, 1, 0, IntPtr.Zero))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.ExportFileHandle, (int)PlaybackCommand.Play, 0, IntPtr.Zero))
                 {
                     string errMessage = "SDK call failed - NET_DVR_PlayBackControl Error: " + HikvisionDriver.GetErrorMessage();
                     FireCommandVideoFailed(video, Command.ExportStart, errMessage);
@@ -2813,7 +2813,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // When we get this error we seek to the current time and play backward again.
                 if (!camera.IsReversePlay)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         if (HikvisionDriver.GetErrorCode() == ErrorCodeHikSdk.SocketHasbeenDisconnected)
                         {
@@ -2827,7 +2827,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
                         }
                     }
@@ -2856,7 +2856,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             this.HandleError();
 
-                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                        if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                             this.HandleError();
 
                         if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.PlayFrame, 0, IntPtr.Zero))
@@ -2880,7 +2880,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 if (!camera.IsReversePlay)
                 {
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     {
                         if (HikvisionDriver.GetErrorCode() == ErrorCodeHikSdk.SocketHasbeenDisconnected)
                         {
@@ -2893,7 +2893,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
 
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 30, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayReverse, IntPtr.Zero, 0, IntPtr.Zero, 0))
                                 this.HandleError();
                         }
                     }
@@ -2953,7 +2953,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
             else
             {
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 5, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayFast, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackRewind - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                 camera.ForwardMultiplier = speed;
@@ -2976,7 +2976,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayNormal, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     this.HandleError();
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayForward, IntPtr.Zero, 0, IntPtr.Zero, 0))
                 {
                     FireLogWarning("PlaybackFastForward - SDK call failed: " + HikvisionDriver.GetErrorMessage());
                     return;
@@ -3135,7 +3135,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     if (camera.PlaybackHandle < 0)
                         return;
 
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayForward, IntPtr.Zero, 0, IntPtr.Zero, 0))
                         throw new Exception("PlaybackResume - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                     SetVideoState(video, VideoState.PlaybackPaused);
@@ -3158,7 +3158,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (camera.IsReversePlay)
             {
                 // Error check.
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 29, IntPtr.Zero, 0, IntPtr.Zero, 0))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PlayForward, IntPtr.Zero, 0, IntPtr.Zero, 0))
                     FireLogWarning("PlaybackFrameNext - SDK call failed: " + HikvisionDriver.GetErrorMessage());
 
                 SetVideoState(video, VideoState.PlaybackFrameNext);
@@ -3188,8 +3188,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 }
                 else
                 {
-                    // At the end of the clip, raw code 2 is sent instead of PLAYPAUSE.
-                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, 2, 0, IntPtr.Zero))
+                    // At the end of the clip, Stop (code 2) is sent instead of PLAYPAUSE.
+                    if (!HikvisionInterop.NET_DVR_PlayBackControl(camera.PlaybackHandle, (int)PlaybackCommand.Stop, 0, IntPtr.Zero))
                         this.HandleError("Play Pause - ");
                 }
             } 
@@ -3214,7 +3214,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 lpOutBuffer = Marshal.AllocHGlobal(sizeOfInt32);
 
-                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, 13, IntPtr.Zero, 0, lpOutBuffer, sizeOfInt32))
+                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camera.PlaybackHandle, (int)PlaybackCommand.PositionGet, IntPtr.Zero, 0, lpOutBuffer, sizeOfInt32))
                 {
                     FireLogWarning("GetPlaybackPosition failed: " + HikvisionDriver.GetErrorMessage());
                     if (!camera.IsReversePlay)
