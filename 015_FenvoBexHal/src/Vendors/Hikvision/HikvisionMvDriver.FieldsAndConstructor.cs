@@ -26,7 +26,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// <summary>
         /// Year the device log export starts from.
         /// </summary>
-        private const int MAX_FILE_SIZE = 2000;
+        private const int LOG_START_YEAR = 2000;
 
         // Export of recordings from a hard drive file or the device.
         protected VideoExportData _videoExportData = new VideoExportData();

@@ -787,7 +787,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 {
                     sourceType = 1;
                 }
-                startTime.Set(new DateTime(MAX_FILE_SIZE, 1, 1, 0, 0, 1));
+                startTime.Set(new DateTime(LOG_START_YEAR, 1, 1, 0, 0, 1));
                 endTime.Set(DateTime.Now);
 
 
