@@ -282,7 +282,7 @@ namespace InstallationWizard.Views
         {
             // Only this message code offers a Yes/No/Cancel choice. Yes launches the bundled setup
             // program with "/qr" and closes the wizard, and the other answers just continue.
-            if ((int)results.MessageCode ==  1000)
+            if (results.MessageCode == Constants.ERROR_MESSAGE_CODE.BONJOUR_NOT_INSTALLED)
             {
                 MessageBoxResult result = MessageBox.Show(results.Message, MainFramePage.GetTitle(), MessageBoxButton.YesNoCancel);
                 if (result == MessageBoxResult.Yes)
