@@ -1,6 +1,7 @@
 using CommonUtilities;
 using CommonUtilities.Data;
 using PanelUpgradeWizard.Interfaces;
+using PanelUpgradeWizard.Model;
 using log4net;
 using PanelUpgradeWizard.Factories;
 using PanelUpgradeWizard.Presenter;
@@ -67,7 +68,7 @@ namespace PanelUpgradeWizard.Views
 			_finishButton.Visibility = Visibility.Hidden;
 
 			// Initialize the current view to the introduction screen
-			_currentView = 0;
+			_currentView = PanelUpgradeWizardConstants.INTRODUCTION_VIEW;
 
 			// Save reference to Mainwindow.
 			_mainWindow = this;
@@ -206,35 +207,35 @@ namespace PanelUpgradeWizard.Views
 			// Change color on GradientBrushMagenta background
 			switch (viewEnumeration)
 			{
-				case 0:
+				case PanelUpgradeWizardConstants.INTRODUCTION_VIEW:
 					{
 						_introductionTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.Introduction);
 						_introductionTextBlock.Foreground = whiteSolidColorBrush;
 						_introductionTextBlock.Background = gradientbrushMagenta;
 						break;
 					}
-				case 1:
+				case PanelUpgradeWizardConstants.LOGIN_VIEW:
 					{
 						_loginTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.Login);
 						_loginTextBlock.Foreground = whiteSolidColorBrush;
 						_loginTextBlock.Background = gradientbrushMagenta;
 						break;
 					}
-				case 2:
+				case PanelUpgradeWizardConstants.SOURCEFILE_VIEW:
 					{
 						_sourceFileTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.SourceFile);
 						_sourceFileTextBlock.Foreground = whiteSolidColorBrush;
 						_sourceFileTextBlock.Background = gradientbrushMagenta;
 						break;
 					}
-				case 3:
+				case PanelUpgradeWizardConstants.BACKUP_VIEW:
 					{
 						_backupTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.Backup);
 						_backupTextBlock.Foreground = whiteSolidColorBrush;
 						_backupTextBlock.Background = gradientbrushMagenta;
 						break;
 					}
-				case 4:
+				case PanelUpgradeWizardConstants.UPGRADEPANEL_VIEW:
 					{
 						_upgradePanelTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.UpgradePanel);
 						_upgradePanelTextBlock.Foreground = whiteSolidColorBrush;
@@ -244,7 +245,7 @@ namespace PanelUpgradeWizard.Views
 						_nextButton.IsEnabled = true;
 						break;
 					}
-				case 6:
+				case PanelUpgradeWizardConstants.RESTORE_VIEW:
 					{
 						// Highlight restore with next menu
 						_restoreTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.Restore);
@@ -252,7 +253,7 @@ namespace PanelUpgradeWizard.Views
 						_restoreTextBlock.Background = gradientbrushMagenta;
 						break;
 					}
-				case 7:
+				case PanelUpgradeWizardConstants.UPGRADERESULTS_VIEW:
 					{
 						// Highlight upgrade results with next menu
 						_upgradeResultsTextBlock.Text = string.Format(whiteSpaceBuffer, StringResources.UpgradeResults);
@@ -327,7 +328,7 @@ namespace PanelUpgradeWizard.Views
 			}
 
 			// Now create stack anew
-			_mainWindow.NavigateToURI(@"Views\LoginPage.xaml", StringResources.Login, 1, @"Views\IntroductionPage.xaml");
+			_mainWindow.NavigateToURI(@"Views\LoginPage.xaml", StringResources.Login, PanelUpgradeWizardConstants.LOGIN_VIEW, @"Views\IntroductionPage.xaml");
 		}
 
 		/// <summary>
@@ -336,7 +337,7 @@ namespace PanelUpgradeWizard.Views
 		/// </summary>
 		public static void NavigateToSourceFile()
 		{
-			_mainWindow.NavigateToURI(@"Views\SourceFilePage.xaml", StringResources.SourceFile, 2, @"Views\LoginPage.xaml");
+			_mainWindow.NavigateToURI(@"Views\SourceFilePage.xaml", StringResources.SourceFile, PanelUpgradeWizardConstants.SOURCEFILE_VIEW, @"Views\LoginPage.xaml");
 		}
 
 		/// <summary>
@@ -345,22 +346,22 @@ namespace PanelUpgradeWizard.Views
 		/// </summary>
 		public static void NavigateToBackup()
 		{
-			_mainWindow.NavigateToURI(@"Views\BackupPage.xaml", StringResources.Backup, 3, @"Views\SourceFilePage.xaml");
+			_mainWindow.NavigateToURI(@"Views\BackupPage.xaml", StringResources.Backup, PanelUpgradeWizardConstants.BACKUP_VIEW, @"Views\SourceFilePage.xaml");
 		}
 
 		public static void NavigateToUpgradePanel()
 		{
-			_mainWindow.NavigateToURI(@"Views\UpgradePanelPage.xaml", StringResources.UpgradePanel, 4, @"Views\BackupPage.xaml");
+			_mainWindow.NavigateToURI(@"Views\UpgradePanelPage.xaml", StringResources.UpgradePanel, PanelUpgradeWizardConstants.UPGRADEPANEL_VIEW, @"Views\BackupPage.xaml");
 		}
 
 		public static void NavigateToRestore()
 		{
-			_mainWindow.NavigateToURI(@"Views\RestorePage.xaml", StringResources.Restore, 6, @"Views\UpgradePanelPage.xaml");
+			_mainWindow.NavigateToURI(@"Views\RestorePage.xaml", StringResources.Restore, PanelUpgradeWizardConstants.RESTORE_VIEW, @"Views\UpgradePanelPage.xaml");
 		}
 
 		public static void NavigateToUpgradeResults()
 		{
-			_mainWindow.NavigateToURI(@"Views\UpgradeResultsPage.xaml", StringResources.UpgradeResults, 7, @"Views\RestorePage.xaml");
+			_mainWindow.NavigateToURI(@"Views\UpgradeResultsPage.xaml", StringResources.UpgradeResults, PanelUpgradeWizardConstants.UPGRADERESULTS_VIEW, @"Views\RestorePage.xaml");
 		}
 
 		private void MainWindow_Loaded(object sender, RoutedEventArgs e)
@@ -385,7 +386,7 @@ namespace PanelUpgradeWizard.Views
 			var viewinfo = _wizardURIPageStack[_wizardURIPageStack.Count - 1];
 			_wizardURIPageStack.Remove(viewinfo);
 			// if we are on upgrade results, we need to remove another page off the back stack
-			if (_currentView==7)
+			if (_currentView==PanelUpgradeWizardConstants.UPGRADERESULTS_VIEW)
 			{
 				// On results (7) the top entry was restore, so this second pop returns to the
 				// upgrade page (4) and skips restore.
@@ -425,16 +426,16 @@ namespace PanelUpgradeWizard.Views
 			switch (_currentView)
 			{
 				// A view number with no case here makes Next do nothing.
-				case 0:
+				case PanelUpgradeWizardConstants.INTRODUCTION_VIEW:
 					// Enable back button
 					_backButton.IsEnabled = true;
 
 					// Save URI stack and description for backtracking
-					NavigateToURI(@"Views\LoginPage.xaml", StringResources.Login, 1, @"Views\IntroductionPage.xaml");
+					NavigateToURI(@"Views\LoginPage.xaml", StringResources.Login, PanelUpgradeWizardConstants.LOGIN_VIEW, @"Views\IntroductionPage.xaml");
 					break;
 				// Both buttons stay disabled while the login runs; the login page's result
 				// callbacks enable them again.
-				case 1:
+				case PanelUpgradeWizardConstants.LOGIN_VIEW:
 
 					// Disable buttons on login page since we clicked next
 					_backButton.IsEnabled = _nextButton.IsEnabled = false;
@@ -443,22 +444,22 @@ namespace PanelUpgradeWizard.Views
 					_loginPage.Login();
 
 					break;
-				case 2:
+				case PanelUpgradeWizardConstants.SOURCEFILE_VIEW:
 					SourceFilePage.Next();
 					break;
-				case 3:
+				case PanelUpgradeWizardConstants.BACKUP_VIEW:
 					// Ready to upgrade
 					BackupPage.Next();
 					break;
-				case 4:
+				case PanelUpgradeWizardConstants.UPGRADEPANEL_VIEW:
 					// Verify the completion field before continuing
 					UpgradePanelPage.Next();
 					break;
-				case 6:
+				case PanelUpgradeWizardConstants.RESTORE_VIEW:
 					// Verify the completion field before continuing
 					RestorePage.Next();
 					break;
-				case 7:
+				case PanelUpgradeWizardConstants.UPGRADERESULTS_VIEW:
 					//Done with the wizard - close
 					UpgradeResultsPage.Next();
 					// Close window
