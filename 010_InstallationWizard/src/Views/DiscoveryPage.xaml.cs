@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using log4net;
 using CommonUtilities.Data;
+using InstallationWizard.Data;
 using CommonUtilities.Diagnostics;
 using CommonUtilities.General;
 using CommonUtilities.ProgressImage;
@@ -91,7 +92,7 @@ namespace InstallationWizard.Views
             MainFramePage.DiscoveryPage = this;
             MainFramePage.NextButtonIsEnabled = false;
             MainFramePage.BackButtonIsEnabled = false;
-            MainFramePage.CurrentView = 1;
+            MainFramePage.CurrentView = InstallationWizardConstants.PANEL_DISCOVERY_VIEW;
 
             _hardwareListView.ItemContainerGenerator.StatusChanged += new EventHandler(ItemContainerGenerator_StatusChanged);
         }
