@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using CommonUtilities.Data;
 
 namespace CommonUtilities.General
 {
@@ -21,7 +22,7 @@ namespace CommonUtilities.General
                 return false;
             }
 
-            IPEndPoint ipEnd = new IPEndPoint(validatedIpAddress, 3001);
+            IPEndPoint ipEnd = new IPEndPoint(validatedIpAddress, Constants.PANEL_PORT);
             bool isSuccessful = PanelSocket.Connect(ipEnd, timeout);
             return isSuccessful;
         }
