@@ -23,8 +23,7 @@ namespace CommonUtilities.General
             }
 
             IPEndPoint ipEnd = new IPEndPoint(validatedIpAddress, Constants.PANEL_PORT);
-            bool isSuccessful = PanelSocket.Connect(ipEnd, timeout);
-            return isSuccessful;
+            return PanelSocket.Connect(ipEnd, timeout);
         }
     }
 

@@ -38,8 +38,7 @@ namespace CommonUtilities.MockClasses
         /// </summary>
         public string Ping()
         {
-            string version = "3.01.0401";
-            return version;
+            return "3.01.0401";
         }
 
         public int? AddIOBoard(string username, string password, IOBoard ioBoard, Input[] inputs, Output[] outputs)
@@ -154,14 +153,12 @@ namespace CommonUtilities.MockClasses
 
         public TimeDate[] GetTimeDate(string username, string password)
         {
-            TimeDate[] timeDate = new TimeDate[1];
-            return timeDate;
+            return new TimeDate[1];
         }
 
         public Reader[] GetReaders(string username, string password, int count, int offset)
         {
-            Reader[] readers = new Reader[1];
-            return readers;
+            return new Reader[1];
         }
 
         public NetworkParams[] GetNetworkParameters(string username, string password)
@@ -181,8 +178,7 @@ namespace CommonUtilities.MockClasses
 
         public Schedule[] GetSchedules(string username, string password)
         {
-            Schedule[] schedules = new Schedule[1];
-            return schedules;
+            return new Schedule[1];
         }
 
         public User[] Login(string username, string password)
@@ -210,8 +206,7 @@ namespace CommonUtilities.MockClasses
         public RevisionStatus ModifyUser(string username, string password, User user, out int soapErrorCode)
         {
             soapErrorCode = 0;
-            RevisionStatus revisionStatus = new RevisionStatus();
-            return revisionStatus;
+            return new RevisionStatus();
         }
 
         public int? RebootController(string username, string password)
@@ -402,8 +397,7 @@ namespace CommonUtilities.MockClasses
 		
         public User GetUser(string username, string password, int id)
         {
-            User user = new User();
-            return user;
+            return new User();
         }
 
         /// <summary>
@@ -523,8 +517,7 @@ namespace CommonUtilities.MockClasses
 
         public Device[] GetDevices(string username, string password, int count, int offset)
         {
-            Device[] devices = new Device[1];
-            return devices;
+            return new Device[1];
         }
 
         public int AddAccessGroup(string userName, string password, AccessGroup accessGroup)
@@ -539,8 +532,7 @@ namespace CommonUtilities.MockClasses
 
         public AccessGroup[] GetAccessGroups(string username, string password, int count, int offset)
         {
-            AccessGroup[] accessGroups = new AccessGroup[1];
-            return accessGroups;
+            return new AccessGroup[1];
         }
 
         public string GetSessionKey(string username, string password)
@@ -554,8 +546,7 @@ namespace CommonUtilities.MockClasses
         }
         public RevisionStatus AddUser(string username, string password, User user)
         {
-            RevisionStatus status = new RevisionStatus();
-            return status;
+            return new RevisionStatus();
         }
 
         /// <summary>
@@ -581,8 +572,7 @@ namespace CommonUtilities.MockClasses
        
         public EOLConfig[] GetEOLConfig(string username, string password)
         {
-            EOLConfig[] eolConfigs = new EOLConfig[1] { new EOLConfig() };
-            return eolConfigs;
+            return new EOLConfig[1] { new EOLConfig() };
         }
 
         public int? ModifyEolConfig(string username, string password, EOLConfig eolConfig)
@@ -599,8 +589,7 @@ namespace CommonUtilities.MockClasses
 
         public UsageStatistics[] GetUsageStatistics(string username, string password)
         {
-            UsageStatistics[] stats = new UsageStatistics[1];
-            return stats;
+            return new UsageStatistics[1];
         }
 
         public string GetLicenseCode()

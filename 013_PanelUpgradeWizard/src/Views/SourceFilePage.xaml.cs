@@ -160,8 +160,7 @@ namespace PanelUpgradeWizard.Views
             ngpPath = ngpPath.ToLower(System.Globalization.CultureInfo.InvariantCulture);
             // && short-circuits, so drives are only enumerated for existing files with the right
             // name.
-            bool bRet=System.IO.File.Exists(ngpPath) && (ngpPath.Substring(ngpPath.Length - NGP_BIN.Length) == NGP_BIN) && IsLocalPath(ngpPath);
-            return bRet;
+            return System.IO.File.Exists(ngpPath) && (ngpPath.Substring(ngpPath.Length - NGP_BIN.Length) == NGP_BIN) && IsLocalPath(ngpPath);
         }
 
         /// <summary>
