@@ -519,12 +519,12 @@ namespace CommonUtilities.ZeroConf
         /// </summary>
         /// <param name="sref">The DNSSDService reference.</param>
         /// <param name="dnssdFlags">The DNSSDFlags.</param>
-        /// <param name="port">The interface index reported with the address.</param>
+        /// <param name="ifIndex">The interface index reported with the address.</param>
         /// <param name="hostName">The hostname of the machine where the service is located, e.g.: “My-Computer.apple.com.”.</param>
         /// <param name="dnsAddressFamily">The address family of the hostname.</param>
         /// <param name="ipAddress">IPv4 address (e.g., “10.1.126.80”) or IPv6 address (e.g., “fe80::36a9:e0ff:feab:c1eb%9”).</param>
-        /// <param name="uintVal2">The time to live, in seconds, for which this name-to-address mapping should be cached.</param>
-        public void AddressFound(DNSSDService sref, DNSSDFlags dnssdFlags, uint port, string hostName, DNSSDAddressFamily dnsAddressFamily, string ipAddress, uint uintVal2)
+        /// <param name="ttl">The time to live, in seconds, for which this name-to-address mapping should be cached.</param>
+        public void AddressFound(DNSSDService sref, DNSSDFlags dnssdFlags, uint ifIndex, string hostName, DNSSDAddressFamily dnsAddressFamily, string ipAddress, uint ttl)
         {
             String msg = String.Empty;
             try
