@@ -504,7 +504,7 @@ namespace ImportExportWizard.Views
             }
             // Runs even when nothing was loaded, so a template of 100 or more columns disables
             // adding further rows.
-            if (_exportListView.Items.Count >= 100)
+            if (_exportListView.Items.Count >= ImportExportConstants.MAX_COLUMNS)
             {
                 AddHyperlinkEnable(false);
             }
@@ -556,7 +556,7 @@ namespace ImportExportWizard.Views
             _exportListView.Items.Add(columns[columns.Count - 1]);
 
             // see if we have 100 columns in the export
-            if (_exportListView.Items.Count >= 100)
+            if (_exportListView.Items.Count >= ImportExportConstants.MAX_COLUMNS)
             {
                 // disable adding more
                 AddHyperlinkEnable(false);
@@ -615,7 +615,7 @@ namespace ImportExportWizard.Views
             }
 
             // see if we still have less than 100 columns in the export
-            if (_exportListView.Items.Count < 100)
+            if (_exportListView.Items.Count < ImportExportConstants.MAX_COLUMNS)
             {
                 // we are still below 100 columns so we can
                 // allow to add 1 more

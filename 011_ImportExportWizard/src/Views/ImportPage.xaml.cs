@@ -489,7 +489,7 @@ namespace ImportExportWizard.Views
 
             // The mapping is capped at 100 rows. The Add button stays disabled while a loaded
             // template has reached that count.
-            if (_importListView.Items.Count >= 100)
+            if (_importListView.Items.Count >= ImportExportConstants.MAX_COLUMNS)
             {
                 this.AddHyperlinkEnable(false);
             }
@@ -538,7 +538,7 @@ namespace ImportExportWizard.Views
             List<ColumnMap> mappedList = _dataSetTemplate.GetColumnMap();
             _importListView.Items.Add(mappedList[mappedList.Count - 1]);
 
-            if (_importListView.Items.Count >= 100)
+            if (_importListView.Items.Count >= ImportExportConstants.MAX_COLUMNS)
             {
                 this.AddHyperlinkEnable(false);
             }
@@ -587,7 +587,7 @@ namespace ImportExportWizard.Views
             }
 
             // Deleting a row can drop the count below the 100 cap, so Add is enabled again.
-            if (_importListView.Items.Count < 100)
+            if (_importListView.Items.Count < ImportExportConstants.MAX_COLUMNS)
             {
                 this.AddHyperlinkEnable(true);
             }
