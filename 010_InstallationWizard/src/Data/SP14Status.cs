@@ -102,7 +102,7 @@ namespace InstallationWizard.Data
             // and anything else means offline. With no type 9 entry the panel is reported offline.
             foreach (Status s in _hardwareStatus.statusArray)
             {
-                if (s.type == 9)
+                if (s.type == Constants.DEVICEONLINESTATUS)
                 {
                     retVal = (s.value == 1 ? true : false);
                 }
