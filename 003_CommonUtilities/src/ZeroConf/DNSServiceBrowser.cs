@@ -67,7 +67,7 @@ namespace CommonUtilities.ZeroConf
                 // discovery before StartDiscovery has stamped the time.
                 if (_timeStampLastResolution.Ticks > 0)
                 {
-                    //OI-37027 added a new check for if it's been > 10 seconds since last address resolution. 10 is a weird number but any higher (20) was too slow and any lower has the risk of not reporting devices. This is a bandaid (band-stick?) fix.
+                    //Added a new check for if it's been > 10 seconds since last address resolution. 10 is a weird number but any higher (20) was too slow and any lower has the risk of not reporting devices. This is a bandaid (band-stick?) fix.
                     TimeSpan ts = new TimeSpan(now.Ticks - _timeStampLastResolution.Ticks);
                     // Ten seconds without a resolution forces MoreComing to false even if the
                     // library never clears it. For example, a last resolution at 12:00:00 read at
@@ -346,7 +346,6 @@ namespace CommonUtilities.ZeroConf
                     msg = string.Format("Resolving service - {0}", service.Name);
                     _diag.Info(msg);
 
-                    //OI-26355
                     //Calls to browser.Resolve that were made under the condition that the service had already been resolved threw an exception, and kept the MMVU window in
                     //a discovery state. So, now we will check if the service name has been resolved before. This will allow for a new search by setting timestamplastserivce
                     //found back to 0.
@@ -356,7 +355,7 @@ namespace CommonUtilities.ZeroConf
                         // _resolver holds only the latest resolve, so StopDiscovery stops that one
                         // alone.
                         _resolver = _service.Resolve(0, service.IfIndex, service.Name, service.Type, service.Domain, _eventManager);
-                        //OI-36341 The resolution would sometimes happen for multiple panels. I tried looking at threading the window or having each thread add another
+                        //The resolution would sometimes happen for multiple panels. I tried looking at threading the window or having each thread add another
                         //resolution, etc, but ultimately just going with a sleep timer because Bonjour will work.
                         Thread.Sleep(300);
                     }
@@ -465,10 +464,10 @@ namespace CommonUtilities.ZeroConf
                         }
                     }
 
-                    //OI-26335: This is a concern, did this cause OI-26355? Originally there was no check on _resolvedByMAC if the address was found on the service.
+                    //This is a concern: originally there was no check on _resolvedByMAC if the address was found on the service.
                     //Potential for an infinitely recurring GetAddrInfo going on here.
                     
-                    //OI-36125 - If we receive multiple instances of serviceResolved, we don't want to duplicate the calls to getAddrInfo too. The fast/slow browse is something that is scheduled
+                    //If we receive multiple instances of serviceResolved, we don't want to duplicate the calls to getAddrInfo too. The fast/slow browse is something that is scheduled
                     //to restart the initial search but was not doing anything.
                     if (!_resolvedByMAC.Contains(serviceMAC))
                     {
