@@ -502,7 +502,7 @@ namespace PanelUpgradeWizard.Views
 				gradientbrushMagenta.GradientStops.Add(gradientstop);
 
 				// Store gradient brush
-				_bannerBorder.Background = (Brush)gradientbrushMagenta;
+				_bannerBorder.Background = gradientbrushMagenta;
 			}
 			catch (Exception exception)
 			{
