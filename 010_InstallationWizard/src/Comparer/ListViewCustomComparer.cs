@@ -166,8 +166,8 @@ namespace InstallationWizard.Comparer
             int result = 0;
             try
             {
-                string[] sFW = null;
-                string[] alg = null;
+                string[] xParts = null;
+                string[] yParts = null;
                 char[] let = new char[3] { 'a', 'b', 'c' };
 
                 // Compare firmware versions
@@ -175,48 +175,48 @@ namespace InstallationWizard.Comparer
                 {
                     if (x.FirmwareVersion != null)
                     {
-                        sFW = x.FirmwareVersion.Split('.');
+                        xParts = x.FirmwareVersion.Split('.');
                         // Trailing 'a', 'b' and 'c' come off the third part before parsing, so
                         // "2.10.3b" becomes 2, 10, 3. Parts compare as integers, so 2.10 ranks
                         // above 2.9.
-                        sFW[2] = sFW[2].TrimEnd(let);
+                        xParts[2] = xParts[2].TrimEnd(let);
                     }
                     if (y.FirmwareVersion != null)
                     {
-                        alg = y.FirmwareVersion.Split('.');
-                        alg[2] = alg[2].TrimEnd(let);
+                        yParts = y.FirmwareVersion.Split('.');
+                        yParts[2] = yParts[2].TrimEnd(let);
                     }
-                    if (sFW.Length == 0 && alg.Length > 0)
+                    if (xParts.Length == 0 && yParts.Length > 0)
                     {
                         result = 1;
                     }
-                    else if (alg.Length == 0 && sFW.Length > 0)
+                    else if (yParts.Length == 0 && xParts.Length > 0)
                     {
                         result = -1;
                     }
-                    else if ((Convert.ToInt32(sFW[0]) > Convert.ToInt32(alg[0])))
+                    else if ((Convert.ToInt32(xParts[0]) > Convert.ToInt32(yParts[0])))
                     {
                         result = -1;
                     }
-                    else if (Convert.ToInt32(alg[0]) > Convert.ToInt32(sFW[0]))
+                    else if (Convert.ToInt32(yParts[0]) > Convert.ToInt32(xParts[0]))
                     {
                         result = 1;
                     }
-                    else if (Convert.ToInt32(sFW[0]) == Convert.ToInt32(alg[0]))
+                    else if (Convert.ToInt32(xParts[0]) == Convert.ToInt32(yParts[0]))
                     {
-                        if (Convert.ToInt32(sFW[1]) > Convert.ToInt32(alg[1]))
+                        if (Convert.ToInt32(xParts[1]) > Convert.ToInt32(yParts[1]))
                         {
                             result = -1;
                         }
-                        else if (Convert.ToInt32(alg[1]) > Convert.ToInt32(sFW[1]))
+                        else if (Convert.ToInt32(yParts[1]) > Convert.ToInt32(xParts[1]))
                         {
                             result = 1;
                         }
-                        else if (Convert.ToInt32(sFW[2]) > Convert.ToInt32(alg[2]))
+                        else if (Convert.ToInt32(xParts[2]) > Convert.ToInt32(yParts[2]))
                         {
                             result = -1;
                         }
-                        else if (Convert.ToInt32(alg[2]) > Convert.ToInt32(sFW[2]))
+                        else if (Convert.ToInt32(yParts[2]) > Convert.ToInt32(xParts[2]))
                         {
                             result = 1;
                         }
@@ -229,25 +229,25 @@ namespace InstallationWizard.Comparer
                     // character by character by code, so "NGP4.1" ranks above "NGP2.7". An index
                     // past the end of x's part throws and yields 0.
                     string[] delimiter = { "NGP" };
-                    sFW = x.Description.Split(delimiter, StringSplitOptions.None);
-                    alg = y.Description.Split(delimiter, StringSplitOptions.None);
-                    sFW = sFW[1].Split('.');
-                    alg = alg[1].Split('.');
-                    byte[] xb = new byte[sFW[0].Length];
-                    byte[] yb = new byte[alg[0].Length];
-                    for (int i = 0; i < alg[0].Length; i++)
+                    xParts = x.Description.Split(delimiter, StringSplitOptions.None);
+                    yParts = y.Description.Split(delimiter, StringSplitOptions.None);
+                    xParts = xParts[1].Split('.');
+                    yParts = yParts[1].Split('.');
+                    byte[] xb = new byte[xParts[0].Length];
+                    byte[] yb = new byte[yParts[0].Length];
+                    for (int i = 0; i < yParts[0].Length; i++)
                     {
-                        xb[i] = (byte)sFW[0][i];
-                        yb[i] = (byte)alg[0][i];
+                        xb[i] = (byte)xParts[0][i];
+                        yb[i] = (byte)yParts[0][i];
                     }
-                    for (int i = 0; i < alg[0].Length; i++)
+                    for (int i = 0; i < yParts[0].Length; i++)
                     {
-                        if (sFW[0][i] > alg[0][i])
+                        if (xParts[0][i] > yParts[0][i])
                         {
                             result = -1;
                             break;
                         }
-                        else if (sFW[0][i] < alg[0][i])
+                        else if (xParts[0][i] < yParts[0][i])
                         {
                             result = 1;
                             break;
@@ -257,8 +257,8 @@ namespace InstallationWizard.Comparer
                 // Compare mac addresses
                 else if ("MAC Address".CompareTo(this.SortBy) == 0)
                 {
-                    sFW = x.MacAddress.Split(':');
-                    alg = y.MacAddress.Split(':');
+                    xParts = x.MacAddress.Split(':');
+                    yParts = y.MacAddress.Split(':');
                 }
             }
             catch (Exception)
