@@ -318,21 +318,21 @@ namespace PanelUpgradeWizard.Views
                 _binaryPathText.Dispatcher.Invoke((Action)(() => (this as ICallBack).ExecutionTermination(returnCode)));
                 return;
             }
-            if (returnCode==0)
+            if (returnCode==PanelUpgradeWizardPresenter.NGPOK)
                 App.AppPermanentData.LastNGPBinPath = _binaryPathText.Text;
             else
             {
-                if (returnCode == -9999L)
+                if (returnCode == PanelUpgradeWizardPresenter.NGPBINARYCORRUPTED)
                 {
                     MainFramePage.NextButtonIsEnabled = false;
                     MessageBox.Show(PanelUpgradeWizard.Resources.StringResources.NGPFirmwareFileCorrupted, MainFrameWindow.GetTitle(), MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
-                else if (returnCode == -9998L)
+                else if (returnCode == PanelUpgradeWizardPresenter.NGPBINARYMISSINGPARTITIONS)
                 {
                     MainFramePage.NextButtonIsEnabled = false;
                     MessageBox.Show(PanelUpgradeWizard.Resources.StringResources.NGPFirmwareFileMissingPartitions, MainFrameWindow.GetTitle(), MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
-                else if(returnCode == -9997L)
+                else if(returnCode == PanelUpgradeWizardPresenter.NGPBINARYINVALIDVERSION)
                 {
                     MainFramePage.NextButtonIsEnabled = false;
                     MessageBox.Show(PanelUpgradeWizard.Resources.StringResources.NGPFirmwareInvalidVersion, MainFrameWindow.GetTitle(), MessageBoxButton.OK, MessageBoxImage.Exclamation);
