@@ -324,7 +324,7 @@ namespace InstallationWizard.Views
         {
             int iMajor;
             int iMinor;
-            int firmwareMinVersion = 508;
+            int firmwareMinVersion = Constants.MINIMUM_WEBSERVICE_VERSION;
             int iBuild = 0;
             bool isMinimumVersion = false;
             char[] trimChars = { 'a', 'b', 'c', 'd', 'e'  };
@@ -377,7 +377,7 @@ namespace InstallationWizard.Views
                 }
                 else
                 {
-                    _autoDiscoveryTextBlock.Text = string.Format(StringResources.MinimumWebserviceVersion, 508); 
+                    _autoDiscoveryTextBlock.Text = string.Format(StringResources.MinimumWebserviceVersion, Constants.MINIMUM_WEBSERVICE_VERSION); 
                 }               
             }
         }
