@@ -265,7 +265,7 @@ namespace PanelUpgradeWizard.Views
         {
             if (!_ngpBinPartitionInfoListView.Dispatcher.CheckAccess())
             {
-                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => (this as ICallBack).AddNewConsoleLine(_ngpBinPartitionInfoItem)));
+                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => AddNewConsoleLine(_ngpBinPartitionInfoItem)));
                 return;
             }
             _ngpBinPartitionInfoListView.Items.Add(_ngpBinPartitionInfoItem);
@@ -277,7 +277,7 @@ namespace PanelUpgradeWizard.Views
         {
             if (!_ngpPanelInfoListView.Dispatcher.CheckAccess())
             {
-                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => (this as ICallBack).ReportNGPPanelInfo(ngpFirmwareVersion,firmwareRevision,panelInfoList)));
+                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => ReportNGPPanelInfo(ngpFirmwareVersion,firmwareRevision,panelInfoList)));
                 return;
             }
             _ngpFirmwareValueLabel.Content = ngpFirmwareVersion;
@@ -315,7 +315,7 @@ namespace PanelUpgradeWizard.Views
         {
             if (!_binaryPathText.Dispatcher.CheckAccess())
             {
-                _binaryPathText.Dispatcher.Invoke((Action)(() => (this as ICallBack).ExecutionTermination(returnCode)));
+                _binaryPathText.Dispatcher.Invoke((Action)(() => ExecutionTermination(returnCode)));
                 return;
             }
             if (returnCode==PanelUpgradeWizardPresenter.NGPOK)
@@ -343,7 +343,7 @@ namespace PanelUpgradeWizard.Views
         {
             if (!_binaryVersionValueLabel.Dispatcher.CheckAccess())
             {
-                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => (this as ICallBack).SetVersion(sourceFileVersion,firmwareRevision)));
+                _ngpBinPartitionInfoListView.Dispatcher.Invoke((Action)(() => SetVersion(sourceFileVersion,firmwareRevision)));
                 return;
             }
             // A null or empty value keeps the label's previous content.
