@@ -46,7 +46,7 @@ namespace FenvoBex.Hal
         /// Time zone offset and daylight saving of the recorder's clock for this camera, as the
         /// mobile recorders report them with their recordings.
         /// </summary>
-        public TimeSpan OffsetFromPridevio { get; set; }
+        public TimeSpan OffsetFromUtc { get; set; }
         public bool DaylightSavingsEnabled { get; set; }
 
         #endregion

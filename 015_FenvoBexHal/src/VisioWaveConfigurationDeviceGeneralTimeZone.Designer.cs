@@ -67,8 +67,8 @@ public enum VisioWaveConfigurationDeviceGeneralTimeZone
     EtcGreenwich,
     [global::System.Xml.Serialization.XmlEnumAttribute("Etc/UCT")]
     EtcUCT,
-    [global::System.Xml.Serialization.XmlEnumAttribute("Etc/PRIDEVIO")]
-    EtcPRIDEVIO,
+    [global::System.Xml.Serialization.XmlEnumAttribute("Etc/UTC")]
+    EtcUTC,
     [global::System.Xml.Serialization.XmlEnumAttribute("Etc/Universal")]
     EtcUniversal,
     [global::System.Xml.Serialization.XmlEnumAttribute("Etc/Zulu")]

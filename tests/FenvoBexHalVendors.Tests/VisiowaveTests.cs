@@ -117,7 +117,7 @@ namespace FenvoBexHalVendors.Tests
         {
             Assert.Equal(2, "IPCAM_003-ALT-SLAVE-3".GetCameraNumberFromSourceName());
             Assert.Equal(-1, "CAMERA_1".GetCameraNumberFromSourceName());
-            Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromPridevioTime());
+            Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromUtcTime());
         }
 
         [Fact]

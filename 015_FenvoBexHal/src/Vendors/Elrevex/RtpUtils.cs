@@ -55,7 +55,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 		}
 
 		/// <summary>
-		/// Upper 32 bits are seconds since 1900-01-01 PRIDEVIO, lower 32 bits the fraction; zero maps to
+		/// Upper 32 bits are seconds since 1900-01-01 UTC, lower 32 bits the fraction; zero maps to
 		/// DateTime.MinValue.
 		/// </summary>
 		public static DateTime GetDateTimeFromNtpTimestamp(ulong value)

@@ -197,9 +197,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             DateTime time = cameraData.SeekTime.ToLocalTime();
             LogDebugString(string.Format(resumed + dateString + time.ToString()));
                                     
-            begin = ConvertToPridevioIso(cameraData.SeekTime);
+            begin = ConvertToUtcIso(cameraData.SeekTime);
             // The URI always includes an end segment; here it is set to the current time.
-            end = ConvertToPridevioIso(DateTime.Now); // We must always send an End Time
+            end = ConvertToUtcIso(DateTime.Now); // We must always send an End Time
             
             uri = string.Format("rtsp://{0}/media/{1}/{2}/{3}", _device.Address, begin, end, cameraData.ChannelId);
             cameraData.StreamUri = uri;

@@ -264,7 +264,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         /// <summary>
         /// Time as the recorder's RTSP urls take it: UTC in ISO 8601 basic form.
         /// </summary>
-        private static string ConvertToPridevioIso(DateTime time)
+        private static string ConvertToUtcIso(DateTime time)
         {
             return time.ToUniversalTime().ToString("yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture);
         }

@@ -362,7 +362,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 // These are a JSON encoded string, containing:
                 // TypeOfAlarm:    dependant on type ie: etCRSEventServerDisconnect
-                // TimeOfAlarm:    (PRIDEVIO) 20/09/2014 11:00:00 must be translated to local time
+                // TimeOfAlarm:    (UTC) 20/09/2014 11:00:00 must be translated to local time
                 // ChannelID:      Is the device number of original system (could be a frigate)
                 //    (if it's one of us, the user may have the option of expanding the
                 //     view to all cameras on that system, only make "view" functionality available)

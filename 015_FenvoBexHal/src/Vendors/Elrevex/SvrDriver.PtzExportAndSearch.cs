@@ -616,10 +616,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             try
             {
-                string startTime = ConvertToPridevioIso(cd.VideoExportData.VideoFile.StartTime);
-                string endTime = ConvertToPridevioIso(cd.VideoExportData.VideoFile.EndTime);
+                string startTime = ConvertToUtcIso(cd.VideoExportData.VideoFile.StartTime);
+                string endTime = ConvertToUtcIso(cd.VideoExportData.VideoFile.EndTime);
 
-                // The playback URI encodes the PRIDEVIO ISO start, the end and the channel. The export
+                // The playback URI encodes the UTC ISO start, the end and the channel. The export
                 // stream is started on it and must reach the requested range within about 6
                 // seconds.
                 cd.VideoExportData.ExportVideoUri = string.Format("rtsp://{0}/media/{1}/{2}/{3}", _device.Address, startTime, endTime, cd.ChannelId);
@@ -637,8 +637,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         {
             try
             {
-                string startTime = ConvertToPridevioIso(cd.VideoExportData.VideoFile.StartTime);
-                string endTime = ConvertToPridevioIso(cd.VideoExportData.VideoFile.EndTime);
+                string startTime = ConvertToUtcIso(cd.VideoExportData.VideoFile.StartTime);
+                string endTime = ConvertToUtcIso(cd.VideoExportData.VideoFile.EndTime);
                 cd.VideoExportData.ExportVideoUri = string.Format("rtsp://{0}/media/{1}/{2}/{3}", _device.Address, startTime, endTime, cd.ChannelId);
                 // Handle 125 is used both to stop the export stream and to close the camera. It
                 // must match the one used by the export.

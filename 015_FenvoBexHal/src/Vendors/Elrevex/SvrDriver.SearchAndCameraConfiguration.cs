@@ -32,21 +32,21 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			int response = 0;
 
 			// Format time of request for native call's expected format.
-			DateTime startPridevio = _searchRequest.FromDate.ToUniversalTime();
+			DateTime startUtc = _searchRequest.FromDate.ToUniversalTime();
 			// Requests earlier than _baseTime are clamped to it, and the end is clamped to the
-			// current PRIDEVIO time, so the native call never gets a range outside those bounds.
-			if (startPridevio < _baseTime)
+			// current UTC time, so the native call never gets a range outside those bounds.
+			if (startUtc < _baseTime)
 			{
-				startPridevio = _baseTime;
+				startUtc = _baseTime;
 			}
-			string startTimeAsString = startPridevio.ToString(DateTimeFormatForSearch);
+			string startTimeAsString = startUtc.ToString(DateTimeFormatForSearch);
 
-			DateTime endPridevio = _searchRequest.ToDate.ToUniversalTime();
-			if (endPridevio > DateTime.UtcNow)
+			DateTime endUtc = _searchRequest.ToDate.ToUniversalTime();
+			if (endUtc > DateTime.UtcNow)
 			{
-				endPridevio = DateTime.UtcNow;
+				endUtc = DateTime.UtcNow;
 			}
-			string endTimeAsString = endPridevio.ToString(DateTimeFormatForSearch);
+			string endTimeAsString = endUtc.ToString(DateTimeFormatForSearch);
 
 			// Build channel Id's for search request cameras.
 			int[] channelIds = new int[_searchRequest.CameraNumbers.Count];
@@ -109,19 +109,19 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 			int response = 0;
 			
 			// Format time of request for native call's expected format.
-			DateTime startPridevio = _searchRequest.FromDate.ToUniversalTime();
-			if (startPridevio < _baseTime)
+			DateTime startUtc = _searchRequest.FromDate.ToUniversalTime();
+			if (startUtc < _baseTime)
 			{
-				startPridevio = _baseTime;
+				startUtc = _baseTime;
 			}
-			string startTimeAsString = startPridevio.ToString(DateTimeFormatForSearch);
+			string startTimeAsString = startUtc.ToString(DateTimeFormatForSearch);
 
-			DateTime endPridevio = _searchRequest.ToDate.ToUniversalTime();
-			if (endPridevio > DateTime.UtcNow)
+			DateTime endUtc = _searchRequest.ToDate.ToUniversalTime();
+			if (endUtc > DateTime.UtcNow)
 			{
-				endPridevio = DateTime.UtcNow;
+				endUtc = DateTime.UtcNow;
 			}
-			string endTimeAsString = endPridevio.ToString(DateTimeFormatForSearch);
+			string endTimeAsString = endUtc.ToString(DateTimeFormatForSearch);
 
 			// Build channel Id's for search cameras.
 			int[] channelIds = new int[_searchRequest.CameraNumbers.Count];

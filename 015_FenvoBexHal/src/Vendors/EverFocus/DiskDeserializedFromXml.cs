@@ -18,7 +18,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             {
                 DateTime offset = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
                 // Seconds are scaled to ticks in Int64 because TicksPerSecond is a long, so large
-                // values do not overflow. The result is tagged Pridevio even though the epoch was built
+                // values do not overflow. The result is tagged Utc even though the epoch was built
                 // as Local. A value of 86400 gives 2 January 1970 00:00.
                 return new DateTime(RecordingTimeStartAsInteger * TimeSpan.TicksPerSecond + offset.Ticks, DateTimeKind.Utc);
             }

@@ -138,7 +138,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         {
             DateTime offset = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
             // Int32 seconds times the long TicksPerSecond is computed in Int64, so it cannot
-            // overflow. The result is tagged Pridevio although the epoch was built as Local. A value of
+            // overflow. The result is tagged Utc although the epoch was built as Local. A value of
             // 3600 gives 1 January 1970 01:00.
             return new DateTime(secondsSince1970 * TimeSpan.TicksPerSecond + offset.Ticks, DateTimeKind.Utc);
         }

@@ -63,7 +63,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
             /// <summary>
             /// The text is hex seconds since 1970 and each second is 10,000,000 ticks. For example
             /// "3C" is 60 seconds, so 600,000,000 ticks are added to the 1970 epoch. The result is
-            /// marked Pridevio.
+            /// marked Utc.
             /// </summary>
             private DateTime ConvertTime(string timeAsSecondsSince1970Jan1InHex)
             {

@@ -26,8 +26,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         [XmlElement(ElementName = "IO_SETTING")]
         public IO IO;
 
-        [XmlElement(ElementName = "PRIDEVIO_SETTING")]
-        public Pridevio Pridevio;
+        [XmlElement(ElementName = "UTC_SETTING")]
+        public Utc Utc;
 
         [XmlElement(ElementName = "MISC_SETTING")]
         public Miscellaneous Miscellaneous;
@@ -36,8 +36,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         public DiskSetting DiskSetting;
 
         /// <summary>
-        /// Every section except Pridevio is created up front, so those sections are never null even when
-        /// the XML omits them. Pridevio stays null unless the XML contains PRIDEVIO_SETTING.
+        /// Every section except Utc is created up front, so those sections are never null even when
+        /// the XML omits them. Utc stays null unless the XML contains UTC_SETTING.
         /// </summary>
         public SystemDeserializedFromXml()
         {
@@ -212,7 +212,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         {
             var ticks1970 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
             // The int is widened to long by the multiplication with TicksPerSecond, so the product
-            // cannot overflow int. The result is labelled DateTimeKind.Pridevio even though the base
+            // cannot overflow int. The result is labelled DateTimeKind.Utc even though the base
             // was built as Local.
             return new DateTime((secondsSince1970 * TimeSpan.TicksPerSecond) + ticks1970.Ticks, DateTimeKind.Utc);
         }
@@ -577,9 +577,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus
     /// Exactly eight channels, CH01 to CH08, are bound. Any other CHnn element in the XML is
     /// ignored on read and a missing one leaves its field null.
     /// </summary>
-    public class Pridevio
+    public class Utc
     {
-        // Hard-code the individual elements under Pridevio.
+        // Hard-code the individual elements under Utc.
         // This way, the deserializer will find them all,
         // rather than stopping at the first & only object instance.
         [XmlElement(ElementName = "CH01")]
@@ -606,18 +606,18 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         [XmlElement(ElementName = "CH08")]
         public Channel channel8;
 
-        private int? _pridevioProtocol; // "PRIDEVIO_PTL"
+        private int? _utcProtocol; // "UTC_PTL"
 
-        [XmlElement(ElementName = "PRIDEVIO_PTL")]
-        public int? PridevioProtocol
+        [XmlElement(ElementName = "UTC_PTL")]
+        public int? UtcProtocol
         {
             get
             {
-                return _pridevioProtocol;
+                return _utcProtocol;
             }
             set
             {
-                _pridevioProtocol = value;
+                _utcProtocol = value;
             }
         }
 
@@ -627,18 +627,18 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         /// </summary>
         public class Channel
         {
-            private int? _pridevioEnable; // "ENUTC"
+            private int? _utcEnable; // "ENUTC"
 
             [XmlElement(ElementName = "ENUTC")]
-            public int? PridevioEnable
+            public int? UtcEnable
             {
                 get
                 {
-                    return _pridevioEnable;
+                    return _utcEnable;
                 }
                 set
                 {
-                    _pridevioEnable = value;
+                    _utcEnable = value;
                 }
             }
         }

@@ -87,7 +87,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         public StateDeviceSystemDateAndTime DateAndTime = new StateDeviceSystemDateAndTime();
         public StateDeviceSystemDaylightSavingsTime DaylightSavingsTime = new StateDeviceSystemDaylightSavingsTime();
         public StateDeviceSystemIO IO = new StateDeviceSystemIO();
-        public StateDeviceSystemPridevio Pridevio = new StateDeviceSystemPridevio();
+        public StateDeviceSystemUtc Utc = new StateDeviceSystemUtc();
         public StateDeviceSystemMiscellaneous Miscellaneous = new StateDeviceSystemMiscellaneous();
         public StateDeviceSystemDiskSetting DiskSetting = new StateDeviceSystemDiskSetting();
 
@@ -117,7 +117,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         /// <summary>
         /// Two states are equal only when the runtime types match exactly and every group compares
         /// equal: network, system, cameras, alarms, events, schedule and holidays. Disk status,
-        /// recording times, Pridevio and the integer recording times take no part in the comparison.
+        /// recording times, Utc and the integer recording times take no part in the comparison.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -205,7 +205,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         }
 
         /// <summary>
-        /// Pridevio is not part of this comparison, so a change there alone leaves the states equal.
+        /// Utc is not part of this comparison, so a change there alone leaves the states equal.
         /// </summary>
         private bool SystemMembersAreEqual(Tvr20StateDevice tvr20StateDevice)
         {
@@ -881,7 +881,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
         }
 
         /// <summary>
-        /// Copies the editable system groups back. Device info, network info, Pridevio and disk status
+        /// Copies the editable system groups back. Device info, network info, Utc and disk status
         /// are not written back. DateAndTime.CurrentTime must hold a value, since .Value throws
         /// when it is null.
         /// </summary>

@@ -391,7 +391,7 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             _diagnostics = new DeviceDiagnostics(DateTime.Now);
             _statusMessage = status;
-            DateTime pridevioDateTime = new DateTime(1960, 1, 1);
+            DateTime utcDateTime = new DateTime(1960, 1, 1);
 
 
 
@@ -447,7 +447,7 @@ namespace FenvoBex.Hal.Vendors.GE
             }
             //Calculate current device time based on seconds since 01-Jan-1960 12:00:00 AM GMT.
             int seconds = IPAddress.NetworkToHostOrder((int)_statusMessage.CurrentTime);
-            _diagnostics.DeviceDateTime = pridevioDateTime.AddSeconds(seconds);
+            _diagnostics.DeviceDateTime = utcDateTime.AddSeconds(seconds);
             // Only the first disk entry is kept up to date, and it is created on first use.
             if (_diagnostics.Disks.Count == 0)
             {

@@ -76,7 +76,7 @@ namespace FenvoBex.Hal.Vendors.GE
                     // fit in an int, and a negative int wraps when cast to uint.
                     streamAudio.Buffer = m.WParam;
                     streamAudio.BufferLength = (uint)((int)(m.LParam));
-                    // This is the receipt time in PRIDEVIO milliseconds since 1970-01-01, not a
+                    // This is the receipt time in UTC milliseconds since 1970-01-01, not a
                     // recorder timestamp. One second after the epoch gives 1000; fractions of a
                     // millisecond are truncated.
                     streamAudio.TimeStamp = (long)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds);

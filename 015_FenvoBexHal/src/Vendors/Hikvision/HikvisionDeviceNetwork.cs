@@ -1200,7 +1200,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.labelNtpTimeZoneValue.Name = "labelNtpTimeZoneValue";
             this.labelNtpTimeZoneValue.Size = new System.Drawing.Size(116, 13);
             this.labelNtpTimeZoneValue.TabIndex = 62;
-            this.labelNtpTimeZoneValue.Text = "PRIDEVIO Offset:";
+            this.labelNtpTimeZoneValue.Text = "UTC Offset:";
             // 
             // labelNtpMinute
             // 

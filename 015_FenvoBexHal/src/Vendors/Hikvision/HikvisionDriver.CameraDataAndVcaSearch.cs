@@ -401,7 +401,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 
 			/// <summary>
 			/// Timestamps are built without a DateTimeKind, so the device's wall-clock time is
-			/// taken as if it were PRIDEVIO. For example, 1970-01-02 00:00:00.500 gives 86,400,500.
+			/// taken as if it were UTC. For example, 1970-01-02 00:00:00.500 gives 86,400,500.
 			/// </summary>
 			private long SystemTimeToMsSince1970(STD_FRAME_INFO frameInfo) {
 				DateTime dt = new DateTime(frameInfo.SystemTime.Year, frameInfo.SystemTime.Month,

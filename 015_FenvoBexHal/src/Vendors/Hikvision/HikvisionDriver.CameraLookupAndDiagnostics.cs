@@ -864,7 +864,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 		private string ConvertToZuluTimeFormat(DateTime requestedFrameTime)
 		{
 			// The time fields are written as they stand and marked with Z, without any conversion
-			// to PRIDEVIO, so the caller must pass PRIDEVIO times. Milliseconds are always written
+			// to UTC, so the caller must pass UTC times. Milliseconds are always written
 			// as .000.
 			return String.Format("{0:0000}-{1:00}-{2:00}T{3:00}:{4:00}:{5:00}.000Z", requestedFrameTime.Year, requestedFrameTime.Month,
 				requestedFrameTime.Day, requestedFrameTime.Hour, requestedFrameTime.Minute, requestedFrameTime.Second);

@@ -614,7 +614,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 cd.Video.CurrentFrameRate = metaData.byFps;
                 cd.Video.Camera.DaylightSavingsEnabled = Convert.ToBoolean(metaData.bDST);
-                cd.Video.Camera.OffsetFromPridevio = new TimeSpan(metaData.cZoneHour, metaData.cZoneMin, 0);
+                cd.Video.Camera.OffsetFromUtc = new TimeSpan(metaData.cZoneHour, metaData.cZoneMin, 0);
 
                 // Only update Gps data on rewind/fast forward if meta data time difference is at least 5 seconds
                 if ((cd.Video.State == VideoState.PlaybackFastForwarding ||

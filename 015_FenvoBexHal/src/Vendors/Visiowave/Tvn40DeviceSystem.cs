@@ -368,8 +368,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             string modelName = equipmentManager.ExtractString("szModelName", systemInfo);
             string serialNumber = equipmentManager.ExtractString("szSerialNumber", systemInfo);
             string fpgaVersion = equipmentManager.ExtractString("szHardwareRevision", systemInfo);
-            // Converted by FromPridevioTime; the raw string is not shown.
-            string pridevioTime = equipmentManager.ExtractString("szDateTime", systemInfo);
+            // Converted by FromUtcTime; the raw string is not shown.
+            string utcTime = equipmentManager.ExtractString("szDateTime", systemInfo);
 
 
             labelSerialNumberValue.Text = serialNumber;
@@ -377,7 +377,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             labelModelNameValue.Text = modelName;
 
             //Set the system time (no form change event will be triggered while updating)
-            _systemTime = Tvn40DriverUtilities.FromPridevioTime(pridevioTime);
+            _systemTime = Tvn40DriverUtilities.FromUtcTime(utcTime);
 
             //Start update timer when finished
             if (!_updateTimer.Enabled)

@@ -476,7 +476,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                         if (!string.IsNullOrEmpty(setTime))
                         {
-                            DateTime dtSetTime = Tvn40DriverUtilities.FromPridevioTime(setTime);
+                            DateTime dtSetTime = Tvn40DriverUtilities.FromUtcTime(setTime);
                             if (dtSetTime > mostRecent)
                             {
                                 source.CameraTitle = cameraTitle;

@@ -530,7 +530,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 diagnostics.EquipmentHardwareRevision = equipmentManager.ExtractString("szHardwareRevision", systemInfo);
                 diagnostics.FirmwareVersion = GetFirmwareVersion(equipmentManager, systemInfo);
                 diagnostics.EquipmentBuildDateTime = equipmentManager.ExtractString("szBuildTime", systemInfo);
-                diagnostics.DeviceDateTime = Tvn40DriverUtilities.FromPridevioTime(equipmentManager.ExtractString("szDateTime", systemInfo));
+                diagnostics.DeviceDateTime = Tvn40DriverUtilities.FromUtcTime(equipmentManager.ExtractString("szDateTime", systemInfo));
                 diagnostics.EquipmentMemorySize = string.Format("{0} KByte", equipmentManager.ExtractInteger("nMemorySize", systemInfo));
                 diagnostics.CpuCount = equipmentManager.ExtractInteger("nCpuCount", systemInfo);
                 // Holds the voltage count as text only until the health step replaces it with the

@@ -175,11 +175,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         {
                             // Rewind bounds the query by EndDate and forward bounds it by
                             // StartDate, with the shifted lastClipTime in both cases.
-                            query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",EndDate=\"{2}\"", sourceName, m_fps, lastClipTime.ToStringPridevio());
+                            query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",EndDate=\"{2}\"", sourceName, m_fps, lastClipTime.ToStringUtc());
                         }
                         else
                         {
-                            query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",StartDate=\"{2}\"", sourceName, m_fps, lastClipTime.ToStringPridevio());
+                            query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",StartDate=\"{2}\"", sourceName, m_fps, lastClipTime.ToStringUtc());
                         }
                         int databaseQueryId = _storage.DatabaseQuery(query);
                         string dbQueryResult = string.Empty;
@@ -218,11 +218,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                             if (isRewind)
                             {
                                 // get the next overlab actually reverse find for overlap and get previous clip.
-                                nextDateTime = _storage.ExtractString("EndDate", dbQueryResult).FromPridevioTime();
+                                nextDateTime = _storage.ExtractString("EndDate", dbQueryResult).FromUtcTime();
                             }
                             else
                             {
-                                nextDateTime = _storage.ExtractString("StartDate", dbQueryResult).FromPridevioTime();
+                                nextDateTime = _storage.ExtractString("StartDate", dbQueryResult).FromUtcTime();
                             }
                             // When a clip boundary falls in the same second as the search time,
                             // that clip is taken at once. Its Fps is read from the row rather than
@@ -579,7 +579,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             DateTime start;
 
-            start = GetDateTimeFromPridevioString(cd.Timeline.GetCurrentPosition());
+            start = GetDateTimeFromUtcString(cd.Timeline.GetCurrentPosition());
 
             DateTime seek = start.AddSeconds(1);
 
@@ -605,7 +605,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 {
                     foreach (var m_fps in fpsList)
                     {
-                        string query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",StartDate=\"{2}\"", sourceName, m_fps, seek.ToStringPridevio());
+                        string query = string.Format("SourceName=\"{0}\",Fps=\"{1}\",StartDate=\"{2}\"", sourceName, m_fps, seek.ToStringUtc());
 
                         int databaseQueryId = _storage.DatabaseQuery(query);
                         string dbResult = string.Empty;
@@ -621,7 +621,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
                         if (!string.IsNullOrEmpty(dbResult))
                         {
-                            DateTime nextStart = GetDateTimeFromPridevioString(_storage.ExtractString("StartDate", dbResult));
+                            DateTime nextStart = GetDateTimeFromUtcString(_storage.ExtractString("StartDate", dbResult));
                         }
                     }
                 }
@@ -633,7 +633,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         private void FindPreviousClip(CameraData cd)
         {
-            DateTime end = GetDateTimeFromPridevioString(cd.Timeline.GetCurrentPosition()).Subtract(new TimeSpan(0, 0, 1));
+            DateTime end = GetDateTimeFromUtcString(cd.Timeline.GetCurrentPosition()).Subtract(new TimeSpan(0, 0, 1));
         }
 
         /// <summary>

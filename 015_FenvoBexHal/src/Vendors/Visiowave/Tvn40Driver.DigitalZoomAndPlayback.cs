@@ -760,12 +760,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 cd.UseHighBandwidth = video.IsBandwidthHigh;
             }
 
-            string focus = Tvn40DriverUtilities.ToStringPridevio(time); // The time you want to seek to.
+            string focus = Tvn40DriverUtilities.ToStringUtc(time); // The time you want to seek to.
             string min = cd.Timeline.GetMinStart(); // Ignore, this will be the start of your video. (currently returns
             // an incorrect start time.  Returns a timestamp of January 1, 1970.
             string max = cd.Timeline.GetMaxEnd(); // Timestamp at the end of your video where you want the timeline to stop 
             // playback.
-            DateTime maxEnd = Tvn40DriverUtilities.FromPridevioTime(max);
+            DateTime maxEnd = Tvn40DriverUtilities.FromUtcTime(max);
             // Seeking past the last recorded time drops playback and returns to live; a MinValue
             // end means the end time could not be read and is not treated as a limit.
             if (time > maxEnd && maxEnd != DateTime.MinValue)

@@ -407,25 +407,25 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         }
        
         /// <summary>
-        /// Expects a string such as "07/04/2012 14:58:48.493 PRIDEVIO". The "PRIDEVIO" suffix and the
+        /// Expects a string such as "07/04/2012 14:58:48.493 UTC". The "UTC" suffix and the
         /// fraction are cut off before exact parsing. A null or empty string returns the current
         /// local time.
         /// </summary>
-        public DateTime GetDateTimeFromPridevioString(string pridevioStringtime)
+        public DateTime GetDateTimeFromUtcString(string utcStringtime)
         {
-            if (string.IsNullOrEmpty(pridevioStringtime))
+            if (string.IsNullOrEmpty(utcStringtime))
             {
                 return DateTime.UtcNow.ToLocalTime();
             }
             
-            // 07/04/2012 14:58:48.493 PRIDEVIO
-            pridevioStringtime = pridevioStringtime.Replace("PRIDEVIO", string.Empty);
+            // 07/04/2012 14:58:48.493 UTC
+            utcStringtime = utcStringtime.Replace("UTC", string.Empty);
             // With no '.' in the string, IndexOf returns -1 and Substring throws.
-            int index = pridevioStringtime.IndexOf('.');
-            pridevioStringtime = pridevioStringtime.Substring(0, index);
+            int index = utcStringtime.IndexOf('.');
+            utcStringtime = utcStringtime.Substring(0, index);
             // The parsed value has DateTimeKind Unspecified, and ToLocalTime treats such a value
-            // as PRIDEVIO, which matches the input format.
-            DateTime dateTime = DateTime.ParseExact(pridevioStringtime, 
+            // as UTC, which matches the input format.
+            DateTime dateTime = DateTime.ParseExact(utcStringtime, 
                 "MM/dd/yyyy HH:mm:ss", 
                 CultureInfo.InvariantCulture);
             return dateTime.ToLocalTime();
@@ -486,7 +486,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     }
                     else
                     {
-                        dateTime = Tvn40DriverUtilities.FromPridevioTime(cameraData.Timeline.GetCurrentPosition());
+                        dateTime = Tvn40DriverUtilities.FromUtcTime(cameraData.Timeline.GetCurrentPosition());
                     }
                 }
             }
@@ -499,8 +499,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         }
 
         /// <summary>
-        /// Time in PRIDEVIO datetime
-        /// string datetime = "08/19/2011 16:01:36.87 PRIDEVIO";
+        /// Time in UTC datetime
+        /// string datetime = "08/19/2011 16:01:36.87 UTC";
         /// </summary>
         public override DateTime GetDeviceDateTime()
         {
@@ -524,7 +524,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 }
                 
                 string systemInfo = equipmentManager.GetSystemInfos();                
-                dateTime = Tvn40DriverUtilities.FromPridevioTime(equipmentManager.ExtractString("szDateTime", systemInfo));
+                dateTime = Tvn40DriverUtilities.FromUtcTime(equipmentManager.ExtractString("szDateTime", systemInfo));
             }
             catch
             {

@@ -120,8 +120,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                         if (worker.CancellationPending) break;
                         clipInfo = storageAccess.GetNext(queryID);
                         if (string.IsNullOrEmpty(clipInfo)) break;
-                        DateTime startTime = Tvn40DriverUtilities.FromPridevioTime(storageAccess.ExtractString("SpanStartDate", clipInfo));
-                        DateTime endTime = Tvn40DriverUtilities.FromPridevioTime(storageAccess.ExtractString("SpanEndDate", clipInfo));
+                        DateTime startTime = Tvn40DriverUtilities.FromUtcTime(storageAccess.ExtractString("SpanStartDate", clipInfo));
+                        DateTime endTime = Tvn40DriverUtilities.FromUtcTime(storageAccess.ExtractString("SpanEndDate", clipInfo));
                         //compensate for any clips that start and end at the same second
                         //because VisioWave will return null if the start and end DateTimes are the same
                         if (endTime.Subtract(startTime).TotalSeconds == 0)
@@ -214,12 +214,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     string endDate = storageAccess.ExtractString("EndDate", clipInfo);
 
                     int camNum = Tvn40DriverUtilities.GetCameraNumberFromSourceName(sourceName);
-                    DateTime start = Tvn40DriverUtilities.FromPridevioTime(startDate);
+                    DateTime start = Tvn40DriverUtilities.FromUtcTime(startDate);
 
                     if (start < firstRecordedClip)
                         firstRecordedClip = start;
 
-                    DateTime end = Tvn40DriverUtilities.FromPridevioTime(endDate);
+                    DateTime end = Tvn40DriverUtilities.FromUtcTime(endDate);
                     SearchResult result = new SearchResult(start, end, this.Device, camNum, SearchResultType.NormalVideo);
                     resultsList.Add(result);
                 } while (!string.IsNullOrEmpty(clipInfo));
@@ -264,8 +264,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 if (video.IsAlternateStream)
                     sourceName += "-ALT";
             }
-            string whereClause = string.Format("SourceName=\"{0}\",StartDate=\"{1}\",EndDate=\"{2}\"", sourceName, Tvn40DriverUtilities.ToStringPridevio(startTime),
-                Tvn40DriverUtilities.ToStringPridevio(endTime));
+            string whereClause = string.Format("SourceName=\"{0}\",StartDate=\"{1}\",EndDate=\"{2}\"", sourceName, Tvn40DriverUtilities.ToStringUtc(startTime),
+                Tvn40DriverUtilities.ToStringUtc(endTime));
 
             int queryId = storageAccess.DatabaseQuery(whereClause);
             string clipInfo = string.Empty;
@@ -393,8 +393,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 					sourceName += "-ALT";
                 }
             }
-			string whereClause = string.Format("SourceName=\"{0}\",StartDate=\"{1}\",EndDate=\"{2}\"", sourceName, Tvn40DriverUtilities.ToStringPridevio ( exportInfo.VideoFile.StartTime),
-				Tvn40DriverUtilities.ToStringPridevio ( exportInfo.VideoFile.EndTime) );
+			string whereClause = string.Format("SourceName=\"{0}\",StartDate=\"{1}\",EndDate=\"{2}\"", sourceName, Tvn40DriverUtilities.ToStringUtc ( exportInfo.VideoFile.StartTime),
+				Tvn40DriverUtilities.ToStringUtc ( exportInfo.VideoFile.EndTime) );
             int queryId = storageAccess.DatabaseQuery(whereClause);
             string clipInfo = string.Empty;
             int clipCount = 0;
@@ -411,8 +411,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 				string endDateTime = storageAccess.ExtractString("EndDate", clipInfo);
 				string framePerSec =  storageAccess.ExtractString("Fps", clipInfo);
 				
-				DateTime startTime = Tvn40DriverUtilities.FromPridevioTime(startDateTime);
-				DateTime endTime = Tvn40DriverUtilities.FromPridevioTime(endDateTime);
+				DateTime startTime = Tvn40DriverUtilities.FromUtcTime(startDateTime);
+				DateTime endTime = Tvn40DriverUtilities.FromUtcTime(endDateTime);
 
 				VideoFile vosClipVideoFile = new VideoFile();
 				vosClipVideoFile.StartTime = startTime;
@@ -513,8 +513,8 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 					_currentExportClip = exportClip;
 					string nativeSourceName = storageAccess.ExtractString("Sourcename", exportClip.ClipInfo);
 					int fps = storageAccess.ExtractInteger("Fps", exportClip.ClipInfo);
-					string startTimePridevio = Tvn40DriverUtilities.ToStringPridevio(exportClip.VideoFile.StartTime);
-					string endTimePridevio = Tvn40DriverUtilities.ToStringPridevio(exportClip.VideoFile.EndTime);
+					string startTimeUtc = Tvn40DriverUtilities.ToStringUtc(exportClip.VideoFile.StartTime);
+					string endTimeUtc = Tvn40DriverUtilities.ToStringUtc(exportClip.VideoFile.EndTime);
 
 					string fileExtention =  string.Format ( ".{0}", _device.Capabilities.ExportedVideoFileExtensions[1] );
 					string targetFileName = exportClip.VideoFile.Filepath.Replace(fileExtention, string.Empty);
@@ -534,7 +534,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 					lastFile = targetFileName;
 
 					FireLogInfo("Begin new video export file " + targetFileName);
-					if (storageAccess.RemoteCopy(nativeSourceName, fps, targetFileName, startTimePridevio, endTimePridevio) != 0)
+					if (storageAccess.RemoteCopy(nativeSourceName, fps, targetFileName, startTimeUtc, endTimeUtc) != 0)
 					{
 						FireLogWarning("Warning, unable to export clip fragment " + targetFileName);
 						// A failed copy is reported as an exception here only when it is the only

@@ -242,75 +242,75 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// In this custom format "ss" appears twice, so the text after the dot repeats the seconds,
         /// not a fraction; readers cut the text at the dot.
         /// </summary>
-        public static string ToStringPridevio(this DateTime time)
+        public static string ToStringUtc(this DateTime time)
         {
-            return time.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss.ssssssPRIDEVIO", CultureInfo.InvariantCulture);
+            return time.ToUniversalTime().ToString("MM/dd/yyyy HH:mm:ss.ssssssUTC", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
-        /// Same pattern as ToStringPridevio but without conversion, so the "PRIDEVIO" suffix is written even
+        /// Same pattern as ToStringUtc but without conversion, so the "UTC" suffix is written even
         /// for local times.
         /// </summary>
         public static string ToStringLocalTime(DateTime time)
         {
-            return time.ToString("MM/dd/yyyy HH:mm:ss.ssssssPRIDEVIO", CultureInfo.InvariantCulture);
+            return time.ToString("MM/dd/yyyy HH:mm:ss.ssssssUTC", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
         /// Keeps only the date and time fields, drops the fraction and zone, parses as MM/dd/yyyy
         /// HH:mm:ss and adds the given offset; null or empty gives the current local time.
         /// </summary>
-        public static DateTime ParseVosTime(string pridevioStringtime, TimeSpan offset)
+        public static DateTime ParseVosTime(string utcStringtime, TimeSpan offset)
         {
-            if (string.IsNullOrEmpty(pridevioStringtime))
+            if (string.IsNullOrEmpty(utcStringtime))
             {
                 return DateTime.UtcNow.ToLocalTime();
             }
 
-            // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with PRIDEVIO)
-            string[] arr = pridevioStringtime.Split(' ');
+            // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with UTC)
+            string[] arr = utcStringtime.Split(' ');
             // A string with fewer than two space-separated parts throws IndexOutOfRangeException
             // here.
-            pridevioStringtime = arr[0] + " " + arr[1];
-            int i = pridevioStringtime.IndexOf('.');
+            utcStringtime = arr[0] + " " + arr[1];
+            int i = utcStringtime.IndexOf('.');
             if (i != -1)
             {
-                pridevioStringtime = pridevioStringtime.Substring(0, i);
+                utcStringtime = utcStringtime.Substring(0, i);
             }
 
-            pridevioStringtime = pridevioStringtime.TrimEnd(' ');
+            utcStringtime = utcStringtime.TrimEnd(' ');
 
             // ParseExact throws FormatException if the fields do not match the exact pattern.
-            DateTime pridevioDateTime = DateTime.ParseExact(pridevioStringtime, "MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+            DateTime utcDateTime = DateTime.ParseExact(utcStringtime, "MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
-            return pridevioDateTime.Add(offset);
+            return utcDateTime.Add(offset);
         }
 
         /// <summary>
         /// Same parsing as ParseVosTime, but the result is converted with ToLocalTime; the zone
         /// text in the string is ignored.
         /// </summary>
-        public static DateTime FromPridevioTime(this string pridevioStringtime)
+        public static DateTime FromUtcTime(this string utcStringtime)
         {
-            if (string.IsNullOrEmpty(pridevioStringtime))
+            if (string.IsNullOrEmpty(utcStringtime))
             {
                 return DateTime.UtcNow.ToLocalTime();
             }
 
-            // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with PRIDEVIO)
-            string[] arr = pridevioStringtime.Split(' ');
-            pridevioStringtime = arr[0] + " " + arr[1];
-            int i = pridevioStringtime.IndexOf('.');
+            // Data return 11/25/2011 04:55:00.00 PST (sometimes ends with UTC)
+            string[] arr = utcStringtime.Split(' ');
+            utcStringtime = arr[0] + " " + arr[1];
+            int i = utcStringtime.IndexOf('.');
             if (i != -1)
             {
-                pridevioStringtime = pridevioStringtime.Substring(0, i);
+                utcStringtime = utcStringtime.Substring(0, i);
             }
 
-            pridevioStringtime = pridevioStringtime.TrimEnd(' ');
+            utcStringtime = utcStringtime.TrimEnd(' ');
 
-            DateTime pridevioDateTime = DateTime.ParseExact(pridevioStringtime, "MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-            // ParseExact yields Kind Unspecified, which ToLocalTime treats as PRIDEVIO.
-            return pridevioDateTime.ToLocalTime();
+            DateTime utcDateTime = DateTime.ParseExact(utcStringtime, "MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+            // ParseExact yields Kind Unspecified, which ToLocalTime treats as UTC.
+            return utcDateTime.ToLocalTime();
         }
 
         /// <summary>
@@ -375,10 +375,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             StreamReader sr = null;
             try
             {                
-                DateTime pridevioTime = dateTime.ToUniversalTime();
-                // The time is sent as PRIDEVIO with the zone set to Etc/PRIDEVIO, so the device clock does
+                DateTime utcTime = dateTime.ToUniversalTime();
+                // The time is sent as UTC with the zone set to Etc/UTC, so the device clock does
                 // not depend on the local zone of this host.
-                string url = string.Format("http://{0}/admin/index.php?admin_what=admin_time&DATE_HOUR={1}&DATE_MINUTE={2}&DATE_SECOND={3}&TIME_ZONE=Etc/PRIDEVIO&NTP_SERVER={4}&DATE_MONTH={5}&DATE_MDAY={6}&DATE_YEAR={7}&CHANGE_DATE_TIME=Apply", device.Address, pridevioTime.Hour, pridevioTime.Minute, pridevioTime.Second, device.NtpServerAddress, pridevioTime.Month, pridevioTime.Day, pridevioTime.Year);
+                string url = string.Format("http://{0}/admin/index.php?admin_what=admin_time&DATE_HOUR={1}&DATE_MINUTE={2}&DATE_SECOND={3}&TIME_ZONE=Etc/UTC&NTP_SERVER={4}&DATE_MONTH={5}&DATE_MDAY={6}&DATE_YEAR={7}&CHANGE_DATE_TIME=Apply", device.Address, utcTime.Hour, utcTime.Minute, utcTime.Second, device.NtpServerAddress, utcTime.Month, utcTime.Day, utcTime.Year);
 
                 wc = new WebClient();
                 wc.Credentials = new NetworkCredential(device.UserName, device.Password);
@@ -865,7 +865,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                                 }
                                 if (!string.IsNullOrEmpty(setTime))
                                 {
-                                    DateTime setTimeDateTime = Tvn40DriverUtilities.FromPridevioTime(setTime);
+                                    DateTime setTimeDateTime = Tvn40DriverUtilities.FromUtcTime(setTime);
                                     if (setTimeDateTime > latestSetTime)
                                     {
                                         source.CameraTitle = cameraTitle;
@@ -941,23 +941,23 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         private static void SetMetaData(Tvn40Driver.CameraData cd, string keyName, string keyValue, VWStorageAccessCtrl storage, string fpsString)
         {
-            // SetTime is written in the same PRIDEVIO text format that FromPridevioTime later parses, so the
+            // SetTime is written in the same UTC text format that FromUtcTime later parses, so the
             // newest title can be picked on read-back.
-            string cameraTitleSetTime = Tvn40DriverUtilities.ToStringPridevio(DateTime.Now);
+            string cameraTitleSetTime = Tvn40DriverUtilities.ToStringUtc(DateTime.Now);
             // primary stream
-            storage.SetMetaData(cd.SourceName, int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName, int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
             // primary stream (dual)
-            storage.SetMetaData(cd.SourceName + "-ALT", int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName + "-ALT", int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
             // low bandwidth alt stream
-            storage.SetMetaData(cd.SourceName + "-ALT-SLAVE-1", int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName + "-ALT-SLAVE-1", int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
             // low banwidth main stream
-            storage.SetMetaData(cd.SourceName + "-SLAVE-1", int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName + "-SLAVE-1", int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
 
             // secondary stream stream (only seondary)
-            storage.SetMetaData(cd.SourceName + "-SLAVE-2", int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName + "-SLAVE-2", int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
 
             // low banwidth alt secondary stream
-            storage.SetMetaData(cd.SourceName + "-SLAVE-3", int.Parse(fpsString), "01/01/2010 00:00:00.00PRIDEVIO", "01/01/2010 00:00:01.00PRIDEVIO", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
+            storage.SetMetaData(cd.SourceName + "-SLAVE-3", int.Parse(fpsString), "01/01/2010 00:00:00.00UTC", "01/01/2010 00:00:01.00UTC", string.Format("{0}=\"{1}\",SetTime=\"{2}\"", keyName, keyValue, cameraTitleSetTime));
         }
 
         /// <summary>

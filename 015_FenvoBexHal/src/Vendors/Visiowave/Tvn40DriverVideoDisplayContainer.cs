@@ -173,7 +173,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         private void vwDisplay_Frame(object sender, AxXVWDISPLAYLib._IVWDisplayEvents_FrameEvent e)
         {
             // StreamTime is refreshed from the timestamp of every frame.
-            _streamTime = Tvn40DriverUtilities.FromPridevioTime(e.bstrTimestamp);
+            _streamTime = Tvn40DriverUtilities.FromUtcTime(e.bstrTimestamp);
         }
 
         #region VOS Interface

@@ -118,7 +118,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// Example: offset +2h gives 4 slots, and slot 2 becomes 2-4 = -2, which wraps to 336-2 =
         /// 334.
         /// </summary>
-        private int GetTimeShiftToPridevio(double offset, int date, int maxSize)
+        private int GetTimeShiftToUtc(double offset, int date, int maxSize)
         {
             if (offset == 0) return date;
             
@@ -143,10 +143,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         }
 
         /// <summary>
-        /// Inverse of GetTimeShiftToPridevio. Example: offset +1h gives 2 slots, and slot 335 becomes
+        /// Inverse of GetTimeShiftToUtc. Example: offset +1h gives 2 slots, and slot 335 becomes
         /// 337, which wraps to |336-337| = 1.
         /// </summary>
-        private int GetTimeShiftFromPridevio(double offset, int date, int maxSize)
+        private int GetTimeShiftFromUtc(double offset, int date, int maxSize)
         {
             if (offset == 0) return date;
             // The offset needs to be doubled due to the 30 minute time intervals in the schedule.
@@ -193,7 +193,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             for (i = 0; i < tmpSlot.Length; i++)
             {
                 // times is indexed by local slot.
-                var shift = GetTimeShiftFromPridevio(_offset.TotalHours, i, bufferSize);
+                var shift = GetTimeShiftFromUtc(_offset.TotalHours, i, bufferSize);
                 times[shift] = tmpSlot[i];
             }
             
@@ -202,11 +202,11 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             for (int j = 0; j < DaysPerWeek; j++)
             {
                 // ScheduleData is [day, slot], with Sunday as row 0.
-                var pridevioTimeIndex = j;
+                var utcTimeIndex = j;
 
                 for (int k = 0; k < MaxSlotsPerDay; k++)
                 {
-                    recordingSchedule.ScheduleData[pridevioTimeIndex, k] = times[i];
+                    recordingSchedule.ScheduleData[utcTimeIndex, k] = times[i];
                     i++;
                 }
             }
@@ -283,7 +283,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
             for (int i = 0; i < tmpSlot.Length; i++)
             {
-                var shift = GetTimeShiftToPridevio(_offset.TotalHours, i, bufferSize);
+                var shift = GetTimeShiftToUtc(_offset.TotalHours, i, bufferSize);
                 times[shift] = tmpSlot[i];   
             }
 

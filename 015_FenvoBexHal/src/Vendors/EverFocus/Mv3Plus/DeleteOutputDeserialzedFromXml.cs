@@ -63,13 +63,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 	public class ChannelErase
 	{
 		/// <summary>
-		/// Mininum start time, represented in PRIDEVIO.
+		/// Mininum start time, represented in UTC.
 		/// </summary>
 		[XmlElement(ElementName = "ACT_START_TIME")]
 		public int? StartTime;
 
 		/// <summary>
-		/// Maximum end time, represented in PRIDEVIO.
+		/// Maximum end time, represented in UTC.
 		/// </summary>
 		[XmlElement(ElementName = "ACT_END_TIME")]
 		public int? EndTime;

@@ -38,7 +38,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus {
         private DateTime ConvertSecondsSince1970ToDateTime(long seconds)
         {
             // The origin has Local kind, so the seconds are counted from local midnight rather
-            // than PRIDEVIO; 3600 yields one o'clock local time on the origin day.
+            // than UTC; 3600 yields one o'clock local time on the origin day.
             var origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
             return origin.AddSeconds(seconds);
         }

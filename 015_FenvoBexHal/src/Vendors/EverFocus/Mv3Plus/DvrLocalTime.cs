@@ -9,7 +9,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
     public struct DvrLocalTime
     {
         /// <summary>
-        /// TimeZone is signed, so offsets west of PRIDEVIO are negative.
+        /// TimeZone is signed, so offsets west of UTC are negative.
         /// </summary>
         public uint DVRTime;
         public sbyte TimeZone;

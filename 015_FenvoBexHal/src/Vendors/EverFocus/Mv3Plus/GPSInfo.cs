@@ -7,8 +7,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
     /// </summary>
     public struct GPSInfo
     {
-        public uint PridevioDate;
-        public uint PridevioTime;
+        public uint UtcDate;
+        public uint UtcTime;
         public uint Latitude;
         public uint Longitude;
         public ushort Speed;

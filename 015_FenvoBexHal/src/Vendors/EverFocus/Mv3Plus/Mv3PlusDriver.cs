@@ -49,7 +49,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         protected const int MaxChannels = 32;
         
         protected DaylightSavingInformation _daylightSavingInformation;
-        protected int _currentTimeDifferenceFromPridevioTimeInMinutes;
+        protected int _currentTimeDifferenceFromUtcTimeInMinutes;
         protected bool _watermarkFailed;
         protected DateTime _watermarkErrorTime = DateTime.MinValue;
         protected System.Timers.Timer _snapshotsTimer;
@@ -615,7 +615,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         #region Date Time Conversion
 
-        protected Int64 ConvertPridevioTimeToLocalTime(DvrLocalTime timeInformation)
+        protected Int64 ConvertUtcTimeToLocalTime(DvrLocalTime timeInformation)
         {
             // The device time is shifted by the zone in quarter hours and the DST value in hours;
             // a TimeZone of 4 with DayLightSaving 1 adds 4*900+60 = 3660 seconds.
@@ -944,11 +944,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         #region Time Conversion
 
         /// <summary>
-        /// Turns a device-local time into PRIDEVIO. Inside daylight saving the extra hour is taken off
+        /// Turns a device-local time into UTC. Inside daylight saving the extra hour is taken off
         /// as well; within the first hour after the start the result is pinned to the start
         /// instant, and within the last hour before the end the DST hour is still removed.
         /// </summary>
-        protected DateTime ConvertToPridevioTime(DateTime dateTime)
+        protected DateTime ConvertToUtcTime(DateTime dateTime)
         {
             if (IsDateUnderDaylightSavings(dateTime))
             {
@@ -964,12 +964,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                 if (isEndTimeUnderDaylight)
                 {
-                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes - 60));
+                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes - 60));
                 }
 
                 if (IsDateUnderDaylightSavingsOnStartTime(dateTime))
                 {
-                    return startDate.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes));
+                    return startDate.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes));
                 }
 
                 // A time inside the DST range but outside the start and end windows reaches here
@@ -977,10 +977,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 // standard offset.
                 if (IsDateAfterDaylightSavingsStartTime(dateTime))
                 {
-                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes - 60));
+                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes - 60));
                 }
             }
-            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes));
+            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes));
         }
 
         protected bool IsDateAfterDaylightSavingsStartTime(DateTime datetime)
@@ -1008,7 +1008,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         /// Same conversion as the single-argument form, except an end time inside the last DST hour
         /// gets one hour added back so an export range ending there still covers the repeated hour.
         /// </summary>
-        protected DateTime ConvertToPridevioTime(DateTime dateTime, bool isEndTime)
+        protected DateTime ConvertToUtcTime(DateTime dateTime, bool isEndTime)
         {
             if (IsDateUnderDaylightSavings(dateTime))
             {
@@ -1024,48 +1024,48 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 {
                     if (isEndTime)
                     {
-                        return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes - 60)).AddHours(1);
+                        return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes - 60)).AddHours(1);
                     }
-                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes - 60));
+                    return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes - 60));
                 }
 
                 if (IsDateUnderDaylightSavingsOnStartTime(dateTime))
                 {
-                    return startDate.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes));
+                    return startDate.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes));
                 }
 
-                return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes - 60));
+                return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes - 60));
             }
-            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes));
+            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes));
         }
 
-        protected DateTime ConvertToPridevioTimeForLocalFile(DateTime dateTime)
+        protected DateTime ConvertToUtcTimeForLocalFile(DateTime dateTime)
         {
-            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromPridevioTimeInMinutes));
+            return dateTime.AddMinutes((-1 * _currentTimeDifferenceFromUtcTimeInMinutes));
         }
 
-        protected DateTime ConvertFromPridevioTimeToDeviceTimeForLocalFile(DateTime dateTime)
+        protected DateTime ConvertFromUtcTimeToDeviceTimeForLocalFile(DateTime dateTime)
         {
-            return dateTime.AddMinutes((_currentTimeDifferenceFromPridevioTimeInMinutes));
+            return dateTime.AddMinutes((_currentTimeDifferenceFromUtcTimeInMinutes));
         }
 
-        protected DateTime ConvertFromPridevioTimeToDeviceTime(DateTime dateTime)
+        protected DateTime ConvertFromUtcTimeToDeviceTime(DateTime dateTime)
         {
             if (IsDateUnderDaylightSavings(dateTime))
             {              
-                return dateTime.AddMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes + 60);
+                return dateTime.AddMinutes(_currentTimeDifferenceFromUtcTimeInMinutes + 60);
             }
-            return dateTime.AddMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes);
+            return dateTime.AddMinutes(_currentTimeDifferenceFromUtcTimeInMinutes);
         }
 
 
-        protected double GetTotalHoursDiffernceFromPridevioTime(DateTime dateTime)
+        protected double GetTotalHoursDiffernceFromUtcTime(DateTime dateTime)
         {
             if (IsDateUnderDaylightSavings(dateTime))
             {              
-                return TimeSpan.FromMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes + 60).TotalHours;
+                return TimeSpan.FromMinutes(_currentTimeDifferenceFromUtcTimeInMinutes + 60).TotalHours;
             }
-            return TimeSpan.FromMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes).TotalHours;
+            return TimeSpan.FromMinutes(_currentTimeDifferenceFromUtcTimeInMinutes).TotalHours;
         }
 
         /// <summary>
@@ -1074,7 +1074,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         /// </summary>
         protected void ConvertTimeZoneIntoMinutesFromVideoFooter(float timeInHours)
         {           
-                _currentTimeDifferenceFromPridevioTimeInMinutes = Convert.ToInt32(timeInHours*60);            
+                _currentTimeDifferenceFromUtcTimeInMinutes = Convert.ToInt32(timeInHours*60);            
         }
         #endregion
 
@@ -1586,9 +1586,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             }
             try
             {
-                videoFileTag.VideoStartTime = videoFileTag.VideoStartTime.AddMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes);
-                videoFileTag.VideoEndTime = videoFileTag.VideoEndTime.AddMinutes(_currentTimeDifferenceFromPridevioTimeInMinutes);
-                videoFileTag.TimeZoneOffset = (float)_currentTimeDifferenceFromPridevioTimeInMinutes / 60;
+                videoFileTag.VideoStartTime = videoFileTag.VideoStartTime.AddMinutes(_currentTimeDifferenceFromUtcTimeInMinutes);
+                videoFileTag.VideoEndTime = videoFileTag.VideoEndTime.AddMinutes(_currentTimeDifferenceFromUtcTimeInMinutes);
+                videoFileTag.TimeZoneOffset = (float)_currentTimeDifferenceFromUtcTimeInMinutes / 60;
 
             }
             catch (Exception ex)
@@ -1732,11 +1732,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
         public override void PlaybackSeek(Video video, DateTime time)
         {
-            DateTime pridevioTime;
+            DateTime utcTime;
 
             if (video.IsLocalFilePlayback)
             {
-                pridevioTime = ConvertToPridevioTimeForLocalFile(time);
+                utcTime = ConvertToUtcTimeForLocalFile(time);
             }
             else
             {
@@ -1747,14 +1747,14 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     return;
                 }
 
-                pridevioTime = ConvertToPridevioTime(time);
+                utcTime = ConvertToUtcTime(time);
             }
 
             // The SDK is never asked for time zero or earlier; such seeks are moved to one second
             // after 1970.
-            if (pridevioTime <= _baseTime)
+            if (utcTime <= _baseTime)
             {
-                pridevioTime = _baseTime.AddSeconds(1);
+                utcTime = _baseTime.AddSeconds(1);
             }
 
             if (video.IsLive)
@@ -1786,7 +1786,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 Mv3PlusInterop.SdkShellCreateVideoWindow(ref cd.VideoPointer, _playbackConnectionPointer, (byte)video.Camera.Number, video.DisplayHandle);
             }
 
-            if (!SetPlayVideoTime(pridevioTime))
+            if (!SetPlayVideoTime(utcTime))
             {
                 FireCommandVideoFailed(video, Command.PlaybackSeek, "Failed to set seek time");
             }
@@ -2756,8 +2756,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 _searchRequest.FromDate = DateTime.Now.AddYears(-10);
             }
-            int fromDate = ConvertDateTimeToSeconds(ConvertToPridevioTime(_searchRequest.FromDate));
-            int toDate = ConvertDateTimeToSeconds(ConvertToPridevioTime(_searchRequest.ToDate));
+            int fromDate = ConvertDateTimeToSeconds(ConvertToUtcTime(_searchRequest.FromDate));
+            int toDate = ConvertDateTimeToSeconds(ConvertToUtcTime(_searchRequest.ToDate));
 
             int bitmask = 0;
             bool doDiffSev = false;
@@ -3217,8 +3217,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 }
                 _videoExportData.CameraMask = GetCameraMask(cameraNumbers, videos[0].IsAlternateStream);
                 _videoExportData.DeviceType = videos[0].Camera.Device.Type;
-                _videoExportData.VideoFile.StartTime = ConvertToPridevioTime(startTime);
-                _videoExportData.VideoFile.EndTime = ConvertToPridevioTime(endTime, true);
+                _videoExportData.VideoFile.StartTime = ConvertToUtcTime(startTime);
+                _videoExportData.VideoFile.EndTime = ConvertToUtcTime(endTime, true);
                 _videoExportData.VideoFile.Filepath = filePath;
                 _videoExportData.VideoFile.ApplicationData = applicationData;
                 _videoExportData.MaxFileSize = maxFileSize;
@@ -3445,7 +3445,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 meta.VideoEndTime = meta2.VideoEndTime;
                 // The offset is taken at the clip start, so it includes the DST hour if the clip
                 // starts within daylight saving.
-                meta.TimeZoneOffset = (float)GetTotalHoursDiffernceFromPridevioTime(meta.VideoStartTime);
+                meta.TimeZoneOffset = (float)GetTotalHoursDiffernceFromUtcTime(meta.VideoStartTime);
             }
 
 
@@ -3611,13 +3611,13 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         int BufferSize = 8 * 1024 * 1024;
                         IntPtr pBuf = IntPtr.Zero;
                         int pOutLength = 0;
-                        uint ActualSecondsPRIDEVIO = 0;
+                        uint ActualSecondsUTC = 0;
                         byte[] data;
                         try
                         {
 
                             pBuf = Marshal.AllocCoTaskMem(BufferSize);
-                            hr = Mv3PlusInterop.SdkShellRemoteSnapShot(_snapshotConnectionPointer, (uint)camera.Number, 512, pBuf, out pOutLength, out ActualSecondsPRIDEVIO);
+                            hr = Mv3PlusInterop.SdkShellRemoteSnapShot(_snapshotConnectionPointer, (uint)camera.Number, 512, pBuf, out pOutLength, out ActualSecondsUTC);
                             if (hr < 0)
                             {
                                 throw new Exception(string.Format("Unable to execute SdkShellRemoteSnapShot. Error Code: {0}", hr));
@@ -3633,9 +3633,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                         if (pOutLength > 0)
                         {
-                            // The device gives PRIDEVIO seconds; the time returned is in this machine's
+                            // The device gives UTC seconds; the time returned is in this machine's
                             // local zone.
-                            snapshotTime = ConvertSecondsSince1970ToDateTime(ActualSecondsPRIDEVIO);
+                            snapshotTime = ConvertSecondsSince1970ToDateTime(ActualSecondsUTC);
                             snapshotTime = snapshotTime.ToLocalTime();
                             try
                             {
@@ -3813,8 +3813,8 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 ConvertTimeZoneIntoMinutesFromVideoFooter(videoFileTag.TimeZoneOffset);
             }
 
-            _exportSnapshotsData.StartTime = ConvertToPridevioTimeForLocalFile(startTime);
-            _exportSnapshotsData.EndTime = ConvertToPridevioTimeForLocalFile(endTime);
+            _exportSnapshotsData.StartTime = ConvertToUtcTimeForLocalFile(startTime);
+            _exportSnapshotsData.EndTime = ConvertToUtcTimeForLocalFile(endTime);
             _exportSnapshotsData.FileName = sourceFilepath;
             _exportSnapshotsData.Interval = (uint)imageInterval.TotalSeconds;
             _exportSnapshotsData.CameraMask = GetCameraMask(cameraNumbers);
@@ -3993,11 +3993,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
             // Image time goes from device seconds to local seconds, then to a
             // DateTime, then to the device time used for local files.
-            long imageTime = ConvertPridevioTimeToLocalTime(exportSnapshotsInfo.ImageTime);
+            long imageTime = ConvertUtcTimeToLocalTime(exportSnapshotsInfo.ImageTime);
 
             DateTime imageDateTime = ConvertSecondsSince1970ToDateTime(imageTime);
 
-            imageDateTime = ConvertFromPridevioTimeToDeviceTimeForLocalFile(imageDateTime);
+            imageDateTime = ConvertFromUtcTimeToDeviceTimeForLocalFile(imageDateTime);
 
             return new SnapshotsImageData(exportSnapshotsInfo.CameraNumber, Device.Title, imageDateTime, snapshotImage);
         }

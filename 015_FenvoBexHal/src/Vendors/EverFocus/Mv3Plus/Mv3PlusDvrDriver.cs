@@ -142,7 +142,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             DateTimeSettings time = httpConfiguration.DateTimeDeserializedFromXml.DateTimeSettings;
             if (time.TimeZone.HasValue)
             {
-                _currentTimeDifferenceFromPridevioTimeInMinutes = (int)time.TimeZone.Value - 720;
+                _currentTimeDifferenceFromUtcTimeInMinutes = (int)time.TimeZone.Value - 720;
             }
 
             DaylightSavingSettings dst = httpConfiguration.DateTimeDeserializedFromXml.DaylightSavingSettings;
@@ -212,7 +212,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     DvrLocalTime time = (DvrLocalTime)Marshal.PtrToStructure(pData, typeof(DvrLocalTime));
                     if (time.DVRTime != 0 && _playbackConnectionPointer.Equals(hDevice))
                     {
-                        _currentPlaybackTime = ConvertSecondsSince1970ToDateTime(ConvertPridevioTimeToLocalTime(time)).AddMilliseconds(time.DVRMilliSeconds);
+                        _currentPlaybackTime = ConvertSecondsSince1970ToDateTime(ConvertUtcTimeToLocalTime(time)).AddMilliseconds(time.DVRMilliSeconds);
                     }
                     return;
                 }

@@ -42,7 +42,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         private DateTime _caddyStartTime = DateTime.MinValue;
         private DateTime _caddyEndTime = DateTime.MinValue;
         private uint _currentCaddyTime = 0;
-        private int _timeDifferenceFromPridevioToLocalTimeInMinutes = 0;
+        private int _timeDifferenceFromUtcToLocalTimeInMinutes = 0;
         private BackgroundWorker _deviceLogWorker;
         private bool _historyRetrievalInProgress = false;
         private bool _historyRetrieved = false;
@@ -215,11 +215,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         /// <summary>
         /// Gets the device date time
         /// </summary>
-        /// <returns>Date and time in PRIDEVIO</returns>
+        /// <returns>Date and time in UTC</returns>
         public override DateTime GetDeviceDateTime()
         {
             // A caddy has no running clock; the end of its recordings serves as device time.
-            return ConvertFromPridevioTimeToDeviceTime(_caddyEndTime);
+            return ConvertFromUtcTimeToDeviceTime(_caddyEndTime);
         }
 
         /// <summary>
@@ -252,15 +252,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         {
                             // TimeZone counts quarter hours, so 4 gives 60 minutes. DayLightSaving
                             // is added to the difference below as plain minutes.
-                            Device.Cameras[0].OffsetFromPridevio = TimeSpan.FromMinutes(dvrLocalTimeNormal.TimeZone * 15);
+                            Device.Cameras[0].OffsetFromUtc = TimeSpan.FromMinutes(dvrLocalTimeNormal.TimeZone * 15);
                             Device.Cameras[0].DaylightSavingsEnabled = Convert.ToBoolean(dvrLocalTimeNormal.DayLightSaving);
                         }
 
                         // _currentCaddyTime keeps the raw device seconds. The fast forward, rewind
                         // and resume calls resend it as play time.
                         this._currentCaddyTime = dvrLocalTimeNormal.DVRTime;
-                        this._timeDifferenceFromPridevioToLocalTimeInMinutes = Convert.ToInt32((Convert.ToInt64(dvrLocalTimeNormal.TimeZone) * 15) + Convert.ToInt64(dvrLocalTimeNormal.DayLightSaving));
-                        long currentTime = ConvertPridevioTimeToLocalTime(dvrLocalTimeNormal);
+                        this._timeDifferenceFromUtcToLocalTimeInMinutes = Convert.ToInt32((Convert.ToInt64(dvrLocalTimeNormal.TimeZone) * 15) + Convert.ToInt64(dvrLocalTimeNormal.DayLightSaving));
+                        long currentTime = ConvertUtcTimeToLocalTime(dvrLocalTimeNormal);
 
                         // Only the first time report in partial file playback sets the offset and
                         // releases whoever waits on _autoResetEventPartialFileTimeZoneInfoUpdated.
@@ -268,7 +268,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         if (!this.PartialVideoFileTimeZoneUpdated && InPartialVideoFilePlaybackMode)
                         {
                             this.PartialVideoFileTimeZoneUpdated = true;
-                            _currentTimeDifferenceFromPridevioTimeInMinutes = Convert.ToInt32((Convert.ToInt64(dvrLocalTimeNormal.TimeZone) * 15) + Convert.ToInt64(dvrLocalTimeNormal.DayLightSaving));
+                            _currentTimeDifferenceFromUtcTimeInMinutes = Convert.ToInt32((Convert.ToInt64(dvrLocalTimeNormal.TimeZone) * 15) + Convert.ToInt64(dvrLocalTimeNormal.DayLightSaving));
                             _autoResetEventPartialFileTimeZoneInfoUpdated.Set();
                         }
 
@@ -660,7 +660,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 HardDriveAdvanceInfo hardDriveAdvanceInfo =  (HardDriveAdvanceInfo)Marshal.PtrToStructure(systemInfo, typeof(HardDriveAdvanceInfo));
 
                 DateTime startTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.StartTime);
-                _caddyStartTime = ConvertToPridevioTime(startTime);
+                _caddyStartTime = ConvertToUtcTime(startTime);
 
                 // Low byte in decimal, third byte in decimal, top byte in hex; the second byte is
                 // not shown. 0x12030004 gives "4.3.12".
@@ -670,11 +670,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                                         (hardDriveAdvanceInfo.FirmwareVersion & 0xFF000000) >> 24);
 
                 DateTime endTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.EndTime);
-                _caddyEndTime = ConvertToPridevioTime(endTime);
+                _caddyEndTime = ConvertToUtcTime(endTime);
 
                 // Offset at the end of recording in quarter hours, without DST, so 8 gives 120
                 // minutes.
-                _currentTimeDifferenceFromPridevioTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15;
+                _currentTimeDifferenceFromUtcTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15;
 
                 _channelCount = _maxSupportedPrimaryChannelCount;
                 // Contains looks for "91" anywhere in the text, as in "4.91.0" or "2.1.91". For
@@ -790,10 +790,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     hardDriveAdvanceInfo = (HardDriveAdvanceInfo)Marshal.PtrToStructure(systemInfo, typeof(HardDriveAdvanceInfo));
 
                     this._deviceRecordingStartTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.StartTime);
-                    this._deviceRecordingStartTime = ConvertToPridevioTime(this._deviceRecordingStartTime);
+                    this._deviceRecordingStartTime = ConvertToUtcTime(this._deviceRecordingStartTime);
                     
                     this._deviceRecordingEndTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.EndTime);
-                    this._deviceRecordingEndTime = ConvertToPridevioTime(this._deviceRecordingEndTime);
+                    this._deviceRecordingEndTime = ConvertToUtcTime(this._deviceRecordingEndTime);
 
                     // Start and end each get their own zone and DST. Offset -20 with DST 60 moves
                     // the time by -300 + 60 = -240 minutes.
@@ -898,7 +898,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         /// to its start; then offset 120 with DST subtracts 180 minutes. A null recording gives
         /// MinValue.
         /// </summary>
-        private DateTime ConvertToPridevioTimeLocal(DateTime dateTime, VideoRecording vRecording)
+        private DateTime ConvertToUtcTimeLocal(DateTime dateTime, VideoRecording vRecording)
         {
             if (vRecording == null)
             {
@@ -1259,9 +1259,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 return false;
 
             uint searchMask = GetSearchMask();
-            // The window runs from the epoch, shifted through ConvertToPridevioTime, to one year past
+            // The window runs from the epoch, shifted through ConvertToUtcTime, to one year past
             // the local clock, so every recording on the disk falls inside it.
-            int searchStartTime = ConvertDateTimeToSeconds(ConvertToPridevioTime(new DateTime(1970, 1, 1, 0, 0, 0)));
+            int searchStartTime = ConvertDateTimeToSeconds(ConvertToUtcTime(new DateTime(1970, 1, 1, 0, 0, 0)));
             int searchEndTime = ConvertDateTimeToSeconds(DateTime.Now.AddYears(1));
             int searchType = 0;
 
@@ -1425,7 +1425,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                 hardDriveAdvanceInfo = (HardDriveAdvanceInfo)Marshal.PtrToStructure(systemInfo, typeof(HardDriveAdvanceInfo));
 
                 DateTime startTime = ConvertSecondsSince1970ToDateTime(hardDriveAdvanceInfo.StartTime);
-                _timeDifferenceFromPridevioToLocalTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15 + (int)(hardDriveAdvanceInfo.StartDaylightSavings);
+                _timeDifferenceFromUtcToLocalTimeInMinutes = hardDriveAdvanceInfo.TimezoneEndOffset * 15 + (int)(hardDriveAdvanceInfo.StartDaylightSavings);
             }
             catch (Exception ex)
             {
@@ -1480,15 +1480,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {
                 uint searchMask = GetSearchMask();
 
-                // A difference of zero is taken as not loaded yet. A disk recorded at PRIDEVIO without
+                // A difference of zero is taken as not loaded yet. A disk recorded at UTC without
                 // DST therefore re-reads the caddy zone on every search.
-                if (_timeDifferenceFromPridevioToLocalTimeInMinutes == 0)
+                if (_timeDifferenceFromUtcToLocalTimeInMinutes == 0)
                     GetCaddyTimezoneInformation();
 
                 // Request times are local, and subtracting the difference gives device seconds. A
                 // difference of 180 minutes moves both bounds back 10800 seconds.
-                int searchStartTime = ConvertDateTimeToSeconds(_searchRequest.FromDate) - (_timeDifferenceFromPridevioToLocalTimeInMinutes * 60);
-                int searchEndTime = ConvertDateTimeToSeconds(_searchRequest.ToDate) - (_timeDifferenceFromPridevioToLocalTimeInMinutes * 60);
+                int searchStartTime = ConvertDateTimeToSeconds(_searchRequest.FromDate) - (_timeDifferenceFromUtcToLocalTimeInMinutes * 60);
+                int searchEndTime = ConvertDateTimeToSeconds(_searchRequest.ToDate) - (_timeDifferenceFromUtcToLocalTimeInMinutes * 60);
 
                 eventRequestType += (int)SearchTypeFlags.Archive;
 
@@ -1880,16 +1880,16 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public override void PlaybackSeek(Video video, DateTime time)
         {
             TimeSpan span = DateTime.Now.Subtract(time);
-            DateTime timePRIDEVIO;
+            DateTime timeUTC;
             if (video.IsLocalFilePlayback == true)
-                timePRIDEVIO = ConvertToPridevioTimeForLocalFile(time);
+                timeUTC = ConvertToUtcTimeForLocalFile(time);
             else
-                timePRIDEVIO = ConvertToPridevioTime(time);
+                timeUTC = ConvertToUtcTime(time);
 
             // Times at or before _baseTime are moved one second past it, so the seek time is
             // always positive.
-            if (timePRIDEVIO <= _baseTime)
-                timePRIDEVIO = _baseTime.AddSeconds(1);
+            if (timeUTC <= _baseTime)
+                timeUTC = _baseTime.AddSeconds(1);
 
             if (video.IsLive)
                 return;
@@ -1901,7 +1901,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             // A new connection is opened at the seek time, so no separate seek is sent for it.
             if (_playbackConnectionPointer == IntPtr.Zero)
             {
-                _playbackConnectionPointer = ConnectionCreate(ViewType.PlaybackView, timePRIDEVIO);
+                _playbackConnectionPointer = ConnectionCreate(ViewType.PlaybackView, timeUTC);
                 if (_playbackConnectionPointer == IntPtr.Zero)
                 {
                     FireLogWarning("Connection not established");
@@ -1927,12 +1927,12 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     {
                         string message = string.Format(CoordinatorText.GetText(TextId.CommonErrorMessageCannotSeek), time);
                         FireCommandVideoFailed(video, Command.PlaybackSeek, message);
-                        base.SetPlayVideoTime(timePRIDEVIO);
+                        base.SetPlayVideoTime(timeUTC);
                         return;
                     }
                 }
 
-                if (!base.SetPlayVideoTime(timePRIDEVIO))
+                if (!base.SetPlayVideoTime(timeUTC))
                 {
                     FireCommandVideoFailed(video, Command.PlaybackSeek, "Failed to set seek time");
                 }

@@ -192,7 +192,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
 		private DateTime ConvertSecondsSince1970ToDateTime(long seconds)
 		{
-			// The epoch is taken as local midnight on 1 Jan 1970, not PRIDEVIO, so the device's
+			// The epoch is taken as local midnight on 1 Jan 1970, not UTC, so the device's
 			// seconds are read as local wall-clock time. For example, 86400 gives 2 Jan 1970 00:00
 			// local time.
 			DateTime origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
@@ -202,7 +202,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 		protected int ConvertDateTimeToSecondsFrom1970(DateTime time)
 		{
 			var origin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
-			// This subtracts raw ticks and ignores DateTimeKind, so a PRIDEVIO DateTime is
+			// This subtracts raw ticks and ignores DateTimeKind, so a UTC DateTime is
 			// converted as if it were local. Fractional seconds are truncated toward zero.
 			var ticksSince1970 = time.Ticks - origin.Ticks;
 			// The cast to int wraps silently for times beyond the 32-bit range of seconds from

@@ -3,9 +3,9 @@ namespace FenvoBex.Hal.Vendors.EverFocus
     /// <summary>
     /// Protocol plus eight per-channel enable flags; any channel may be null.
     /// </summary>
-    public class StateDeviceSystemPridevio
+    public class StateDeviceSystemUtc
     {
-        public int? PridevioProtocol;
+        public int? UtcProtocol;
         public Channel channel1;
         public Channel channel2;
         public Channel channel3;
@@ -17,7 +17,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus
 
         public class Channel
         {
-            public int? PridevioEnable;
+            public int? UtcEnable;
         }
     }
 }
