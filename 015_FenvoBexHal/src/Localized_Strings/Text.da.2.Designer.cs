@@ -657,315 +657,315 @@ namespace FenvoBex.Hal.Localized_Strings {
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_DuplicateCodecErrorMessage {
+        internal static string VisioWaveCameraIpConfigVideoUi_DuplicateCodecErrorMessage {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_DuplicateCodecErrorMessage", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_DuplicateCodecErrorMessage", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_groupBoxAltStream {
+        internal static string VisioWaveCameraIpConfigVideoUi_groupBoxAltStream {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_groupBoxAltStream", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_groupBoxAltStream", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_groupBoxPrimaryStream {
+        internal static string VisioWaveCameraIpConfigVideoUi_groupBoxPrimaryStream {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_groupBoxPrimaryStream", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_groupBoxPrimaryStream", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelBitrate {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelBitrate {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelBitrate", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelBitrate", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelBitrateLowBandwidth {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelBitrateLowBandwidth {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelBitrateLowBandwidth", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelBitrateLowBandwidth", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelCodec {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelCodec {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelCodec", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelCodec", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelEnabled {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelEnabled {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelEnabled", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelEnabled", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelFrameRate {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelFrameRate {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelFrameRate", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelFrameRate", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelInputFormat {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelInputFormat {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelInputFormat", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelInputFormat", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelLiveStream {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelLiveStream {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelLiveStream", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelLiveStream", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelLowBandwidth {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelLowBandwidth {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelLowBandwidth", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelLowBandwidth", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelQuality {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelQuality {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelQuality", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelQuality", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelQualityPrimaryHigh {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelQualityPrimaryHigh {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelQualityPrimaryHigh", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelQualityPrimaryHigh", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelQualityPrimaryLow {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelQualityPrimaryLow {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelQualityPrimaryLow", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelQualityPrimaryLow", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelRecordingType {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelRecordingType {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelRecordingType", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelRecordingType", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelResolution {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelResolution {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelResolution", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelResolution", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpConfigVideoUi_labelRotation {
+        internal static string VisioWaveCameraIpConfigVideoUi_labelRotation {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpConfigVideoUi_labelRotation", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpConfigVideoUi_labelRotation", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpMotionArea_dialogTitle {
+        internal static string VisioWaveCameraIpMotionArea_dialogTitle {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpMotionArea_dialogTitle", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpMotionArea_dialogTitle", resourceCulture);
             }
         }
         
-        internal static string CaldaRoCameraIpMotionArea_labelDeselectMessage {
+        internal static string VisioWaveCameraIpMotionArea_labelDeselectMessage {
             get {
-                return ResourceManager.GetString("CaldaRoCameraIpMotionArea_labelDeselectMessage", resourceCulture);
+                return ResourceManager.GetString("VisioWaveCameraIpMotionArea_labelDeselectMessage", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_groupBoxAlarmInputs {
+        internal static string VisioWaveDeviceConfigurationAlarms_groupBoxAlarmInputs {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_groupBoxAlarmInputs", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_groupBoxAlarmInputs", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_labelCameraName {
+        internal static string VisioWaveDeviceConfigurationAlarms_labelCameraName {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_labelCameraName", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_labelCameraName", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_labelInput1 {
+        internal static string VisioWaveDeviceConfigurationAlarms_labelInput1 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_labelInput1", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_labelInput1", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_labelInput2 {
+        internal static string VisioWaveDeviceConfigurationAlarms_labelInput2 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_labelInput2", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_labelInput2", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_labelInput3 {
+        internal static string VisioWaveDeviceConfigurationAlarms_labelInput3 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_labelInput3", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_labelInput3", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationAlarms_labelInput4 {
+        internal static string VisioWaveDeviceConfigurationAlarms_labelInput4 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationAlarms_labelInput4", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationAlarms_labelInput4", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_groupBoxIpAdvanced {
+        internal static string VisioWaveDeviceConfigurationNetwork_groupBoxIpAdvanced {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_groupBoxIpAdvanced", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_groupBoxIpAdvanced", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_groupBoxNetwork {
+        internal static string VisioWaveDeviceConfigurationNetwork_groupBoxNetwork {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_groupBoxNetwork", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_groupBoxNetwork", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_groupBoxNetworkTimeSync {
+        internal static string VisioWaveDeviceConfigurationNetwork_groupBoxNetworkTimeSync {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_groupBoxNetworkTimeSync", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_groupBoxNetworkTimeSync", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelConnectionPort {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelConnectionPort {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelConnectionPort", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelConnectionPort", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelDnsServer1 {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelDnsServer1 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelDnsServer1", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelDnsServer1", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelDnsServer2 {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelDnsServer2 {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelDnsServer2", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelDnsServer2", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelEthernetType {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelEthernetType {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelEthernetType", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelEthernetType", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelIpAddress {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelIpAddress {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelIpAddress", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelIpAddress", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelIpFragmentation {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelIpFragmentation {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelIpFragmentation", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelIpFragmentation", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelSubnetMask {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelSubnetMask {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelSubnetMask", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelSubnetMask", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationNetwork_labelTimeServer {
+        internal static string VisioWaveDeviceConfigurationNetwork_labelTimeServer {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationNetwork_labelTimeServer", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationNetwork_labelTimeServer", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_bitrate {
+        internal static string VisioWaveDeviceConfigurationRecording_bitrate {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_bitrate", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_bitrate", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_buttonSchedule {
+        internal static string VisioWaveDeviceConfigurationRecording_buttonSchedule {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_buttonSchedule", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_buttonSchedule", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_days {
+        internal static string VisioWaveDeviceConfigurationRecording_days {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_days", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_days", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_errorMessageStorageAllocationExceeded {
+        internal static string VisioWaveDeviceConfigurationRecording_errorMessageStorageAllocationExceeded {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_errorMessageStorageAllocationExceeded", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_errorMessageStorageAllocationExceeded", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_errorMessageStorageAllocationUnder {
+        internal static string VisioWaveDeviceConfigurationRecording_errorMessageStorageAllocationUnder {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_errorMessageStorageAllocationUnder", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_errorMessageStorageAllocationUnder", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_fps {
+        internal static string VisioWaveDeviceConfigurationRecording_fps {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_fps", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_fps", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_groupBoxAutoDelete {
+        internal static string VisioWaveDeviceConfigurationRecording_groupBoxAutoDelete {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_groupBoxAutoDelete", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_groupBoxAutoDelete", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_groupBoxEventRecording {
+        internal static string VisioWaveDeviceConfigurationRecording_groupBoxEventRecording {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_groupBoxEventRecording", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_groupBoxEventRecording", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_groupBoxStorageSummary {
+        internal static string VisioWaveDeviceConfigurationRecording_groupBoxStorageSummary {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_groupBoxStorageSummary", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_groupBoxStorageSummary", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelDays {
+        internal static string VisioWaveDeviceConfigurationRecording_labelDays {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelDays", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelDays", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelEnabled {
+        internal static string VisioWaveDeviceConfigurationRecording_labelEnabled {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelEnabled", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelEnabled", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelMinutes {
+        internal static string VisioWaveDeviceConfigurationRecording_labelMinutes {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelMinutes", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelMinutes", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelPostAlarmDuration {
+        internal static string VisioWaveDeviceConfigurationRecording_labelPostAlarmDuration {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelPostAlarmDuration", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelPostAlarmDuration", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelPreAlarmDuration {
+        internal static string VisioWaveDeviceConfigurationRecording_labelPreAlarmDuration {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelPreAlarmDuration", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelPreAlarmDuration", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelRetentionPeriod {
+        internal static string VisioWaveDeviceConfigurationRecording_labelRetentionPeriod {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelRetentionPeriod", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelRetentionPeriod", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelStorageAllocation {
+        internal static string VisioWaveDeviceConfigurationRecording_labelStorageAllocation {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelStorageAllocation", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelStorageAllocation", resourceCulture);
             }
         }
     }

@@ -1,177 +1,177 @@
 namespace FenvoBex.Hal.Localized_Strings {
     internal partial class Text_da {
         
-        internal static string CaldaRoDeviceConfigurationRecording_labelTotalRecordingStreams {
+        internal static string VisioWaveDeviceConfigurationRecording_labelTotalRecordingStreams {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_labelTotalRecordingStreams", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_labelTotalRecordingStreams", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_recording {
+        internal static string VisioWaveDeviceConfigurationRecording_recording {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_recording", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_recording", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_resolution {
+        internal static string VisioWaveDeviceConfigurationRecording_resolution {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_resolution", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_resolution", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_schedule {
+        internal static string VisioWaveDeviceConfigurationRecording_schedule {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_schedule", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_schedule", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_storage {
+        internal static string VisioWaveDeviceConfigurationRecording_storage {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_storage", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_storage", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_storageAllocation {
+        internal static string VisioWaveDeviceConfigurationRecording_storageAllocation {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_storageAllocation", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_storageAllocation", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_stream {
+        internal static string VisioWaveDeviceConfigurationRecording_stream {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_stream", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_stream", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationRecording_title {
+        internal static string VisioWaveDeviceConfigurationRecording_title {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationRecording_title", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationRecording_title", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationScheduleRecording_labelDeselectMessage {
+        internal static string VisioWaveDeviceConfigurationScheduleRecording_labelDeselectMessage {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationScheduleRecording_labelDeselectMessage", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationScheduleRecording_labelDeselectMessage", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationScheduleRecording_title {
+        internal static string VisioWaveDeviceConfigurationScheduleRecording_title {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationScheduleRecording_title", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationScheduleRecording_title", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_buttonSyncToSystemTime {
+        internal static string VisioWaveDeviceConfigurationSystem_buttonSyncToSystemTime {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_buttonSyncToSystemTime", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_buttonSyncToSystemTime", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_groupBoxDateTime {
+        internal static string VisioWaveDeviceConfigurationSystem_groupBoxDateTime {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_groupBoxDateTime", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_groupBoxDateTime", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_groupBoxSystemInformation {
+        internal static string VisioWaveDeviceConfigurationSystem_groupBoxSystemInformation {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_groupBoxSystemInformation", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_groupBoxSystemInformation", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelAlarmInputs {
+        internal static string VisioWaveDeviceConfigurationSystem_labelAlarmInputs {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelAlarmInputs", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelAlarmInputs", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelAlarmOutputs {
+        internal static string VisioWaveDeviceConfigurationSystem_labelAlarmOutputs {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelAlarmOutputs", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelAlarmOutputs", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelCameras {
+        internal static string VisioWaveDeviceConfigurationSystem_labelCameras {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelCameras", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelCameras", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelDeviceId {
+        internal static string VisioWaveDeviceConfigurationSystem_labelDeviceId {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelDeviceId", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelDeviceId", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelDeviceTime {
+        internal static string VisioWaveDeviceConfigurationSystem_labelDeviceTime {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelDeviceTime", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelDeviceTime", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelDiskCapacity {
+        internal static string VisioWaveDeviceConfigurationSystem_labelDiskCapacity {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelDiskCapacity", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelDiskCapacity", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelFirmware {
+        internal static string VisioWaveDeviceConfigurationSystem_labelFirmware {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelFirmware", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelFirmware", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelFpga {
+        internal static string VisioWaveDeviceConfigurationSystem_labelFpga {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelFpga", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelFpga", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelFreeSize {
+        internal static string VisioWaveDeviceConfigurationSystem_labelFreeSize {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelFreeSize", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelFreeSize", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelHardDrives {
+        internal static string VisioWaveDeviceConfigurationSystem_labelHardDrives {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelHardDrives", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelHardDrives", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelSerialNumber {
+        internal static string VisioWaveDeviceConfigurationSystem_labelSerialNumber {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelSerialNumber", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelSerialNumber", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_labelTimeWarning {
+        internal static string VisioWaveDeviceConfigurationSystem_labelTimeWarning {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_labelTimeWarning", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_labelTimeWarning", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledBody {
+        internal static string VisioWaveDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledBody {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledBody", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledBody", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledCaption {
+        internal static string VisioWaveDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledCaption {
             get {
-                return ResourceManager.GetString("CaldaRoDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledCaption", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDeviceConfigurationSystem_MessageBoxCannotSynchTimeToPcWhileNtpEnabledCaption", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDiagnosticsStatus_FanFailure {
+        internal static string VisioWaveDiagnosticsStatus_FanFailure {
             get {
-                return ResourceManager.GetString("CaldaRoDiagnosticsStatus_FanFailure", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDiagnosticsStatus_FanFailure", resourceCulture);
             }
         }
         
-        internal static string CaldaRoDiagnosticsStatus_OK {
+        internal static string VisioWaveDiagnosticsStatus_OK {
             get {
-                return ResourceManager.GetString("CaldaRoDiagnosticsStatus_OK", resourceCulture);
+                return ResourceManager.GetString("VisioWaveDiagnosticsStatus_OK", resourceCulture);
             }
         }
     }
