@@ -852,8 +852,7 @@ namespace FenvoBex.Hal
         /// <returns>a user control used to add new cameras.</returns>
         public virtual CameraIpAddUi CameraIpAddGetUiPanel()
         {
-            var form = new CameraIpAddUi();
-            return form;
+            return new CameraIpAddUi();
         }
 
         public virtual FormCameraIpAdd CameraIpAddGetUiForm(bool specifyIndex)
