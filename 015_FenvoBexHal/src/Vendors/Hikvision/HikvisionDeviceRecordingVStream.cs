@@ -190,7 +190,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
                 if (false == HikvisionInterop.NET_DVR_GetDeviceAbility(
                     _deviceState.DeviceDriver.UserId,
-                    1040,
+                    (int)CapabilityCommand.ZEROCHAN_COMPRESSION_ABILITY,
                     ptrDwChannel,
                     dwChannelLength,
                     ptrResult,

@@ -860,7 +860,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     _metadataDownloadCallback = OnMetadataDownloadCallBack;
                 }
 
-                cd.RetrieveMetadataHandle = HikvisionInterop.NET_DVR_StartRemoteConfig(_userId, 21303, unmanagedObjPtrCond, (uint)Marshal.SizeOf(lpMvRemotePlayCond), _metadataDownloadCallback, IntPtr.Zero);
+                cd.RetrieveMetadataHandle = HikvisionInterop.NET_DVR_StartRemoteConfig(_userId, (uint)DeviceConfigCommand.NET_MV_GET_METADATA_BYTIME, unmanagedObjPtrCond, (uint)Marshal.SizeOf(lpMvRemotePlayCond), _metadataDownloadCallback, IntPtr.Zero);
                 if (cd.RetrieveMetadataHandle < 0)
                     throw new HalException("SDK call failed - NET_DVR_StartRemoteConfig Error: " + GetErrorMessage(), ErrorCode.MetadataRetrievalError);
             }

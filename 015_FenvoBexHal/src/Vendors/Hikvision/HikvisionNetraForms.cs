@@ -150,7 +150,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             try
             {
-                remotehandler = HikvisionInterop.NET_DVR_StartRemoteConfig(_userId, 6222, IntPtr.Zero, 0, IntPtr.Zero, IntPtr.Zero);
+                remotehandler = HikvisionInterop.NET_DVR_StartRemoteConfig(_userId, (uint)DeviceConfigCommand.NET_DVR_GET_N_PLUS_ONE_DEVICE_INFO, IntPtr.Zero, 0, IntPtr.Zero, IntPtr.Zero);
                 if (remotehandler == -1)
                 {
                     throw new Exception("SDK NET_DVR_StartRemoteConfig failed - " + GetError());
@@ -249,7 +249,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 ptrremotecfg = Marshal.AllocHGlobal(rcfgsize);
                 Marshal.StructureToPtr(remotecfg, ptrremotecfg, false);
 
-                if (!HikvisionInterop.NET_DVR_RemoteControl(_userId, 6216, ptrremotecfg, (uint)rcfgsize))
+                if (!HikvisionInterop.NET_DVR_RemoteControl(_userId, (uint)DeviceConfigCommand.NET_DVR_ADD_DEVICE, ptrremotecfg, (uint)rcfgsize))
                 {
                     throw new Exception("Can't remotely add hot spare device! - " + GetError());
                 }
