@@ -170,10 +170,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                                 pTrackInputPtr = Marshal.AllocHGlobal(Marshal.SizeOf(startTime));
                                 Marshal.StructureToPtr(startTime, pTrackInputPtr, true);
                                 // Passes the target time as a marshalled DvrTime block with
-                                // ALARM_SPEED_INDEX as the command code, so the recorder gets the
+                                // SetTime as the command code, so the recorder gets the
                                 // position to continue from before it is switched to normal speed
                                 // on the next call.
-                                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, ALARM_SPEED_INDEX, pTrackInputPtr, nInputParamSize, IntPtr.Zero, 0)) HandleError();
+                                if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.SetTime, pTrackInputPtr, nInputParamSize, IntPtr.Zero, 0)) HandleError();
                             }
                             finally
                             {
@@ -287,7 +287,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             // current position as a DvrTime block, then NET_DVR_PLAYNORMAL follows
                             // so normal-speed play continues from that time instead of where the
                             // rewind left off.
-                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, ALARM_SPEED_INDEX, pTrackInputPtr, nInputParamSize, IntPtr.Zero, 0))
+                            if (!HikvisionInterop.NET_DVR_PlayBackControl_V40(camData.PlaybackHandle, (int)PlaybackCommand.SetTime, pTrackInputPtr, nInputParamSize, IntPtr.Zero, 0))
                                 HandleError();
                         }
                         finally
