@@ -22,7 +22,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
         #endregion
 
         #region Private Fields
-        private const int BytesToKilobits = 0x080;
+        private const int KilobitsToBytes = 0x080;
         private Tvr30DeviceConfigurationUI _configurationDeviceUIControl;
 
         private static bool _sdkInitialized = false;
@@ -656,13 +656,13 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             float stillImageBitrateInKbps = BitratesInKbpsStillImages[resIndex, fpsIndex];
             float panningImageBitrateInKbps = BitratesInKbpsPanningImages[resIndex, fpsIndex];
 
-            long stillImageTotalKbps = (long)(stillImageBitrateInKbps * time.TotalSeconds * BytesToKilobits);
-            long panningImageTotalKbps = (long)(panningImageBitrateInKbps * time.TotalSeconds * BytesToKilobits);
+            long stillImageTotalBytes = (long)(stillImageBitrateInKbps * time.TotalSeconds * KilobitsToBytes);
+            long panningImageTotalBytes = (long)(panningImageBitrateInKbps * time.TotalSeconds * KilobitsToBytes);
 
-            long averageTotalKbits = (stillImageTotalKbps + panningImageTotalKbps) / 2L;
-            long paddedKbits = (long)(averageTotalKbits * 0.9f);
+            long averageTotalBytes = (stillImageTotalBytes + panningImageTotalBytes) / 2L;
+            long paddedBytes = (long)(averageTotalBytes * 0.9f);
 
-            return paddedKbits;
+            return paddedBytes;
         }
 
         private static float[,] BitratesInKbpsStillImages = new float[,]
