@@ -438,10 +438,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             string tempFile = Path.GetExtension(filepath).TrimStart(new char[] { '.' });
 
             // From zero to uint.MaxValue seconds covers the whole log.
-            uint timeSpanInSeconds = 0;
+            uint startTimeInSeconds = 0;
             uint EndTimeInSeconds = uint.MaxValue;
-            short StrmWidth = 0;
-            int result = Mv3PlusInterop.SdkShellGetLogFromHDD(connectionPtr, filepath, timeSpanInSeconds, EndTimeInSeconds, StrmWidth, 1, 0);
+            short logType = 0;
+            int result = Mv3PlusInterop.SdkShellGetLogFromHDD(connectionPtr, filepath, startTimeInSeconds, EndTimeInSeconds, logType, 1, 0);
 
             ConnectionClose(connectionPtr);
             if (result != 0)
