@@ -216,9 +216,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 if (fpsRecorded == 0) return;
                 // Milliseconds per frame in whole numbers: 30 fps gives 1000 / 30 = 33, so the
                 // position moves by 33 ms per step.
-                int microSeconds = 1000 / fpsRecorded;
+                int millisecondsPerFrame = 1000 / fpsRecorded;
                 DateTime dateTime = VideoGetTime(channel);
-                dateTime = dateTime.AddMilliseconds(microSeconds);
+                dateTime = dateTime.AddMilliseconds(millisecondsPerFrame);
                 RtspClient.SetVideoDateTime(channel, dateTime);
             }
             catch (Exception ex)
