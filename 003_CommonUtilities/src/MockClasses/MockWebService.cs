@@ -53,9 +53,7 @@ namespace CommonUtilities.MockClasses
 
         public AccessPoint[] GetAccessPoints(string username, string password, int count, int offset)
         {
-            AccessPoint[] accessPoints = new AccessPoint[1];
-
-            return accessPoints;
+            return new AccessPoint[1];
         }
 
         public Controller[] GetController(string username, string password)
@@ -193,14 +191,12 @@ namespace CommonUtilities.MockClasses
 
         public int? ModifyIOBoard(string username, string password, IOBoard ioBoard, Input[] inputs, Output[] outputs)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? ModifyNetworkParameters(string username, string password, NetworkParams networkParams)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public RevisionStatus ModifyUser(string username, string password, User user, out int soapErrorCode)
@@ -211,32 +207,27 @@ namespace CommonUtilities.MockClasses
 
         public int? RebootController(string username, string password)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? DoorUnlock(string username, string password, int devId)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? DoorLock(string username, string password, int devId)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? DoorGrantAccess(string username, string password, int devId)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? DoorNormalMode(string username, string password, int devId)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         // since using webservices to do network testing would make tests asynchronous we decided just to 
@@ -289,20 +280,17 @@ namespace CommonUtilities.MockClasses
 
         public int? UpdateOutputPointState(string username, string password, int devId, int state)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? ModifyTimeDate(string username, string password, TimeDate timeDate)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? ModifyAccessPoint(string username, string password, AccessPoint accessPoint)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
 
@@ -318,20 +306,17 @@ namespace CommonUtilities.MockClasses
 
         public int? ModifyController(string username, string password, Input[] inputs, Output[] outputs)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? AddSchedule(string username, string password, Schedule schedule)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         public int? DeleteSchedule(string username, string password, Schedule schedule)
         {
-            int? result = 0;
-            return result;
+            return 0;
         }
 
         // cards
@@ -577,8 +562,7 @@ namespace CommonUtilities.MockClasses
 
         public int? ModifyEolConfig(string username, string password, EOLConfig eolConfig)
         {
-            int? result = 1;
-            return result;
+            return 1;
         }
         #endregion EOLConfig
 
