@@ -71,8 +71,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
         public static string[] GetSupportedSensitivity()
         {
             // These are ten steps, from 0 to 90 in tens, returned as strings.
-            string[] values = { "0", "10", "20", "30", "40", "50", "60", "70", "80", "90" };
-            return values;
+            return new string[] { "0", "10", "20", "30", "40", "50", "60", "70", "80", "90" };
         }
 
 
@@ -91,9 +90,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 
 
-            object val = xmlserializer.Deserialize(memoryStream);
-
-            return val;
+            return xmlserializer.Deserialize(memoryStream);
         }
 
         private static byte[] StringToUtf8ByteArray(string xmlString)

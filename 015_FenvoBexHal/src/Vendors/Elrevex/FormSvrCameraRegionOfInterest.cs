@@ -248,9 +248,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 SetResolutionOnGrid(_resolution);
                 byte[] data = motionGrid.GetMotionScopeData();
-                List<string> points = motionGrid.UpdatePolygons(data, ColumnsPerRow);
-
-                return points;
+                return motionGrid.UpdatePolygons(data, ColumnsPerRow);
             }
         }
 

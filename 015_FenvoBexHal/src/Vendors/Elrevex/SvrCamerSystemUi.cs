@@ -352,11 +352,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
 			// The "0.00" format rounds, for example "12.3456" becomes "12.35" and "2000000"
 			// becomes "0.00". Output uses the current culture's decimal separator.
-			string returnValue = isValid
+			return isValid
 				? string.Format("{0:0.00}", decimalValue)
 				: "0";
-
-			return returnValue;
 		}
 
 		/// <summary>

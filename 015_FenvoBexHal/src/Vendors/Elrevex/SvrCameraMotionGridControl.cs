@@ -93,9 +93,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             {
                 return CalcWidth();
             }
-            int gridWidth = _resolutionWidth/this._col;
-
-            return gridWidth;
+            return _resolutionWidth/this._col;
         }
 
         private int CalculateHeightFromResolution()
@@ -106,9 +104,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             }
             // Cell height, using integer division: 480 high with 16 rows gives 30. A height of
             // zero falls back to CalcHeight.
-            int gridHeight = _resolutionHeight/_row;
-
-            return gridHeight;
+            return _resolutionHeight/_row;
         }
 
         /// <summary>

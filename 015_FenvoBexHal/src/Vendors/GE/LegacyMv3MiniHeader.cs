@@ -112,7 +112,7 @@ namespace FenvoBex.Hal.Vendors.GE
                 searchResultType = SearchResultType.Protected;
             }
 
-            SearchResult retVal = new SearchResult(
+            return new SearchResult(
                 miniHeader._startTime,
                 miniHeader._endTime,
                 _device,
@@ -122,8 +122,6 @@ namespace FenvoBex.Hal.Vendors.GE
                 "",
                 "",
                 2048);
-
-            return retVal;
         }
     }
 }

@@ -286,15 +286,13 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             // The order must match the row fields written in ExportDataToCsv: start, end, enter
             // count, exit count.
-            var exportHeader = new List<string>
+            return new List<string>
                 {
                     CoordinatorText.GetText(TextId.CommonTextStartTime),
                     CoordinatorText.GetText(TextId.CommonTextEndTime),
                     CoordinatorText.GetText(TextId.HikvisionDeviceObjectCountingStatisticsExportColEnterCount),
                     CoordinatorText.GetText(TextId.HikvisionDeviceObjectCountingStatisticsExportColExitCount),
                 };
-
-            return exportHeader;
         }        
 
         /// <summary>

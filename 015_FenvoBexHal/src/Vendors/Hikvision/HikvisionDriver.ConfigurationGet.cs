@@ -43,13 +43,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 _configurationDeviceUiControl.CameraManufacturers = CameraIpGetManufacturerInfoList();
             }
 
-            var cfgForm = new FormDeviceConfiguration
+            return new FormDeviceConfiguration
             {
                 ConfigurationControl = _configurationDeviceUiControl,
                 DeviceDriver = this
             };
-
-            return cfgForm;
         }
 
         #endregion

@@ -776,14 +776,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             _configurationNetraDeviceUiControl = new Tvn10DeviceConfigurationUi(stateDevice0);
             _configurationNetraDeviceUiControl.CameraManufacturers = CameraIpGetManufacturerInfoList();
 
-            Form form =  new FormDeviceConfiguration
+            return new FormDeviceConfiguration
             {
                 ConfigurationControl =
                     _configurationNetraDeviceUiControl,
                 DeviceDriver = this
             };
-
-            return form;
         }
         #endregion // Device Configuration UI
 

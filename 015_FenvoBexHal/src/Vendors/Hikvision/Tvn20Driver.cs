@@ -1047,13 +1047,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
       _configurationDeviceUiControl = new Tvn20DeviceConfigurationUi(StateDevice);
 
-      FormDeviceConfiguration form = new FormDeviceConfiguration
+      return new FormDeviceConfiguration
       {
         ConfigurationControl = _configurationDeviceUiControl,
         DeviceDriver = this
       };
-
-      return form;
     }
 
     /// <summary>   Configuration camera is valid. </summary>

@@ -272,7 +272,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
         protected override NetworkConfiguration GetNetworkConfig()
         {
-            var networkConfig = new NetworkConfiguration
+            return new NetworkConfiguration
                                     {
                                         NetworkSettings = GetConfigurationForNetwork_V30(),
                                         NtpSettings = GetConfigurationForNetworkNtp(),
@@ -280,7 +280,6 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                                         NfsSettings = GetConfigurationForNetworkNfs(),
                                         EmailSettings = GetConfigurationForNetworkEmail_V30()
                                     };
-            return networkConfig;
         }
 
 

@@ -211,9 +211,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         /// <returns></returns>
         public VisioWaveConfiguration SaveBulkState()
         {
-            VisioWaveConfiguration vosConfig = new VisioWaveConfiguration();
-          
-            return vosConfig;
+            return new VisioWaveConfiguration();
         }
 
         #region Text Localizatoin Methods
