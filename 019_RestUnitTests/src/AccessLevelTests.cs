@@ -243,14 +243,13 @@ namespace RestUnitTests
         /// </summary>
         protected override List<KeyValuePair<string, string>> GetFunctions()
         {
-            List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>{
+            return new List<KeyValuePair<string, string>>{
                 new KeyValuePair<string, string>("GET", "/accessLevels"),
                 new KeyValuePair<string, string>("POST", "/accessLevels"),
                 new KeyValuePair<string, string>("GET", "/accessLevels/{int}"),
                 new KeyValuePair<string, string>("PUT", "/accessLevels/{int}"),
                 new KeyValuePair<string, string>("DELETE", "/accessLevels/{int}"),
             };
-            return pairs;
         }
         
         /// <summary>

@@ -51,13 +51,12 @@ namespace RestUnitTests
         protected override List<KeyValuePair<string, string>> GetFunctions()
         {
             // These are the method and path pairs the base class exercises for this service.
-            var list = new List<KeyValuePair<string, string>>()
+            return new List<KeyValuePair<string, string>>()
                        {
                            new KeyValuePair<string, string>("GET", "/events"),
                            new KeyValuePair<string, string>("POST", "/events"),
                            new KeyValuePair<string, string>("GET", "/events/{int}")
                        };
-            return list;
         }
 
         /// <summary>
