@@ -392,8 +392,7 @@ namespace InstallationWizard.Views
         {
             // App.LCID must be a valid culture identifier, or the constructor throws and the page
             // is not created.
-            System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo(App.LCID);
-            InstallationWizard.Properties.Resources.Culture = cultureInfo;
+            InstallationWizard.Properties.Resources.Culture = new System.Globalization.CultureInfo(App.LCID);
         }
 
 		/// <summary>
