@@ -262,8 +262,7 @@ namespace ImportExportWizard.Data
         /// </summary>
 		public void AddColumnSeparator()
 		{
-			var seperator = new System.Windows.Controls.Separator();
-			_dataSetColumns.Add(seperator);
+			_dataSetColumns.Add(new System.Windows.Controls.Separator());
 			// Adding to both lists gives the separator one position in each. The spelling matches
 			// ImportExportConstants.SEPARATOR.
 			AddMetaData("[Seperator]");

@@ -390,8 +390,7 @@ namespace ImportExportWizard.Reports
       HtmlTableCell cell = new HtmlTableCell();
       cell.ColSpan = colSpan;
       cell.Width = width;
-      LiteralControl control = new LiteralControl(System.Net.WebUtility.HtmlEncode(data));
-      cell.Controls.Add(control);
+      cell.Controls.Add(new LiteralControl(System.Net.WebUtility.HtmlEncode(data)));
       return cell;
     }
     /// <summary>

@@ -91,8 +91,7 @@ namespace ImportExportWizard.Views
         /// </summary>
         private void SetCulture()
         {
-            CultureInfo cultureInfo = new CultureInfo(App.LCID);
-            ImportExportWizard.Properties.Resources.Culture = cultureInfo;
+            ImportExportWizard.Properties.Resources.Culture = new CultureInfo(App.LCID);
         }
 
         #endregion
