@@ -90,8 +90,7 @@ namespace PanelUpgradeWizard.Views
 		private void SetCulture()
 		{
 			// Force gui culture to match users locale settings.
-			var cultureInfo = new CultureInfo(App.LCID);
-			PanelUpgradeWizard.Properties.Resources.Culture = cultureInfo;
+			PanelUpgradeWizard.Properties.Resources.Culture = new CultureInfo(App.LCID);
 
 			// HACK - this triggers the translations at start up. Currently we do not have a way to do this otherwise.
 			// ReSharper disable once UnusedVariable
