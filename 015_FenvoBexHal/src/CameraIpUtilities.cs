@@ -166,8 +166,7 @@ namespace FenvoBex.Hal
 
             foreach (XElement model in camerasByManufacturer)
             {
-                CameraModelInfo cameraModel = CameraIpUtilities.GetCameraModelInfo(model);
-                manufacturer.CameraModels.Add(cameraModel);
+                manufacturer.CameraModels.Add(CameraIpUtilities.GetCameraModelInfo(model));
             }
 
             // Sort the values
@@ -519,8 +518,7 @@ namespace FenvoBex.Hal
                         // DefaultProperties and Capabilities go through ConfigUtilities as whole
                         // elements here, and Capabilities is then also read field by field as in
                         // the XElement overload, which maps both field by field.
-                        CameraIpDefaultProperties ccp = (CameraIpDefaultProperties)ConfigUtilities.GetDeserializedObjectFromXml(typeof(CameraIpDefaultProperties), cm.Element("DefaultProperties").ToString(), "DefaultProperties");
-                        cameraModelInfo.DefaultProperties = ccp;
+                        cameraModelInfo.DefaultProperties = (CameraIpDefaultProperties)ConfigUtilities.GetDeserializedObjectFromXml(typeof(CameraIpDefaultProperties), cm.Element("DefaultProperties").ToString(), "DefaultProperties");
                     }
 
                     if (cm.Element("Capabilities") != null)

@@ -292,8 +292,7 @@ namespace FenvoBex.Hal
 
             foreach (var model in res)
             {
-                CameraModelInfo cmi = GetCameraModelInfo(model);
-                manufacturer.CameraModels.Add(cmi);
+                manufacturer.CameraModels.Add(GetCameraModelInfo(model));
             }
 
             var sorter = new CmiSorter();

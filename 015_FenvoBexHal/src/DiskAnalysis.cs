@@ -463,8 +463,7 @@ namespace FenvoBex.Hal
                 // day 1 12:00:01 to day 3 12:59:59, one second inside each edge.
                 if ((searchResult.StartTime - oldTrack.EndTime).TotalDays >= compressedTimeDays)
                 {
-                    var newClip = new TrackClipTimeGap(oldTrack.EndTime.AddSeconds(1), searchResult.StartTime.AddSeconds(-1));
-                    trackClips[cameraNuber].Add(newClip);
+                    trackClips[cameraNuber].Add(new TrackClipTimeGap(oldTrack.EndTime.AddSeconds(1), searchResult.StartTime.AddSeconds(-1)));
                 }
             }
         }

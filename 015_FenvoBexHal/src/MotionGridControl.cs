@@ -569,8 +569,7 @@ namespace FenvoBex.Hal
             if(_usedRegions == true)
             {
                 // Region mode selects the whole control as a single rectangle.
-                Rectangle rect = new Rectangle(0, 0, Width, Height);
-                _selectedCells.Add(rect);
+                _selectedCells.Add(new Rectangle(0, 0, Width, Height));
                 return;                
             }
             for (int c = 0; c < _col; c++)

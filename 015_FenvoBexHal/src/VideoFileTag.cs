@@ -991,8 +991,7 @@ namespace FenvoBex.Hal
                 {
                     IntPtr ptr = Marshal.AllocHGlobal(bufferSize);
                     Marshal.Copy(buffer, 0, ptr, bufferSize);
-                    BookmarkInfo bookmarkInfo = (BookmarkInfo)Marshal.PtrToStructure(ptr, typeof(BookmarkInfo));
-                    bookmarks.Add(bookmarkInfo);
+                    bookmarks.Add((BookmarkInfo)Marshal.PtrToStructure(ptr, typeof(BookmarkInfo)));
                     Marshal.FreeHGlobal(ptr);
                 }
             }
@@ -1093,8 +1092,7 @@ namespace FenvoBex.Hal
                 {
                     IntPtr ptr = Marshal.AllocHGlobal(bufferSize);
                     Marshal.Copy(buffer, 0, ptr, bufferSize);
-                    MetadataSettings metadataSettings = (MetadataSettings)Marshal.PtrToStructure(ptr, typeof(MetadataSettings));
-                    metadataSettingsList.Add(metadataSettings);
+                    metadataSettingsList.Add((MetadataSettings)Marshal.PtrToStructure(ptr, typeof(MetadataSettings)));
                     Marshal.FreeHGlobal(ptr);
                 }
             }
@@ -1393,8 +1391,7 @@ namespace FenvoBex.Hal
             // Version 4.0 has a fixed size of 137 bytes: 16 + 32 + 32 + 2 + 16 + 16 + 1 + 16 + 1 =
             // 132 bytes of fields plus the 5 trailing version and "TAG" bytes. Titles here are 32
             // bytes, not 100.
-            long position = fileStream.Seek(-VideoFileTagVersion40Size, SeekOrigin.End);
-            _startOfHalFooterPosition = position;
+            _startOfHalFooterPosition = fileStream.Seek(-VideoFileTagVersion40Size, SeekOrigin.End);
 
             fileStream.Read(deviceType, 0, deviceType.Length);
             fileStream.Read(deviceTitle, 0, 32);
@@ -1420,8 +1417,7 @@ namespace FenvoBex.Hal
 
             // Version 4.1 has a fixed size of 277 bytes: 16 + 100 + 100 + 2 + 16 + 16 + 1 + 16 + 1
             // + 4 = 272 bytes of fields plus the 5 trailing bytes.
-            long position = fileStream.Seek(-VideoFileTagVersion41Size, SeekOrigin.End);
-            _startOfHalFooterPosition = position;
+            _startOfHalFooterPosition = fileStream.Seek(-VideoFileTagVersion41Size, SeekOrigin.End);
 
             fileStream.Read(deviceType, 0, deviceType.Length);
             fileStream.Read(deviceTitle, 0, DeviceTitleSize);
