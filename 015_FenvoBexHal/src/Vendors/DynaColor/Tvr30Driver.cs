@@ -1869,8 +1869,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                             if (searchData.EventTime >= searchRequest.FromDate && searchData.EventTime <= searchRequest.ToDate)
                             {
-                                SearchResult result = new SearchResult(searchData.EventTime, searchData.EventTime.Add(new TimeSpan(0, 0, 1)), Device, searchData.Channel, SearchResultType.Text, string.Empty, searchRequest.TextToFind, string.Empty, 0L);
-                                results.Add(result);
+                                results.Add(new SearchResult(searchData.EventTime, searchData.EventTime.Add(new TimeSpan(0, 0, 1)), Device, searchData.Channel, SearchResultType.Text, string.Empty, searchRequest.TextToFind, string.Empty, 0L));
                             }
                         }
 
@@ -1972,8 +1971,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                         foundIndexes.Add(searchData.EventIndex);
 
-                        SearchResult result = new SearchResult(searchData.EventTime, searchData.EventTime.Add(new TimeSpan(0, 0, 5)), Device, searchData.Channel, searchData.TrackClipType, string.Empty, Enum.GetName(typeof(SearchResultType), searchData.TrackClipType), string.Empty, 0L);
-                        results.Add(result);
+                        results.Add(new SearchResult(searchData.EventTime, searchData.EventTime.Add(new TimeSpan(0, 0, 5)), Device, searchData.Channel, searchData.TrackClipType, string.Empty, Enum.GetName(typeof(SearchResultType), searchData.TrackClipType), string.Empty, 0L));
 
                         if (worker.CancellationPending)
                         {

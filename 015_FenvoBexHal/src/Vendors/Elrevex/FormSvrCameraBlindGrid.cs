@@ -223,10 +223,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             textBoxTitle.Text = cameraDriverSettings.RoiCameraBlind.Blindcamera.Title;
             // EventMode false, or an empty or null Alarm, converts to 0, which selects the first enum
             // name. A number past the last item makes SelectedIndex throw.
-            int recEventModeIndex = Convert.ToInt32(svrStateCamera.CameraEvent.BlindRoi.EventMode);
-            comboBoxRecording.SelectedIndex = recEventModeIndex;
-            int alarmIndex = Convert.ToInt32(svrStateCamera.CameraEvent.BlindRoi.Alarm);
-            comboBoxAlarm.SelectedIndex = alarmIndex;
+            comboBoxRecording.SelectedIndex = Convert.ToInt32(svrStateCamera.CameraEvent.BlindRoi.EventMode);
+            comboBoxAlarm.SelectedIndex = Convert.ToInt32(svrStateCamera.CameraEvent.BlindRoi.Alarm);
             // Sensitivity is matched by text against the supported-sensitivity list.
             comboBoxMotionSensitivity.Text = Convert.ToString(svrStateCamera.CameraEvent.BlindRoi.Threshold);
         }

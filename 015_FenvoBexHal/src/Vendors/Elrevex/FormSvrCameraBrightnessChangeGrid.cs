@@ -205,12 +205,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // The stored values are indices into the enum-name lists from PopulateComboboxes, so
             // the enum order must not change. An index outside the list throws
             // ArgumentOutOfRangeException.
-            int indexEventMode = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.EventMode);
-            comboBoxRecording.SelectedIndex = indexEventMode;
-            int indexAlarm = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.Alarm);
-            comboBoxAlarm.SelectedIndex = indexAlarm;
-            int indexDirection = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.Direction);
-            comboBoxDirection.SelectedIndex = indexDirection;
+            comboBoxRecording.SelectedIndex = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.EventMode);
+            comboBoxAlarm.SelectedIndex = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.Alarm);
+            comboBoxDirection.SelectedIndex = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.Direction);
             // The designer sets no Maximum, so the control's default range of 0 to 100 applies. A
             // stored Duration outside it throws.
             numericUpDownDuration.Value = Convert.ToInt32(cameraState.CameraEvent.BrightnessRoi.Duration);

@@ -425,8 +425,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                     if (ctrl.IsMonChecked || ctrl.IsTueChecked || ctrl.IsWedChecked || ctrl.IsThuChecked || ctrl.IsFriChecked || ctrl.IsSatChecked || ctrl.IsSunChecked ||
                         ctrl.IsH1Checked || ctrl.IsH2Checked || ctrl.IsH3Checked || ctrl.IsH4Checked || ctrl.IsH5Checked || ctrl.IsH6Checked || ctrl.IsH7Checked || ctrl.IsH8Checked)
                     {
-                        SvrStateDevice.StateInterval interval = SetValuesToModifiedIntervalData((CustomRowControlForIntervalData)item);
-                        intervalList.Add(interval);
+                        intervalList.Add(SetValuesToModifiedIntervalData((CustomRowControlForIntervalData)item));
                         isEmpty = false;
                     }
                 }

@@ -197,8 +197,7 @@ namespace FenvoBex.Hal.Vendors.GE
             CameraData CD = GetCameraData(video);
            // The last image is frozen as the surface background so the view keeps a picture while
            // the stream is not drawn.
-           System.Drawing.Image pausedImage = GetCameraImageOnPause(CD.Video.DrawingSurface);
-            CD.Video.DrawingSurface.BackgroundImage = pausedImage;
+            CD.Video.DrawingSurface.BackgroundImage = GetCameraImageOnPause(CD.Video.DrawingSurface);
             CD.Video.DrawingSurface.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             SetVideoState(video, VideoState.LivePaused);
 			FireCommandVideoCompleted(video, Command.LivePause);

@@ -20,8 +20,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             ShowRecordingType(false);
 
             // The looked-up title replaces the designer text.
-            string title = CoordinatorText.GetText(TextId.HikvisionMotionScheduleSetupTitle);
-            Text = title;
+            Text = CoordinatorText.GetText(TextId.HikvisionMotionScheduleSetupTitle);
         }
 
         public override bool Save()

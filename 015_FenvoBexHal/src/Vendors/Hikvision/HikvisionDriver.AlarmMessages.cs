@@ -883,8 +883,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             // The enter and leave counts are also attached as a Tag so that consumers can read the
             // numbers without parsing the message text.
-            NotificationInfo notificationInfo = new NotificationInfo(pdcAlarmResult.EnterNum, pdcAlarmResult.LeaveNum);
-            eventNotification.Tag = notificationInfo;
+            eventNotification.Tag = new NotificationInfo(pdcAlarmResult.EnterNum, pdcAlarmResult.LeaveNum);
             
             // The device channel is 1-based and converted to 0-based. Channel 3 becomes camera 2,
             // and 0 or a negative value becomes 0.

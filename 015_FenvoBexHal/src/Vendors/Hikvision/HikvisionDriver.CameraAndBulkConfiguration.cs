@@ -179,8 +179,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var configurations = new List<ConfigurationCameraInterop>();
             // Only the requested camera is fetched. CameraConfiguration then holds a single entry
             // at index 0, whatever the camera's number.
-            var config = GetCameraConfig(camera.Number);
-            configurations.Add(config);
+            configurations.Add(GetCameraConfig(camera.Number));
             _configurationDevice.CameraConfiguration = configurations;
             _configurationDevice.InputAlarms = GetInputAlarms();
             _configurationDevice.OutputAlarms = GetOutputAlarms();

@@ -402,8 +402,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
 			// Fans
 			// no fans are defined for the hikvision
-			DeviceDiagnostics.Fan fan = new DeviceDiagnostics.Fan();
-			diagnostics.Fans.Add(fan);
+			diagnostics.Fans.Add(new DeviceDiagnostics.Fan());
 			// Model name
 			diagnostics.ModelName = DeviceTypeConverter.GetDisplayText(_device.Type);
 
@@ -487,8 +486,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
 			// Fans
 			// no fans are defined for the hikvision
-			DeviceDiagnostics.Fan fan = new DeviceDiagnostics.Fan();
-			diagnostics.Fans.Add(fan);
+			diagnostics.Fans.Add(new DeviceDiagnostics.Fan());
 			// Model name
 			diagnostics.ModelName = DeviceTypeConverter.GetDisplayText(_device.Type);
 

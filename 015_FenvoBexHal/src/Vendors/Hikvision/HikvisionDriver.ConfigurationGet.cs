@@ -228,8 +228,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var alarmInCfgs = new List<INET_DVR_ALARMINCFG>();
             for (int alarmInNumber = 0; alarmInNumber < _maxInputAlarms; alarmInNumber++)
             {
-                var alarmInCfg = GetAlarmInConfig_V30(alarmInNumber);
-                alarmInCfgs.Add(alarmInCfg);
+                alarmInCfgs.Add(GetAlarmInConfig_V30(alarmInNumber));
             }
             return (alarmInCfgs);
         }
@@ -244,8 +243,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             var alarmOutCfgs = new List<INET_DVR_ALARMOUTCFG>();
             for (int alarmOutgNumber = 0; alarmOutgNumber < _maxOutputAlarms; alarmOutgNumber++)
             {
-                var alarmOutCfg = GetAlarmOutConfig_V30(alarmOutgNumber);
-                alarmOutCfgs.Add(alarmOutCfg);
+                alarmOutCfgs.Add(GetAlarmOutConfig_V30(alarmOutgNumber));
             }
             return (alarmOutCfgs);
         }

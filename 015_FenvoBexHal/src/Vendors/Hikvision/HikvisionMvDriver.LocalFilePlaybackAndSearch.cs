@@ -301,8 +301,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // GetEventPriority later matches results against them by event name.
                 for (int i = 0; i < 21; i++)
                 {
-                    NET_MV_EVENTHANDLE_CFG mvEventHandleConfig = GetMvEventHandleConfig(i + 1);
-                    _eventsConfig.Add(mvEventHandleConfig);
+                    _eventsConfig.Add(GetMvEventHandleConfig(i + 1));
                     // The cancellation check comes after each config read, so a cancelled search
                     // returns before any device file search starts.
                     if (worker.CancellationPending)

@@ -152,8 +152,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             {
                 if (i < _maxInputAlarms)
                 {
-                    INET_DVR_ALARMINCFG cfg = GetAlarmInConfig_V30(i);
-                    alarmInCfg.Add(cfg);
+                    alarmInCfg.Add(GetAlarmInConfig_V30(i));
                 }
                 else
                     alarmInCfg.Add(null);

@@ -215,14 +215,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         workstate = CoordinatorText.GetText(TextId.HikvisionDeviceHotSpareWorkStatusAbnormal);
                     }
 
-                    RemoteWorkingDevices remotedevice = new RemoteWorkingDevices(index, ipaddr, connectstate, workstate, false);
-                    _workdevList.Add(remotedevice);
+                    _workdevList.Add(new RemoteWorkingDevices(index, ipaddr, connectstate, workstate, false));
                 }
                 else // Non-Monitored Device
                 {
                     index = string.Format("{0}", ++non_monitorid);
-                    RemoteDeviceList remotedevice = new RemoteDeviceList(index, ipaddr);
-                    _deviceList.Add(remotedevice);
+                    _deviceList.Add(new RemoteDeviceList(index, ipaddr));
                     // Maps the zero-based position in the unmonitored list to the device's index
                     // in workdevices. For example, workdevices [monitored, unmonitored, monitored,
                     // unmonitored] gives unmonitored rows numbered 1 and 2, and the map {0:1,
@@ -517,14 +515,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             // redundant device.
                             if (devinfo.Type == 0) // WORK DEVICE INFO
                             {
-                                NET_DVR_WORKING_DEVICE_INFO wkdevice = devinfo.unionDevInfo.InitWorkingDeviceInfo();
-                                newworkdevices.Add(wkdevice);
+                                newworkdevices.Add(devinfo.unionDevInfo.InitWorkingDeviceInfo());
 
                             }
                             else // REDUNDANT DEVICE INFO
                             {
-                                NET_DVR_REDUNDANT_DEVICE_INFO rddevice = devinfo.unionDevInfo.InitRedundantDeviceInfo();
-                                newredundantdevices.Add(rddevice);
+                                newredundantdevices.Add(devinfo.unionDevInfo.InitRedundantDeviceInfo());
                             }
                             break;
                         case (int)RemoteConfigStatus.NET_SDK_GET_NEXT_STATUS_FAILED:

@@ -1044,8 +1044,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             if (deviceStateObject == null)
             {
                 // A blank bulk template is built with DefaultCameras - 1 cameras.
-                HikvisionStateDevice deviceState = new HikvisionStateDevice(this, this.DefaultCameras - 1);
-                deviceStateObject = deviceState;
+                deviceStateObject = new HikvisionStateDevice(this, this.DefaultCameras - 1);
                 configMode = ConfigMode.BulkBlank;
             }
             HikvisionStateDevice configXML = (HikvisionStateDevice)deviceStateObject;

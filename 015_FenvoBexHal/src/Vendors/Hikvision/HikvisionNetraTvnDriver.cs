@@ -2470,8 +2470,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 vosConfig.Device.Network.DefaultGateway = devInterop.NetworkConfig.NetworkSettings.GatewayIp;
             }
 
-            string xmlConfig2 = VosConfigurationToXml(vosConfig);
-            camera.Settings = xmlConfig2;
+            camera.Settings = VosConfigurationToXml(vosConfig);
 
             ConfigurationCameraD105Set(camera);
         }
@@ -2849,8 +2848,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     return;
                 }
 
-                NET_DVR_IPPARACFG_V40 ipParaCfg = (NET_DVR_IPPARACFG_V40)Marshal.PtrToStructure(buffer, typeof(NET_DVR_IPPARACFG_V40));
-                _configurationDevice.IpParamCfgs.Add(ipParaCfg);
+                _configurationDevice.IpParamCfgs.Add((NET_DVR_IPPARACFG_V40)Marshal.PtrToStructure(buffer, typeof(NET_DVR_IPPARACFG_V40)));
             }
             finally
             {
@@ -3498,8 +3496,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     throw new Exception("SDK call failed cannot get Ip camera information: " + GetErrorMessage());
                 }
 
-                NET_DVR_IPPARACFG_V31 ipParaCfg = (NET_DVR_IPPARACFG_V31)Marshal.PtrToStructure(buffer, typeof(NET_DVR_IPPARACFG_V31));
-                _configurationDevice.IPPARACFG = ipParaCfg;
+                _configurationDevice.IPPARACFG = (NET_DVR_IPPARACFG_V31)Marshal.PtrToStructure(buffer, typeof(NET_DVR_IPPARACFG_V31));
             }
             finally
             {

@@ -1305,8 +1305,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
   private void checkBoxActivateAlarmFramerate_CheckedChanged(object sender, EventArgs e)
   {
-   bool isChecked = checkBoxActivateAlarmFramerate.Checked;
-   groupBoxSelectProtectedCameras.Enabled = isChecked;
+   groupBoxSelectProtectedCameras.Enabled = checkBoxActivateAlarmFramerate.Checked;
    // Reloads protected cameras from the stored event, dropping unsaved ticks in that group. This
    // needs _selectedEventState set.
    LoadSelectedCameras(groupBoxSelectProtectedCameras, _selectedEventState.ActivatedEventRecordingCameras);

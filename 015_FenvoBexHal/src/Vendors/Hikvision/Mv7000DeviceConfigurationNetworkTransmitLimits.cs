@@ -68,8 +68,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     int index = Convert.ToInt32(checkboxValue.Tag);
                     // The list must have more entries than the highest tag, 15, or indexing
                     // throws.
-                    bool check = values[index];
-                    checkboxValue.Checked = check;
+                    checkboxValue.Checked = values[index];
                 }
             }
         }

@@ -556,8 +556,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             int rindex = (sender as DataGridViewComboBoxEditingControl).EditingControlRowIndex;
             // Index 0 is Timeout, so every other mode locks the row's duration cell. Unlike
             // LoadData, the cell's value is not reset to 0 here.
-            bool value = index > 0;
-            dataGridViewNotification.Rows[rindex].Cells[8].ReadOnly = value;
+            dataGridViewNotification.Rows[rindex].Cells[8].ReadOnly = index > 0;
         }
 
         private void checkBoxGsensorEnable_CheckedChanged(object sender, EventArgs e)

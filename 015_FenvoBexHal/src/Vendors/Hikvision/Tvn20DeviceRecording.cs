@@ -124,8 +124,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         /// </summary>
         protected override void InitCompressionControlsForEncoderCamera()
         {
-            var audioEncoderCameraEnabled = AudioEncoderCameraEnable(_currentCameraState.CameraIndex);
-            checkBoxStreamAudio.Enabled = audioEncoderCameraEnabled;
+            checkBoxStreamAudio.Enabled = AudioEncoderCameraEnable(_currentCameraState.CameraIndex);
 
             if (_currentStreamIndex > 1)
             {

@@ -249,8 +249,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         cData = new CameraData(this);
         if (IsEncoder(devInfo.IpcValue))
         {
-          Encoder encoder = Device.Encoders.Find(e => e.Address == devInfo.IpAddress.IpAddress);
-          camera.Device = encoder;
+          camera.Device = Device.Encoders.Find(e => e.Address == devInfo.IpAddress.IpAddress);
           cData.EncoderCameraNumber = chanInfo.Channel - 1;
           CameraSettings settings = new CameraSettings();
           settings.EncoderCameraNumber = chanInfo.Channel - 1;
@@ -715,8 +714,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         config.Device.Network.DefaultGateway = configDevice.NetworkConfig.NetworkSettings.GatewayIp;
       }
 
-      string newConfigXml = VosConfigurationToXml(config);
-      camera.Settings = newConfigXml;
+      camera.Settings = VosConfigurationToXml(config);
       ConfigurationCameraD105Set(camera);
     }
 
@@ -935,8 +933,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         config.Device.SerialPortList[0].BaudRate = (VisioWaveConfigurationDeviceSerialPortBaudRate)ConfigUtilities.GetEnumValueFromEnumAttribute(typeof(VisioWaveConfigurationDeviceSerialPortBaudRate), Convert.ToString(camera.PtzBaudRate));
       }
 
-      string xml = VosConfigurationToXml(config);
-      camera.Settings = xml;
+      camera.Settings = VosConfigurationToXml(config);
       ConfigurationCameraD105Set(camera);
       // The configuration must be saved before the camera is rebooted.
       if (rebootCamera)
@@ -1982,8 +1979,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             }
 
             // Hikvision has no unique key for result so we will just register the camera # as the key
-            SearchResult tr = new SearchResult(start, end, Device, camera, _searchResulType, _searchResultDescription, string.Empty, string.Empty, 0);
-            _searchResults.Add(tr);
+            _searchResults.Add(new SearchResult(start, end, Device, camera, _searchResulType, _searchResultDescription, string.Empty, string.Empty, 0));
             return true;
 
           case SearchResponse.IsFinding:

@@ -69,8 +69,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             for (int i = 0; i < _numberOfAlarmOutputs; i++)
             {
                 // Output index 0 is labelled "A->1".
-                string name = "A->" + (i + 1);
-                chkListBoxTriggerAlmOut.Items.Add(name);
+                chkListBoxTriggerAlmOut.Items.Add("A->" + (i + 1));
             }
         }
 

@@ -279,8 +279,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // Indexes run from 0 to the count read at login; a zero count gives an empty list.
             for (int i = 0; i < this._maxInputAlarms; i++)
             {
-                INET_DVR_ALARMINCFG config = GetAlarmInConfig_V30(i);
-                alarms.Add(config);
+                alarms.Add(GetAlarmInConfig_V30(i));
             }
             return alarms;
         }
@@ -290,8 +289,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             List<INET_DVR_ALARMOUTCFG> alarms = new List<INET_DVR_ALARMOUTCFG>();
             for (int i = 0; i < this._maxOutputAlarms; i++)
             {
-                INET_DVR_ALARMOUTCFG config = GetAlarmOutConfig_V30(i);
-                alarms.Add(config);
+                alarms.Add(GetAlarmOutConfig_V30(i));
             }
             return alarms;
         }
@@ -422,8 +420,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             int numChannels = _configurationDevice.NumberOfChannels;
             for (int i = 0; i < numChannels; i++)
             {
-                ConfigurationCameraInterop config = GetCameraConfig(i);
-                cameraConfig.Add(config);
+                cameraConfig.Add(GetCameraConfig(i));
             }
 
             return cameraConfig;

@@ -162,8 +162,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (alarm < _maxInputAlarms)
                 {
                     // analog alarm ins
-                    var temp = GetAlarmInConfig_V30(alarm);
-                    alarmInputs.Add(temp);
+                    alarmInputs.Add(GetAlarmInConfig_V30(alarm));
                 }
                 else
                 {
@@ -182,8 +181,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (alarmsList[alarm].IpId > 0)
                 {
                     // For IP alarms, their position starts after the maximum number of alarm inputs on the DVR
-                    var temp = GetAlarmInConfig_V30(alarm + 32);
-                    alarmInputs.Add(temp);
+                    alarmInputs.Add(GetAlarmInConfig_V30(alarm + 32));
                 }
                 else
                 {
@@ -202,8 +200,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (alarm < _maxOutputAlarms)
                 {
                     // analog alarm outs
-                    var temp = GetAlarmOutConfig_V30(alarm);
-                    alarmOutputs.Add(temp);
+                    alarmOutputs.Add(GetAlarmOutConfig_V30(alarm));
                 }
                 else
                 {
@@ -221,8 +218,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                     if (IsIPCameraOnlineForAlarmOut(alarmsList[alarm].IpId))
                     {
                         // For IP alarms, their position starts after the maximum number of alarm inputs/outputs on the DVR
-                        var temp = GetAlarmOutConfig_V30(alarm + 32);
-                        alarmOutputs.Add(temp);
+                        alarmOutputs.Add(GetAlarmOutConfig_V30(alarm + 32));
                     }
                     else
                     {

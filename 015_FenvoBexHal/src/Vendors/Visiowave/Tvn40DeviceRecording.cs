@@ -866,8 +866,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             // entries they walk, and row index always equals dictionary key.
             for (int i = 0; i < _totalRecordedStreams; i++)
             {
-                DataGridViewRow newRow = new DataGridViewRow();
-                dataGridViewStreamDetail.Rows.Add(newRow);
+                dataGridViewStreamDetail.Rows.Add(new DataGridViewRow());
                 var rowInfo = new CameraRecordingRowInfo(i);
                 _recordingRowInfo.Add(i, rowInfo);
             }

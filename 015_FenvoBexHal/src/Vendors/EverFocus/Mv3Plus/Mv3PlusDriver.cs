@@ -2278,8 +2278,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             {                               
                 if (cameraData.Video != null && cameraData.HasVideo && cameraData.Video.State != VideoState.Closed && cameraData.Video.DrawingSurface != null)
                 {
-                    Bitmap bitmap = ExportSnapshot(cameraData.Video);
-                    cameraData.Video.DrawingSurface.BackgroundImage = bitmap;
+                    cameraData.Video.DrawingSurface.BackgroundImage = ExportSnapshot(cameraData.Video);
                     cameraData.Video.DrawingSurface.BackgroundImageLayout = ImageLayout.Stretch;
                 }
             }

@@ -853,8 +853,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     Mv3PlusInterop.SdkShellGetTableInfo(connectionPtr, 1, out responseSize, vehiclesTablePtr);
                     // The caddy title is the last non-empty vehicle name in table order. This also
                     // raises the shared latestVehicelIndex.
-                    string lastUsedVehicleId = LastUsedVehicleIdRetrieve(vehiclesTablePtr, responseSize);
-                    device.Title = lastUsedVehicleId;
+                    device.Title = LastUsedVehicleIdRetrieve(vehiclesTablePtr, responseSize);
                 }
             }
             catch (Exception ex)
