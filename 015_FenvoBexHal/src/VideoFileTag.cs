@@ -126,8 +126,8 @@ namespace FenvoBex.Hal
             deviceTitle = new byte[DeviceTitleSize];
             cameraNumberMask = new byte[CameraNumberMaskSize];
             cameraTitles = new byte[CameraTitlesSize];
-            videoStartTime = new byte[16];
-            videoEndTime = new byte[16];
+            videoStartTime = new byte[VideoStartTimeSize];
+            videoEndTime = new byte[VideoEndTimeSize];
             showDateTime = new byte[ShowDateTimeSize];
             timeZoneOffset = new byte[TimeZoneOffsetSize];
             fileIsEncrypted = new byte[FileIsEncryptedSize];
@@ -504,12 +504,12 @@ namespace FenvoBex.Hal
         {
             string version = "0.0";
 
-            byte[] tags = new byte[3];
+            byte[] tags = new byte[TagSize];
 
             using (FileStream fileStream = File.OpenRead(filePath))
             {
-                fileStream.Seek(-3, SeekOrigin.End);//version 3.1.  Get the last 3 char to see if there is a "TAG"      
-                fileStream.Read(tags, 0, 3);
+                fileStream.Seek(-TagSize, SeekOrigin.End);//version 3.1.  Get the last 3 char to see if there is a "TAG"      
+                fileStream.Read(tags, 0, TagSize);
                 if (Encoding.ASCII.GetString(tags) != "TAG")
                 {
                     version = "3.1";
@@ -517,8 +517,8 @@ namespace FenvoBex.Hal
                 else
                 {
                     fileStream.Seek(-5, SeekOrigin.End);
-                    fileStream.Read(versionMajor, 0, 1);
-                    fileStream.Read(versionMinor, 0, 1);
+                    fileStream.Read(versionMajor, 0, VersionMajorSize);
+                    fileStream.Read(versionMinor, 0, VersionMinorSize);
                     version = TagVersion;
                 }
 
@@ -679,7 +679,7 @@ namespace FenvoBex.Hal
             // through the end of the file: the bytes written so far plus the 4-byte size itself,
             // the two version bytes and "TAG". A reader finds the size 9 bytes from the end and
             // gets the footer start as file length minus size.
-            int fileTagSize = (int)(fileStream.Position - _startOfHalFooterPosition) + 4 + 1 + 1 + 3;// tag size + versionMajor + versionMinor + tag
+            int fileTagSize = (int)(fileStream.Position - _startOfHalFooterPosition) + LengthSize + VersionMajorSize + VersionMinorSize + TagSize;// tag size + versionMajor + versionMinor + tag
 
             byte[] size = BitConverter.GetBytes(fileTagSize);
             Array.Reverse(size);
@@ -1297,11 +1297,11 @@ namespace FenvoBex.Hal
             byte[] cameraTitle = new byte[DeviceTitleSize];
             byte[] cameraNumber = new byte[CameraNumberSize];
             
-            fileStream.Seek(-5, SeekOrigin.End);//Tver3.0 have a tag at -5
-            fileStream.Read(tag, 0, 3);
+            fileStream.Seek(-VideoFileTagVersion31DynaColorSize, SeekOrigin.End);//Tver3.0 have a tag at -5
+            fileStream.Read(tag, 0, TagSize);
             if (Encoding.ASCII.GetString(tag) == "TAG")
             {
-                fileStream.Read(cameraNumber, 0, 2);
+                fileStream.Read(cameraNumber, 0, CameraNumberSize);
                 // Convert.ToInt16 throws when the two bytes are not digits.
                 int camera = Convert.ToInt16(Encoding.ASCII.GetString(cameraNumber));
                 
@@ -1311,12 +1311,12 @@ namespace FenvoBex.Hal
             }
 
             fileStream.Seek(-VideoFileTagVersion31Hikvision, SeekOrigin.End);
-            fileStream.Read(tag, 0, 3);
+            fileStream.Read(tag, 0, TagSize);
             if (Encoding.ASCII.GetString(tag) == "TAG")
             {
                 fileStream.Read(fileIsEncrypted, 0, 1);
                 fileStream.Read(showDateTime, 0, 1);
-                fileStream.Read(cameraNumber, 0, 2);
+                fileStream.Read(cameraNumber, 0, CameraNumberSize);
                 fileStream.Read(cameraTitle, 0, 32);
                 DeviceType = DeviceType.Tvr10;
                 MigrateCameraTitleToCameraTitles(cameraTitle);
