@@ -71,7 +71,7 @@ namespace ImportExportWizard.Photo
     /// </summary>
     public ImportExportPhoto()
     {
-      _diag = (ILog)Logger.Create(this);
+      _diag = Logger.Create(this);
       _elrevexClient = WebServiceFactory.GetWebService();
     }
 

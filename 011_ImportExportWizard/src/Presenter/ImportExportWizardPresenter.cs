@@ -38,7 +38,7 @@ namespace ImportExportWizard.Presenter
         public ImportExportWizardPresenter(CommonUtilities.Interfaces.IView view)
         {
             _view = view;
-            _diag = (log4net.ILog)CommonUtilities.Diagnostics.Logger.Create(this);
+            _diag = CommonUtilities.Diagnostics.Logger.Create(this);
             Initialize();
         }
 

@@ -132,7 +132,7 @@ namespace ImportExportWizard.Reports
     {
       _stringWriter = new StringWriter();
       _htmlwriter = new HtmlTextWriter(_stringWriter);
-      _diag = (log4net.ILog)CommonUtilities.Diagnostics.Logger.Create(this);
+      _diag = CommonUtilities.Diagnostics.Logger.Create(this);
     }
     /// <summary>
     /// This method is called to pass the branding start and stop html code.
