@@ -112,7 +112,7 @@ namespace PanelUpgradeWizard.Views
 				}
 			}
 
-			_backupStatus.Foreground = (System.Windows.Media.Brush)new SolidColorBrush(Colors.Black);
+			_backupStatus.Foreground = new SolidColorBrush(Colors.Black);
 			_backupStatus.Content = StringResources.BackupRestoreIdle;
 
 			// Setting IsChecked to true raises Checked, which disables Next again. This runs after
@@ -214,7 +214,7 @@ namespace PanelUpgradeWizard.Views
 					// controls. Intermediate results only update the status text.
 					SetErrorCondition(!results.Success);
 
-					_backupStatus.Foreground = (System.Windows.Media.Brush)new SolidColorBrush(results.Success ? Colors.Green : Colors.Red);
+					_backupStatus.Foreground = new SolidColorBrush(results.Success ? Colors.Green : Colors.Red);
 
 					_backupButton.IsEnabled = true;
 				}
@@ -333,7 +333,7 @@ namespace PanelUpgradeWizard.Views
 				PanelUpgradeWizard.Data.BackupRestoreInfo Info = new PanelUpgradeWizard.Data.BackupRestoreInfo();
 				Info.BackupDirectory = _backupPathText.Text;
 
-				_backupStatus.Foreground = (System.Windows.Media.Brush)new SolidColorBrush(Colors.Black);
+				_backupStatus.Foreground = new SolidColorBrush(Colors.Black);
 
 				MainFramePage.BackButtonIsEnabled = false;
 				MainFramePage.NextButtonIsEnabled = false;

@@ -186,7 +186,7 @@ namespace PanelUpgradeWizard.Views
                 // The generated resource class looks strings up with this culture; when it is
                 // null, lookups fall back to the thread's UI culture.
                 global::PanelUpgradeWizard.Resources.StringResources.Culture = LocalizeDictionary.Instance.Culture;
-                FlexUI.Culture = (CultureInfo)LocalizeDictionary.Instance.Culture;
+                FlexUI.Culture = LocalizeDictionary.Instance.Culture;
             }            
         }        
         #endregion

@@ -251,7 +251,7 @@ namespace PanelUpgradeWizard.Views
 				{
 					SetErrorCondition(!results.Success);
 
-					_restoreStatus.Foreground = (System.Windows.Media.Brush)new SolidColorBrush(results.Success ? Colors.Green : Colors.Red);
+					_restoreStatus.Foreground = new SolidColorBrush(results.Success ? Colors.Green : Colors.Red);
 
 					_restoreButton.IsEnabled = true;
 				}
@@ -330,7 +330,7 @@ namespace PanelUpgradeWizard.Views
 				PanelUpgradeWizard.Data.BackupRestoreInfo Info = new PanelUpgradeWizard.Data.BackupRestoreInfo();
 				Info.RestoreFilePath = _restorePathText.Text;
 
-				_restoreStatus.Foreground = (System.Windows.Media.Brush)new SolidColorBrush(Colors.Black);
+				_restoreStatus.Foreground = new SolidColorBrush(Colors.Black);
 
 				_presenter.RestorePanel(Info);
 			}
