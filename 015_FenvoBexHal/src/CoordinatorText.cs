@@ -189,7 +189,7 @@ namespace FenvoBex.Hal
                 {
                     // CultureInfo throws CultureNotFoundException for an unknown code, and a
                     // repeated display name makes Dictionary.Add throw.
-                    displayName = new CultureInfo((string)s).DisplayName;
+                    displayName = new CultureInfo(s).DisplayName;
                 }
 
                 _languagesSupported.Add(displayName);

@@ -984,7 +984,7 @@ namespace FenvoBex.Hal
                     return bookmarks;
                 }
 
-                int bufferSize = (int)Marshal.SizeOf(typeof(BookmarkInfo));
+                int bufferSize = Marshal.SizeOf(typeof(BookmarkInfo));
                 byte[] buffer = new byte[bufferSize];
 
                 while (ReadMetaData(buffer) > 0)
@@ -1044,7 +1044,7 @@ namespace FenvoBex.Hal
                 // size, so the struct layout is part of the file format.
                 foreach (BookmarkInfo bookmark in bookMarkList)
                 {
-                    int bufferSize = (int)Marshal.SizeOf(typeof(BookmarkInfo));
+                    int bufferSize = Marshal.SizeOf(typeof(BookmarkInfo));
                     byte[] buffer = new byte[bufferSize];
 
                     IntPtr ptr = Marshal.AllocHGlobal(bufferSize);
@@ -1085,7 +1085,7 @@ namespace FenvoBex.Hal
                     return metadataSettingsList;
                 }
 
-                int bufferSize = (int)Marshal.SizeOf(typeof(MetadataSettings));
+                int bufferSize = Marshal.SizeOf(typeof(MetadataSettings));
                 byte[] buffer = new byte[bufferSize];
 
                 while (ReadMetaData(buffer) > 0)
@@ -1133,7 +1133,7 @@ namespace FenvoBex.Hal
 
                 foreach (MetadataSettings metadataSettings in metadataSettingsList)
                 {
-                    int bufferSize = (int)Marshal.SizeOf(typeof(MetadataSettings));
+                    int bufferSize = Marshal.SizeOf(typeof(MetadataSettings));
                     byte[] buffer = new byte[bufferSize];
 
                     IntPtr ptr = Marshal.AllocHGlobal(bufferSize);
