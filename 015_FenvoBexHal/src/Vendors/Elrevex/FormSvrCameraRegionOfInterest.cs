@@ -291,11 +291,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // requested from the device.
             if (_cameraData.Video != null && _cameraData.Video.IsLive)
             {
-                motionGrid.Image = (Image)_cameraData.Driver.ExportSnapshot(_cameraData.Video);
+                motionGrid.Image = _cameraData.Driver.ExportSnapshot(_cameraData.Video);
             }
             else
             {
-                motionGrid.Image = (Image)_cameraData.Driver.DoGetSnapshotFromDevice(_cameraData);
+                motionGrid.Image = _cameraData.Driver.DoGetSnapshotFromDevice(_cameraData);
             }
 
         }

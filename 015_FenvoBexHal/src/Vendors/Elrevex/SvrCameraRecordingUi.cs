@@ -409,7 +409,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
             // With no stored bitrate the control starts from "0".
             string bitRateValue = _cameraData.Channel.VideoSource.Bitrate != null ? _cameraData.Channel.VideoSource.Bitrate.Value : "0";
-            customNumericBitrate.Populate((NormalSettingCapability)_cameraData.Source.SourceCapabilities.VideoSource.Bitrate, bitRateValue);
+            customNumericBitrate.Populate(_cameraData.Source.SourceCapabilities.VideoSource.Bitrate, bitRateValue);
 
             int quality = _cameraData.Channel.VideoSource.Quality != null ? Convert.ToInt32(_cameraData.Channel.VideoSource.Quality) : 0;
             // Compression is shown as the inverse of quality: a quality of 70 shows 30, and a

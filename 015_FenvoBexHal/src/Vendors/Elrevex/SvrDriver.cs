@@ -536,7 +536,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
                 if (source.SourceCapabilities.VideoSource.Port != null)
                 {
-                    cameraModelInfo.DefaultProperties.Port = (int)source.SourceCapabilities.VideoSource.Port.@default;
+                    cameraModelInfo.DefaultProperties.Port = source.SourceCapabilities.VideoSource.Port.@default;
                 }
 
                 cameraModelInfo.DefaultProperties.IsUsernameRequired = source.SourceCapabilities.VideoSource.UserName != null;
