@@ -3410,7 +3410,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // than the array.
             for (int i = 0; i < ipParaCfg.NoIpChan; i++)
             {
-                // to fix crash bug 2847: when installed two NVR cards, actual IP channel nuumber are 128,
+                // avoids a crash: when installed two NVR cards, actual IP channel nuumber are 128,
                 // but in ipParaCfg, NoIpChan is 256, buffer length exceeded.
                 if (i >= chanInfos.Length) break;
 
