@@ -1,5 +1,5 @@
 // Stand-in for the web pages of a GE MV3 mobile recorder that FenvoBex.Hal.Vendors.GE.LegacyMv3Driver reads
-// (the MV3 serves them on port 80 of its address; Basic authentication admin/admin): /dev_info?p=status
+// (the MV3 serves them on port 80 of its address; Basic authentication as admin with the recorder's password): /dev_info?p=status
 // (system time and alarm input map), /dev_info?p=diskinfo (disk serial number), /inp_config.ssi (alarm input
 // names), /sys_param.ssi and /alarm_server.ssi (parameter tables) and /devcmd?cmd=reboot_unit, set_sys_param,
 // set_alarm_server, set_time. The pages come from the state kept here and in the GeDvrStandIn they belong to.
@@ -63,7 +63,7 @@ namespace GeDvr
                 }
                 HttpListenerBasicIdentity identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
                 string page;
-                if (identity == null || identity.Name != "admin" || identity.Password != "admin")
+                if (identity == null || identity.Name != "admin" || identity.Password != _dvr.Password)
                 {
                     context.Response.StatusCode = 401;
                     page = "Unauthorized";

@@ -53,5 +53,16 @@ namespace GeDriver.Tests
 
             Assert.Equal(1, _pages.Reboots);
         }
+
+        [Fact]
+        public void RebootOfARecorderWithAChangedPasswordGoesThroughTheWebPage()
+        {
+            _dvr.Password = _device.Password = "4321";
+            _driver.ConnectSync();
+
+            _driver.RebootDevice();
+
+            Assert.Equal(1, _pages.Reboots);
+        }
     }
 }

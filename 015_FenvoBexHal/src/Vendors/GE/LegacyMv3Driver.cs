@@ -912,8 +912,8 @@ namespace FenvoBex.Hal.Vendors.GE
         /// <returns></returns>
         private WebClient CreateWebClient(string baseUrl)
         {
-            string userName = "admin";
-            string passWord = "admin";
+            string userName = string.IsNullOrEmpty(this.Device.UserName) ? "admin" : this.Device.UserName;
+            string passWord = this.Device.Password;
             NetworkCredential myNetworkCredential;
             CredentialCache myCredentialCache;
 
