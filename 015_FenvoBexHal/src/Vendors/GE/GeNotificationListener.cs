@@ -37,6 +37,7 @@ namespace FenvoBex.Hal.Vendors.GE
         public void Start(int port)
         {
             _port = port;
+            _stopRequested = false;
             _listenerThread = new Thread(Listen);
             _listenerThread.IsBackground = true;
             _listenerThread.Name = "Ge Notification Listener";
@@ -68,7 +69,6 @@ namespace FenvoBex.Hal.Vendors.GE
 
         private void DoListen()
         {
-            _stopRequested = false;
             _listener = new TcpListener(IPAddress.Any, _port);
             _listener.Start();
             

@@ -32,6 +32,7 @@ namespace FenvoBex.Hal.Vendors.GE
         public void Start(int port)
         {
             _port = port;
+            _stopRequested = false;
             _listenerThread = new Thread(Listen);
             // Background thread, so a listener that was never stopped does not keep the process
             // alive.
@@ -65,9 +66,6 @@ namespace FenvoBex.Hal.Vendors.GE
 
         private void DoListen()
         {
-            // Cleared at the start of the thread, so a Stop issued before the thread runs is lost
-            // and the loop keeps going.
-            _stopRequested = false;
             _listener = new TcpListener(IPAddress.Any, _port);
             _listener.Start();
 
