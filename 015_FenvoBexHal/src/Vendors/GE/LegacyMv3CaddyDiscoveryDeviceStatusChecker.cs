@@ -33,6 +33,7 @@ namespace FenvoBex.Hal.Vendors.GE
 
         public void start()
         {
+            _stopRequested = false;
             _connectionStatusChecker = new Thread(CheckConnection);
             _connectionStatusChecker.IsBackground = true;
             _connectionStatusChecker.Name = "Mv3Caddy Device Present checker";
@@ -54,7 +55,6 @@ namespace FenvoBex.Hal.Vendors.GE
         {
             try
             {
-                _stopRequested = false;
                 DoCheckConnection();
                 _connectionStatusChecker = null;
             }
@@ -66,7 +66,6 @@ namespace FenvoBex.Hal.Vendors.GE
 
         private void DoCheckConnection()
         {
-            _stopRequested = false;
             while (!_stopRequested)
             {
                 List<Device> offlines = new List<Device>();
