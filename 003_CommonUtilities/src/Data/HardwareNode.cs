@@ -88,7 +88,7 @@ namespace CommonUtilities.Data
         {
             /// <summary>
             /// Values run downward so stored integers 0 to 2 stay as listed; the converter below
-            /// does not follow this order.
+            /// follows them.
             /// </summary>
             DEVICE_CONFIGURED = 2,      // Configured IO.
             DEVICE_ADDED = 1,           // Newly discovered IO board.
@@ -198,7 +198,7 @@ namespace CommonUtilities.Data
                     status = DEVICE_CONFIGURATION_STATUS.DEVICE_ADDED;
                     break;
 
-                case 2:
+                case 0:
                     status = DEVICE_CONFIGURATION_STATUS.DEVICE_REMOVED;
                     break;
             }
