@@ -353,7 +353,7 @@ namespace PanelUpgradeWizard.Views
 		{ 
 			get
 			{ 
-				return _backupSuccessful; 
+				return !_backupSuccessful; 
 			}
 		}
 
