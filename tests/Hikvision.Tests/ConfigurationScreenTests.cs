@@ -78,6 +78,52 @@ namespace Hikvision.Tests
             ShowChangeAndSaveCameraTitle(DeviceType.Tvr12, "TVR1216STANDIN", cameraWindow: true);
         }
 
+        [Fact]
+        public void HotSpareAddsAWorkingRecorderWithThePasswordTypedForIt()
+        {
+            // A TVN50 in hot spare mode; another TVN50 on 127.0.0.6, in normal mode, has its own password.
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 16, 4);
+            SdkStandIn.AddDevice("127.0.0.6", SdkPort, "admin", "work", "TVN5016WORK", 0, 16, 4);
+            Device device = new Device { Type = DeviceType.Tvn50, Title = "TVN", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HikvisionNetraDriver spare = (HikvisionNetraDriver)new DeviceDriverFactory().CreateDeviceDriverFor(device);
+            spare.Initialize();
+            spare.ConnectSync();
+            spare.SetSystemHotSpareWorkModeConfig(new NET_DVR_N_PLUS_ONE_WORK_MODE_CFG { Size = 132, WorkMode = 1 });
+
+            // What the user does in the spare's hot spare dialog: the working recorder listed, its password typed, Add.
+            // A refusal by the recorder shows a message box: its caption is kept and it is answered.
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (o, e) => {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()) {
+                    messages.Add(box.Text);
+                    WindowControls.Descendants(box).OfType<Button>().First().PerformClick();
+                }
+            };
+            answer.Start();
+            try {
+                using (Form dialog = new HikvisionNetraDeviceSystemHotSpareRedundantDevice(new HikvisionStateDevice(spare, 0))) {
+                    dialog.Show();
+                    DataGridView listed = (DataGridView)Field(dialog, "dataGridViewDeviceList");
+                    DataGridView monitored = (DataGridView)Field(dialog, "dataGridViewWorkingDevice");
+                    for (int i = 0; i < 100 && listed.Rows.Count == 0; i++)
+                        Pump(20);
+                    Assert.Equal("127.0.0.6", listed.Rows[0].Cells[1].Value);
+                    listed.CurrentCell = listed.Rows[0].Cells[0];
+                    Field(dialog, "textBoxPassword").Text = "work";
+                    ((Button)Field(dialog, "buttonAdd")).PerformClick();
+                    for (int i = 0; i < 100 && monitored.Rows.Count == 0; i++)
+                        Pump(20);
+                    Assert.Empty(messages);
+                    Assert.Equal("127.0.0.6", monitored.Rows[0].Cells[1].Value);
+                }
+            } finally {
+                answer.Dispose();
+                spare.DisconnectSync();
+            }
+        }
+
         /// <summary>
         /// Camera 1's resolution, frame rate and bit rate picked on the Recording page and OK reach the recorder: the page
         /// shows them through a new connection (the TVR40 sets them with NET_DVR_SetDVRConfig, the TVR12 with

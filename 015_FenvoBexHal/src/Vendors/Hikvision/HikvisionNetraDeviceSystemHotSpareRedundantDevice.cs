@@ -52,6 +52,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private GroupBox groupBoxWorkMode;
         protected Button buttonRefresh;
         protected Button buttonAdd;
+        private Label labelPassword;
+        private TextBox textBoxPassword;
         private DataGridView dataGridViewDeviceList;
         private DataGridViewTextBoxColumn ColumnDeviceNum;
         private DataGridViewTextBoxColumn ColumnIPAddr;
@@ -108,6 +110,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
             groupBoxWorkMode.Text = CoordinatorText.GetText(TextId.HikvisionDeviceHotSpareGroupWorkingDeviceStatus);
             buttonAdd.Text = CoordinatorText.GetText(TextId.CommonButtonAdd);
+            labelPassword.Text = CoordinatorText.GetText(TextId.CommonLabelPassword);
             ColumnWorkingNo.HeaderText = CoordinatorText.GetText(TextId.HikvisionDeviceHotSpareColumnNumber);
             ColumnWorkingIP.HeaderText = CoordinatorText.GetText(TextId.CommonTextIPAddress);
             ColumnWorkingConnectState.HeaderText = CoordinatorText.GetText(TextId.HikvisionDeviceHotSpareColumnConnectStatus);
@@ -300,7 +303,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // displayed row number.
             NET_DVR_WORKING_DEVICE_INFO wkdevice = workdevices[devid];
             addvrparam.DevIP = wkdevice.struIP;
-            addvrparam.DevPassword = "1234";
+            addvrparam.DevPassword = textBoxPassword.Text;
             addvrparam.DisableBackup = 0;
             cfgcmd.unionParam.DvrAddParam = addvrparam;
 
@@ -661,6 +664,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.ColumnWorkingStatus = new DataGridViewTextBoxColumn();
             this.ColumnWorkingDelete = new DataGridViewCheckBoxColumn();
             this.buttonAdd = new Button();
+            this.labelPassword = new Label();
+            this.textBoxPassword = new TextBox();
             this.groupBoxHotSpare.SuspendLayout();
             this.groupBoxNormalMode.SuspendLayout();
             ((ISupportInitialize)(this.dataGridViewDeviceList)).BeginInit();
@@ -822,6 +827,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // 
             this.groupBoxWorkMode.Controls.Add(this.dataGridViewWorkingDevice);
             this.groupBoxWorkMode.Controls.Add(this.buttonAdd);
+            this.groupBoxWorkMode.Controls.Add(this.labelPassword);
+            this.groupBoxWorkMode.Controls.Add(this.textBoxPassword);
             this.groupBoxWorkMode.Location = new Point(12, 240);
             this.groupBoxWorkMode.Name = "groupBoxWorkMode";
             this.groupBoxWorkMode.Size = new Size(670, 153);
@@ -890,6 +897,23 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this.buttonAdd.Text = "Add";
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new EventHandler(this.buttonAdd_Click);
+            // 
+            // labelPassword
+            // 
+            this.labelPassword.AutoSize = true;
+            this.labelPassword.Location = new Point(220, 15);
+            this.labelPassword.Name = "labelPassword";
+            this.labelPassword.Text = "Password:";
+            // 
+            // textBoxPassword
+            // 
+            // The password of the working device that Add sends; 1234 unless the user types another.
+            this.textBoxPassword.Location = new Point(300, 12);
+            this.textBoxPassword.Name = "textBoxPassword";
+            this.textBoxPassword.Size = new Size(140, 20);
+            this.textBoxPassword.TabIndex = 0;
+            this.textBoxPassword.Text = "1234";
+            this.textBoxPassword.UseSystemPasswordChar = true;
             // 
             // HikvisionNetraDeviceSystemHotSpareRedundantDevice
             // 
