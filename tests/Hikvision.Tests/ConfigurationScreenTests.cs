@@ -79,6 +79,42 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void Tvr12CameraTitleTypedInTheCameraWindowIsSetThroughHalFacade()
+        {
+            // A host that shows camera 1's window of a 16-channel TVR12 and saves it with HalFacade's set call (no device
+            // window shown before it).
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVR1216STANDIN", 16, 16, 4);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.Tvr12, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            Device device = newDevice();
+            HalFacade hal = new HalFacade();
+            try {
+                hal.ConnectSync(device);
+                hal.ConfigurationCameraRetrieve(device.Cameras[0]);
+                using (Form form = hal.ConfigurationCameraGetUi(device.Cameras[0])) {
+                    form.Show();
+                    Pump(500);
+                    Control title = form.Controls.Find("textBoxTitle", true).First();
+                    Control page = title.Parent;
+                    while (!(page is TabPage))
+                        page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    Pump(300);
+                    title.Text = "Lobby";
+                    hal.ConfigurationCameraSet(device.Cameras[0]);
+                }
+            } finally {
+                hal.Dispose();
+            }
+
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+            recorder.Initialize();
+            recorder.ConnectSync();
+            Assert.Equal("Lobby", recorder.GetConfigurationForPicture_V30(1).ChannelName);
+            recorder.DisconnectSync();
+        }
+
+        [Fact]
         public void HotSpareAddsAWorkingRecorderWithThePasswordTypedForIt()
         {
             // A TVN50 in hot spare mode; another TVN50 on 127.0.0.6, in normal mode, has its own password.

@@ -1091,6 +1091,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             this._configurationNetraDeviceUiControl.Save();
 
             HikvisionStateDevice currentDeviceState = this._configurationNetraDeviceUiControl.DeviceState;
+            // SetCameraConfig compares this dialog's state, not one an earlier dialog left.
+            this._currentDeviceState = currentDeviceState;
             ConfigurationCameraInterop cameraNewConfig;
 
             // this single camera got refreshed so configure the new values to the device
