@@ -167,6 +167,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                             video.Camera.Title)));
                 }
             }
+            catch (Exception ex)
+            {
+                // Reported here, so the worker ends without an error and the completion handler
+                // can still read the video from e.Result and close it.
+                FireException(ex);
+            }
             finally
             {
                 // This is freed only after every retry, because each NET_DVR_RealPlay_V30 call
