@@ -185,9 +185,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         {
             Video video = e.Result as Video;
             CameraData cd = GetCameraData(video);
-            // Only a positive handle counts as success here, while IsLive accepts 0. A handle of
-            // exactly 0 therefore ends in VideoClose.
-            if (cd.LiveHandle > 0)
+            // Any handle from 0 up counts as success, as in the retry loop and IsLive.
+            if (cd.LiveHandle >= 0)
             {
                 LiveVideoShowRequestVideoSucceeded(video, cd);
                 return;
