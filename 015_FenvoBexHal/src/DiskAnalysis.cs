@@ -274,9 +274,9 @@ namespace FenvoBex.Hal
                     var trackClips = new List<TrackClip>(dictionaryTrackClips[device.Cameras[y].Number]);
                     foreach (var trackClip in trackClips)
                     {
-                        if (trackClip.ClipType != TrackClipType.None)
+                        if (trackClip.ClipType == TrackClipType.TimeGap)
                         {
-                            // A non-None clip survives only when the number of TimeGap clips,
+                            // A TimeGap clip survives only when the number of TimeGap clips,
                             // across every camera's list, whose start and end both lie within
                             // _timeGapRelaxRangeInMinutes of its own start and end equals the
                             // number of non-virtual device.Cameras. For example, with 4 cameras
