@@ -448,11 +448,9 @@ namespace FenvoBex.Hal
             {
                 capabilities.SupportPtz = bool.Parse(xElement.Element("SupportPtz").Value);
             }
-            // The MotionJPeg element is written into SupportPtz, and it overrides any SupportPtz
-            // value read above it.
             if (xElement.Element("MotionJPeg") != null)
             {
-                capabilities.SupportPtz = bool.Parse(xElement.Element("MotionJPeg").Value);
+                capabilities.MotionJPeg = bool.Parse(xElement.Element("MotionJPeg").Value);
             }
             if (xElement.Element("IsMegaPixel") != null)
             {

@@ -23,6 +23,24 @@ namespace FenvoBex.Hal.Tests
         }
 
         [Fact]
+        public void LoadCameraManufacturer_KeepsPtzAndMotionJpegApart()
+        {
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            var xml = "<Cameras><Camera><Manufacturer>Axis</Manufacturer><Model>M</Model>"
+                + "<Capabilities><SupportPtz>true</SupportPtz><MotionJPeg>false</MotionJPeg></Capabilities></Camera>"
+                + "<Camera><Manufacturer>Axis</Manufacturer><Model>N</Model>"
+                + "<Capabilities><SupportPtz>false</SupportPtz><MotionJPeg>true</MotionJPeg></Capabilities></Camera></Cameras>";
+
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Axis, xml, catalog);
+
+            var models = catalog[EquipmentManufacturer.Axis].CameraModels;
+            Assert.True(models[0].Capabilities.SupportPtz);
+            Assert.False(models[0].Capabilities.MotionJPeg);
+            Assert.False(models[1].Capabilities.SupportPtz);
+            Assert.True(models[1].Capabilities.MotionJPeg);
+        }
+
+        [Fact]
         public void LoadCameraManufacturer_RejectsAnUnknownManufacturer()
         {
             var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
