@@ -7,7 +7,7 @@ namespace FenvoBex.Hal
 {
     /// <summary>
     /// Panel for entering one network camera, or one panoramic camera split into views. Set
-    /// CameraManufacturers before Camera or CameraPanoramic. LoadData throws when the list is empty
+    /// CameraManufacturers before Camera. LoadData throws when the list is empty
     /// and selects through the bound manufacturer combo.
     /// </summary>
     public class CameraIpAddUi : UserControl
@@ -552,8 +552,9 @@ namespace FenvoBex.Hal
                 return;
             }
 
-            // Nothing to show until a camera has been assigned.
-            if ((_camera == null) && (_cameraPanoramic == null))
+            // Nothing to show until a single camera has been assigned; a panoramic camera alone
+            // brings no values for the fields below.
+            if (_camera == null)
             {
                 return;
             }

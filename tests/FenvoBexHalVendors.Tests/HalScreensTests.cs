@@ -17,6 +17,22 @@ namespace FenvoBexHalVendors.Tests
     public class HalScreensTests
     {
         [Fact]
+        public void CameraIpAddUi_TakesAPanoramicCameraWithoutASingleCamera()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Axis, "<Cameras><Camera><Manufacturer>Axis</Manufacturer><Model>211</Model>"
+                + "<DefaultProperties><Port>80</Port></DefaultProperties><Capabilities><IsPanoramic>false</IsPanoramic></Capabilities></Camera></Cameras>", catalog);
+
+            using (var ui = new CameraIpAddUi())
+            {
+                ui.CameraManufacturers = catalog.Values.ToList();
+
+                Assert.Null(Record.Exception(() => ui.CameraPanoramic = new CameraPanoramic()));
+            }
+        }
+
+        [Fact]
         public void DiskAnalysis_WithCompressedTimeKeepsTheRecordingsAndTheGapOfAllCameras()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
