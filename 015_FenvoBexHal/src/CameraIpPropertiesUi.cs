@@ -53,6 +53,7 @@ namespace FenvoBex.Hal
         {
             _camera = camera;
             InitializeComponent();
+            cameraIpCapabilitiesUi.Camera = camera;
         }
         #endregion
         #region Component Designer generated code

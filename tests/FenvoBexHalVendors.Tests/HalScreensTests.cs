@@ -33,6 +33,21 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void CameraIpPropertiesUi_ListsTheCapabilitiesOfTheCameraItIsBuiltWith()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var camera = new Camera();
+            camera.Capabilities.SupportsPtz = true;
+
+            using (var ui = new CameraIpPropertiesUi(camera))
+            {
+                var list = Descendants(ui).OfType<ListView>().Single();
+
+                Assert.Contains(list.Items.Cast<ListViewItem>(), item => item.Text == "PTZ" && item.SubItems[1].Text == "Yes");
+            }
+        }
+
+        [Fact]
         public void DiskAnalysis_WithCompressedTimeKeepsTheRecordingsAndTheGapOfAllCameras()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
