@@ -69,6 +69,7 @@ namespace DynaColorClient
         public int FirmwareSize;
         public DateTime FirmwareAt;
         public int AlarmMask, MotionMask, LossMask;   // cameras in alarm, motion, video loss (bit 0 = camera 1)
+        public int[] MotionGrid = new int[16 * 12];     // motion grid cells, 12 masks of 16 cells a channel (bit 0 = first cell)
         public ChannelChoices[] Channels;               // by the SDK's channel number (camera 1 first)
         public List<string>[] PosLines;                 // POS text lines received for a channel, not yet given
 
@@ -291,7 +292,7 @@ namespace DynaColorClient
                     else if (args.Contains("CAMERA_TITLE"))
                         body = "[" + string.Join(",", Config["Camera Title"].Values) + "]";
                     else if (args.Contains("SETMOTION_0"))
-                        body = "[" + string.Join(",", Enumerable.Repeat("0", 16 * 12)) + "]";
+                        body = "SETMOTION=[" + string.Join(",", MotionGrid) + "]";
                     return 200;
 
                 case "/auth/config.get":

@@ -68,6 +68,18 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void MotionGridIsReadFromMasksOfFewerThanSixteenBinaryDigits()
+        {
+            _driver.ConnectSync();
+            _recorder.MotionGrid[12] = 5;       // camera 2: cells 1 and 3
+
+            byte[] grid = _driver.GetMotionDetectData(1);
+
+            Assert.Equal(new byte[] { 1, 0, 1, 0 }, grid.Take(4));
+            Assert.Equal(2, grid.Count(cell => cell == 1));
+        }
+
+        [Fact]
         public void Tvr31DriverConnectsOnlyToATvr31()
         {
             Device device = new Device { Type = DeviceType.Tvr31, Address = "127.0.0.1", Port = _recorder.Port, UserName = "admin", Password = "1234" };

@@ -2883,7 +2883,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             int index = 12 * channel;
             for (int i = index; i < index + 12; i++)
             {
-                char[] bits = Convert.ToString(int.Parse(motionBits[i]), 2).ToCharArray();
+                char[] bits = Convert.ToString(int.Parse(motionBits[i]), 2).PadLeft(16, '0').ToCharArray();
                 Array.Reverse(bits);
                 strBits.Append(new string(bits).Substring(0, 16));
             }
