@@ -154,6 +154,18 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalPtzWithANegativeZoomOnACameraWithoutPtzZoomsTheDisplayOut()
+        {
+            Video video = HalShowLive(1);
+            _hal.PtzZoomIn(video, 50);
+            float zoomedInLeft = Display(video).ZoomLeft;
+
+            _hal.Ptz(video, 0, 0, -50);
+
+            Assert.True(Display(video).ZoomLeft < zoomedInLeft);
+        }
+
+        [Fact]
         public void HalDeviceNameChangeIsReadBack()
         {
             _hal.ConnectSync(_device);

@@ -208,12 +208,12 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                     }
                     else
                     {
-                        DigitalZoomOut(cameraData, zoomS);
+                        DigitalZoomOut(cameraData, -zoomS);
                     }
                 }
                 else
                 {
-                    DigitalZoomOut(cameraData, zoomS);
+                    DigitalZoomOut(cameraData, -zoomS);
                 }
             }
             else if (zoom > 0)
