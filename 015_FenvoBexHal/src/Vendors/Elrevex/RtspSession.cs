@@ -92,31 +92,29 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public string GetSessionId(int channelNumber)
         {
-            // The check runs outside the lock, so a Remove in between can make the indexer throw
-            // KeyNotFoundException.
-            if (!ContainsChannel(channelNumber)) { return null; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return null; }
                 return _sessionDictionary[channelNumber].SessionId;
             }
         }
 
         public DateTime GetVideoDateTime(int channelNumber)
         {
-            if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
                 return _sessionDictionary[channelNumber].VideoDateTime;
             }
         }
 
         public void SetVideoDateTime(int channelNumber, DateTime videoDateTime)
         {
-            if (!ContainsChannel(channelNumber)) { return; }
             // MinValue is treated as "no time" and never overwrites a stored playback time.
             if (videoDateTime == DateTime.MinValue) { return; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return; }
                 var session = _sessionDictionary[channelNumber];
                 session.VideoDateTime = videoDateTime;
             }
@@ -124,38 +122,38 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public uint GetSenderSsrc(int channelNumber)
         {
-            // uint.MaxValue is the sentinel for an unknown channel.
-            if (!ContainsChannel(channelNumber)) { return uint.MaxValue; }
             lock (_locker)
             {
+                // uint.MaxValue is the sentinel for an unknown channel.
+                if (!ContainsChannel(channelNumber)) { return uint.MaxValue; }
                 return _sessionDictionary[channelNumber].SenderSsrc;
             }
         }
 
         public bool IsLive(int channelNumber)
         {
-            // Unknown channels read as not live, not paused and not stepping frames.
-            if (!ContainsChannel(channelNumber)) { return false; }
             lock (_locker)
             {
+                // Unknown channels read as not live, not paused and not stepping frames.
+                if (!ContainsChannel(channelNumber)) { return false; }
                 return _sessionDictionary[channelNumber].IsLive;
             }
         }
 
         public DateTime GetLastSenderReportTimeAudio(int channelNumber)
         {
-            if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
                 return _sessionDictionary[channelNumber].LastSenderReportTimeAudio;
             }
         }
 
         public void SetLastSenderReportTimeAudio(int channelNumber, DateTime lastSenderReportTime)
         {
-            if (!ContainsChannel(channelNumber)) { return; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return; }
                 var session = _sessionDictionary[channelNumber];
                 session.LastSenderReportTimeAudio = lastSenderReportTime;
             }
@@ -163,18 +161,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public DateTime GetLastSenderReportTimeVideo(int channelNumber)
         {
-            if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return DateTime.MinValue; }
                 return _sessionDictionary[channelNumber].LastSenderReportTimeVideo;
             }
         }
 
         public void SetLastSenderReportTimeVideo(int channelNumber, DateTime lastSenderReportTime)
         {
-            if (!ContainsChannel(channelNumber)) { return; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return; }
                 var session = _sessionDictionary[channelNumber];
                 session.LastSenderReportTimeVideo = lastSenderReportTime;
             }
@@ -182,18 +180,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public bool GetPaused(int channelNumber)
         {
-            if (!ContainsChannel(channelNumber)) { return false; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return false; }
                 return _sessionDictionary[channelNumber].IsPaused;
             }
         }
 
         public void SetPaused(int channelNumber, bool paused)
         {
-            if (!ContainsChannel(channelNumber)) { return; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return; }
                 var session = _sessionDictionary[channelNumber];
                 session.IsPaused = paused;
             }
@@ -201,18 +199,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 
         public bool GetFrameNext(int channelNumber)
         {
-            if (!ContainsChannel(channelNumber)) { return false; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return false; }
                 return _sessionDictionary[channelNumber].IsFrameNext;
             }
         }
 
         public void SetFrameNext(int channelNumber, bool frameNext)
         {
-            if (!ContainsChannel(channelNumber)) { return; }
             lock (_locker)
             {
+                if (!ContainsChannel(channelNumber)) { return; }
                 var session = _sessionDictionary[channelNumber];
                 session.IsFrameNext = frameNext;
             }
