@@ -112,10 +112,12 @@ namespace FenvoBex.Hal.Vendors.Elrevex
                 return;            
             if (_camera == null)
             {
+                // A new camera has no port yet, so it takes the default the chosen model's
+                // capabilities give, when they give one.
                 var parts = comboBoxModels.SelectedValue;
-                if (parts != null)
+                if (parts != null && ((dynamic)parts).SourceCapabilities.VideoSource.Port != null)
                 {
-                    this.numericUpDownPort.Value = _camera.Port;
+                    this.numericUpDownPort.Value = (int)((dynamic)parts).SourceCapabilities.VideoSource.Port.@default;
                 }
             }
             else
@@ -234,9 +236,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             //add models
             var codec = comboBoxCodecs.SelectedValue.ToString();
             Dictionary<string, object> filteredModels = new Dictionary<string, object>();
-            // Only a new camera (no settings object and a negative number) filters the full model
-            // list by codec; any other camera shows just its own model.
-            if (_camera.SettingsObject == null && _camera.Number < 0)
+            // Only a new camera (none yet, or no settings object and a negative number) filters
+            // the full model list by codec; any other camera shows just its own model.
+            if (_camera == null || (_camera.SettingsObject == null && _camera.Number < 0))
             {
                 foreach (var channel in models)
                 {
