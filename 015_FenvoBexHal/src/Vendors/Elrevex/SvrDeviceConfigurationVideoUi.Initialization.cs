@@ -48,9 +48,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             _newCapabilities = capabilities;
             SvrStateCamera stateCamera = _cameraData.SvrStateCamera;
 
-            // If the source type is the one already configured, nothing changed for this panel, so
-            // the controls are left as they are.
-            if (stateCamera.VideoSource.SourceType == source)
+            // If the source type is the one already configured and the one the panel shows,
+            // nothing changed for this panel, so the controls are left as they are.
+            if (stateCamera.VideoSource.SourceType == source && _newSourceType == source)
                 return;
 
             _newSourceType = source;
