@@ -74,6 +74,26 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
+        public void HalHistoryOfAVehicleWithoutRecordingsCompletes()
+        {
+            InsertDrive();
+            _hal.ConnectSync(_caddy);
+            ManualResetEvent done = new ManualResetEvent(false);
+            List<Exception> exceptions = new List<Exception>();
+            _hal.Exception += ex => { exceptions.Add(ex); done.Set(); };
+            _hal.CommandCompleted += (device, command) => { if (command == Command.GetHardDiskDriveInfo) done.Set(); };
+
+            _hal.GetHardDiskDriveInfo(_caddy);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Empty(exceptions);
+            DeviceRecording vehicle = _caddy.HardDiskDrives[0].DeviceRecordings.Single();
+            Assert.Equal("BUS-7", vehicle.Title);
+            Assert.Equal(4, vehicle.ChannelCount);
+            _hal.DisconnectSync(_caddy);
+        }
+
+        [Fact]
         public void HalExportVideoWritesTheAskedCameraAndPeriodFromTheDrive()
         {
             StandInAddRecording(Seconds(RecordedFrom), Seconds(RecordedTo), 0xF, 0, 0, 0);

@@ -1802,9 +1802,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                         vr.EndTime = vr.EndTime.AddMinutes(vr.TimeZoneOffset).AddMinutes(60);
                     }
 
-                    // The DeviceRecording's channel count ends up as that of its last recording; 0
-                    // falls back to the device's count.
-                    dr.ChannelCount = (int)HDDVehicleChannelCount[vr.VideoRecordingId];
+                    // The DeviceRecording's channel count ends up as that of its last recording with
+                    // search results; 0 falls back to the device's count.
+                    if (HDDVehicleChannelCount.ContainsKey(vr.VideoRecordingId))
+                        dr.ChannelCount = (int)HDDVehicleChannelCount[vr.VideoRecordingId];
                 }
 
                 if (dr.ChannelCount == 0)
