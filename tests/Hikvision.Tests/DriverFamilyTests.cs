@@ -278,5 +278,35 @@ namespace Hikvision.Tests
             Assert.Same(device, retrieved);
             Assert.Equal("Back door", ((HikvisionStateDevice)device.SettingsObject).Alarms.InputAlarms[1].AlarmTitle);
         }
+
+        /// <summary>
+        /// An IP camera recording its main stream at the SDK's bitrate code 24 (3072 kbps) or 25 (4096 kbps): the export
+        /// size estimate of a minute of it counts that rate, plus 5%.
+        /// </summary>
+        [Theory]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 24u, 3072)]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 25u, 4096)]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 24u, 3072)]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 25u, 4096)]
+        public void ExportSizeEstimateCountsTheCamerasBitrateCode(DeviceType type, string serial, uint code, int kbps)
+        {
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, 0, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            HikvisionDriver driver = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(NewDevice(type, "127.0.0.1"));
+            driver.Initialize();
+            driver.ConnectSync();
+            // Device channel 33, the first IP channel.
+            INET_DVR_COMPRESSIONCFG compression = driver.GetConfigurationForCompression_Para(33);
+            compression.GetRecordParam().SetVideoBitrate(code);
+            driver.SetConfigurationForCompression_Para(compression, 33);
+            driver.DisconnectSync();
+            Device device = NewDevice(type, "127.0.0.1");
+            _hal.ConnectSync(device);
+            DateTime start = DateTime.Now.Date.AddHours(-14);
+
+            long size = _hal.ExportVideoEstimatedFileSize(new Video(device.Cameras[0]), start, start.AddMinutes(1));
+
+            Assert.Equal((long)(kbps * 1.05 * 1024 * 60 / 8), size);
+        }
     }
 }

@@ -103,8 +103,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 1536,       //1.5Mbps
                 1792,       //1.7Mbps
                 2048,       //2Mbps
-                0,          //3Mbps
-                3072,       //3.2Mbps
+                3072,       //3Mbps
                 4096,       //4Mbps
             };
         }

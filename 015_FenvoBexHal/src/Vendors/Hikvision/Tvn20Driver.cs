@@ -1542,8 +1542,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       }
 
       // The array is indexed by the device's bitrate code, and each entry is in kbps. Codes with
-      // no fixed rate hold 0; for example, code 7 gives 128 kbps and code 24 gives 0.
-      bitrateInKbps = new Int32[] { 0, 0, 32, 48, 64, 80, 96, 128, 160, 192, 224, 256, 320, 384, 448, 512, 640, 768, 896, 1024, 1280, 1536, 1792, 2048, 0, 3072, 4096 };
+      // no fixed rate hold 0; for example, code 7 gives 128 kbps and code 24 gives 3072.
+      bitrateInKbps = new Int32[] { 0, 0, 32, 48, 64, 80, 96, 128, 160, 192, 224, 256, 320, 384, 448, 512, 640, 768, 896, 1024, 1280, 1536, 1792, 2048, 3072, 4096 };
     }
 
     private void LoadManufacturersAndCamerasSupported()
