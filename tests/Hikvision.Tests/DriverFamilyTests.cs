@@ -308,5 +308,27 @@ namespace Hikvision.Tests
 
             Assert.Equal((long)(kbps * 1.05 * 1024 * 60 / 8), size);
         }
+
+        /// <summary>
+        /// The IP camera table read from a recorder with an IP camera on its first IP channel lists that camera.
+        /// </summary>
+        [Theory]
+        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN")]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN")]
+        public void IpCameraTableListsTheRecordersIpCamera(DeviceType type, string serial)
+        {
+            int recorder = SdkStandIn.AddDevice("127.0.0.1", 8000, "admin", "1234", serial, 0, 4, 1);
+            SdkStandIn.AddIpChannel(recorder, "127.0.0.2", 80, "admin", "1234");
+            HikvisionDriver driver = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(NewDevice(type, "127.0.0.1"));
+            driver.Initialize();
+            driver.ConnectSync();
+            try {
+                Camera camera = Assert.Single(driver.CamerasIpGet());
+                Assert.Equal("127.0.0.2", camera.Address);
+                Assert.Equal(80, camera.Port);
+            } finally {
+                driver.DisconnectSync();
+            }
+        }
     }
 }

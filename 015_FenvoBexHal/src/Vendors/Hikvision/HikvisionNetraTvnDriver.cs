@@ -2527,7 +2527,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         NET_DVR_PICCFG_V30 pictureConfig = (NET_DVR_PICCFG_V30)GetConfigurationForPicture_V30(camera.Slot + DigitalChannelToSlotIndexBase);
                         camera.Title = pictureConfig.ChannelName;
 
-                        GetCameraData(camera).ProtocolType = devInfo.ProtocolType;
+                        // The camera was just created and is never added with CameraDataAdd, so it
+                        // has no camera data to keep the protocol type in.
+                        CameraData cameraData = GetCameraData(camera);
+                        if (cameraData != null) cameraData.ProtocolType = devInfo.ProtocolType;
                         camera.Manufacturer = GetManufacturerFromProtocol(devInfo.ProtocolType);
 
                         camera.Model = GetModelFromProtocol(devInfo.ProtocolType);

@@ -458,9 +458,10 @@ namespace FenvoBex.Hal.Vendors.Hikvision
 
           NET_DVR_PICCFG_V30 pic = (NET_DVR_PICCFG_V30)GetConfigurationForPicture_V30(camera.Slot + DigitalChannelToSlotIndexBase);
           camera.Title = pic.ChannelName;
-          // GetCameraData is called on a camera that was just created and never added with
-          // CameraDataAdd.
-          GetCameraData(camera).ProtocolType = IPDevInfo.ProtocolType;
+          // The camera was just created and is never added with CameraDataAdd, so it has no camera
+          // data to keep the protocol type in; the manufacturer and model are read from IPDevInfo.
+          CameraData data = GetCameraData(camera);
+          if (data != null) data.ProtocolType = IPDevInfo.ProtocolType;
 
           camera.Manufacturer = GetManufacturerFromProtocol(IPDevInfo.ProtocolType);
           camera.Model = GetModelFromProtocol(IPDevInfo.ProtocolType);
