@@ -593,6 +593,65 @@ namespace Hikvision.Tests
         }
 
         /// <summary>
+        /// The MV7000's G-sensor page: with the G-sensor and its buzzer action on in Timeout mode, the buzzer's seconds can
+        /// be changed, and OK saves them on the recorder.
+        /// </summary>
+        [Fact]
+        public void Mv7000GSensorPageEditsAndSavesTheBuzzerTimeout()
+        {
+            SdkStandIn.Reset();
+            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "MVN7008STANDIN", 0, 12, 4);
+            MethodInfo commit = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
+            bool editable = false;
+            decimal shown = 0;
+            for (int open = 0; open < 2; open++) {
+                HalFacade hal = new HalFacade();
+                try {
+                    Device device = new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+                    hal.ConnectSync(device);
+                    hal.ConfigurationDeviceRetrieve(device);
+                    using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                        form.Show();
+                        ((TabControl)Field(form, "tabControlMain")).SelectedTab = (TabPage)Field(form, "tabPageNotifications");
+                        Pump(300);
+                        TabPage page = (TabPage)Field(form, "tabPageGSensor");
+                        ((TabControl)page.Parent).SelectedTab = page;
+                        Pump(300);
+                        NumericUpDown seconds = (NumericUpDown)Field(form, "numericUpDownBuzzerTimeout");
+                        shown = seconds.Value;
+                        if (open == 0) {
+                            ((CheckBox)Field(form, "checkBoxGsensorEnable")).Checked = true;
+                            ((CheckBox)Field(form, "checkBoxGSensorActionsBuzzer")).Checked = true;
+                            ComboBox mode = (ComboBox)Field(form, "comboBoxGSensorActionsBuzzerMode");
+                            mode.SelectedValue = MV7000AlarmOutputMode.Timeout;
+                            commit.Invoke(mode, new object[] { EventArgs.Empty });
+                            Pump(100);
+                            editable = seconds.Visible && seconds.Enabled;
+                            seconds.Value = 30;
+                            ((Button)Field(form, "buttonSave")).PerformClick();
+                            Pump(300);
+                        }
+                    }
+                } finally {
+                    hal.Dispose();
+                }
+            }
+
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(new Device { Type = DeviceType.MV7000, Title = "MV", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() });
+            recorder.Initialize();
+            recorder.ConnectSync();
+            IntPtr block = Marshal.AllocHGlobal(4096);
+            uint returned;
+            HikvisionInterop.NET_DVR_GetDVRConfig(recorder.UserId, (uint)DeviceConfigCommand.NET_MV_GET_GSENSORALARM_CFG, 0, block, 4096, out returned);
+            int stored = ((NET_MV_GSENSORALARM_CFG)Marshal.PtrToStructure(block, typeof(NET_MV_GSENSORALARM_CFG))).BuzzerMode.DurationSec;
+            Marshal.FreeHGlobal(block);
+            recorder.DisconnectSync();
+
+            Assert.True(editable);
+            Assert.Equal(30, stored);
+        }
+
+        /// <summary>
         /// The MV7000's Network page: OK saves a discovery server by name (its IP box empty) and a rear LAN DNS server
         /// typed, which the page shows when the window opens again.
         /// </summary>

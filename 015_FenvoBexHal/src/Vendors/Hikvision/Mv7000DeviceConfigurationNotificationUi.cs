@@ -617,6 +617,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void GSensorActionsBuzzerUpdate()
         {
             comboBoxGSensorActionsBuzzerMode.Enabled = checkBoxGSensorActionsBuzzer.Checked;
+            numericUpDownBuzzerTimeout.Enabled = checkBoxGSensorActionsBuzzer.Checked;
             // When the action is disabled, the duration box keeps whatever visibility it had. It
             // is only recomputed while the mode combo is enabled.
             if (comboBoxGSensorActionsBuzzerMode.Enabled)
@@ -633,6 +634,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void GSensorActionsFaultLedUpdate()
         {
             comboBoxGSensorActionsFaultLedMode.Enabled = checkBoxGSensorActionsFaultLed.Checked;
+            numericUpDownFaultLedTimeout.Enabled = checkBoxGSensorActionsFaultLed.Checked;
             if (comboBoxGSensorActionsFaultLedMode.Enabled)
             {
                  EnableDuration((MV7000AlarmOutputMode)comboBoxGSensorActionsFaultLedMode.SelectedValue, numericUpDownFaultLedTimeout, labelFaultLedsec);
@@ -647,6 +649,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         private void GSensorActionsHddUpdate()
         {
             comboBoxGSensorActionsHddMode.Enabled = checkBoxGSensorActionsHdd.Checked;
+            numericUpDownDisableHddTimeout.Enabled = checkBoxGSensorActionsHdd.Checked;
             if (comboBoxGSensorActionsHddMode.Enabled)
             {
                 EnableDuration((MV7000AlarmOutputMode)comboBoxGSensorActionsHddMode.SelectedValue, numericUpDownDisableHddTimeout, labelHddsec);
