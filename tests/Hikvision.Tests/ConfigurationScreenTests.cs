@@ -594,7 +594,7 @@ namespace Hikvision.Tests
 
         /// <summary>
         /// The MV7000's G-sensor page: with the G-sensor and its buzzer action on in Timeout mode, the buzzer's seconds can
-        /// be changed, and OK saves them on the recorder.
+        /// be changed, and OK saves them on the recorder: the page shows them when the window opens again.
         /// </summary>
         [Fact]
         public void Mv7000GSensorPageEditsAndSavesTheBuzzerTimeout()
@@ -649,6 +649,7 @@ namespace Hikvision.Tests
 
             Assert.True(editable);
             Assert.Equal(30, stored);
+            Assert.Equal(30, shown);
         }
 
         /// <summary>

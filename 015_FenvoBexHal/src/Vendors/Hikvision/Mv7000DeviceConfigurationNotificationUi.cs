@@ -351,6 +351,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 comboBoxGSensorActionsBuzzerMode.SelectedValue = (MV7000AlarmOutputMode)handle.ReactionMode.Value;
                 EnableDuration((MV7000AlarmOutputMode)handle.ReactionMode.Value, numericUpDownBuzzerTimeout, labelBuzTimeoutSec);
             }
+            ConfigUtilities.SetValue(numericUpDownBuzzerTimeout, handle.Duration);
 
             handle = notifications.GSensorAlarmHandle[(int)HikAlarmGsensorPosition.ALARM_HANDLE_GSENSOR_FAULTLED];
             if (handle.Enable.HasValue)
@@ -362,6 +363,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 comboBoxGSensorActionsFaultLedMode.SelectedValue = (MV7000AlarmOutputMode)handle.ReactionMode.Value;
                 EnableDuration((MV7000AlarmOutputMode)handle.ReactionMode.Value, numericUpDownFaultLedTimeout, labelFaultLedsec);
             }
+            ConfigUtilities.SetValue(numericUpDownFaultLedTimeout, handle.Duration);
 
             handle = notifications.GSensorAlarmHandle[(int)HikAlarmGsensorPosition.ALARM_HANDLE_GSENSOR_DISABLE_HDD];
             if (handle.Enable.HasValue)
@@ -373,6 +375,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 comboBoxGSensorActionsHddMode.SelectedValue = (MV7000AlarmOutputMode)handle.ReactionMode.Value;
                 EnableDuration((MV7000AlarmOutputMode)handle.ReactionMode.Value, numericUpDownDisableHddTimeout, labelHddsec);
             }
+            ConfigUtilities.SetValue(numericUpDownDisableHddTimeout, handle.Duration);
 
             // Applies the enable checkbox to the actions group. CheckedChanged does not fire when
             // the loaded value equals the current one.
