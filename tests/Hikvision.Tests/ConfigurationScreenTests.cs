@@ -78,14 +78,20 @@ namespace Hikvision.Tests
             ShowChangeAndSaveCameraTitle(DeviceType.Tvr12, "TVR1216STANDIN", cameraWindow: true);
         }
 
-        [Fact]
-        public void Tvr12CameraTitleTypedInTheCameraWindowIsSetThroughHalFacade()
+        [Theory]
+        [InlineData(DeviceType.Tvr12, "TVR1216STANDIN", 16, "textBoxTitle")]
+        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 0, "textBoxPassword")]
+        public void CameraSettingTypedInTheCameraWindowIsSetThroughHalFacade(DeviceType type, string serial, int channels, string controlName)
         {
-            // A host that shows camera 1's window of a 16-channel TVR12 and saves it with HalFacade's set call (no device
-            // window shown before it).
+            // A host that shows camera 1's window (a TVR12's analog camera: its title; a TVN50's IP camera: its password)
+            // and saves it with HalFacade's set call (no device window shown before it).
             SdkStandIn.Reset();
-            SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVR1216STANDIN", 16, 16, 4);
-            Func<Device> newDevice = () => new Device { Type = DeviceType.Tvr12, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            int standIn = SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", serial, channels, 16, 4);
+            if (channels == 0) {
+                SdkStandIn.SetIpChannels(standIn, 16);
+                SdkStandIn.AddIpChannel(standIn, "127.0.2.1", 80, "admin", "1234");
+            }
+            Func<Device> newDevice = () => new Device { Type = type, Title = "TVR", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
             Device device = newDevice();
             HalFacade hal = new HalFacade();
             try {
@@ -94,13 +100,13 @@ namespace Hikvision.Tests
                 using (Form form = hal.ConfigurationCameraGetUi(device.Cameras[0])) {
                     form.Show();
                     Pump(500);
-                    Control title = form.Controls.Find("textBoxTitle", true).First();
-                    Control page = title.Parent;
+                    Control box = form.Controls.Find(controlName, true).First();
+                    Control page = box.Parent;
                     while (!(page is TabPage))
                         page = page.Parent;
                     ((TabControl)page.Parent).SelectedTab = (TabPage)page;
                     Pump(300);
-                    title.Text = "Lobby";
+                    box.Text = "Lobby";
                     hal.ConfigurationCameraSet(device.Cameras[0]);
                 }
             } finally {
@@ -110,7 +116,7 @@ namespace Hikvision.Tests
             HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
             recorder.Initialize();
             recorder.ConnectSync();
-            Assert.Equal("Lobby", recorder.GetConfigurationForPicture_V30(1).ChannelName);
+            Assert.Equal("Lobby", channels == 0 ? recorder.Device.Cameras[0].Password : recorder.Device.Cameras[0].Title);
             recorder.DisconnectSync();
         }
 

@@ -2301,6 +2301,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // Calls Tvn50DeviceConfigurationUi.Save()
                 _configurationNetraDeviceUiControl.Save();
                 var _currentDevSate = _configurationNetraDeviceUiControl.DeviceState;
+                // SetCameraConfig compares this dialog's state, not one an earlier dialog left.
+                _currentDeviceState = _currentDevSate;
                 // The camera form holds only one camera, so index 0 is that camera.
                 if (!_initialDeviceState.Cameras[0].Equals(_currentDevSate.Cameras[0]))
                 {                  
