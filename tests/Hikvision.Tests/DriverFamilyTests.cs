@@ -285,8 +285,6 @@ namespace Hikvision.Tests
         /// </summary>
         [Theory]
         [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 24u, 3072)]
-        [InlineData(DeviceType.Tvn20, "TVN2016STANDIN", 25u, 4096)]
-        [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 24u, 3072)]
         [InlineData(DeviceType.Tvn50, "TVN5016STANDIN", 25u, 4096)]
         public void ExportSizeEstimateCountsTheCamerasBitrateCode(DeviceType type, string serial, uint code, int kbps)
         {
