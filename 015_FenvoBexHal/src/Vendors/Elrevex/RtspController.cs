@@ -20,6 +20,18 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         /// </summary>
         public Dictionary<int, VideoRenderer> VideoRendererDictionary;
 
+        /// <summary>
+        /// The channel's renderer, or null when it has none. Only the lookup holds _locker, so no
+        /// renderer call runs under it.
+        /// </summary>
+        private VideoRenderer VideoRendererGet(int channelNumber) {
+            VideoRenderer videoRenderer;
+            lock(_locker) {
+                VideoRendererDictionary.TryGetValue(channelNumber, out videoRenderer);
+            }
+            return videoRenderer;
+        }
+
         #endregion ***************************************************************************************
 
         #region Instance Members **************************************************************************
@@ -79,7 +91,9 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         }
 
         public void Disconnect() {
-            foreach(var videoRenderer in VideoRendererDictionary.Values) {
+            List<VideoRenderer> videoRenderers;
+            lock(_locker) { videoRenderers = VideoRendererDictionary.Values.ToList(); }
+            foreach(var videoRenderer in videoRenderers) {
                 if (null != videoRenderer) {
                     videoRenderer.Stop();
                 }
@@ -160,7 +174,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                     return;
                 }
 
-                VideoRendererDictionary[channelNumber].SetPlaybackSpeed((int)Math.Floor(speed));
+                VideoRendererGet(channelNumber).SetPlaybackSpeed((int)Math.Floor(speed));
                 if (cd.VideoExportData != null)
                 {
                     if (!videoRenderer.ExportStart(cd))
@@ -428,7 +442,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         /// capture and rendering stop as well.
         /// </summary>
         public void CameraClose(int channelId) {
-            if(false == VideoRendererDictionary.ContainsKey(channelId)) {
+            if(null == VideoRendererGet(channelId)) {
                 return;
             }
 
@@ -442,15 +456,19 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
             try {
                 cameraData.VideoLossResetValues();
-                VideoRendererDictionary[channelId].Stop();
-                VideoRendererDictionary.Remove(channelId);
-                // Stop disposes the handler's timer and ends its reader loop before the entry is
-                // removed, so no reader thread is left running for a closed channel.
-                RtpPacketHandlerDictionary[channelId].Stop();
-                RtpPacketHandlerDictionary[channelId].ClearQueue();
-                RtpPacketHandlerDictionary.Remove(channelId);
+                VideoRendererGet(channelId).Stop();
+                bool isLastChannel;
+                lock(_locker) {
+                    VideoRendererDictionary.Remove(channelId);
+                    // Stop disposes the handler's timer and ends its reader loop before the entry is
+                    // removed, so no reader thread is left running for a closed channel.
+                    RtpPacketHandlerDictionary[channelId].Stop();
+                    RtpPacketHandlerDictionary[channelId].ClearQueue();
+                    RtpPacketHandlerDictionary.Remove(channelId);
+                    isLastChannel = VideoRendererDictionary.Count == 0;
+                }
 
-                if(VideoRendererDictionary.Count == 0) {
+                if(isLastChannel) {
                     CapturingAndRenderingStop();
                 }
             }
@@ -552,10 +570,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                     _rtspClientAudio.Pause(cd.ChannelId, cd.StreamUri);
                 }
 
-                if(false == VideoRendererDictionary.ContainsKey(cd.ChannelId)) {
+                if(null == VideoRendererGet(cd.ChannelId)) {
                     return;
                 }
-                VideoRendererDictionary[cd.ChannelId].Pause();
+                VideoRendererGet(cd.ChannelId).Pause();
             }
             catch(Exception ex) {
                 FireException(new Exception(string.Format("Error pausing channel {0} (URL: {1})", cd.ChannelId, cd.StreamUri), ex));
@@ -564,7 +582,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
         public void FastForward(int channelNumber, string url, float speed, float framesPerSecond) {
             try {
-                if(false == VideoRendererDictionary.ContainsKey(channelNumber)) {
+                if(null == VideoRendererGet(channelNumber)) {
                     throw new Exception("Video must be playing to fast forward.");
                 }
                 
@@ -572,16 +590,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
                 SetChannelStopped(channelNumber, false);
 
-                VideoRendererDictionary[channelNumber].SetPlaybackSpeed((int)Math.Floor(speed));
-                VideoRendererDictionary[channelNumber].Play();
+                VideoRendererGet(channelNumber).SetPlaybackSpeed((int)Math.Floor(speed));
+                VideoRendererGet(channelNumber).Play();
 
                 _rtspClientVideo.Setup(channelNumber, url, false, _needsAuthorization, false);
-                _rtspClientVideo.Play(channelNumber, url, VideoRendererDictionary[channelNumber], speed, false);
+                _rtspClientVideo.Play(channelNumber, url, VideoRendererGet(channelNumber), speed, false);
 
                 var cameraData = _driver.GetCameraDataByChannelId(channelNumber);
                 if(cameraData.IsAudioAvailable) {
                     _rtspClientAudio.Setup(channelNumber, url, false, _needsAuthorization, true);
-                    _rtspClientAudio.Play(channelNumber, url, VideoRendererDictionary[channelNumber], speed, false);
+                    _rtspClientAudio.Play(channelNumber, url, VideoRendererGet(channelNumber), speed, false);
                 }
             }
             catch(Exception ex) {
@@ -596,11 +614,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         public void PlaybackFrameNext(CameraData cd) {
             try {
                 int channelNumber = cd.ChannelId;
-                if(false == VideoRendererDictionary.ContainsKey(channelNumber)) {
+                if(null == VideoRendererGet(channelNumber)) {
                     return;
                 }
 
-                VideoRendererDictionary[channelNumber].FrameNext();
+                VideoRendererGet(channelNumber).FrameNext();
 
                 if (cd.FpsRecorded == 0)
                     return;
@@ -635,22 +653,26 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 }
             }
  
-            if(false == RtpPacketHandlerDictionary.ContainsKey(rtpPacket.ChannelNumber)) {
-                throw new Exception(string.Format("No handler for channel {0}", rtpPacket.ChannelNumber));
-            }
+            lock(_locker) {
+                if(false == RtpPacketHandlerDictionary.ContainsKey(rtpPacket.ChannelNumber)) {
+                    throw new Exception(string.Format("No handler for channel {0}", rtpPacket.ChannelNumber));
+                }
 
-            RtpPacketHandler rtpPacketHandler = RtpPacketHandlerDictionary[rtpPacket.ChannelNumber];
-            rtpPacketHandler.Enqueue(rtpPacket);
+                RtpPacketHandler rtpPacketHandler = RtpPacketHandlerDictionary[rtpPacket.ChannelNumber];
+                rtpPacketHandler.Enqueue(rtpPacket);
+            }
         }
 
 
         private void QueuePurgeAllPackets(int channelNumber) {
-            if(false == RtpPacketHandlerDictionary.ContainsKey(channelNumber)) {
-                return;
-            }
+            lock(_locker) {
+                if(false == RtpPacketHandlerDictionary.ContainsKey(channelNumber)) {
+                    return;
+                }
 
-            RtpPacketHandler rtpPacketHandler = RtpPacketHandlerDictionary[channelNumber];
-            rtpPacketHandler.ClearQueue();
+                RtpPacketHandler rtpPacketHandler = RtpPacketHandlerDictionary[channelNumber];
+                rtpPacketHandler.ClearQueue();
+            }
         }
 
         /// <summary>
@@ -721,7 +743,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
             if(null == rtpPacket) 
                 return false;
 
-            if (false == VideoRendererDictionary.ContainsKey(rtpPacket.ChannelNumber)) 
+            if (null == VideoRendererGet(rtpPacket.ChannelNumber)) 
             {
                 LogDebugString(string.Format("Received {0} packet ({1} bytes) for a closed channel ({2}).",
                     rtspClient.IsAudioChannel ? "audio" : "video", rtpPacket.Data.Length, rtpPacket.ChannelNumber));
@@ -764,7 +786,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 return;
             }
 
-            if(false == VideoRendererDictionary.ContainsKey(channelNumber)) {
+            if(null == VideoRendererGet(channelNumber)) {
                 return;
             }
 
@@ -773,7 +795,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 return;
             }
 
-            VideoRenderer videoRenderer = VideoRendererDictionary[channelNumber];
+            VideoRenderer videoRenderer = VideoRendererGet(channelNumber);
 
             // Audio is decoded when the user enabled it, or when an export has audio.
             bool hasAudioEnabled = false;
@@ -838,7 +860,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
                 // An already registered channel only gets its new SDP. The renderer passed in is
                 // not initialized or added.
-                if(VideoRendererDictionary.ContainsKey(channelNumber)) {
+                if(null != VideoRendererGet(channelNumber)) {
                     videoRenderer.SetRtspSdp(rtspSdp);
                     return true;
                 }
@@ -851,19 +873,23 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
 
                 // The renderer is registered before its packet handler. This lets the catch block
                 // undo whichever of the two was added.
-                VideoRendererDictionary.Add(channelNumber, videoRenderer);
+                lock(_locker) {
+                    VideoRendererDictionary.Add(channelNumber, videoRenderer);
 
-                RtpPacketHandlerDictionary.Add(channelNumber, new RtpPacketHandler(this, channelNumber));
+                    RtpPacketHandlerDictionary.Add(channelNumber, new RtpPacketHandler(this, channelNumber));
+                }
             }
             catch(Exception e) {
-                if(VideoRendererDictionary.ContainsKey(channelNumber)) {
-                    VideoRendererDictionary[channelNumber].Stop();
-                    VideoRendererDictionary.Remove(channelNumber);
+                if(null != VideoRendererGet(channelNumber)) {
+                    VideoRendererGet(channelNumber).Stop();
+                    lock(_locker) { VideoRendererDictionary.Remove(channelNumber); }
                 }
-                if(RtpPacketHandlerDictionary.ContainsKey(channelNumber)) {
-                    RtpPacketHandlerDictionary[channelNumber].Stop();
-                    RtpPacketHandlerDictionary[channelNumber].ClearQueue();
-                    RtpPacketHandlerDictionary.Remove(channelNumber);
+                lock(_locker) {
+                    if(RtpPacketHandlerDictionary.ContainsKey(channelNumber)) {
+                        RtpPacketHandlerDictionary[channelNumber].Stop();
+                        RtpPacketHandlerDictionary[channelNumber].ClearQueue();
+                        RtpPacketHandlerDictionary.Remove(channelNumber);
+                    }
                 }
                 FireLogInfo(string.Format("channelNumber {0} - {1}", channelNumber, e.Message));
                 return false;
@@ -921,8 +947,10 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         }
 
         private void DecodeRenderThreadStop() {
-            foreach(var rtpPacketHandler in RtpPacketHandlerDictionary.Values) {
-                rtpPacketHandler.Stop();
+            lock(_locker) {
+                foreach(var rtpPacketHandler in RtpPacketHandlerDictionary.Values) {
+                    rtpPacketHandler.Stop();
+                }
             }
         }
 
@@ -1123,7 +1151,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
                 // The loop iterates over a copy because VideoLossTimer_HandleVideo may remove
                 // entries, and CameraClose may remove them from another thread. Enumerating the
                 // live dictionary would throw in either case.
-                var copyOfVideoRendererDictionary = new Dictionary<int, VideoRenderer>(VideoRendererDictionary);
+                Dictionary<int, VideoRenderer> copyOfVideoRendererDictionary;
+                lock(_locker) { copyOfVideoRendererDictionary = new Dictionary<int, VideoRenderer>(VideoRendererDictionary); }
                 foreach(var channelId in copyOfVideoRendererDictionary.Keys) {
                     VideoLossTimer_HandleVideo(channelId);
                 }
@@ -1142,14 +1171,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
         /// </summary>
         private void VideoLossTimer_HandleVideo(int channelId)
         {
-            if(false == VideoRendererDictionary.ContainsKey(channelId)) {
-                return;
-            }
-            // A null renderer entry is dropped here so later ticks and packet processing do not
-            // see it.
-            if(null == VideoRendererDictionary[channelId]) {
-                VideoRendererDictionary.Remove(channelId);
-                return;
+            lock(_locker) {
+                if(false == VideoRendererDictionary.ContainsKey(channelId)) {
+                    return;
+                }
+                // A null renderer entry is dropped here so later ticks and packet processing do not
+                // see it.
+                if(null == VideoRendererDictionary[channelId]) {
+                    VideoRendererDictionary.Remove(channelId);
+                    return;
+                }
             }
 
             var cameraData = _driver.GetCameraDataByChannelId(channelId);
