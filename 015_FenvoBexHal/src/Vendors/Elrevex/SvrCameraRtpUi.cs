@@ -69,6 +69,8 @@ namespace FenvoBex.Hal.Vendors.Elrevex
 				return;
 			}
 			this._cameraData = cameraData;
+			// The stored capabilities are shown now, so those of an earlier codec change no longer apply.
+			this._newCapabilities = null;
 			this.LoadProtocolData(cameraData, cameraData.SvrStateCamera.JsonCameraCaps, false);
 		}
 

@@ -188,6 +188,11 @@ namespace FenvoBex.Hal.Vendors.Elrevex
             // camera are written to that camera and not to the new one.
             if (cameraData == null) return;
             SaveData();
+            // The codec change belonged to the previous camera; the new one binds and saves from
+            // its stored source and capabilities.
+            _codecChanged = false;
+            _newSourceType = string.Empty;
+            _newCapabilities = null;
             _cameraData = cameraData;
             BindRecordingSettings(false);
             BindVideoSettings(false);
