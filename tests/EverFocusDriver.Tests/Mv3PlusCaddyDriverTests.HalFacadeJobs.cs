@@ -94,6 +94,22 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
+        public void HalHistoryOfAVehicleKeepsTheDrivesChannelCountForItsRecordedMask()
+        {
+            StandInAddRecording(Seconds(RecordedFrom), Seconds(RecordedTo), 0xFF, 0, 0, 0);
+            InsertDrive();
+            _hal.ConnectSync(_caddy);
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.CommandCompleted += (device, command) => { if (command == Command.GetHardDiskDriveInfo) done.Set(); };
+
+            _hal.GetHardDiskDriveInfo(_caddy);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Equal(4, _caddy.HardDiskDrives[0].DeviceRecordings.Single().ChannelCount);
+            _hal.DisconnectSync(_caddy);
+        }
+
+        [Fact]
         public void HalExportVideoWritesTheAskedCameraAndPeriodFromTheDrive()
         {
             StandInAddRecording(Seconds(RecordedFrom), Seconds(RecordedTo), 0xF, 0, 0, 0);

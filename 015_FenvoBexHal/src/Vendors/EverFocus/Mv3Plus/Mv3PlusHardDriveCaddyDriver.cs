@@ -1311,15 +1311,15 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 
                     GetCameraNumbers(result.chnmap);
 
-                    // Channel count per vehicle index. The first result stores chnmap as it is; a
-                    // later result replaces it only when GetCameraNumber of its mask is larger.
+                    // Channel count per vehicle index. The first result stores GetCameraNumber of its
+                    // mask; a later result replaces it only when GetCameraNumber of its mask is larger.
                     if (HDDVehicleChannelCount.ContainsKey(result.v_index.ToString()))
                     {
                         if(HDDVehicleChannelCount[result.v_index.ToString()] < GetCameraNumber(result.chnmap))
                             HDDVehicleChannelCount[result.v_index.ToString()] = GetCameraNumber(result.chnmap);
                     }
                     else
-                        HDDVehicleChannelCount[result.v_index.ToString()] = result.chnmap;
+                        HDDVehicleChannelCount[result.v_index.ToString()] = GetCameraNumber(result.chnmap);
 
 
                     // Results of event type 29 still count towards the channel map above, but
