@@ -453,7 +453,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
 		
 		// accelerometer=x:0,y:0,z:0
 		[XmlElement(ElementName = "accelerometer")]
-		public long Accelerometer = -1;
+		public string Accelerometer;
 
 		/// <summary>
 		/// The list holds 1 for a camera in video loss and 0 otherwise, ordered by channel from bit

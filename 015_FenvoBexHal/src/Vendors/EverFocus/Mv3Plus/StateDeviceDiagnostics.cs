@@ -21,7 +21,7 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
         public string HddSerialNumber = string.Empty;
         public int? ChannelCount;
         public int? DiskCount;
-        public long? AcelerometerStatus;
+        public string AcelerometerStatus;
         public Mv3PlusHttpEnums.VideoStandard? VideoStandard;
     }
 }
