@@ -174,6 +174,32 @@ namespace FenvoBexHalVendors.Tests
             Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
+        /// <summary>
+        /// A one-second export is done before the first poll, so the driver starts it again; a new start the recorder
+        /// refuses (its password changed) ends the export as failed with the reason, not as completed.
+        /// </summary>
+        [Fact]
+        public void HalExportWhoseRetryCannotLogInFails()
+        {
+            Video video = HalConnectAndShowLive(0);
+            long start = _recorder.Recordings[2].Start + 60;
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            string failure = null;
+            bool completed = false;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.ExportProgress += (v, percent) => _recorder.Password = "changed";
+            _hal.CommandVideoFailed += (v, command, message) => { if (command == Command.ExportVideo) { failure = message; done.Set(); } };
+            _hal.CommandVideoCompleted += (v, command) => { if (command == Command.ExportVideo) { completed = true; done.Set(); } };
+
+            _hal.ExportVideo(new List<Video> { video }, Path.Combine(folder, "clip.dvr"), Time(start), Time(start + 1));
+
+            Assert.True(done.WaitOne(30000));
+            Assert.False(completed);
+            Assert.Contains("Authentication", failure);
+            Directory.Delete(folder, true);
+        }
+
         /// <summary>Exports camera 2 from 100 s before its second recording for 400 s and opens the clip.</summary>
         private Video HalOpenClip(out long start)
         {

@@ -379,8 +379,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    FireCommandVideoFailed(cameraData.ExportInfo.Video, Command.ExportVideo, ex.Message);
+                    FireException(ex);
                     status = -1;
                     break;
                 }
@@ -440,7 +442,7 @@ namespace FenvoBex.Hal.Vendors.DynaColor
             {
                 FireCommandVideoCompleted(cameraData.ExportInfo.Video, Command.ExportStop);
             }
-            else
+            else if (status == 0)
             {
                 FireCommandVideoCompleted(cameraData.ExportInfo.Video, Command.ExportVideo);
             }
