@@ -292,6 +292,8 @@ namespace FenvoBex.Hal.Vendors.DynaColor
 
                     if (count == 100)
                     {
+                        FireCommandVideoFailed(cameraData.ExportInfo.Video, Command.ExportVideo, "The device did not start the video export!");
+                        status = -1;
                         exitExportloop = true;
                         continue;
                     }
@@ -304,10 +306,10 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                     {
                         if (status != 1)
                         {
-                            if (count == 5)
+                            if (count % 6 == 5)
                             {
                                 RetryExport(cameraData, ref updateInterval, ref exportHandle, ref sessionId);
-                                count = 0;
+                                count++;
                             }
                             else
                             {
