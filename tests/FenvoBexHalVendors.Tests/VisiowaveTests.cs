@@ -120,6 +120,27 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromUtcTime());
         }
 
+        /// <summary>On a host five hours behind UTC the timeline shows the zone five hours behind UTC ("Etc/GMT+5").</summary>
+        [Fact]
+        public void TimelineTakesTheTimeZoneOfTheHost()
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/Bogota");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Tvn40Driver.CameraData cd = new Tvn40Driver.CameraData();
+                cd.CreateNewTimeline();
+
+                Assert.Equal("Etc/GMT+5", cd.Timeline.TimeZone);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         [Fact]
         public void DeviceNameEditMarksTheDeviceConfigurationChanged()
         {
