@@ -120,6 +120,14 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(new DateTime(2011, 11, 25, 4, 55, 0, DateTimeKind.Utc).ToLocalTime(), "11/25/2011 04:55:00.00 PST".FromUtcTime());
         }
 
+        [Fact]
+        public void NumericCellTextBeforeAnyEditIsItsValue()
+        {
+            DataGridViewNumbericUpDownCell cell = new DataGridViewNumbericUpDownCell { Value = 42m };
+
+            Assert.Equal("42", cell.Text);
+        }
+
         /// <summary>On a host five hours behind UTC the timeline shows the zone five hours behind UTC ("Etc/GMT+5").</summary>
         [Fact]
         public void TimelineTakesTheTimeZoneOfTheHost()

@@ -76,9 +76,9 @@ namespace FenvoBex.Hal.Vendors.Visiowave
         {
             get
             {
-                // _editControl is only set once editing has started, so this needs at least one
-                // edit first.
-                return _editControl.Text;
+                // Before the first edit, the stored Value is given. After that, the live editing
+                // control's text is returned instead.
+                return _editControl == null ? Convert.ToString(Value) : _editControl.Text;
             }
         }
 
