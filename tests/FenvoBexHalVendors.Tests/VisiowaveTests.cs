@@ -128,19 +128,27 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal("42", cell.Text);
         }
 
-        /// <summary>On a host five hours behind UTC the timeline shows the zone five hours behind UTC ("Etc/GMT+5").</summary>
+        /// <summary>
+        /// On a host five hours behind UTC the timeline shows the zone five hours behind UTC ("Etc/GMT+5"), on one five
+        /// hours ahead the zone five hours ahead, each time one is made.
+        /// </summary>
         [Fact]
         public void TimelineTakesTheTimeZoneOfTheHost()
         {
             string zone = Environment.GetEnvironmentVariable("TZ");
-            Environment.SetEnvironmentVariable("TZ", "America/Bogota");
-            TimeZoneInfo.ClearCachedData();
             try
             {
-                Tvn40Driver.CameraData cd = new Tvn40Driver.CameraData();
-                cd.CreateNewTimeline();
-
-                Assert.Equal("Etc/GMT+5", cd.Timeline.TimeZone);
+                foreach (var host in new Dictionary<string, string> { { "America/Bogota", "Etc/GMT+5" }, { "Asia/Karachi", "Etc/GMT-5" } })
+                {
+                    Environment.SetEnvironmentVariable("TZ", host.Key);
+                    TimeZoneInfo.ClearCachedData();
+                    Tvn40Driver.CameraData cd = new Tvn40Driver.CameraData();
+                    for (int i = 0; i < 100; i++)
+                    {
+                        cd.CreateNewTimeline();
+                        Assert.Equal(host.Value, cd.Timeline.TimeZone);
+                    }
+                }
             }
             finally
             {

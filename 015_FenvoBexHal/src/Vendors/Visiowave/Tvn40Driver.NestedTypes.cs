@@ -143,7 +143,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
                 // The offset is whole hours truncated toward zero; Etc/GMT names carry the opposite
                 // sign, so a local offset of -5h gives "Etc/GMT+5" and +5:30 gives "Etc/GMT-5". The
                 // half hour is dropped.
-                TimeSpan offset = DateTime.Now - DateTime.UtcNow;
+                TimeSpan offset = TimeZoneInfo.Local.GetUtcOffset(DateTime.Now);
                 int hours = (int)offset.TotalHours;
                 Timeline.TimeZone = "Etc/GMT" + (-hours).ToString("+0;-0");
             }
