@@ -397,7 +397,7 @@ namespace FenvoBex.Hal
         /// </summary>
         public void PopulateCameraViews(CameraModelInfo model)
         {
-            groupBoxCameraViews.Visible = model.Capabilities.IsPanoramic;
+            groupBoxCameraViews.Visible = (model.Capabilities != null) && model.Capabilities.IsPanoramic;
             if (!groupBoxCameraViews.Visible)
             {
                 _cameraPanoramic = null;
@@ -635,7 +635,7 @@ namespace FenvoBex.Hal
 
             // A panoramic model routes all values into the panoramic object, and _camera is not
             // updated.
-            if ((Model != null) && Model.Capabilities.IsPanoramic)
+            if ((Model != null) && (Model.Capabilities != null) && Model.Capabilities.IsPanoramic)
             {
                 SaveCameraPanoramic();
                 return;
@@ -853,9 +853,9 @@ namespace FenvoBex.Hal
 
         public void PopulateStreamingType(CameraModelInfo modelInfo)
         {
-            // No model or no listed protocols gives a single fixed RTSP entry, selected and
-            // locked.
-            if ((modelInfo == null) || (modelInfo.Capabilities.VideoProtocols.Count == 0))
+            // No model, no capabilities or no listed protocols gives a single fixed RTSP entry,
+            // selected and locked.
+            if ((modelInfo == null) || (modelInfo.Capabilities == null) || (modelInfo.Capabilities.VideoProtocols.Count == 0))
             {
                 comboBoxStreamingType.Items.Clear();
                 comboBoxStreamingType.Items.Add("RTSP");

@@ -33,6 +33,23 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void CameraIpAddUi_TakesAndSavesAModelWithoutCapabilities()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Axis, "<Cameras><Camera><Manufacturer>Axis</Manufacturer><Model>211</Model>"
+                + "<DefaultProperties><Port>80</Port></DefaultProperties></Camera><Camera><Manufacturer>Axis</Manufacturer><Model>212</Model></Camera></Cameras>", catalog);
+
+            using (var ui = new CameraIpAddUi())
+            {
+                ui.CameraManufacturers = catalog.Values.ToList();
+
+                Assert.Null(Record.Exception(() => ui.comboBoxModels.SelectedIndex = 1));
+                Assert.Equal("212", ui.Camera.Model);
+            }
+        }
+
+        [Fact]
         public void CameraIpPropertiesUi_ListsTheCapabilitiesOfTheCameraItIsBuiltWith()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
