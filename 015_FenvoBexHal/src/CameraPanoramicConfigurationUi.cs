@@ -330,9 +330,9 @@ namespace FenvoBex.Hal
             var models = new List<CameraModelInfo>();
             foreach (CameraModelInfo modelInfo in manufacturer.CameraModels)
             {
-                // Only panoramic models are offered. Other models of the same manufacturer are
-                // skipped.
-                if (!modelInfo.Capabilities.IsPanoramic)
+                // Only panoramic models are offered. Other models of the same manufacturer, and
+                // models without capabilities, are skipped.
+                if (modelInfo.Capabilities == null || !modelInfo.Capabilities.IsPanoramic)
                 {
                     continue;
                 }

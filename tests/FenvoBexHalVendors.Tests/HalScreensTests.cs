@@ -50,6 +50,20 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void CameraPanoramicConfigurationUi_ListsOnlyThePanoramicModelBesideAModelWithoutCapabilities()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var catalog = new SortedDictionary<EquipmentManufacturer, CameraManufacturerInfo>();
+            DeviceDriver.LoadCameraManufacturer(EquipmentManufacturer.Axis, "<Cameras><Camera><Manufacturer>Axis</Manufacturer><Model>211</Model><DefaultProperties><Port>80</Port></DefaultProperties></Camera>"
+                + "<Camera><Manufacturer>Axis</Manufacturer><Model>212</Model><Capabilities><IsPanoramic>true</IsPanoramic></Capabilities></Camera></Cameras>", catalog);
+
+            using (var ui = new CameraPanoramicConfigurationUi(new Device(), catalog))
+            {
+                Assert.Equal(new[] { "212" }, ui.comboBoxModels.Items.Cast<CameraModelInfo>().Select(m => m.Name).ToArray());
+            }
+        }
+
+        [Fact]
         public void CameraIpPropertiesUi_ListsTheCapabilitiesOfTheCameraItIsBuiltWith()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
