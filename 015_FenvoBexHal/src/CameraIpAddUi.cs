@@ -857,6 +857,7 @@ namespace FenvoBex.Hal
             // selected and locked.
             if ((modelInfo == null) || (modelInfo.Capabilities == null) || (modelInfo.Capabilities.VideoProtocols.Count == 0))
             {
+                comboBoxStreamingType.DataSource = null;
                 comboBoxStreamingType.Items.Clear();
                 comboBoxStreamingType.Items.Add("RTSP");
                 comboBoxStreamingType.SelectedIndex = 0;

@@ -472,6 +472,7 @@ namespace FenvoBex.Hal
         {
             if (modelInfo == null || modelInfo.Capabilities.VideoProtocols.Count == 0)
             {
+                this.comboBoxStreamingType.DataSource = null;
                 this.comboBoxStreamingType.Items.Clear();
                 this.comboBoxStreamingType.Items.Add("Default");
                 this.comboBoxStreamingType.SelectedIndex = 0;
