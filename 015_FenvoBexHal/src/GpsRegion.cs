@@ -34,15 +34,15 @@ namespace FenvoBex.Hal
         /// <param name="region">A valid instance of a region.</param>
         public GpsRegion(GpsRegion region)
         {
-            // Copies the circle only when the source rectangle is empty. The geometry object is
-            // shared with the source, not copied.
+            // Copies the circle only when the source rectangle is empty. The circle is copied into
+            // a new object, so moving the copy leaves the source in place.
             if (!region.Rectangle.IsEmpty)
             {
                 Rectangle = region.Rectangle;
             }
             else
             {
-                Circle = region.Circle;
+                Circle = new CircleD(region.Circle.Origin, region.Circle.Radius);
             }
         }
         #endregion
