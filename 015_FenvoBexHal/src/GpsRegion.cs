@@ -165,11 +165,8 @@ namespace FenvoBex.Hal
 
             GpsRegion rgn = obj as GpsRegion;
 
-            // Uses OR, so two regions compare equal when either geometry matches. Two circular
-            // regions with different circles both hold an empty rectangle and therefore compare
-            // equal. This result does not line up with GetHashCode, which combines both
-            // geometries.
-            return (rgn.Rectangle == this.Rectangle || rgn.Circle == this.Circle);
+            // Both geometries must match, as GetHashCode combines both.
+            return (rgn.Rectangle == this.Rectangle && rgn.Circle == this.Circle);
         }
 
         /// <summary>
