@@ -484,9 +484,9 @@ namespace InstallationWizard.Views
 
         public static string GetUrlPrefix(bool isSSLEnabled)
         {
-            // Without SSL, plain HTTP is still sent to port 443. With SSL, the scheme's default
-            // port is used. {0} is the host.
-            string urlPrefix = @"http://{0}:443";
+            // Either way the scheme's default port is used, where the panel's service answers
+            // (80 without SSL, 443 with it). {0} is the host.
+            string urlPrefix = @"http://{0}";
             if (isSSLEnabled)
             {
                urlPrefix = @"https://{0}";
