@@ -376,6 +376,9 @@ EXPORT int HIKSTUB_AddRecording(int dev, int channel, int64_t startEpoch, int64_
     return nrecs++;
 }
 
+/* The SDK file type of a recording (NET_DVR_FINDDATA_V30 byFileType: 0 schedule, 1 motion...). */
+EXPORT void HIKSTUB_SetRecordingType(int rec, int type) { recs[rec].type = (uint8_t)type; }
+
 EXPORT void HIKSTUB_GetLastPtz(int *command, int *stop, int *speed, int *presetCommand, int *presetIndex)
 {
     *command = lastPtzCommand; *stop = lastPtzStop; *speed = lastPtzSpeed;

@@ -115,6 +115,28 @@ namespace Hikvision.Tests
             Assert.InRange(time, _recordingStart.AddMinutes(30), _recordingStart.AddMinutes(30).AddSeconds(5));
         }
 
+        [Fact]
+        public void MotionSearchKeepsTheMotionRecordingAfterALockedOne()
+        {
+            // Two motion recordings after the fixture's schedule one; the first is locked.
+            SdkStandIn.SetRecordingType(SdkStandIn.AddRecording(_recorder, 33, _recordingStart.AddHours(1), _recordingStart.AddHours(2), "ch01_0002.mp4", true), 1);
+            SdkStandIn.SetRecordingType(SdkStandIn.AddRecording(_recorder, 33, _recordingStart.AddHours(2), _recordingStart.AddHours(3), "ch01_0003.mp4"), 1);
+            _hal.ConnectSync(_device);
+            List<SearchResult> results = null;
+            bool done = false;
+            _hal.SearchResultsRetrieved += (device, found) => results = found;
+            _hal.SearchProgress += (device, percent) => done = percent == 100;
+            SearchRequest request = new SearchRequest { FromDate = _recordingStart, ToDate = _recordingStart.AddHours(4) };
+            request.CameraNumbers.Add(_device.Cameras[0].Slot);
+            request.IncludeEvent(SearchRequestType.Motion);
+
+            _hal.Search(_device, request);
+            Pump(() => done);
+
+            Assert.Empty(_exceptions);
+            Assert.Equal(new[] { SearchResultType.Motion | SearchResultType.Protected, SearchResultType.Motion }, results.Select(r => r.Type).ToArray());
+        }
+
         /// <summary>
         /// The search region window shows the live snapshot under its 22x18 grid; OK gives the cell clicked (Deselect All
         /// then OK none), and a smart search of cameras 1 and 2 in that region finds camera 1's motion.

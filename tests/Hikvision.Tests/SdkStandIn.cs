@@ -48,11 +48,15 @@ namespace Hikvision.Tests
         public static extern void SetIpChannels(int device, int count);
 
         /// <summary>A recording on one channel (1-based) between two times of the recorder's clock (the PC's local time).</summary>
-        public static int AddRecording(int device, int channel, DateTime start, DateTime end, string name)
+        public static int AddRecording(int device, int channel, DateTime start, DateTime end, string name, bool locked = false)
         {
             DateTime epoch = new DateTime(1970, 1, 1);
-            return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, 0);
+            return AddRecording(device, channel, (long)(start - epoch).TotalSeconds, (long)(end - epoch).TotalSeconds, name, locked ? 1 : 0);
         }
+
+        /// <summary>Sets the SDK file type a search reports for a recording (0 schedule, 1 motion...).</summary>
+        [DllImport(Sdk, EntryPoint = "HIKSTUB_SetRecordingType")]
+        public static extern void SetRecordingType(int recording, int type);
 
         /// <summary>The channel and time of each recorded second an export file of the stand-in holds (its CLIP_PACKETs, from offset on).</summary>
         public static List<KeyValuePair<int, DateTime>> ReadClip(string path, long offset = 0)

@@ -358,9 +358,9 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                         if (resultType == _searchResulType)
                         {
                             // add Locked attribute
-                            _searchResulType = (fileFound.FileLocked == Convert.ToByte(FileIsLocked.locked)) ? (_searchResulType | SearchResultType.Protected) : (_searchResulType & (~SearchResultType.Protected));
+                            resultType = (fileFound.FileLocked == Convert.ToByte(FileIsLocked.locked)) ? (_searchResulType | SearchResultType.Protected) : (_searchResulType & (~SearchResultType.Protected));
                             // Thse files were found so mark as video cached
-                            SearchResult foundVideo = new SearchResult(startTime, stopTime, this.Device, camera, _searchResulType, _searchResultDescription, fileName, string.Empty, fileSize);
+                            SearchResult foundVideo = new SearchResult(startTime, stopTime, this.Device, camera, resultType, _searchResultDescription, fileName, string.Empty, fileSize);
                             _searchResults.Add(foundVideo);
                         }
                         return true;
