@@ -614,6 +614,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision {
 
 			while(FindNextVcaEvent()) {
 				if(worker.CancellationPending) {
+					FindClose();
 					return;
 				}
 

@@ -2243,15 +2243,16 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             while (this.FindNextFileByEvent())
             {
                 if (worker.CancellationPending)
+                {
+                    this.FindClose();
                     return;
+                }
 
                 // only fire if not caching results from disk
                 if (!isDiskAnalysis)
                     this.FireSearchResultsRetrieved(this.Device, _searchResults);
             }
 
-            // Not reached on cancellation, so the handle then stays open until the next FindFile
-            // or FindFileByEvent closes it.
             this.FindClose();
         }
         #endregion

@@ -1826,6 +1826,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
       {
         if (worker.CancellationPending)
         {
+          FindClose();
           return;
         }
 
