@@ -490,6 +490,43 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void Tvn50NotificationsPageOffersTheAbnormalArrayOfARaidRecorder()
+        {
+            // The recorder reports RAID support: bit 2 of Support1 of its V40 device configuration.
+            SdkStandIn.Reset();
+            SdkStandIn.SetIpChannels(SdkStandIn.AddDevice("127.0.0.1", SdkPort, "admin", "1234", "TVN5016STANDIN", 0, 16, 4), 16);
+            Func<Device> newDevice = () => new Device { Type = DeviceType.Tvn50, Title = "TVN", Address = "127.0.0.1", Port = SdkPort, UserName = "admin", Password = "1234", NotificationPort = SdkStandIn.FreePort() };
+            HikvisionDriver recorder = (HikvisionDriver)new DeviceDriverFactory().CreateDeviceDriverFor(newDevice());
+            recorder.Initialize();
+            recorder.ConnectSync();
+            BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            NET_DVR_DEVICECFG_V40 config = (NET_DVR_DEVICECFG_V40)typeof(HikvisionDriver).GetMethod("GetDeviceConfiguration_V40", own).Invoke(recorder, null);
+            config.Support1 = 0x04;
+            typeof(HikvisionDriver).GetMethod("SetDeviceConfiguration_V40", own).Invoke(recorder, new object[] { config });
+            recorder.DisconnectSync();
+
+            HalFacade hal = new HalFacade();
+            try {
+                Device device = newDevice();
+                hal.ConnectSync(device);
+                hal.ConfigurationDeviceRetrieve(device);
+                using (Form form = hal.ConfigurationDeviceGetUi(device)) {
+                    form.Show();
+                    Pump(500);
+                    ComboBox types = (ComboBox)form.Controls.Find("comboBoxNotificationType", true)[0];
+                    Control page = types.Parent;
+                    while (!(page is TabPage))
+                        page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    Pump(300);
+                    Assert.Contains(8, types.Items.Cast<KeyValuePair<int, string>>().Select(type => type.Key));
+                }
+            } finally {
+                hal.Dispose();
+            }
+        }
+
+        [Fact]
         public void Mv7000WindowShowsTheRecorderAndSavesDeviceIdJ1939TypeAndCameraTitle()
         {
             // An MV7000 with IP cameras on its first two IP channels (cameras 32 and 33).

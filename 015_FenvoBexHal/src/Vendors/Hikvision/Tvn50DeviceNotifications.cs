@@ -42,6 +42,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             notificationValues.Add(3, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsIPConflictType));
             notificationValues.Add(4, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsIllegalAccessType));
             notificationValues.Add(7, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsRecordExceptionType));
+            isRaidSupported = _deviceState.StateNetraAdvSystem.IsRaidSupported;
             if (isRaidSupported)
             {
                 notificationValues.Add(8, CoordinatorText.GetText(TextId.HikvisionDeviceNotificationsAbnormalArrayType));
