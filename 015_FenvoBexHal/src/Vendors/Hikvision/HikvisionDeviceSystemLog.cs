@@ -150,8 +150,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         }
 
         /// <summary>
-        /// Runs on the UI thread. If worker_DoWork failed, e.Result is null and the grid is
-        /// cleared.
+        /// Runs on the UI thread. If worker_DoWork failed, e.Result holds its exception, the grid
+        /// is cleared and the error is shown.
         /// </summary>
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -163,8 +163,14 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 List<HikvisionDriverSystemLogEntry> logEntries = e.Result as List<HikvisionDriverSystemLogEntry>;
 
                 // Binds the grid directly rather than through LogEntries. worker_DoWork has
-                // already stored the same list in the field.
+                // already stored the same list in the field, or an empty one if it failed.
                 this.dataGridViewLog.DataSource = logEntries;
+
+                Exception error = e.Result as Exception;
+                if (error != null)
+                {
+                    MessageBox.Show(error.Message, CoordinatorText.GetText(TextId.CommonMessageBoxWarningHeader));
+                }
             }
             catch (Exception)
             {
@@ -177,8 +183,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             try
             {
                 int logHandle = (int)e.Argument;
-                // Runs on a worker thread and touches no controls. Any exception is swallowed,
-                // leaving e.Result null.
+                // Runs on a worker thread and touches no controls. An exception is handed to
+                // worker_RunWorkerCompleted in e.Result.
                 List<HikvisionDriverSystemLogEntry> logEntries = _deviceState.DeviceDriver.GetLogEntries(logHandle);
                 e.Result = logEntries;
 
@@ -186,8 +192,11 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 // completed search.
                 this.logEntries = logEntries;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The grid is cleared, so export and double-click get no entries either.
+                this.logEntries = new List<HikvisionDriverSystemLogEntry>();
+                e.Result = ex;
             }
         }
 
