@@ -224,12 +224,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
                 if (SaveFileDialog1.ShowDialog() != DialogResult.OK) return;
 
                 // Writes the field list, not what the grid shows. Any failure, including having no
-                // device, is swallowed silently.
+                // device, is shown in a message box.
                 _deviceState.DeviceDriver.SaveLogFile(SaveFileDialog1.FileName, this.logEntries);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, CoordinatorText.GetText(TextId.CommonMessageBoxWarningHeader));
             }
         }
 
