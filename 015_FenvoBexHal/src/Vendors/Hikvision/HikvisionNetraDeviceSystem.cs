@@ -1150,6 +1150,7 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             // DoWork threw, after the button and cursor are already restored.
             if (e.Error != null)
             {
+                MessageBox.Show(e.Error.Message, CoordinatorText.GetText(TextId.CommonMessageBoxWarningHeader));
                 return;
             }
 
