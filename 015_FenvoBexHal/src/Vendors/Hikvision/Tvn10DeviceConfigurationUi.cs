@@ -76,9 +76,8 @@ namespace FenvoBex.Hal.Vendors.Hikvision
         protected void EnablePoeCamera()
         {
             _netraConnectionUi.ShowPlug = true;
-            // The plug number is read from the first camera in the list, not from the camera
-            // matched by slot.
-            _netraConnectionUi.PlugNumber = _deviceState.Cameras[0].PoePortNum;
+            // The plug number is read from the camera matched by slot, as LoadNetworkMode found it.
+            _netraConnectionUi.PlugNumber = _deviceState.Cameras.Find(c => c.CameraIndex == _currentCamera.Slot).PoePortNum;
 
             // Keeps the PoE address up to and including its last dot and appends "*", so "a.b.c.d"
             // shows as "a.b.c.*". With no dot, LastIndexOf gives -1 and the result is just "*".
