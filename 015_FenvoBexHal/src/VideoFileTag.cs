@@ -1238,6 +1238,7 @@ namespace FenvoBex.Hal
 
             string version = GetTagVersion(_filePath);
             FileStream fileStream = File.OpenRead(_filePath);
+            bool loaded = true;
             try
             {
                 // The version string picks the exact layout. Any version not listed is refused,
@@ -1254,25 +1255,29 @@ namespace FenvoBex.Hal
                         LoadVersion41(fileStream);
                         break;
                     case "4.2":
-                        LoadVersion42(fileStream);
+                        loaded = LoadVersion42(fileStream);
                         break;
                     case "5.0":
-                        LoadVersion50(fileStream);
+                        loaded = LoadVersion50(fileStream);
                         break;
                     case "4.3":
                         LoadVersion43(fileStream);
                         break;
                     case "6.0":
-                        LoadVersion60(fileStream);
+                        loaded = LoadVersion60(fileStream);
                         break;
                     case "6.1":
-                        LoadVersion61(fileStream);
+                        loaded = LoadVersion61(fileStream);
                         break;
                     case "7.1":
                         LoadVersion71(fileStream);
                         break;
                     default:
                         throw new Exception(string.Format("The Video File version ({0}) is unsupported by this version of the software.", version));
+                }
+                if (!loaded)
+                {
+                    throw new Exception(string.Format("The Video File tag of {0} could not be read.", filePath));
                 }
             }
             finally

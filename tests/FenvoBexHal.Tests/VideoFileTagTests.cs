@@ -53,6 +53,24 @@ namespace FenvoBex.Hal.Tests
             Assert.Equal(new[] { 0 }, read.CameraNumbers);
         }
 
+        [Theory]
+        [InlineData(6, 1, 13)]   // application data length beyond the file
+        [InlineData(6, 1, 1000)] // footer length beyond the file
+        [InlineData(6, 0, 1000)]
+        [InlineData(5, 0, 13)]
+        [InlineData(4, 2, 1000)]
+        public void Tag_WithACorruptFooter_IsRefused(byte major, byte minor, int footerLength)
+        {
+            using (var file = new FileStream(_path, FileMode.Append))
+            {
+                file.Write(new byte[] { 0x7F, 0xFF, 0xFF, 0xFF }, 0, 4);
+                file.Write(new[] { (byte)(footerLength >> 24), (byte)(footerLength >> 16), (byte)(footerLength >> 8), (byte)footerLength }, 0, 4);
+                file.Write(new byte[] { major, minor, (byte)'T', (byte)'A', (byte)'G' }, 0, 5);
+            }
+
+            Assert.ThrowsAny<Exception>(() => new VideoFileTag().LoadFromFile(_path));
+        }
+
         [Fact]
         public void Bookmarks_SavedInTheTag_AreReadBack()
         {
