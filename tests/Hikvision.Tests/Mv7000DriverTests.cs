@@ -172,6 +172,28 @@ namespace Hikvision.Tests
         }
 
         [Fact]
+        public void PausingLiveVideoWithADewarpViewPaintsItsSnapshotOnTheUiThread()
+        {
+            _hal.ConnectSync(_device);
+            var fisheye = new VideoView(_device.Cameras[0]) { DrawingSurface = _panel };
+            var dewarpPanel = new Panel { Width = 160, Height = 120 };
+            _form.Controls.Add(dewarpPanel);
+            var dewarp = new VideoView(_device.Cameras[0]) { DrawingSurface = dewarpPanel, Parent = fisheye, IsDewarpStream = true, DisplayType = DewarpDisplayType.Panoramic360 };
+            _hal.LiveVideoShow(fisheye);
+            _hal.LiveVideoShow(dewarp);
+            int paintedOn = 0;
+            dewarpPanel.BackgroundImageChanged += (s, e) => paintedOn = Thread.CurrentThread.ManagedThreadId;
+
+            _hal.LiveVideoPause(fisheye);
+            Pump(() => paintedOn != 0);
+
+            _hal.VideoClose(dewarp);
+            _hal.VideoClose(fisheye);
+            Assert.Empty(_exceptions);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, paintedOn);
+        }
+
+        [Fact]
         public void AlarmSearchAndDeviceLogHoldTheAlarmTheRecorderRaised()
         {
             // No listener: the recorder keeps the alarm of its input 3 all the same.

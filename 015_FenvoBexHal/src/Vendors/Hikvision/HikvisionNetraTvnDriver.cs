@@ -868,8 +868,12 @@ namespace FenvoBex.Hal.Vendors.Hikvision
             Video video = e.Argument as Video;
             if (video.DrawingSurface == null) return;
 
-            video.DrawingSurface.BackgroundImage = ExportSnapshotForDewarpStream(video);
-            video.DrawingSurface.BackgroundImageLayout = ImageLayout.Stretch;
+            // The surface is a Windows Forms control, so it is copied and painted on its UI thread.
+            video.DrawingSurface.Invoke(new Action(() =>
+            {
+                video.DrawingSurface.BackgroundImage = ExportSnapshotForDewarpStream(video);
+                video.DrawingSurface.BackgroundImageLayout = ImageLayout.Stretch;
+            }));
         }
 
         /// <summary>
