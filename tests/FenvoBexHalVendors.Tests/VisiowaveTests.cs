@@ -171,6 +171,19 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void MotionAreaWithoutCameraDataClosesWithOk()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (var form = new Tvn40CameraIpMotionArea())
+            {
+                form.Show();
+                ((Button)Find(form, "buttonOK")).PerformClick();
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+
+        [Fact]
         public void DeviceTimeIsNotPushedAgainWhenOkIsPressedAgain()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;

@@ -37,7 +37,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         /// <summary>
         /// This constructor leaves the camera and camera data unset, so no snapshot is taken, no
-        /// cells are loaded and CameraData returns null.
+        /// cells are loaded, OK saves nothing and CameraData returns null.
         /// </summary>
         public Tvn40CameraIpMotionArea()
         {
@@ -168,6 +168,10 @@ namespace FenvoBex.Hal.Vendors.Visiowave
 
         private void SaveState()
         {
+            if (_cameraData == null)
+            {
+                return;
+            }
             StringBuilder roiString = new StringBuilder();
             byte[] shapeData = motionGrid.GetMotionScope();
 
