@@ -166,6 +166,19 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalPtzZoomInOnAWindowInTheTopRightCornerKeepsItThere()
+        {
+            Video video = HalShowLive(1);
+            _hal.PtzZoomIn(video, 50);
+            _hal.PtzTiltUp(video, 50);
+            Assert.Equal(new float[] { 0, 4, 96, 100 }, new[] { Display(video).ZoomTop, Display(video).ZoomLeft, Display(video).ZoomBottom, Display(video).ZoomRight });
+
+            _hal.PtzZoomIn(video, 50);
+
+            Assert.Equal(new float[] { 0, 8, 92, 100 }, new[] { Display(video).ZoomTop, Display(video).ZoomLeft, Display(video).ZoomBottom, Display(video).ZoomRight });
+        }
+
+        [Fact]
         public void HalDeviceNameChangeIsReadBack()
         {
             _hal.ConnectSync(_device);

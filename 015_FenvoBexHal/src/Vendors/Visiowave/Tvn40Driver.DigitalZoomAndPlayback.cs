@@ -441,7 +441,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             else if (cd.DigitalZoomTop == 0 && cd.DigitalZoomRight == LowBandwidthPortShift)
             {
                 cd.DigitalZoomLeft += speed;
-                cd.DigitalZoomTop += speed;
+                cd.DigitalZoomBottom -= speed;
             }
             else if (cd.DigitalZoomTop == 0 && cd.DigitalZoomLeft == 0)
             {
