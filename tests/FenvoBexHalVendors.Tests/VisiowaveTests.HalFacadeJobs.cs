@@ -179,6 +179,23 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalPtzZoomInOnAWindowAtTheTopEdgeOnlyShrinksItFromBothSides()
+        {
+            Video video = HalShowLive(1);
+            _hal.PtzZoomIn(video, 50);
+            _hal.PtzPanLeft(video, 50);
+            _hal.PtzZoomIn(video, 50);
+            _hal.PtzTiltUp(video, 50);
+            _hal.PtzTiltUp(video, 50);
+            _hal.PtzPanRight(video, 50);
+            Assert.Equal(new float[] { 0, 4, 92, 96 }, new[] { Display(video).ZoomTop, Display(video).ZoomLeft, Display(video).ZoomBottom, Display(video).ZoomRight });
+
+            _hal.PtzZoomIn(video, 50);
+
+            Assert.Equal(new float[] { 0, 8, 84, 92 }, new[] { Display(video).ZoomTop, Display(video).ZoomLeft, Display(video).ZoomBottom, Display(video).ZoomRight });
+        }
+
+        [Fact]
         public void HalDeviceNameChangeIsReadBack()
         {
             _hal.ConnectSync(_device);

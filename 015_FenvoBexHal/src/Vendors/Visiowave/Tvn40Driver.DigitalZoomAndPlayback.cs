@@ -450,7 +450,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             }
             else if (cd.DigitalZoomTop == 0)
             {
-                cd.DigitalZoomRight += speed;
+                cd.DigitalZoomRight -= speed;
                 cd.DigitalZoomLeft += speed;
                 cd.DigitalZoomBottom -= 2 * speed;
             }
