@@ -364,6 +364,21 @@ namespace FenvoBexHalVendors.Tests
         }
 
         [Fact]
+        public void HalFramePreviousReportsFramePreviousCompleted()
+        {
+            Video video = HalShowLive(0);
+            _hal.PlaybackSeek(video, _recorder.Clips[1].Start.AddMinutes(1).ToLocalTime());
+            _hal.PlaybackPlay(video);
+            _hal.PlaybackPause(video);
+            var completed = new List<Command>();
+            _hal.CommandVideoCompleted += (v, command) => completed.Add(command);
+
+            _hal.PlaybackFramePrevious(video);
+
+            Assert.Equal(Command.PlaybackFramePrevious, Assert.Single(completed));
+        }
+
+        [Fact]
         public void HalCameraWindowShowsAndSavesTheFrameRateWithOk()
         {
             // A control made on xunit's pool thread would install a WinForms context there (the run hangs under Mono).

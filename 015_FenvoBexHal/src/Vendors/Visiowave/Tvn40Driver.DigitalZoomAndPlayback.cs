@@ -1145,7 +1145,7 @@ namespace FenvoBex.Hal.Vendors.Visiowave
             // can tell which direction was used last.
             SetVideoState(video, VideoState.PlaybackFramePrevious);
             SetVideoState(video, VideoState.PlaybackPaused);
-            FireCommandVideoCompleted(video, Command.PlaybackFrameNext);
+            FireCommandVideoCompleted(video, Command.PlaybackFramePrevious);
         }
 
         public override void PlaybackFrameNext(Video video)
