@@ -71,6 +71,21 @@ namespace EverFocusDriver.Tests
         }
 
         [Fact]
+        public void DiscoveryOfTwoDrivesLeavesNoSearchConnectionOpen()
+        {
+            StandInAddDisk(2, 1024, Seconds(RecordedFrom), Seconds(RecordedTo), 0xFF, "BUS-8");
+            List<Device> found = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _driver.DevicesPresentDetected += (device, present) => { found = present; done.Set(); };
+
+            _driver.DiscoveryStart(string.Empty, 0);
+
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(2, found.Count);
+            Assert.DoesNotContain(Mv3PlusDriver.AllMv3PlusDrivers, entry => entry.Value == _driver && entry.Key != IntPtr.Zero);
+        }
+
+        [Fact]
         public void ADriveMountedDuringDiscoveryIsReported()
         {
             List<List<Device>> reports = new List<List<Device>>();

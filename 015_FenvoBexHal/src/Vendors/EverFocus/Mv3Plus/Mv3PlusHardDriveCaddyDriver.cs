@@ -772,6 +772,11 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
                     if (device.HardDiskDrives.Count == 0)
                         continue;
 
+                    // The previous drive's connection is closed while _deviceParam is still its
+                    // own; the finally closes only the last one.
+                    ConnectionClose(connectionPtr);
+                    connectionPtr = IntPtr.Zero;
+
                     // _deviceParam is overwritten for each drive, so after the loop it refers to
                     // the last one.
                     this._deviceParam = CreateHddParamForDiscovery(device);
