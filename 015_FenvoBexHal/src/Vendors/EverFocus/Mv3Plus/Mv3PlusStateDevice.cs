@@ -132,6 +132,10 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             LoadAlarmAccelerometer(httpConfig);
         }
 
+        /// <summary>
+        /// Compares every section that has its own Equals, the lists item by item. Disk and
+        /// diagnostics status take no part.
+        /// </summary>
         public override bool Equals(object obj)
         {
             if (null == obj || GetType() != obj.GetType()) return false;
@@ -140,7 +144,14 @@ namespace FenvoBex.Hal.Vendors.EverFocus.Mv3Plus
             if (null == tempStateDevice)
                 return false;
 
-            return true;
+            return AlarmAccelerometer.Equals(tempStateDevice.AlarmAccelerometer) && AlarmInputList.SequenceEqual(tempStateDevice.AlarmInputList) &&
+                   AlarmOutput.Equals(tempStateDevice.AlarmOutput) && StateDeviceAudio.Equals(tempStateDevice.StateDeviceAudio) &&
+                   Cameras.SequenceEqual(tempStateDevice.Cameras) && ComPorts.Equals(tempStateDevice.ComPorts) &&
+                   DataManagement.Equals(tempStateDevice.DataManagement) && SystemDateTime.Equals(tempStateDevice.SystemDateTime) &&
+                   EventsList.SequenceEqual(tempStateDevice.EventsList) && GeneralSettings.Equals(tempStateDevice.GeneralSettings) &&
+                   StateDeviceInfo.Equals(tempStateDevice.StateDeviceInfo) && NetworkSettings.Equals(tempStateDevice.NetworkSettings) &&
+                   Notifications.Equals(tempStateDevice.Notifications) && GSensor.Equals(tempStateDevice.GSensor) &&
+                   OsdCameraCycle.Equals(tempStateDevice.OsdCameraCycle) && WirelessSettings.Equals(tempStateDevice.WirelessSettings);
         }
        
         public override int GetHashCode()
