@@ -78,6 +78,25 @@ namespace FenvoBex.Hal.Vendors.Elrevex.Tests
         }
 
         [Fact]
+        public void LiveVideoShow_AfterReconnect_PlaysTheStreamAgain()
+        {
+            var driver = _recorder.Connect();
+            var video = new Video(driver.Device.Cameras[0]);
+            driver.LiveVideoShow(video);
+            Assert.True(SvrRecorderFixture.WaitFor(() => driver.VideoGetTime(video) > DateTime.UtcNow.AddSeconds(-5)));
+            driver.DisconnectSync();
+            driver.ConnectSync();
+            // The capture workers report their end through this thread's messages, as on a UI thread.
+            System.Windows.Forms.Application.DoEvents();
+            var reconnected = DateTime.UtcNow;
+
+            driver.LiveVideoShow(video);
+
+            Assert.True(SvrRecorderFixture.WaitFor(() => driver.VideoGetTime(video) > reconnected));
+            driver.DisconnectSync();
+        }
+
+        [Fact]
         public void DiagnosticsRetrieve_ReportsTheRecorderStatisticsAndLimits()
         {
             var driver = _recorder.Connect();

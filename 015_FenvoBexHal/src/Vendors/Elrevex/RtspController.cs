@@ -360,6 +360,7 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
             /// runs can be undone.
             /// </summary>
             private bool _stopRequested;
+            public bool IsStopped { get { return _stopRequested; } }
             public void Stop() {
                 _stopRequested = true;
                 _timer.Stop();
@@ -858,10 +859,16 @@ namespace FenvoBex.Hal.Vendors.Elrevex {
             try {
                 cd.IsAudioAvailable = rtspClient.IsAudioConfiguredOnChannel(rtspSdp);
 
-                // An already registered channel only gets its new SDP. The renderer passed in is
-                // not initialized or added.
+                // An already registered channel only gets its new SDP, and a new packet handler in
+                // place of one that Disconnect stopped. The renderer passed in is not initialized or
+                // added.
                 if(null != VideoRendererGet(channelNumber)) {
                     videoRenderer.SetRtspSdp(rtspSdp);
+                    lock(_locker) {
+                        if(RtpPacketHandlerDictionary[channelNumber].IsStopped) {
+                            RtpPacketHandlerDictionary[channelNumber] = new RtpPacketHandler(this, channelNumber);
+                        }
+                    }
                     return true;
                 }
 
