@@ -4,9 +4,9 @@
  * It keeps the connection state a client library would (logins, live/playback channels, play time,
  * archives and local recordings being written, opened clip files, POS text not yet answered) and sends
  * what must reach the recorder (login, configuration, PTZ, playback, archive, firmware, reboot, stream,
- * bandwidth, audio and talk choices, POS text asked for) as HTTP requests to the recorder stand-in
- * (Tvr30StandIn, same folder). It renders nothing: an image asked for is a plain picture made from
- * the channel, its time and its status.
+ * bandwidth, audio and talk choices, POS text asked for, its clock asked for) as HTTP requests to the
+ * recorder stand-in (Tvr30StandIn, same folder). It renders nothing: an image asked for is a plain
+ * picture made from the channel, its time and its status.
  */
 #include <stdio.h>
 #include <stdarg.h>
@@ -310,7 +310,8 @@ static char file_frame(int h, int ch);
 int GetFPBIsLoss(int i, int ch) { return file_frame(i, ch) == 'L'; }
 int GetFPBIsAlarm(int i, int ch) { return file_frame(i, ch) == 'A'; }
 int GetFPBIsMotion(int i, int ch) { return file_frame(i, ch) == 'M'; }
-int GetDVRTime(int i) { return (int)time(NULL); }
+/* the recorder's clock (the local clock here); -1 while the recorder does not answer */
+int GetDVRTime(int i) { char buf[1024]; return conn_get(i, "/status.get", buf, sizeof buf) == 200 ? (int)time(NULL) : -1; }
 void DrawImage(int i, void *dc, int x, int y, int w, int h, int ch) { }
 void FPBDrawImage(int i, void *dc, int x, int y, int w, int h, int ch) { }
 /* Picture of a channel at a time: width and height (2 bytes each), then 24-bit pixels bottom-up. Each channel has

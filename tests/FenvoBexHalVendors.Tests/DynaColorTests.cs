@@ -67,6 +67,23 @@ namespace FenvoBexHalVendors.Tests
             Assert.Equal(string.Empty, diagnostics.CamerasInVideoLoss);
         }
 
+        /// <summary>The recorder stops answering while its time is asked: the asking ends once the connection drops.</summary>
+        [Fact]
+        public void DeviceTimeOfAnOfflineRecorderIsNoLongerAskedOnceTheConnectionDrops()
+        {
+            _driver.ConnectSync();
+            _recorder.Dispose();
+            DateTime time = DateTime.MinValue;
+            Thread asking = new Thread(() => time = _driver.GetDeviceDateTime()) { IsBackground = true };
+            asking.Start();
+            Thread.Sleep(500);
+
+            _driver.DisconnectSync();
+
+            Assert.True(asking.Join(5000));
+            Assert.InRange(time, DateTime.Now.AddMinutes(-1), DateTime.Now);
+        }
+
         [Fact]
         public void MotionGridIsReadFromMasksOfFewerThanSixteenBinaryDigits()
         {

@@ -4224,7 +4224,12 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                         {
                             Thread.Sleep(250);
                         }
-                    } while (dvrTime < 0L);
+                    } while (dvrTime < 0L && IsConnectionActive(channelData.LiveHandle));
+
+                    if (dvrTime < 0L)
+                    {
+                        continue;
+                    }
 
                     deviceTime = Converters.ConvertFromUnixTime(dvrTime);
                     break;
