@@ -87,6 +87,26 @@ namespace FenvoBexHalVendors.Tests
             _hal.DisconnectSync(_device);
         }
 
+        /// <summary>A text search whose login the recorder refuses (its password changed) ends reported as failed.</summary>
+        [Fact]
+        public void HalSearchWhoseLoginIsRefusedFails()
+        {
+            _hal.ConnectSync(_device);
+            _recorder.Password = "changed";
+            Exception failure = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.Exception += ex => failure = ex;
+            _hal.SearchProgress += (device, percent) => { if (percent == 100) done.Set(); };
+            SearchRequest request = new SearchRequest { FromDate = DateTime.MinValue, ToDate = DateTime.MaxValue, TextToFind = "COFFEE" };
+            request.CameraNumbers.Add(0);
+            request.EventTypes.Add(SearchRequestType.All);
+
+            _hal.Search(_device, request);
+
+            Assert.True(done.WaitOne(20000));
+            Assert.StartsWith("Search failed.", failure.Message);
+        }
+
         [Fact]
         public void HalPtzPanLeftReachesTheDome()
         {

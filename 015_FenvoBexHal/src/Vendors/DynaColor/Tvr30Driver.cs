@@ -1727,6 +1727,13 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 return;
             }
 
+            if (e.Error != null)
+            {
+                FireException(new Exception("Search failed. " + e.Error.Message, e.Error));
+                FireSearchProgress(_device, 100);
+                return;
+            }
+
             FireSearchResultsRetrieved(_device, e.Result as List<SearchResult>);
             FireSearchProgress(_device, 100);
         }
