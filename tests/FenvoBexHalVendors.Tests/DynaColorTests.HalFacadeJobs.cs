@@ -333,6 +333,25 @@ namespace FenvoBexHalVendors.Tests
             File.Delete(empty);
         }
 
+        /// <summary>The recorder takes the firmware but refuses the login that follows its progress: the upload fails.</summary>
+        [Fact]
+        public void HalFirmwareUploadWhoseProgressCannotLogInFails()
+        {
+            _hal.ConnectSync(_device);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tar");
+            File.WriteAllBytes(file, new byte[5000]);
+            Exception failure = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            _hal.FirmwareUploading += (device, percent) => _recorder.Password = "changed";
+            _hal.Exception += ex => { failure = ex; done.Set(); };
+
+            _hal.FirmwareUpload(_device, file);
+
+            Assert.True(done.WaitOne(10000));
+            Assert.Contains("Authentication", failure.Message);
+            File.Delete(file);
+        }
+
         /// <summary>Records a live video for the seconds given; the frame lines of the file and the time it took.</summary>
         private string[] HalRecord(Video video, int seconds, out TimeSpan took)
         {

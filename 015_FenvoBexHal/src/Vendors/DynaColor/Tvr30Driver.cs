@@ -3427,6 +3427,12 @@ namespace FenvoBex.Hal.Vendors.DynaColor
         private void FirmwareStatusChecker_RunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                FireException(e.Error);
+                return;
+            }
+
             CameraData data = (CameraData)e.Result;
 
             if (data != null)
