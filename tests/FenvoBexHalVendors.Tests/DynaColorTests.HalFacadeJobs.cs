@@ -395,6 +395,32 @@ namespace FenvoBexHalVendors.Tests
             _hal.DisconnectSync(_device);
         }
 
+        /// <summary>Audio turned off on a live video stays off when the video goes to playback and back to live.</summary>
+        [Fact]
+        public void HalAudioInputTurnedOffStaysOffBackToLive()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (Form form = new Form())
+            {
+                form.Show();
+                _hal.ConnectSync(_device);
+                Video video = new Video(_device.Cameras[1]) { DrawingSurface = form };
+                _hal.LiveVideoShow(video);
+                _hal.AudioInputEnable(video, true);
+                for (DateTime end = DateTime.UtcNow.AddSeconds(10); !video.IsAudioInputEnabled && DateTime.UtcNow < end; Thread.Sleep(50)) ;
+                Assert.True(_recorder.Channels[1].Audio);
+
+                _hal.AudioInputEnable(video, false);
+                _hal.PlaybackSeek(video, Time(_recorder.Recordings[1].Start + 60));
+                _hal.LiveVideoShow(video);
+
+                Assert.False(video.IsAudioInputEnabled);
+                Assert.False(_recorder.Channels[1].Audio);
+                _hal.VideoClose(video);
+                _hal.DisconnectSync(_device);
+            }
+        }
+
         /// <summary>Each POS line the recorder takes for the camera comes back once, as the POS text of its live video.</summary>
         [Fact]
         public void HalPosLineComesBackAsPosText()

@@ -2740,6 +2740,9 @@ namespace FenvoBex.Hal.Vendors.DynaColor
                 return;
             }
 
+            cameraData.AudioEnabled = doEnable;
+            video.IsAudioInputEnabled = doEnable;
+
             if (cameraData.Video.IsLocalFilePlayback)
             {
                 Tvr30DriverInterop.FPBSound(cameraData.LocalFileHandle, cameraData.Video.Camera.Number, doEnable ? 1 : 0);
